@@ -1,0 +1,11 @@
+#region Using Directives
+
+using obriTro.Temp;
+
+#endregion
+namespace obriTro.Basic
+{
+	public partial class dlgGoodsIn : dlgBaseAddEdit
+	{
+	}
+}

@@ -1,0 +1,204 @@
+namespace obriTro.Basic
+{
+    using DevExpress.XtraCharts;
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.DXErrorProvider;
+    using DevExpress.XtraGrid.Views.BandedGrid;
+    using DevExpress.XtraGrid.Views.Base;
+    using ZalneNex.Utility;
+    using ZalneNexDev;
+    using System;
+    using System.Data;
+    using System.Management;
+    using System.Windows.Forms;
+    using obriTro.Data;
+    using obriTro.Data.Model;
+    using obriTro.Temp;
+
+    public partial class dlgSettlement : dlgBaseAddEdit
+    {
+        public static void Show(long nID)
+        {
+            dlgSettlement settlement = new dlgSettlement();
+            // An ID of 0 or below opens the dialog for a new settlement. A positive ID loads that
+            // record.
+            if (nID > 0L)
+            {
+                settlement.SetEditID(nID);
+            }
+            settlement.ShowDialog();
+        }
+
+        private void dlgSettlement_Load(object sender, EventArgs e)
+        {
+            DevHelper.InitDateTimeEdit(this.JKVDnCiUh);
+            this.InitHelp();
+            // The start time defaults to now. For a stored record it is replaced by the saved
+            // shift start.
+            this.JKVDnCiUh.DateTime = DateTime.Now;
+            this.vppwfaCuP.Focus();
+            this.U7MzEuoaf.Text = DataUser.CurrentUser.姓名;
+            // In edit mode the stored record replaces the current user's name and both times, and
+            // figures come from the record instead of being recomputed.
+            if (this.m_bIsEdit)
+            {
+                this.TyhbVPHkq9 = DataSettlement.GetInfo(this.m_nEditID);
+                this.U7MzEuoaf.Text = this.TyhbVPHkq9.收银员;
+                this.JKVDnCiUh.EditValue = this.TyhbVPHkq9.上班时间;
+                this.vppwfaCuP.EditValue = this.TyhbVPHkq9.下班时间;
+                this.dvXLcvap2.Text = this.TyhbVPHkq9.备注;
+                this.SetInfoToUI();
+                this.uXZdbSsWw.Enabled = false;
+                this.IrkY2xMfG.Enabled = false;
+            }
+        }
+
+        private void InitHelp()
+        {
+            HelpManager.Instance.SetHelp(this, HelpType.交班结算);
+            HelpManager.Instance.SetHelpButton(this.lKMkRvY6e, HelpType.交班结算);
+        }
+
+        private void SetReadOnly(bool bReadOnly)
+        {
+        }
+
+        protected void GetInfo()
+        {
+            this.TyhbVPHkq9 = new SettlementInfo();
+            string strWhere = "";
+            // When sales-only settlement is on, the sales and returns queries are narrowed by the
+            // cashier's name. Single quotes are doubled because the name is formatted straight
+            // into the SQL text. Stock-in and stock-out never take this filter, so they stay
+            // shop-wide.
+            if (SysCfg.m_bSettleOnlySeller)
+            {
+                strWhere = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(169712), (DataUser.CurrentUser.姓名 ?? "").Replace("'", "''"));
+            }
+            // These casts throw if either date editor is empty, so both must hold a value before
+            // totals are gathered.
+            DateTime time = (DateTime) this.JKVDnCiUh.EditValue;
+            DateTime time2 = (DateTime) this.vppwfaCuP.EditValue;
+            this.TyhbVPHkq9.时间 = DateTime.Now;
+            this.TyhbVPHkq9.收银员 = DataUser.CurrentUser.姓名;
+            this.TyhbVPHkq9.上班时间 = time;
+            this.TyhbVPHkq9.下班时间 = time2;
+            this.TyhbVPHkq9.备注 = this.dvXLcvap2.Text.Trim();
+
+            string str2 = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(169744), time.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(169928)), time2.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(169970)));
+            DataTable table = DataHelper.Db.ExecuteDataTable(str2);
+            // A query that returns no rows leaves that group at the SettlementInfo defaults. Null
+            // cells in a returned row become 0 or 0L through ConvertHelper.GetValue.
+            if (table.Rows.Count > 0)
+            {
+                this.TyhbVPHkq9.入库_商品数量 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170012)], 0.0);
+                this.TyhbVPHkq9.入库_商品金额 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170020)], 0.0);
+            }
+
+            str2 = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170028), time.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170214)), time2.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170256)));
+            table = DataHelper.Db.ExecuteDataTable(str2);
+            if (table.Rows.Count > 0)
+            {
+                this.TyhbVPHkq9.出库_商品数量 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170298)], 0.0);
+                this.TyhbVPHkq9.出库_商品金额 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170306)], 0.0);
+            }
+
+            str2 = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170314), time.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170660)), time2.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170702)), strWhere);
+            table = DataHelper.Db.ExecuteDataTable(str2);
+            if (table.Rows.Count > 0)
+            {
+                this.TyhbVPHkq9.销售_小票数量 = (long) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170744)], 0L);
+                this.TyhbVPHkq9.销售_商品数量 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170756)], 0.0);
+                this.TyhbVPHkq9.销售_零售金额 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170768)], 0.0);
+                this.TyhbVPHkq9.销售_折扣金额 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170780)], 0.0);
+                this.TyhbVPHkq9.销售_会员积分 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170792)], 0.0);
+                this.TyhbVPHkq9.销售_实收金额 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170804)], 0.0);
+            }
+
+            str2 = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170816), time.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171098)), time2.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171140)), strWhere);
+            table = DataHelper.Db.ExecuteDataTable(str2);
+            if (table.Rows.Count > 0)
+            {
+                this.TyhbVPHkq9.退货_小票数量 = (long) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171182)], 0L);
+                this.TyhbVPHkq9.退货_商品数量 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171194)], 0.0);
+                this.TyhbVPHkq9.退货_会员积分 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171206)], 0.0);
+                this.TyhbVPHkq9.退货_实退金额 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171218)], 0.0);
+            }
+            this.SetInfoToUI();
+        }
+
+        public void SetInfoToUI()
+        {
+            this.bcr.Text = this.TyhbVPHkq9.入库_商品数量.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171230));
+            this.Ni0MsmiRd.Text = this.TyhbVPHkq9.入库_商品金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171244));
+            this.jQKbv0jMfB.Text = this.TyhbVPHkq9.出库_商品数量.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171250));
+            this.bcu.Text = this.TyhbVPHkq9.出库_商品金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171264));
+            this.QZwWjnx72.Text = this.TyhbVPHkq9.销售_商品数量.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171270));
+            this.KJdeBAiUc.Text = this.TyhbVPHkq9.销售_零售金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171284));
+            this.S2giV9lcb.Text = this.TyhbVPHkq9.销售_折扣金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171290));
+            this.bct.Text = this.TyhbVPHkq9.销售_小票数量.ToString();
+            this.BU7GjftHX.Text = this.TyhbVPHkq9.销售_会员积分.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171296));
+            this.u8Fpa1aka.Text = this.TyhbVPHkq9.销售_实收金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171308));
+            this.GNlqd0Se4.Text = this.TyhbVPHkq9.退货_商品数量.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171314));
+            this.Qv8lhqoHQ.Text = this.TyhbVPHkq9.退货_实退金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171328));
+            this.VcyQTEICF.Text = this.TyhbVPHkq9.退货_小票数量.ToString();
+            this.fcD9VQ5dw.Text = this.TyhbVPHkq9.退货_会员积分.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171334));
+            // The ticket total adds sales and returns, while quantity, points and cash subtract
+            // returns from sales. For example, 40 sales tickets and 3 return tickets show 43, and
+            // 1200.00 taken less 80.00 refunded shows 1120.00.
+            this.qJ7oRXsLj.Text = (this.TyhbVPHkq9.销售_小票数量 + this.TyhbVPHkq9.退货_小票数量).ToString();
+            this.fkRNw0KMR.Text = (this.TyhbVPHkq9.销售_商品数量 - this.TyhbVPHkq9.退货_商品数量).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171346));
+            this.yEKOxqlNM.Text = (this.TyhbVPHkq9.销售_会员积分 - this.TyhbVPHkq9.退货_会员积分).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171360));
+            this.lOARMsC6U.Text = (this.TyhbVPHkq9.销售_实收金额 - this.TyhbVPHkq9.退货_实退金额).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171372));
+        }
+
+        private void btnStat_Click(object sender, EventArgs e)
+        {
+            string str = this.if0xGKLDm.Text.Trim();
+            if (DataUser.EncryptPassword(str) != DataUser.CurrentUser.密码)
+            {
+                MessageDxHelp.ShowError(this.if0xGKLDm, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171378));
+                return;
+            }
+            // Totals are recomputed only after the password check passes, so a wrong password
+            // leaves any earlier figures and the saved record unchanged.
+            this.GetInfo();
+            MessageDxHelp.ShowInfo(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171406));
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            // Saving requires totals from a successful check, or a record loaded for editing.
+            if (this.TyhbVPHkq9 == null)
+            {
+                MessageDxHelp.ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171428));
+                return;
+            }
+            // Remarks are read again at save time because they may have changed after the totals
+            // were gathered.
+            this.TyhbVPHkq9.备注 = this.dvXLcvap2.Text.Trim();
+            // The record insert and the last-settle time share one transaction. A failed insert
+            // rolls back before the settle time is touched, so the end of the shift is marked only
+            // when a record was written.
+            DataHelper.Db.BeginTransaction();
+            if (!DataSettlement.Add(this.TyhbVPHkq9))
+            {
+                DataHelper.Db.Rollback();
+                MessageDxHelp.ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171454));
+                return;
+            }
+            // The shift end is taken from the editor as it is now, not from the value stored in
+            // the record. If the editor was changed after totals were gathered, the two can
+            // differ.
+            SysCfg.SetLastSettleTime((DateTime) this.vppwfaCuP.EditValue);
+            DataHelper.Db.Commit();
+            // The configuration is saved only after the commit, so a rolled-back save never
+            // persists a new settle time.
+            SysCfg.Save();
+            // Both buttons are disabled so the same shift cannot be gathered or saved twice. Load
+            // does the same for an existing record, which is view-only.
+            this.uXZdbSsWw.Enabled = false;
+            this.IrkY2xMfG.Enabled = false;
+        }
+    }
+}

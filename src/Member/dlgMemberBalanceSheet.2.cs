@@ -1,0 +1,284 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Management;
+using DevExpress.XtraEditors;
+
+using ZalneNex;
+using ZalneNex.Dev;
+using ZalneNex.Interface;
+using DevExpress.Utils;
+using obriTro.Data;
+using ZalneNex.Sys;
+using DevExpress.XtraGrid.Repository;
+using DevExpress.Data;
+
+namespace obriTro.Member
+{
+    public partial class dlgMemberBalanceSheet : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
+    {
+        private enum _enumTiesheetType
+        {
+            今天 = 0,
+            最近30天 = 1,
+            月报 = 2,
+            上个月 = 3,
+            季报 = 4,
+            年报 = 5,
+            自定义 = 6
+        }
+
+        private void bnf_CheckedChanged(object sender, EventArgs e)
+        {
+            Filter();
+        }
+
+        private void S59at0wQk_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The flag is cleared while both date editors are set, so their change handlers skip
+            // refreshing and only the single refresh at the end runs.
+            bool bRefresh = wjgt868k5;
+            if (bRefresh)
+            {
+                wjgt868k5 = false;
+            }
+
+            _enumTiesheetType enumType = (_enumTiesheetType)S59at0wQk.SelectedIndex;
+            switch (enumType)
+            {
+                case _enumTiesheetType.今天:
+                    {
+                        qMIipsosm.EditValue = ePhlb1YT8.EditValue = DateTime.Now;
+                        break;
+                    }
+                case _enumTiesheetType.最近30天:
+                    {
+                        qMIipsosm.EditValue = DateTime.Now.AddDays(-30);
+                        ePhlb1YT8.EditValue = DateTime.Now;
+                        break;
+                    }
+                case _enumTiesheetType.月报:
+                    {
+                        qMIipsosm.EditValue = Convert.ToDateTime(DateTime.Now.ToString(""));
+                        ePhlb1YT8.EditValue = ((DateTime)qMIipsosm.EditValue).AddMonths(1).AddDays(-1);
+                        break;
+                    }
+                case _enumTiesheetType.上个月:
+                    {
+                        qMIipsosm.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(""));
+                        ePhlb1YT8.EditValue = ((DateTime)qMIipsosm.EditValue).AddMonths(1).AddDays(-1);
+                        break;
+                    }
+                case _enumTiesheetType.季报:
+                    {
+                        DateTime dtNow = DateTime.Now;
+                        // Rounds the current month down to the first month of its quarter: month
+                        // 1-3 gives 1, 4-6 gives 4, 7-9 gives 7, 10-12 gives 10.
+                        int nSeason = (dtNow.Month - 1) / 3 * 3 + 1;
+                        string nBIndex = DateTime.Now.ToString("") + "" + nSeason.ToString();
+                        qMIipsosm.EditValue = Convert.ToDateTime(nBIndex);
+                        // The end date is the day before the next period starts, so May 1 gives
+                        // July 31 here, and the same AddMonths/AddYears then AddDays(-1) pattern
+                        // closes the month and year ranges.
+                        ePhlb1YT8.EditValue = ((DateTime)qMIipsosm.EditValue).AddMonths(3).AddDays(-1);
+                        break;
+                    }
+                case _enumTiesheetType.年报:
+                    {
+                        qMIipsosm.EditValue = Convert.ToDateTime(DateTime.Now.ToString(""));
+                        ePhlb1YT8.EditValue = ((DateTime)qMIipsosm.EditValue).AddYears(1).AddDays(-1);
+                        break;
+                    }
+                default:
+                    {
+                        break;
+                    }
+            }
+
+            qMIipsosm.ToolTip = S59at0wQk.Text + "";
+            ePhlb1YT8.ToolTip = S59at0wQk.Text + "";
+
+            // The flag is restored only if it was set on entry, so a caller that had already
+            // suspended refreshing keeps it suspended.
+            if (bRefresh)
+            {
+                wjgt868k5 = true;
+            }
+            // The refresh runs even when the flag was off on entry, and also for the custom
+            // option, which leaves both dates unchanged.
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void ResetCondition(object sender, EventArgs e)
+        {
+            // Refreshing is suspended while several filters are reset, because each change could
+            // otherwise reload the data once; one reload follows afterwards.
+            wjgt868k5 = false;
+            sOkZBQMfc.SelectedIndex = 0;
+            PQ24I92Ja.Value = 0m;
+            S59at0wQk.Text = "";
+            wjgt868k5 = true;
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void dXWXaSUWi_EditValueChanged(object sender, EventArgs e)
+        {
+            if (!wjgt868k5)
+            {
+                return;
+            }
+            // Only a long value triggers a reload, so a cleared or partly entered value is
+            // ignored.
+            if (!(dXWXaSUWi.EditValue is long))
+            {
+                return;
+            }
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void bnf_Click(object sender, EventArgs e)
+        {
+            // The two check boxes keep at least one of them checked: unchecking the last one
+            // re-checks the other instead of filtering.
+            if (bnf.Checked || PxOzQt6gJ.Checked)
+            {
+                Filter();
+            }
+            else
+            {
+                PxOzQt6gJ.Checked = true;
+            }
+        }
+
+        private void PxOzQt6gJ_Click(object sender, EventArgs e)
+        {
+            if (PxOzQt6gJ.Checked || bnf.Checked)
+            {
+                Filter();
+            }
+            else
+            {
+                bnf.Checked = true;
+            }
+        }
+
+        /// <summary>
+        /// The preview flag is ignored, so both calls print the grid the same way.
+        /// </summary>
+        public void Print(bool bPreview)
+        {
+            PrintGrid(fKX2NeStL, Text);
+        }
+
+        public void Export()
+        {
+            ExportExcel(fKX2NeStL, Text);
+        }
+
+        private void Print(object sender, EventArgs e)
+        {
+            Print(true);
+        }
+
+        private void Export(object sender, EventArgs e)
+        {
+            Export();
+        }
+
+        public void InitPopMenu()
+        {
+            YVGDPV5oQ.Click += ShowColumnSetting;
+            gr2ejIWM0.Click += Print;
+            YjVLBuox1.Click += Export;
+            d4JwITldM.Click += DelRevolve;
+            Rt0BTq40m.Click += EditRevolveTime;  //新增修改充值时间 
+        }
+
+        private void ShowColumnSetting(object sender, EventArgs e)
+        {
+            n7KEVq6TZ.ShowCustomization();
+        }
+
+        /// <summary>
+        /// This forwards to the edit-time menu item's click, so it runs the same checks as that
+        /// item.
+        /// </summary>
+        private void PerformEditTime(object sender, EventArgs e)
+        {
+            Rt0BTq40m.PerformClick();
+        }
+
+        private void DelRevolve(object sender, EventArgs e)
+        {
+            // Without the top-up permission the call returns silently, with no message.
+            if (!ZalneNex.Perm.BtnEnabled(PowerType.会员管理_会员充值))
+                return;
+            System.Data.DataRow drv = (System.Data.DataRow)n7KEVq6TZ.GetFocusedRow();
+            if (drv == null)
+            {
+                XtraMessageBox.Show("");
+                return;
+            }
+
+            // An ID of 0 is treated as no stored entry, and the delete dialog is skipped.
+            long nId = (long)ZalneNex.MySQLHelp.GetValue(drv, "ID");
+
+            if (0L != nId)
+            {
+                _dlgMemberRevolveDelForm frm = new _dlgMemberRevolveDelForm();
+                frm.nId = (long)nId;
+                if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    RefreshTheData(null, EventArgs.Empty);
+                }
+            }
+        }
+
+        //新增修改充值时间 
+        private void EditRevolveTime(object sender, EventArgs e)
+        {
+            if (!ZalneNex.Perm.BtnEnabled(PowerType.会员管理_修改充值))
+                return;
+            System.Data.DataRow drv = (System.Data.DataRow)n7KEVq6TZ.GetFocusedRow();
+            if (drv == null)
+            {
+                return;
+            }
+            // Besides the permission, only an admin may change a top-up time; other users get no
+            // message.
+            if (!Login.User.IsAdmin)
+            {
+                return;
+            }
+            if (ZalneNex.MySQLHelp.GetValue(drv, "").ToString() == "")
+            {
+                XtraMessageBox.Show("");
+                return;
+            }
+
+            // The edit dialog opens only for a non-zero ID, and the grid reloads only when the
+            // dialog returns OK.
+            long nId = (long)ZalneNex.MySQLHelp.GetValue(drv, "ID");
+            if (nId != 0L)
+            {
+                dlgMemberRevolveEditTimeForm frm = new dlgMemberRevolveEditTimeForm();
+                frm.nId = (long)nId;
+                if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    RefreshTheData(null, EventArgs.Empty);
+                }
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // The base form's disposal runs in every case, even when this field is null or the
+            // call comes from a finalizer.
+            if (disposing && (CnGdrXCgy != null))
+            {
+                CnGdrXCgy.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,245 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Reflection;
+
+using DevExpress.Data;
+using DevExpress.XtraGrid; 
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
+
+using ZalneNex;
+using ZalneNex.Utility;
+using ZalneNex.Sqlite;
+using ZalneNex.Interface;
+using ZalneNex.Dev;
+
+using obriTro.Data;
+using DevExpress.XtraCharts;
+using System.Data.SQLite;
+using System.Collections.Generic;
+
+namespace obriTro.Member
+{
+    /// <summary>
+    /// 会员消费明细
+    /// </summary>
+    public partial class dlgMemberConsumeDetail : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
+    {
+        public static void ShowDetail(string strMemberNo)
+        {
+            dlgMemberConsumeDetail dlg = new dlgMemberConsumeDetail();
+            dlg.IrkY2xMfG.Text = strMemberNo;
+            // A MinValue start selects period index 6 instead of fixed dates.
+            dlg.SetDateRange(DateTime.MinValue, DateTime.MinValue);
+            Data.ThisPublic.MainForm.ShowChildForm(dlg);
+        }
+
+        public dlgMemberConsumeDetail()
+        {
+            InitializeComponent();
+            this.InitUI();
+        }
+
+        private void dlgMemberConsumeDetail_Load(object sender, System.EventArgs e)
+        { 
+            DevHelper.InitGridView(yEKOxqlNM);
+
+            //init goods pattern
+            Data.ThisPublic.InitGoodsCountPattern(new GridColumn[] { hBA6QLKxt });
+
+            yEKOxqlNM.CustomDrawCell += new RowCellCustomDrawEventHandler(Ni0MsmiRd);
+            DevHelper.InitComboBox(qEZa1hADj);
+
+            InitPopMenu();
+            InitHelp();
+
+            if (Data.ThisPublic.UseRight(PowerType.其他功能_查看利润))
+            {
+                lKMkRvY6e.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
+
+                //用于汇总计算
+                yEKOxqlNM.CustomSummaryCalculate += new CustomSummaryEventHandler(GridView1_CustomSummaryCalculate); 
+
+                if (Data.SysCfg.m_nProfitRateType == 1)
+                {
+                    lKMkRvY6e.Caption = DxConstant.ProfitRateCaption;
+                }
+            }
+            else
+            {
+                // Users without the view-profit right lose the cost and profit-rate columns. This
+                // happens before the layout is attached, so those columns are not restored from
+                // it.
+                yEKOxqlNM.Columns.Remove(U7MzEuoaf);
+                yEKOxqlNM.Columns.Remove(lKMkRvY6e);
+            }
+
+            GridLayout.Instance.Attach(yEKOxqlNM, x8GIoKr48, this.Name);
+
+            // The flag is set only after the grid, combos and columns are ready. Edit-value and
+            // selection events raised earlier in InitUI then return without querying.
+            jQKbv0jMfB = true;
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void InitHelp()
+        {
+            HelpManager.Instance.SetFormHelp(this, HelpType.会员消费明细);
+            HelpManager.Instance.SetHelp(oNq0Rx3Vp, HelpType.会员消费明细);
+            HelpManager.Instance.SetHelp(iXhfniU76, HelpType.会员消费明细);
+            DevHelper.SetComboStyle(VcyQTEICF);
+        }
+
+        private void GridView1_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e)
+        {
+            // The grid can raise summary events while the form is still being built, before the
+            // flag is set at the end of Load. Until then the sale and cost summaries may not hold
+            // values ready for the casts below.
+            if (!jQKbv0jMfB)
+                return;
+
+            GridColumnSummaryItem element = e.Item as GridColumnSummaryItem;
+
+            // Only the profit-rate column takes a custom summary. Other custom summaries are left
+            // as they are.
+            if (element.FieldName != DxConstant.ProfitRateFieldName && element.FieldName != DxConstant.ProfitRateAltFieldName)
+                return;
+
+            decimal saleTotal = (decimal)fcD9VQ5dw.SummaryItem.SummaryValue;
+            decimal costTotal = (decimal)U7MzEuoaf.SummaryItem.SummaryValue;
+            // With zero sales the rate is 0 rather than a division by zero. With sales 200 and
+            // cost 150 the rate is (200-150)/200 = 0.25.
+            decimal rate = saleTotal == 0 ? 0 : (saleTotal - costTotal) / saleTotal;
+
+            e.TotalValue = rate.ToString(DxConstant.ProfitRateFormat) + DxConstant.ProfitRateSuffix;
+            e.TotalValueReady = true;
+        }
+
+        public void RefreshTheData(object sender, System.EventArgs e)
+        {
+            if (!jQKbv0jMfB)
+                return;
+
+            string strSql = String.Format(DxConstant.ConsumeDetailSql, new object[0]);
+
+            // The date condition is added only when a dated period is chosen. It must go before
+            // the tail so the tail still closes the statement.
+            if (VcyQTEICF.Text != DxConstant.PeriodNoDateFilter)
+            {
+                strSql += String.Format(DxConstant.SaleDateRangeFormat, DevHelper.GetDateRange(Qv8lhqoHQ, VOCJ6hBN5));
+            }
+
+            strSql += DxConstant.ConsumeDetailSqlTail;
+
+            DataTable tb = (DataTable)DbHelper.Instance.GetDataTable(strSql);
+
+            DHtTcquBR.DataSource = tb;
+            Filter();
+        }
+
+        protected void Filter()
+        {
+            if (!jQKbv0jMfB)
+                return;
+
+            string strFiter = ""; 
+
+            if (qEZa1hADj.Text.Trim() != "")
+            {
+                strFiter += String.Format(DxConstant.FilterGoodsTypeFormat, EscapeFilterValue(qEZa1hADj.Text.Trim()));
+            }
+
+            if (IrkY2xMfG.Text.Trim() != "")
+            {
+                strFiter += String.Format(DxConstant.FilterMemberNoFormat, EscapeFilterValue(IrkY2xMfG.Text.Trim()));
+            }
+
+            if (xYHrV3ldP.EditValue != null && xYHrV3ldP.Text.Trim() != "")
+            {
+                strFiter += String.Format(DxConstant.FilterGoodsFormat, EscapeFilterValue(xYHrV3ldP.Text.Trim()));
+            }
+
+            if (dvXLcvap2.EditValue != null && dvXLcvap2.Text.Trim() != "")
+            {
+                strFiter += String.Format(DxConstant.FilterGoodsNameFormat, EscapeFilterValue(dvXLcvap2.Text.Trim()));
+            }
+
+            // Checking both flag boxes or neither adds no flag clause, so both flag values are
+            // shown. Only one box checked limits rows to that flag value (0 or 1).
+            if (TX0UwbQZK.Checked && !JKVDnCiUh.Checked)
+            {
+                strFiter += String.Format(DxConstant.FilterFlagOffFormat, 0L);
+            }
+            else if (!TX0UwbQZK.Checked && JKVDnCiUh.Checked)
+            {
+                strFiter += String.Format(DxConstant.FilterFlagOnFormat, 1L);
+            }
+
+            if (strFiter.Length > 0)
+            {
+                // Every filter fragment is appended with a leading joiner, so the first joiner is
+                // cut off here. With goods type "A" and member "M" the string starts with the
+                // joiner, then the goods clause, the joiner and the member clause; removing
+                // DxConstant.FilterJoin.Length characters leaves the goods clause first.
+                strFiter = strFiter.Remove(0, DxConstant.FilterJoin.Length);
+            }
+
+            // A filter built from user text may not parse as a RowFilter expression. The error is
+            // logged with the filter string and the previous view is kept.
+            try
+            {
+                (DHtTcquBR.DataSource as DataTable).DefaultView.RowFilter = strFiter;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteError(ex, MethodBase.GetCurrentMethod(), strFiter);
+            } 
+        }
+
+        private static string EscapeFilterValue(string value)
+        {
+            // RowFilter string literals are delimited by single quotes, so each quote is doubled.
+            // A goods name like O'Neil becomes O''Neil and does not end the literal early.
+            return value.Replace("'", "''");
+        }
+
+        private void InitUI()
+        {
+            Qv8lhqoHQ.EditValue = DateTime.Now;
+            VOCJ6hBN5.EditValue = DateTime.Now;
+
+            Qv8lhqoHQ.EditValueChanged += RefreshTheData;
+            VOCJ6hBN5.EditValueChanged += RefreshTheData;
+
+            VcyQTEICF.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption0);
+            VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption1);
+            VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption2);
+            VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption3);
+            VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption4);
+            VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption5);
+            VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption6);
+
+            VcyQTEICF.SelectedIndexChanged += mgkgOl6ah;
+            // Setting the index raises SelectedIndexChanged. The handler is attached first so the
+            // default period is applied.
+            VcyQTEICF.SelectedIndex = 1;
+        }
+
+        private void SetDateRange(DateTime dtStart, DateTime dtEnd)
+        {
+            if (dtStart == System.DateTime.MinValue)
+            {
+                VcyQTEICF.SelectedIndex = 6;
+            }
+            else
+            {
+                Qv8lhqoHQ.EditValue = dtStart;
+                VOCJ6hBN5.EditValue = dtEnd;
+            }
+        }
+    }
+}

@@ -1,0 +1,354 @@
+using System;
+using System.Data;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors;
+
+using ZalneNex.Interface;
+using ZalneNex;
+using obriTro.Data;
+
+namespace obriTro.Member
+{
+    public partial class dlgMemberRechargeList : XtraForm, IRefresh, IPrint, IExport
+    {
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        private void cmbTime_SelectedIndexChanged( object sender , EventArgs e )
+        {
+            // The flag is saved here and set again at the end only if it was already set, so this
+            // handler never turns it on by itself.
+            bool bRefresh = oN7bKTQ6K9;
+            if ( bRefresh )
+            {
+                oN7bKTQ6K9 = false;
+            }
+            string sTime = this.L5B0oHS7R.Text;
+            if ( sTime == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56528 ) )
+            {// 今天
+                // The same boxed DateTime goes to both editors, so the range runs from today to
+                // today.
+                object today = DateTime.Now;
+                this.afWoqHxmK.EditValue = today;
+                this.pvwIClFCp.EditValue = today;
+            }
+            else if ( sTime == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56536 ) )
+            {// 最近30天
+                this.pvwIClFCp.EditValue = DateTime.Now.AddDays( -30 );
+                this.afWoqHxmK.EditValue = DateTime.Now;
+            }
+            else if ( sTime == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56548 ) )
+            {
+                this.pvwIClFCp.EditValue = Convert.ToDateTime(
+                    DateTime.Now.ToString( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56588 ) ) );
+                // The end is one month after the start, less one day. For example, a start of 1
+                // Feb 2024 gives 29 Feb 2024.
+                this.afWoqHxmK.EditValue = ( (DateTime)this.pvwIClFCp.EditValue )
+                    .AddMonths( 1 ).AddDays( -1 );
+            }
+            else if ( sTime == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56556 ) )
+            {
+                this.pvwIClFCp.EditValue = Convert.ToDateTime(
+                    DateTime.Now.AddMonths( -1 ).ToString( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56612 ) ) );
+                this.afWoqHxmK.EditValue = ( (DateTime)this.pvwIClFCp.EditValue )
+                    .AddMonths( 1 ).AddDays( -1 );
+            }
+            else if ( sTime == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56564 ) )
+            {
+                // This is the first month of the current quarter. For example, May (5) gives (4 /
+                // 3) * 3 + 1 = 4, so April.
+                int jidu = ( DateTime.Now.Month - 1 ) / 3 * 3 + 1;
+                string sttss = DateTime.Now.ToString( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56636 ) )
+                    .Replace( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56660 ) , jidu.ToString( ) );
+                this.pvwIClFCp.EditValue = Convert.ToDateTime( sttss );
+                // The end is three months after the quarter start, less one day. For example, 1
+                // Apr gives 30 Jun.
+                this.afWoqHxmK.EditValue = ( (DateTime)this.pvwIClFCp.EditValue )
+                    .AddMonths( 3 ).AddDays( -1 );
+            }
+            else if ( sTime == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56572 ) )
+            {
+                this.pvwIClFCp.EditValue = Convert.ToDateTime(
+                    DateTime.Now.ToString( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56668 ) ) );
+                // The end is one year after the start, less one day. For example, 1 Jan gives 31
+                // Dec of the same year.
+                this.afWoqHxmK.EditValue = ( (DateTime)this.pvwIClFCp.EditValue )
+                    .AddYears( 1 ).AddDays( -1 );
+            }
+
+            // The two date editors can only be typed in when the combo text matches these options.
+            // For the presets, they only show the computed range.
+            this.pvwIClFCp.Enabled =
+                this.L5B0oHS7R.Text == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56692 );
+            this.afWoqHxmK.Enabled =
+                this.L5B0oHS7R.Text == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56700 );
+
+            if ( bRefresh )
+            {
+                oN7bKTQ6K9 = true;
+            }
+            // The list refreshes after every change of period, including options that match none
+            // of the branches above and leave the dates unchanged.
+            this.RefreshTheData( null , EventArgs.Empty );
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        private void btnFilter_Click( object sender , EventArgs e )
+        { Filter( ); }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        private void btnReset_Click( object sender , EventArgs e )
+        {//重置
+            // The flag is cleared while every filter control is reset and set again just before
+            // the single refresh below.
+            oN7bKTQ6K9 = false;
+            rb( this.hC9aD1HWG , "" );
+            rb( this.O6KObmFcm , "" );
+            this.n7dRDGalE.EditValue = null;
+            this.QPjJ35TQC.SelectedIndex = 0;
+            this.F6b3c4qcu.Value = 0m;
+            rb( this.qr , "" );
+            // Setting the period combo here can raise its SelectedIndexChanged handler, which
+            // recomputes the date editors.
+            this.L5B0oHS7R.EditValue = "全部时间";
+            oN7bKTQ6K9 = true;
+            this.RefreshTheData( null , EventArgs.Empty );
+        }
+
+        #region gridView events
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        private void menuEdit_Click( object sender , EventArgs e )
+        {//编辑
+            if ( xySecurity.UserGrant( PowerType.会员管理_修改充值 ) )
+            {
+                // With no focused row, nothing happens and no message is shown.
+                DataRow dr = this.aqJi3yKql.GetFocusedDataRow( );
+                if ( dr == null )
+                {
+                    return;
+                }
+                if ( !UJc6RRkX0rbNmVQXCBe( QwjJmmkKphJ3MAMg61k( ) ) )
+                {
+                    return;
+                }
+                // The cast throws if the ID column is DBNull or not stored as Int64.
+                long iD = (long)dr[ "ID" ];
+                // The existing ID goes in the first argument and 0 in the second; adding a top-up
+                // swaps them. The list refreshes only when the call returns true.
+                if ( rw( iD , 0L ) )
+                {
+                    this.RefreshTheData( null , EventArgs.Empty );
+                }
+            }
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        private void menuRecharge_Click( object sender , EventArgs e )
+        {//新增
+            if ( xySecurity.UserGrant( PowerType.会员管理_会员充值 ) )
+            {
+                DataRow dr = this.aqJi3yKql.GetFocusedDataRow( );
+                if ( dr == null )
+                {
+                    // Adding needs a focused row, because its ID is passed on. Without one, the
+                    // user gets a message instead.
+                    VrLUNUki2MVQukFGxci( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56724 ) );
+                    return;
+                }
+                long iD = (long)dr[ "ID" ];
+                if ( rw( 0L , iD ) )
+                {
+                    this.RefreshTheData( null , EventArgs.Empty );
+                }
+            }
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        private void menuDelete_Click( object sender , EventArgs e )
+        {//删除
+            if ( !xySecurity.UserGrant( PowerType.会员管理_删除充值 ) )
+            {
+                return;
+            }
+            // This check also guards rows[0] below, which would throw on an empty selection.
+            if ( this.aqJi3yKql.SelectedRowsCount == 0 )
+            {
+                VrLUNUki2MVQukFGxci( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56764 ) );
+                return;
+            }
+            if ( !UJc6RRkX0rbNmVQXCBe( QwjJmmkKphJ3MAMg61k( ) ) )
+            {
+                return;
+            }
+            if ( !pap3chkCXbHJi3TUD0f( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56802 ) ) )
+            {
+                return;
+            }
+
+            bool bOk = true;
+            int[] rows = this.aqJi3yKql.GetSelectedRows( );
+            // The first selected handle is kept so focus can be moved near the deleted rows once
+            // they are gone.
+            int iFirstRow = rows[ 0 ];
+            lUXMaZkncSEJHEtdct1( WFwOEDkV2bOrHeN5v1j( ) );
+            // Rows are deleted one at a time. The loop stops at the first delete that returns
+            // false, so later rows are not attempted.
+            for ( int i = 0 ; i < rows.Length ; i++ )
+            {
+                DataRow dr = this.aqJi3yKql.GetDataRow( rows[ i ] );
+                long iD = (long)dr[ "ID" ];
+                bOk = wJqaEWkc9aAVyU0fP1D( iD );
+                if ( !bOk )
+                {
+                    break;
+                }
+            }
+
+            if ( bOk )
+            {
+                // The calls made here and on failure are picked by the overall result of the loop.
+                pqsQZlk7bcMRfIRvXQd( WFwOEDkV2bOrHeN5v1j( ) );
+                jGYlr9kT5hYZy7KYlnH( QwjJmmkKphJ3MAMg61k( ) );
+                // Focus moves to the row just above the first deleted one.
+                this.aqJi3yKql.FocusedRowHandle = iFirstRow - 1;
+                rx( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56850 ) );
+            }
+            else
+            {
+                fkbJg7kwoa3fXO0CHrZ( WFwOEDkV2bOrHeN5v1j( ) );
+                VrLUNUki2MVQukFGxci( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56864 ) );
+            }
+        }
+
+        #endregion
+
+        #region IPrint and IExport 成员
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        public void Print( bool bPreview )
+        {
+            // Print ignores bPreview and always passes the grid and the window title.
+            HAQFB4kffMUy19U5mbb( this.k3xAHVWt0 , this.Text );
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        public void Export( )
+        {
+            l4tI2QkLhd3pCU2oPYv( this.k3xAHVWt0 , this.Text );
+        }
+        #endregion
+
+        #region 打印
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        private void menuPrint_Click( object sender , EventArgs e )
+        {  //打印
+            this.Print( true );
+        }
+        #endregion
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        private void menuExport_Click( object sender , EventArgs e )
+        {
+            this.Export( );
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        public void InitPopMenu( )
+        {
+            // Each handler is added once per call, so calling this more than once makes a click
+            // run its handler more than once.
+            this.GM6Ze3dmM.Click += new EventHandler( menuRecharge_Click );
+            this.LWf6Q8aiL.Click += new EventHandler( menuEdit_Click );
+            this.uWseJt6ti.Click += new EventHandler( menuDelete_Click );
+            this.jKWkt4sEW.Click += new EventHandler( menuPrint_Click );
+            this.qn.Click += new EventHandler( menuExport_Click );
+            this.qq.Click += new EventHandler( menuGridAction_Click );
+            this.H8abF7FdHB.Click += new EventHandler( menuShowRecord_Click );
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        private void menuGridAction_Click( object sender , EventArgs e )
+        {
+            bSm0INk9QgJLO2LKqZu( this.aqJi3yKql );
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        private void OpenFocusedRow_Click( object sender , EventArgs e )
+        {
+            DataRow dr = this.aqJi3yKql.GetFocusedDataRow( );
+            if ( dr == null )
+            {
+                return;
+            }
+            // The row ID is passed on as a string here, while menuShowRecord_Click passes a long.
+            string sNextBillNo = dr[ "ID" ].ToString( );
+            ry( sNextBillNo );
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        private void menuShowRecord_Click( object sender , EventArgs e )
+        {
+            DataRow dr = this.aqJi3yKql.GetFocusedDataRow( );
+            if ( dr == null )
+            {
+                return;
+            }
+            long iD = (long)dr[ PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56896 ) ];
+            kEaUdpkHrEk6d5qg8jH( iD );
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        private void ShowFocusedRowInfo_Click( object sender , EventArgs e )
+        {
+            DataRow dr = this.aqJi3yKql.GetFocusedDataRow( );
+            if ( dr == null )
+            {
+                return;
+            }
+            string sNextBillNo = dr[ "ID" ].ToString( );
+            RVFTJTkYDZylR304lHu( sNextBillNo );
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        private void InvokeEdit( object sender , EventArgs e )
+        {
+            XET63FkytiiAQGPegpB( this.LWf6Q8aiL );
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        internal static void DisposeObject( object e )
+        {
+            ( (IDisposable)e ).Dispose( );
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        internal static void DisposeForm( object e , bool f )
+        {
+            ( (dlgMemberRechargeList)e ).Dispose( f );
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        internal static bool AlwaysTrue( )
+        {
+            return true;
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        internal static bool AlwaysFalse( )
+        {
+            return false;
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        internal static void SuspendControlLayout( object e )
+        {
+            ( (Control)e ).SuspendLayout( );
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        internal static void BeginInitObject( object e )
+        {
+            ( (System.ComponentModel.ISupportInitialize)e ).BeginInit( );
+        }
+    }
+}

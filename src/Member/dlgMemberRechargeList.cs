@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using System.Data;
+using ZalneNex;
+using ZalneNex.BLL;
+using ZalneNex.Interface;
+using ZalneNex.Utility;
+using ZalneNex.Msg;
+using ZalneNex.Sql;
+
+namespace obriTro.Member
+{
+    public partial class dlgMemberRechargeList : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
+    {
+        #region 显示充值流水对话框
+        /// <summary>
+        /// Opens the list for one card: the card-number box is prefilled before the range is set,
+        /// and passing DateTime.MinValue switches the range combo to "全部", so every date is loaded.
+        /// </summary>
+        public static void ShowDetail(string strCardNo)
+        {
+            dlgMemberRechargeList dlg = new dlgMemberRechargeList();
+            dlg.O6KObmFcm.Text = strCardNo;
+            dlg.SetDateRange(DateTime.MinValue, DateTime.MaxValue);
+            dlg.ShowDialog();
+        }
+        #endregion
+
+        #region 初始化
+        /// <summary>
+        /// The date range is set up after the editors exist; the refresh it triggers does nothing
+        /// until the flag in Load is set.
+        /// </summary>
+        public dlgMemberRechargeList()
+        {
+            InitializeComponent();
+            WlAb4qTem();
+            InitDateRange();
+        }
+
+        private void dlgMemberRechargeList_Load(object sender, EventArgs e)
+        {
+            IBaseForm.SetGridFormat(aqJi3yKql);
+            HelperBLL.InitUserNoComboBox(hC9aD1HWG);
+            HelperBLL.InitUserNameComboBox(qr);
+
+            // 金额条件
+            this.QPjJ35TQC.Properties.Items.AddRange(new object[] {
+            "",
+            ">=",
+            "<=",
+            "="});
+            this.QPjJ35TQC.SelectedIndex = 0;
+
+            InitHelp();
+            InitPopMenu();
+            IBaseForm.Instance.InitGridPopMenu(aqJi3yKql, WDvhMaQjD, this.Name);
+
+            // Until this flag is true, RefreshTheData and Filter return at once, so the date and
+            // range events fired during construction run no query.
+            this.oN7bKTQ6K9 = true;
+            this.RefreshTheData(null, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// 日期范围
+        /// </summary>
+        private void InitDateRange()
+        {
+            pvwIClFCp.EditValue = HelperBLL.GetSysDate();
+            afWoqHxmK.EditValue = HelperBLL.GetSysDate();
+            // Changing either date reloads the table from the database, not just the row filter.
+            pvwIClFCp.EditValueChanged += new EventHandler(RefreshTheData);
+            afWoqHxmK.EditValueChanged += new EventHandler(RefreshTheData);
+
+            L5B0oHS7R.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            L5B0oHS7R.Properties.Items.Add("日期范围1");
+            L5B0oHS7R.Properties.Items.Add("日期范围2");
+            L5B0oHS7R.Properties.Items.Add("日期范围3");
+            L5B0oHS7R.Properties.Items.Add("日期范围4");
+            L5B0oHS7R.Properties.Items.Add("日期范围5");
+            L5B0oHS7R.Properties.Items.Add("日期范围6");
+            L5B0oHS7R.Properties.Items.Add("全部");
+            L5B0oHS7R.SelectedIndexChanged += new EventHandler(qu);
+            // Selecting an index fires qu here, during construction, before the refresh flag is
+            // set.
+            L5B0oHS7R.SelectedIndex = 1;
+        }
+        #endregion
+
+        #region 帮助
+
+        private void InitHelp()
+        {
+            HelpProvider.Instance.Register(this, HelpType.会员充值统计);
+            HelpProvider.Instance.Register(this.rG9HXCNCj, HelpType.会员充值统计);
+            HelpProvider.Instance.Register(this.qo, HelpType.会员充值统计);
+
+            HelpProvider.Register(L5B0oHS7R);
+        }
+
+        #endregion
+
+        #region 刷新数据
+        public void RefreshTheData(object sender, EventArgs e)
+        {
+            if (!this.oN7bKTQ6K9) return;
+            string sql = Msg.Format("HQ_RECHARGE_LIST");
+            // With "全部" selected no date condition is added and the whole recharge list is loaded.
+            if (L5B0oHS7R.Text != "全部")
+            {
+                sql += Msg.Format(" where {0}", SqlUtil.GetDateBetweenSql(pvwIClFCp, afWoqHxmK));
+            }
+            sql += " order by " + Msg.FIELD_SLIPDATE;
+            DataTable dtMain = (DataTable)HelperBLL.GetDb().SqlExec(sql);
+            this.k3xAHVWt0.DataSource = dtMain;
+
+            // The filter is applied again after each reload, because a new DataTable starts with
+            // no RowFilter.
+            this.Filter();
+        }
+
+        /// <summary>
+        /// 过滤
+        /// </summary>
+        protected void Filter()
+        {
+            if (!this.oN7bKTQ6K9) return;
+            // Every condition is added with a leading " and ", and the first one is removed below,
+            // so the order of the blocks does not matter.
+            string strWhere = "";
+
+            // 充值柜员
+            if (Msg.Trim(hC9aD1HWG.Text) != "")
+            {
+                strWhere += Msg.Format(" and {0} like '%{1}%'", Msg.FIELD_USER_NO, Msg.Trim(hC9aD1HWG.Text));
+            }
+
+            // 会员卡号
+            if (Msg.Trim(O6KObmFcm.Text) != "")
+            {
+                strWhere += Msg.Format(" and {0} like '%{1}%'", Msg.FIELD_CARD_NO, Msg.Trim(O6KObmFcm.Text));
+            }
+
+            // 会员姓名
+            if (n7dRDGalE.EditValue != null && Msg.Trim(n7dRDGalE.Text) != "")
+            {
+                strWhere += Msg.Format(" and {0} like '%{1}%'", Msg.FIELD_N_CHNAME, Msg.Trim(n7dRDGalE.Text));
+            }
+
+            // 充值柜员
+            if (Msg.Trim(qr.Text) != "")
+            {
+                strWhere += Msg.Format(" and {0}='{1}'", Msg.FIELD_USERNAME, Msg.Trim(qr.Text));
+            }
+
+            if (Msg.Trim(wV5b1W37cZ.Text) != "")
+            {
+                strWhere += Msg.Format(" and " + Msg.FIELD_SHOP_NO + " like '%{0}%'", Msg.Trim(wV5b1W37cZ.Text));
+            }
+
+            // 金额条件
+            int index = QPjJ35TQC.SelectedIndex;
+            // Index 0 is the empty operator, so no amount condition is added; 1 to 3 match ">=",
+            // "<=" and "=" in the order they were added.
+            switch (index)
+            {
+                case 1:
+                    strWhere += Msg.Format(" and MONEY>={0}", F6b3c4qcu.Value);
+                    break;
+                case 2:
+                    strWhere += Msg.Format(" and MONEY<={0}", F6b3c4qcu.Value);
+                    break;
+                case 3:
+                    strWhere += Msg.Format(" and MONEY={0}", F6b3c4qcu.Value);
+                    break;
+            }
+
+            if (strWhere.Length > 0)
+            {
+                // Example: " and MONEY>=50" becomes "MONEY>=50"; an empty string clears the filter
+                // and shows all rows.
+                strWhere = strWhere.Remove(0, " and ".Length);
+            }
+
+            // RowFilter throws on an expression it cannot parse; the message shows the failing
+            // filter text.
+            try
+            {
+                (k3xAHVWt0.DataSource as DataTable).DefaultView.RowFilter = strWhere;
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowException(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { strWhere });
+            }
+        }
+        #endregion
+
+        #region 界面事件
+
+        /// <summary>
+        /// 时间改变
+        /// </summary>
+        private void SetDateRange(DateTime dateStart, DateTime dateEnd)
+        {
+            // MinValue is the signal for "all dates": index 6 is "全部", and dateEnd is then
+            // ignored.
+            if (dateStart == DateTime.MinValue)
+            {
+                L5B0oHS7R.SelectedIndex = 6;
+                return;
+            }
+            pvwIClFCp.EditValue = dateStart;
+            afWoqHxmK.EditValue = dateEnd;
+        }
+        #endregion
+    }
+}

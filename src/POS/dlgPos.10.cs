@@ -1,0 +1,269 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using ZalneNex;
+using ZalneNex.Db;
+using ZalneNex.Dev;
+using DevExpress.XtraBars;
+
+namespace obriTro.POS
+{
+	public partial class dlgPos : DevExpress.XtraEditors.XtraForm
+	{
+		public void SetMemberInfo(obriTro.Data.Model.MemberInfo info)
+		{
+			// OUU1fwBrSc acts as a re-entrancy guard: while cleared, nested calls (for example
+			// from the card field's text changing below) return at once. It is set back to true
+			// only at the end, so an exception in between would leave it false.
+			if (!OUU1fwBrSc)
+			{
+				return;
+			}
+			OUU1fwBrSc = false;
+			isU1QKxgyt = info;
+			if (info != null)
+			{
+				// A member that bvk rejects is dropped, so the card field is cleared below just as
+				// for a null member.
+				if (bvk(info))
+				{
+					UybvMvjsUv.Text = info.卡号;
+
+					System.Data.DataTable dt = this.IcxbkLt80s.DataSource as System.Data.DataTable;
+					// Every row except types "G" and "M" is passed back through f2hxBinLL once a
+					// member is set. dt must be a DataTable here, or the loop throws.
+					foreach (System.Data.DataRow row in dt.Rows)
+					{
+						string type = row["type"].ToString();
+						if (type == "G" || type == "M")
+						{
+							continue;
+						}
+						f2hxBinLL(row, false);
+					}
+					// Runs once after all rows have been reprocessed.
+					tEospKX8T();
+				}
+				else
+				{
+					isU1QKxgyt = null;
+				}
+			}
+			if (isU1QKxgyt == null)
+			{
+				UybvMvjsUv.Text = "";
+			}
+			UpdateMemberInfo();
+			OUU1fwBrSc = true;
+		}
+
+		private void UpdateMemberInfo()
+		{
+			string s = "";
+
+			if (isU1QKxgyt != null)
+			{
+				s += "客户：" + isU1QKxgyt.姓名;
+				s += "   积分：" + isU1QKxgyt.积分.ToString("0.00");
+				// Adds the edit value to the current points, e.g. 120.00 points with -20 in the
+				// edit shows 100.00.
+				s += "   本次抵扣：" + (isU1QKxgyt.积分 + (double)TD9vlFIP2V.Value).ToString("0.00");
+				s += "   余额：" + isU1QKxgyt.账户余额.ToString("0.00");
+			}
+			cpYvdLCAXW.Text = s;
+		}
+
+		private void PointEdit_ValueChanged(object sender, EventArgs e)
+		{
+			if (!bvl(TD9vlFIP2V))
+			{
+				return;
+			}
+			decimal value = TD9vlFIP2V.Value;
+			// The value is passed through hZHCF7vluZTAiFWjVtW2. If that changes it, assigning it
+			// raises this event again, and that second pass stores the total and refreshes the
+			// display.
+			value = (decimal)(double)hZHCF7vluZTAiFWjVtW2((double)value);
+			if (value != TD9vlFIP2V.Value)
+			{
+				TD9vlFIP2V.Value = value;
+				return;
+			}
+			m_dbTotalPoint = (double)value;
+			UpdateMemberInfo();
+		}
+
+		private void PointExchange_Validated(object sender, EventArgs e)
+		{
+			if (bvm(m_dbExchangePoint, m_dbExchangeMoney))
+			{
+				m_dbExchangePoint = dlgExchangeCalc.m_dbPoint;
+				m_dbExchangeMoney = dlgExchangeCalc.m_dbMoney;
+				// A zero in either points or money removes the existing discount row instead of
+				// adding one.
+				if (m_dbExchangePoint == 0 || m_dbExchangeMoney == 0)
+				{
+					DataRow row = joyuY0xRt("积分抵扣");
+					if (row != null)
+					{
+						CnGdrXCgy(false);
+					}
+				}
+				else
+				{
+					n7KEVq6TZ(m_dbExchangeMoney, m_dbExchangePoint);
+				}
+			}
+			SOGw6PvWg9cMoW7BOqZ2(TD9vlFIP2V);
+		}
+
+		private void BmCall_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			vbDCsjvZl3eHwcsYn3hk(b5KvghvWBTY17JV8APcO(), this, ZalneNex.Utility.HelpType.快捷键);
+		}
+
+		private void ShowOperator()
+		{
+			cimvpbpsgK.Caption = "操作员:" + obriTro.Data.DataUser.CurrentUser.姓名;
+		}
+
+		private void ChangePassword_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			obriTro.SysManage.dlgPassword pwd = new obriTro.SysManage.dlgPassword();
+			pwd.ShowDialog();
+		}
+
+		private void ReLogin_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			obriTro.SysManage.dlgReLogin reLogin = new obriTro.SysManage.dlgReLogin();
+			if (reLogin.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			ShowOperator();
+		}
+
+		private void BmCancel_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			acD2QIvZZfuiC6UNaKpN();
+		}
+
+		public void Lock(bool bShow)
+		{
+			if (bShow)
+			{
+				if (apLqSlvZAMSlvalbY1AX(this))
+				{
+					WindowState = System.Windows.Forms.FormWindowState.Maximized;
+					return;
+				}
+				if (!obriTro.Data.SysCfg.m_bPosLock)
+				{
+					evG50BvZSWGMR3jTXpRu(this, true);
+					return;
+				}
+				if (qDLTVhvZI6KSEnyKviU8(null))
+				{
+					evG50BvZSWGMR3jTXpRu(this, true);
+				}
+			}
+			else
+			{
+				bsv.ShowBalloonTip(100, "锁定", "最小化返回", System.Windows.Forms.ToolTipIcon.Info);
+				evG50BvZSWGMR3jTXpRu(this, false);
+			}
+		}
+
+		private void NotifyIcon_Click(object sender, EventArgs e)
+		{
+			Lock(true);
+		}
+
+		private void LockScreen_Click(object sender, EventArgs e)
+		{
+			// ZlG1A8IkFY is held true only for the duration of the lock call.
+			ZlG1A8IkFY = true;
+			sC53PbvWLLe038l1FoBS(this);
+			ZlG1A8IkFY = false;
+		}
+
+		private void NotifyIcon_MouseClick(object sender, MouseEventArgs e)
+		{
+			Lock(true);
+		}
+
+		private void Memo_Click(object sender, EventArgs e)
+		{
+			bool bRet = RUek72vZuACsbANjWB7x(bJ7bBiiSvM.Text, true, T6U1VODxGg);
+			if (bRet)
+			{
+				if (dlgPosMemo.m_bSaveSalingMemo)
+				{
+					T6U1VODxGg = dlgPosMemo.m_strInputMemo;
+				}
+			}
+		}
+
+		private void InitGoodsGrid()
+		{
+			ZlRRQYvWIypxdUKJF9JK(bus(), aLDvNQhVuJ, DRAvo5Doad, bvj(o5H3NgvWAxU7tBq815iL(this), "_Goods"));
+			bvn(this, new EventHandler(ResizeGoodsGrid));
+			bsx.Visible = false;
+			// The popup list is sized to half the width returned for IcxbkLt80s. It is resized the
+			// same way on every form resize.
+			hWCrafvZo37lgoQdlquN(bsx, WSjtrYvZMpXYgsf0EgYH(IcxbkLt80s) / 2);
+			buq(aLDvNQhVuJ);
+			Ivn6Q1vWDb4gmeZPe0aH(aLDvNQhVuJ, new EventHandler(GoodsGrid_DoubleClick));
+			aRSKkGvWOWfDqgKAjKfp(aLDvNQhVuJ, new KeyEventHandler(GoodsGrid_KeyDown));
+			Hw3vgHdWIS.Click += new EventHandler(SelectGoodsMenu_Click);
+		}
+
+		private void ResizeGoodsGrid(object sender, EventArgs e)
+		{
+			hWCrafvZo37lgoQdlquN(bsx, WSjtrYvZMpXYgsf0EgYH(IcxbkLt80s) / 2);
+		}
+
+		private void GoodsGrid_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			System.Windows.Forms.Keys key = e.KeyCode;
+			if (key == System.Windows.Forms.Keys.Back)
+			{
+				bsx.Visible = false;
+				// Backspace hides the popup and puts the caret at the end of the search text, so
+				// typing carries on.
+				bso.Select(bso.Text.Length, 0);
+			}
+			else if (key == System.Windows.Forms.Keys.Return)
+			{
+				AddSelectedGoods();
+			}
+		}
+
+		private void AddSelectedGoods()
+		{
+			System.Data.DataRow rd = aLDvNQhVuJ.GetFocusedDataRow();
+			if (rd == null)
+			{
+				return;
+			}
+			obriTro.Data.Model.GoodsInfo m = (obriTro.Data.Model.GoodsInfo)bvd(rd);
+
+			yr6O79d6k(m.编号, m);
+			bsx.Visible = false;
+			// The search text is cleared and focus returns to it after each goods item is added.
+			bso.Text = "";
+			SOGw6PvWg9cMoW7BOqZ2(bso);
+		}
+
+		private void GoodsGrid_DoubleClick(object sender, EventArgs e)
+		{
+			AddSelectedGoods();
+		}
+
+		private void SelectGoodsMenu_Click(object sender, EventArgs e)
+		{
+			AddSelectedGoods();
+		}
+	}
+}

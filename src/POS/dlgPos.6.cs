@@ -1,0 +1,359 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.Data.Filtering;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Columns;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Drawing;
+using DevExpress.XtraGrid.Views.Grid;
+
+using log4net;
+using obriTro.Data;
+using obriTro.Data.Model;
+using obriTro.POS.Print;
+namespace obriTro.POS
+{
+    public partial class dlgPos : DevExpress.XtraEditors.XtraForm
+    {
+        #region RefreshAmounts 统计金额
+
+        /// <summary>
+        /// 统计金额
+        /// </summary>
+        /// <param name="recalc">统计与否</param>
+        void RefreshAmounts(bool recalc)
+        {
+            nwqb7sFflR.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255908), aoFvzlq9EC);
+            NMYbOqNfAq.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255928), IJL1jr75xl);
+            NlBvK2Tqgt.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255946), bsy);
+
+            // The tax line is shown for every tax type except 不含税.
+            if (t8619D5ees != TaxType.不含税)
+            {
+                yKSvuHmlqb.Visible = true;
+                yKSvuHmlqb.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255966), Ota1FVIpft);
+            }
+            else
+            {
+                yKSvuHmlqb.Visible = false;
+            }
+
+            VHNbT4Cxa2.Text = Shw1hyCHru.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255986));
+
+            // An empty cash box leaves the cash text and the change untouched. Text that does not
+            // parse ends the method here, so the customer display is not updated.
+            if (kTJbSpEdOL.Text.Trim() != "")
+            {
+                double cash = 0;
+                if (!double.TryParse(kTJbSpEdOL.Text.Trim(), out cash))
+                    return;
+
+                kTJbSpEdOL.Text = cash.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255998));
+                // Change can come out negative while the cash entered is short of the amount due.
+                f4ybrfth9S.Text = (cash - Shw1hyCHru).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256010));
+            }
+
+            NHvb9OZ2xy();
+            ShowSelectedItemOnDisplay();
+        }
+
+        #endregion
+
+        #region ShowSelectedItemOnDisplay 客显
+
+        /// <summary>
+        /// 在客显上显示选中商品的单价和合计
+        /// </summary>
+        void ShowSelectedItemOnDisplay()
+        {
+            int[] rows = Ud7be8fmDB.GetSelectedRows();
+            if (rows.Length == 0)
+                return;
+
+            // Only the first selected row is sent to the customer display.
+            System.Data.DataRow row = Ud7be8fmDB.GetDataRow(rows[0]);
+            double price = 0;
+            // If the row is missing, a price of 0 is shown next to the amount due.
+            if (row != null)
+                price = (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256022)];
+
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.单价, new object[] { price, Shw1hyCHru });
+        }
+
+        #endregion
+
+        #region btnDiscount_Click 减免金额
+
+        /// <summary>
+        /// 优惠
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void btnDiscount_Click(object sender, System.EventArgs e)
+        {
+            // A zero total would divide by zero in the rate below, so the discount is refused
+            // first.
+            if (IJL1jr75xl == 0.0)
+            {
+                hs6dEivWzCm5ngdjRPo1(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256032));
+                return;
+            }
+
+            if (!sRCSvlvlGTM8T6ICSe6b(PowerType.商品销售_销售打折))
+                return;
+
+            // The current discount as a percentage of the total. For example, a total of 200 with
+            // 180 due gives 10. The result is passed on as the starting rate.
+            double rate = T2kdwBvWFaSf1YVbyo7I((IJL1jr75xl - bsy) / IJL1jr75xl * 100);
+            if (!FRUq0JvlJAv0Ufa2YeoG(IJL1jr75xl, rate, false))
+                return;
+
+            NupCbRyl3();
+            M8UPKsvW9MB3drhv0ItP(kTJbSpEdOL);
+            Asveq1vW01KBLohegDUm(kTJbSpEdOL);
+        }
+
+        #endregion
+
+        #region SavePos 确认收款
+
+        /// <summary>
+        /// 确认收款
+        /// </summary>
+        void SavePos()
+        {
+            AiG6M7vl6ft90FWXiSRQ(yttFiPvlxQRQog4gB5fO());
+
+            // The sale is built before the calls below and is then saved as that value.
+            PosInfo pos = btc();
+            CSAq1bvWPyE5jdcanx2R();
+            h8PoWivl4DHMwOFB35Hm(vkZP6BvW6q6eBTL6n7OT());
+
+            // If either save step fails, the same call to vkZP6BvW6q6eBTL6n7OT() is passed to bvb.
+            // A message is shown and focus returns to bso. Printing and the display update do not
+            // run.
+            if (!g9XLAkvlr5hhtLrDumaf(pos) || !bva(bsu.Text.Trim()))
+            {
+                bvb(vkZP6BvW6q6eBTL6n7OT());
+                hs6dEivWzCm5ngdjRPo1(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256054));
+                SOGw6PvWg9cMoW7BOqZ2(bso);
+                return;
+            }
+
+            TSRFYPvlsRiBBNJ7LQY4(vkZP6BvW6q6eBTL6n7OT());
+
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.找零, new object[] { pos.实收, pos.找零 });
+
+            // Keeps the serial number of the saved sale after the dialog state is reset.
+            aGJ1KALkRi = pos.流水号;
+
+            // With manual printing on, no receipt is printed here.
+            if (!obriTro.Data.SysCfg.m_bManualPrint)
+                this.Print();
+
+            if (!n0APmMvleJIEJULt4knp(bie187GTAF))
+                IjsqDtvltNWwm6GnKDrc(bie187GTAF);
+
+            GGYiZ6vWUDj9Ubk8GWqO();
+
+            if (obriTro.Data.SysCfg.m_bShowPosOK)
+                mvOA1WvlB4QO07BhGw1L(pos.实收, pos.找零);
+
+            q2dJhLnRg();
+            SOGw6PvWg9cMoW7BOqZ2(bso);
+        }
+
+        #endregion
+
+        #region btnOK_Click 确认
+
+        /// <summary>
+        /// ResetPayment runs here and again inside PrepareCashPay. Each run clears all payment
+        /// fields before the payment type is worked out.
+        /// </summary>
+        void btnOK_Click(object sender, System.EventArgs e)
+        {
+            if (!ResetPayment())
+                return;
+
+            if (obriTro.Data.SysCfg.m_bUseUnionPay)
+            {
+                if (ResolvePayType())
+                    SavePos();
+            }
+            else if (PrepareCashPay())
+            {
+                SavePos();
+            }
+        }
+
+        #endregion
+
+        #region UnionPayIndependent 银联独立刷卡
+
+        /// <summary>
+        /// 银联独立刷卡
+        /// </summary>
+        public void UnionPayIndependent()
+        {
+            // Standalone card swipe is offered only when combined payment is turned on.
+            if (!obriTro.Data.SysCfg.m_bUseUnionPay)
+                return;
+
+            if (!ResetPayment())
+                return;
+
+            double balance = 0;
+            if (isU1QKxgyt != null)
+                balance = isU1QKxgyt.账户余额;
+
+            if (ShowUnionPay(Shw1hyCHru, balance))
+                SavePos();
+        }
+
+        #endregion
+
+        #region ResolvePayType 付款方式
+
+        /// <summary>
+        /// 付款方式
+        /// </summary>
+        /// <returns></returns>
+        bool ResolvePayType()
+        {
+            double balance = 0;
+            if (isU1QKxgyt != null)
+                balance = isU1QKxgyt.账户余额;
+
+            // The TryParse on the next line overwrites this result. If the text does not parse,
+            // cash ends up 0.
+            double cash = glvTgIvlXM4keCYm4e7f(kTJbSpEdOL.Text.Trim());
+            double.TryParse(kTJbSpEdOL.Text.Trim(), out cash);
+
+            // Cash alone covers the amount due, so the extra is change. For example, 100 tendered
+            // against 87.5 due gives 12.5 change.
+            if (cash >= Shw1hyCHru)
+            {
+                m_dbCash = cash;
+                m_dbReturn = m_dbCash - Shw1hyCHru;
+                m_ptType = PayType.现金;
+                return true;
+            }
+
+            if (cash + balance >= Shw1hyCHru)
+            {
+                m_dbCash = cash;
+                m_dbStore = Shw1hyCHru - m_dbCash;
+
+                if (m_dbStore > 0 && m_dbCash > 0)
+                    m_ptType = PayType.联合结账;
+                else if (m_dbStore > 0)
+                    m_ptType = PayType.储值卡;
+                else
+                    m_ptType = PayType.现金;
+
+                // Pays in cash plus stored value. If the cash covers nothing, the stored value
+                // pays the whole amount due and the type is stored-value card. For example, 0 cash
+                // against 50 due gives a stored-value amount of 50 and no cash. Change is not set
+                // here, so it keeps the 0 from ResetPayment.
+                return true;
+            }
+
+            // Neither cash nor cash plus balance covers the amount due. The combined-payment
+            // dialog decides. Cancelling it returns false, and nothing is saved.
+            return ShowUnionPay(Shw1hyCHru, balance);
+        }
+
+        #endregion
+
+        #region ShowUnionPay 联合结账
+
+        /// <summary>
+        /// 联合结账
+        /// </summary>
+        /// <param name="shoudPay"></param>
+        /// <param name="dbBalance"></param>
+        bool ShowUnionPay(double shoudPay, double dbBalance)
+        {
+            dlgUnionPay dlg = new dlgUnionPay();
+            dlg.m_dbShoudPay = shoudPay;
+            dlg.m_dbBalance = dbBalance;
+
+            bool ok = dlg.ShowDialog() == DialogResult.OK;
+            // On cancel, the payment fields keep the values set by ResetPayment.
+            if (!ok)
+                return ok;
+
+            m_ptType = dlg.m_ptType;
+            m_dbCash = dlg.m_dbCash;
+            m_dbCoupon = dlg.m_dbCoupon;
+            m_dbBank = dlg.m_dbBank;
+            m_dbStore = dlg.m_dbStore;
+            m_dbReturn = dlg.m_dbReturn;
+            return ok;
+        }
+
+        #endregion
+
+        #region PrepareCashPay 自动找零
+
+        /// <summary>
+        /// 自动找零
+        /// </summary>
+        /// <returns></returns>
+        bool PrepareCashPay()
+        {
+            if (!ResetPayment())
+                return false;
+
+            double cash = 0;
+            if (obriTro.Data.SysCfg.m_bAutoPay)
+            {
+                double.TryParse(kTJbSpEdOL.Text.Trim(), out cash);
+                // With automatic payment on, an empty or zero cash box is filled with the amount
+                // due, so no change is given.
+                if (cash == 0)
+                    kTJbSpEdOL.Text = Shw1hyCHru.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256078));
+            }
+
+            return gr2ejIWM0();
+        }
+
+        #endregion
+
+        #region ResetPayment 重置付款
+
+        /// <summary>
+        /// 检查是否有商品并重置付款金额
+        /// </summary>
+        /// <returns></returns>
+        bool ResetPayment()
+        {
+            System.Data.DataTable table = IcxbkLt80s.DataSource as System.Data.DataTable;
+
+            // table is used without a null check, so the grid's data source must be a DataTable.
+            // An empty sale shows a message and blocks payment.
+            if (table.Rows.Count == 0)
+            {
+                t8Xa9uvW7D8kBoam6BhZ(bso, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256090));
+                return false;
+            }
+
+            // Every payment path starts from cash with all amounts at zero, so no earlier attempt
+            // leaves values behind.
+            m_ptType = PayType.现金;
+            m_dbCash = 0;
+            m_dbCoupon = 0;
+            m_dbBank = 0;
+            m_dbStore = 0;
+            m_dbReturn = 0;
+            return true;
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,210 @@
+using DevExpress.XtraEditors;
+using ZalneNex;
+using System;
+using System.Data;
+using System.Windows.Forms;
+using obriTro.Data;
+using obriTro.Data.Model;
+namespace obriTro.POS
+{
+	public partial class dlgPosReturn : XtraForm
+	{
+		#region 界面功能
+		/// <summary>
+		/// Reprices one row from either side: when inputWhich is true the discount percent drives
+		/// price and amount, otherwise the typed line amount drives the discount percent. Totals
+		/// are refreshed only when blMemberDcount is true.
+		/// </summary>
+		private void CalPrice(DataRow dr, bool inputWhich, bool blMemberDcount)
+		{
+			double dbAmount = (double)dr["数量"];
+			if (inputWhich)
+			{
+				dr["折后价"] = DataConvert.ToDouble((double)dr["零售价"] * (double)dr["折扣"] / 100);
+				dr["零售额"] = DataConvert.ToDouble((double)dr["折后价"] * dbAmount);
+			}
+			else
+			{
+				// Back-solves the discount percent from the entered amount. For example, 18 over a
+				// retail price of 10 times quantity 2 gives 90. A zero retail price or quantity
+				// divides by zero here.
+				dr["折扣"] = DataConvert.ToDouble((double)dr["零售额"] / DataConvert.ToDouble((double)dr["零售价"] * dbAmount) * 100);
+				// With quantity 1 the unit price is the line amount itself, so it is not rebuilt
+				// from the derived percent.
+				if (dbAmount == 1)
+				{
+					dr["折后价"] = dr["零售额"];
+				}
+				else
+				{
+					dr["折后价"] = DataConvert.ToDouble((double)dr["零售价"] * (double)dr["折扣"] / 100);
+				}
+			}
+			dr["折扣金额"] = DataConvert.ToDouble((double)dr["零售价"] * dbAmount) - (double)dr["零售额"];
+			dr["毛利"] = (double)dr["零售额"] - DataConvert.ToDouble((double)dr["成本单价"] * dbAmount);
+			if ((long)dr["积分设置"] == 1)
+			{
+				dr["积分"] = DataConvert.ToDouble((double)dr["零售额"] / (double)dr["设置积分"]);
+			}
+			if (blMemberDcount)
+			{
+				CalTotal();
+			}
+		}
+		private void CalPriceEx(DataRow dr, bool inputWhich)
+		{
+			double dbRetailPrice = (double)dr["零售价"];
+			double dbPrice = dbRetailPrice;
+			double dbDiscount = 100;
+			if (aeh != null)
+			{
+				bool blMemberDcount = (long)dr["会员价设置"] == 1;
+				double dbMemberPrice = (double)dr["会员价"];
+				double dbDiscountPrice = DataConvert.ToDouble(dbRetailPrice * aeh.会员折扣 / 100);
+				// Member discount percent applies only when the member uses a discount rate and
+				// not member prices, and the item allows member pricing.
+				if (aeh.使用会员价 == 0 && aeh.使用折扣率 > 0 && blMemberDcount)
+				{
+					dbPrice = dbDiscountPrice;
+					dbDiscount = aeh.会员折扣;
+				}
+				else if (aeh.使用会员价 > 0 && aeh.使用折扣率 == 0)
+				{
+					dbPrice = dbMemberPrice;
+				}
+				else if (aeh.使用会员价 > 0 && aeh.使用折扣率 > 0 && blMemberDcount)
+				{
+					bool blUseDiscount = false;
+					// When both member price and discount apply, GetGoodsPrice picks one price.
+					// blUseDiscount reports whether the discount price won, so the stored percent
+					// matches the price used.
+					dbPrice = ThisPublic.GetGoodsPrice(dbMemberPrice, dbDiscountPrice, ref blUseDiscount);
+					if (blUseDiscount)
+					{
+						dbDiscount = aeh.会员折扣;
+					}
+				}
+			}
+			dr["折后价"] = dbPrice;
+			if (dbDiscount != 100)
+			{
+				dr["折扣"] = dbDiscount;
+			}
+			else
+			{
+				// No discount percent was taken, so the percent is derived from the chosen price.
+				// For example, a member price of 8 on a retail price of 10 gives 80.
+				dr["折扣"] = DataConvert.ToDouble(dbPrice / dbRetailPrice * 100);
+			}
+			Calculate(dr, inputWhich);
+		}
+		private void Calculate(DataRow dr, bool inputWhich)
+		{
+			double dbAmount = (double)dr["数量"];
+			dr["零售额"] = DataConvert.ToDouble((double)dr["折后价"] * dbAmount);
+			dr["折扣金额"] = DataConvert.ToDouble((double)dr["零售价"] * dbAmount) - (double)dr["零售额"];
+			dr["毛利"] = (double)dr["零售额"] - DataConvert.ToDouble((double)dr["成本单价"] * dbAmount);
+			if ((long)dr["积分设置"] == 1)
+			{
+				dr["积分"] = DataConvert.ToDouble((double)dr["零售额"] / (double)dr["设置积分"]);
+			}
+			if (inputWhich)
+			{
+				CalTotal();
+			}
+		}
+		private void CalTotal()
+		{
+			OwYiibtwQ = 0;
+			yjSXqF5IK = 0;
+			rFIc3dIKM = 0;
+			aee = 0;
+			dnGrqgV7T = 0;
+			m_dbTotalPoint = 0;
+			aIJVrbySW = 0;
+			DataTable dt = rYUbqwh2ss.DataSource as DataTable;
+			foreach (DataRow dr in dt.Rows)
+			{
+				OwYiibtwQ += (double)dr["数量"];
+				rFIc3dIKM += (double)dr["零售额"];
+				aee += (double)dr["毛利"];
+				dnGrqgV7T += (double)dr["折扣金额"];
+				m_dbTotalPoint += (double)dr["积分"];
+			}
+			// The pre-discount total is the sold amount plus the discount given.
+			yjSXqF5IK = rFIc3dIKM + dnGrqgV7T;
+			NUca34y7a = rFIc3dIKM;
+			if (aef != TaxType.不计税)
+			{
+				aIJVrbySW = DataConvert.ToDouble(rFIc3dIKM * ((Print.LangManage)ThisPublic.Lang()).m_dbTax);
+				// Tax is charged on top of the amount only for tax-exclusive pricing. Otherwise it
+				// is shown but already included.
+				if (aef == TaxType.价外税)
+				{
+					NUca34y7a = rFIc3dIKM + aIJVrbySW;
+				}
+			}
+			VRxMiaUKj = afr(NUca34y7a);
+			// The rounding difference is kept so the rounded total plus the rounding equals the
+			// full amount.
+			m_dbRound = NUca34y7a - VRxMiaUKj;
+			AmhbGNfZjP.Value = (decimal)Math.Floor(m_dbTotalPoint);
+			ShowTotalInfo();
+		}
+		/// <summary>
+		/// 显示统计信息
+		/// </summary>
+		private void ShowTotalInfo()
+		{
+			KR5bZrLpeO.Text = string.Format("{0}  {1}", OwYiibtwQ, VRxMiaUKj);
+			grRm3EDgY();
+		}
+		#endregion
+		#region 数量框
+		private void RefreshAmount()
+		{
+			DataRow dr = qoCbQk8ZWh.GetFocusedDataRow();
+			if (dr == null)
+			{
+				return;
+			}
+			double dbAmount = (double)dr["数量"];
+			// Whole quantities only. A result of 0 or less leaves the row unchanged.
+			dbAmount = Math.Round(dbAmount);
+			if (dbAmount > 0)
+			{
+				dr["数量"] = dbAmount;
+				Calculate(dr, true);
+			}
+		}
+		private void ChangeAmount(DataRow dr, double dbStep)
+		{
+			double dbAmount = (double)dr["数量"] + dbStep;
+			if (dbAmount <= 0)
+			{
+				MessageBox.Show("数量必须大于0！");
+				return;
+			}
+			dr["数量"] = dbAmount;
+			Calculate(dr, true);
+		}
+		#endregion
+		#region 数据库读写
+		private void DelRecord()
+		{
+			DataRow dr = qoCbQk8ZWh.GetFocusedDataRow();
+			if (dr == null)
+			{
+				return;
+			}
+			if (MessageBox.Show("确定要删除选中的商品吗？", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+			{
+				return;
+			}
+			qoCbQk8ZWh.DeleteRow(qoCbQk8ZWh.FocusedRowHandle);
+			CalTotal();
+		}
+		#endregion
+	}
+
+}

@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors;
+using DevExpress.Utils;
+
+
+using ZalneNex.Dev;
+using ZalneNex;
+using ZalneNex.Sys;
+
+using System.Data.SQLite;
+
+using obriTro.frmReport;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+
+
+namespace obriTro.POS {
+    public partial class dlgPosReturn : DevExpress.XtraEditors.XtraForm
+    {
+       
+
+    }
+}

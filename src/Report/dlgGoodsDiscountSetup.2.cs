@@ -1,0 +1,280 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;   
+using ZalneNex;
+
+namespace obriTro.Report
+{
+	public partial class dlgGoodsDiscountSetup : DevExpress.XtraEditors.XtraForm
+	{
+		public dlgGoodsDiscountSetup()
+		{
+			InitializeComponent();
+		}
+
+        private void dlgGoodsDiscountSetup_VisibleChanged(object sender, EventArgs e)
+        {
+            InitializeComboItem(isDbCd9xZs, obriTro.Data.GoodsPartInfo.类别);//分类
+            InitializeComboItem(NqDbToQuoB, obriTro.Data.GoodsPartInfo.类别);//分类
+            SetDataGridViewAbility(hBA6QLKxt);
+            SetInputControlListener(hBA6QLKxt.GridControl, true); //设置事件
+            SetDataGridViewAbility(bip);
+            SetInputControlListener(bip.GridControl, true); //设置事件
+            SetControlContext();
+            RgMbom9Afx = true;
+            RefreshTheData(null, EventArgs.Empty);
+        }
+		private void SetControlContext()
+		{
+            RegistHelpTopicID(BasicHelper, this, ZalneNex.Utility.HelpType.商品折扣设置);
+            RegistHelpTopicID(BasicHelper, qEZa1hADj, ZalneNex.Utility.HelpType.商品折扣设置);
+            RegistHelpTopicID(BasicHelper, STunq3ddx, ZalneNex.Utility.HelpType.商品折扣设置);
+		}
+        public void RefreshTheData(object sender, EventArgs e)
+        {
+            // Skips refresh until the form has finished wiring its controls and lookups.
+            if (!RgMbom9Afx) return;
+
+            string sDbCd = string.Concat("", "", "");
+			DataTable 表格数据=(DataTable)MainDatabackDb.ReadSingleTable(sDbCd);
+			ShowDataInUI(e8R4ZiY9l, 表格数据);
+            // The preview side gets a copy of the same table, so both lists start with the same
+            // rows and columns.
+            ShowDataInUI(U7MzEuoaf, 表格数据.Copy());
+            Filter(); //查询
+		}
+
+        //查询左侧
+        protected void Filter()
+        {
+            if (!RgMbom9Afx) return;
+            string sql = "";
+            if (Utility.SqlString(isDbCd9xZs.Text) != "")
+            {
+                sql = sql + Utility.形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.类别, Utility.SqlString(isDbCd9xZs.Text));
+            }
+            if (KdSHpcUN4.EditValue != null && Utility.SqlString(KdSHpcUN4.Text) != "")
+            {
+                sql = sql + Utility.形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.名称, Utility.SqlString(KdSHpcUN4.Text));
+            }
+            // Removing zero characters from the start leaves the filter text unchanged.
+            if (sql.Length > 0)
+            {
+                sql = sql.Remove(0, "".Length);
+            }
+            try
+            {
+                (e8R4ZiY9l.DataSource as DataTable).DefaultView.RowFilter = sql;
+            }
+            catch (Exception ex)
+            {
+                golbal.ShowMessage(ex, MethodBase.GetCurrentMethod(), new string[] { sql });
+            }
+        }
+        //查询右侧
+        protected void FilterRight()
+        {
+            if (!RgMbom9Afx) return;
+            string sql = "";
+            if (Utility.SqlString(NqDbToQuoB.Text) != "")
+            {
+                sql = sql + Utility.形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.类别, Utility.SqlString(NqDbToQuoB.Text));
+            }
+            if (lKMkRvY6e.EditValue != null && Utility.SqlString(lKMkRvY6e.Text) != "")
+            {
+                sql = sql + Utility.形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.名称, Utility.SqlString(lKMkRvY6e.Text));
+            }
+            if (sql.Length > 0)
+            {
+                sql = sql.Remove(0, "".Length);
+            }
+            try
+            {
+                (U7MzEuoaf.DataSource as DataTable).DefaultView.RowFilter = sql;
+            }
+            catch (Exception ex)
+            {
+                golbal.ShowMessage(ex, MethodBase.GetCurrentMethod(), new string[] { sql });
+            }
+        }
+		private void textBox1_TextChanged(object sender, System.EventArgs e)
+		{
+			Filter();
+		}
+
+		private void textBox2_TextChanged(object sender, System.EventArgs e)
+		{
+			FilterRight();
+		}
+
+        private void btnClearLeftName_Click(object sender, EventArgs e)
+        {
+            KdSHpcUN4.EditValue = null;
+        }
+
+        private void btnClearRightName_Click(object sender, EventArgs e)
+        {
+            lKMkRvY6e.EditValue = null;
+        }
+
+		private void btnMoveRight_Click(object sender, System.EventArgs e)
+		{
+            bool 计算售价 = false;
+            bool 按折扣 = false;
+            double 折扣 = 100;
+            double 减价 = 0;
+            bool 设置状态 = false;
+            bool 状态 = true;
+            if (this.biv.Checked)
+            {
+                计算售价 = true;
+                if (XwTbg8Yiqq.Checked)
+                {
+                    按折扣 = true;
+                    折扣 = (double)ConvertMy.StringToNumberic(this.iXhfniU76.Text); //折扣
+                    // A negative entry clears the box and aborts before any row is touched; zero
+                    // is accepted and gives a price of 0.
+                    if (折扣 < 0)
+                    {
+                        this.iXhfniU76.Text = "";
+                        return;
+                    }
+                }
+                else
+                {
+                    减价 = (double)ConvertMy.StringToNumberic(this.bit.Text);
+                    if (减价 < 0)
+                    {
+                        this.bit.Text = "";
+                        return;
+                    }
+                }
+            }
+            if (bis.Checked)
+            {
+                设置状态 = true;
+                状态 = QZwWjnx72.Checked;
+            }
+            if (计算售价 == false && 设置状态 == false)
+            {
+                MessageBox.Show("");
+                return;
+            }
+            // Clears the grid focus before rows are removed from the bound table.
+            hBA6QLKxt.FocusedRowHandle = -1;
+			DataTable dataTable = e8R4ZiY9l.DataSource as DataTable;
+            DataTable 目标表 = U7MzEuoaf.DataSource as DataTable;
+            bool 已移动 = false;
+		    int num=dataTable.Rows.Count-1;
+		    DataRow dataRow;
+		    double number;
+		    // Walks rows from the last index down so that removing the current row never shifts a
+		    // row that is still to be visited.
+		    while(true)
+		    {
+			    if (num < 0)
+			    {
+			    	break;
+			    }
+				dataRow=dataTable.Rows[num];
+
+                // The cast assumes the check column never holds DBNull; a null there throws here.
+                if ((bool)dataRow[CheckStatusColName])
+                {
+                    dataRow[CheckStatusColName] = false;
+                    if (计算售价)
+                    {
+                        // The cast requires the price column to hold a double; any other boxed
+                        // type throws.
+                        number = (double)dataRow[PriceColName];
+                        if (按折扣)
+                        {
+                            // Percentage case: a price of 250 with a discount of 80 gives 250 * 80
+                            // / 100 = 200. The result is rounded to a whole number.
+                            dataRow[sViewPriceColName] = Math.Round(number * 折扣 / 100);
+                        }
+                        else
+                        {
+                            // Fixed reduction: 250 - 30 = 220. The result is not clamped, so a
+                            // reduction larger than the price gives a negative preview price.
+                            dataRow[sViewPriceColName] = Math.Round(number - 减价);
+                        }
+                    }
+                    else
+                    {
+                        // With no recalculation the preview price falls back to the current real
+                        // price, so every moved row carries a value in this column.
+                        dataRow[sViewPriceColName] = dataRow[NowRealPriceColName];
+                    }
+                    if (设置状态)
+                    {
+                        dataRow[sViewCheckStatusColName] = 状态;
+                    }
+                    else
+                    {
+                        // With no status change the preview status copies the real status, so the
+                        // preview column is always filled.
+                        dataRow[sViewCheckStatusColName] = dataRow[sRealCheckStatusColName];
+                    }
+                    // ImportRow copies the row with its values into the preview table; it must run
+                    // before Remove, since a removed row can no longer be read.
+                    目标表.ImportRow(dataRow);
+                    dataTable.Rows.Remove(dataRow);
+                    已移动 = true;
+                }
+				num--;
+			}
+            if (!已移动)
+            {
+                MessageBox.Show("");
+            }
+		}
+
+		private void btnMoveLeft_Click(object sender, EventArgs e)
+		{
+            bip.FocusedRowHandle = -1;
+			DataTable dataTable = e8R4ZiY9l.DataSource as DataTable;
+            DataTable 来源表 = U7MzEuoaf.DataSource as DataTable;
+			int num=来源表.Rows.Count - 1;
+            bool flag = false;
+			while(true)
+			{
+				if(num < 0)
+				{
+					break;
+				}
+                DataRow dataRow = 来源表.Rows[num];
+                if ((bool)dataRow[CheckStatusColName])
+                {
+                    dataRow[CheckStatusColName] = false;
+                    // Moving back only clears the tick; the preview price and status values travel
+                    // with the row unchanged.
+                    dataTable.ImportRow(dataRow);
+                    来源表.Rows.Remove(dataRow);
+                    flag = true;
+                }
+				num--;
+			}
+			if(!flag)
+			{
+				MessageBox.Show("");
+			}
+		}
+
+        private void menuCheckAll_Click(object sender, EventArgs e)
+        {
+            // The context menu's Tag holds the grid it was opened on; a reference check tells left
+            // from right.
+            bool checkedData = Qv8lhqoHQ.Tag == (object)e8R4ZiY9l;
+            ResetCheckState(true, checkedData);
+        }
+
+        private void menuUncheckAll_Click(object sender, EventArgs e)
+        {
+            bool checkedData = Qv8lhqoHQ.Tag == (object)e8R4ZiY9l;
+            ResetCheckState(false, checkedData);
+        }
+	}
+}

@@ -1,0 +1,254 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace obriTro.Report
+{
+    /// <summary>
+    /// 商品会员价格设定
+    /// </summary>
+    public partial class dlgGoodsDiscountSetup : DevExpress.XtraEditors.XtraForm
+    {
+        /// <summary>
+        /// 设置表格中选中行的参与状态
+        /// </summary>
+        /// <param name="canEdit">是否参与</param>
+        /// <param name="check">true:类别表格 false:商品表格</param>
+        void CanEdit(bool canEdit, bool check)
+        {
+            ColumnView view = check ? hBA6QLKxt : bip;
+            int[] rows = view.GetSelectedRows();
+            // With nothing selected, the user is told and no row is changed.
+            if (rows.Length == 0)
+            {
+                XtraMessageBox.Show("请先选择要设置的行");
+                return;
+            }
+            foreach (int row in rows )
+            {
+                DataRow dr = view.GetDataRow(row);
+                dr["IsSale"] = canEdit;
+            }
+        }
+
+        /// <summary>
+        /// 切换类别表格当前行的参与状态
+        /// </summary>
+        /// <param name="sender">事件</param>
+        /// <param name="e">参数</param>
+        private void ToggleCategorySale(object sender, EventArgs e)
+        {
+            DataRow dr = hBA6QLKxt.GetFocusedDataRow();
+            if (dr == null) return;
+            // Assumes IsSale always holds a bool; a DBNull value would make this cast throw.
+            bool isSale = (bool)dr["IsSale"];
+            dr["IsSale"] = !isSale;
+        }
+
+        /// <summary>
+        /// 切换商品表格当前行的参与状态
+        /// </summary>
+        /// <param name="sender">事件</param>
+        /// <param name="e">参数</param>
+        private void ToggleGoodsSale(object sender, EventArgs e)
+        {
+            DataRow dr = bip.GetFocusedDataRow();
+            if (dr == null) return;
+            bool isSale = (bool)dr["IsSale"];
+            dr["IsSale"] = !isSale;
+        }
+
+        /// <summary>
+        /// 保存选定的商品会员价格数据
+        /// </summary>
+        /// <param name="sender">事件</param>
+        /// <param name="e">参数</param>
+        private void SaveDiscount(object sender, EventArgs e)
+        {
+            DataTable sourceTable = U7MzEuoaf.DataSource as DataTable;
+            // The source is cast with "as" and used without a null check, so the grid must already
+            // be bound to a DataTable here.
+            if (sourceTable.Rows.Count == 0)
+            {
+                XtraMessageBox.Show("没有需要保存的商品");
+                return;
+            }
+            // Opens the transaction before any row is written, so the commit or rollback below
+            // covers every row saved in this loop.
+            NhUTKub9iDTkNArIRuwr(UXTJK3bP96Zhoivo8auH());
+            bool success = true;
+            // Every row of the goods table is written, whether or not it takes part, so a row set
+            // to not take part is saved with IsSale false.
+            foreach (DataRow dr in sourceTable.Rows)
+            {
+                bool isSale = (bool)dr["IsSale"];
+                double rate = (double)dr["ChangeRate"];
+                if (!uvG7e1b9C3uDS1dRrd7J(dr["Code"].ToString(), isSale, rate))
+                {
+                    success = false;
+                    // Stops at the first row that fails; rows written before it are undone by the
+                    // rollback below.
+                    break;
+                }
+            }
+            if (success)
+            {
+                aq1CbTb9nLZSnyB25XUF(UXTJK3bP96Zhoivo8auH());
+                MessageBox.Show("保存成功");
+            }
+            else
+            {
+                bjy(UXTJK3bP96Zhoivo8auH());
+                XtraMessageBox.Show("保存失败");
+            }
+        }
+
+        /// <summary>
+        /// 设置全部商品的参与状态
+        /// </summary>
+        /// <param name="sender">事件</param>
+        /// <param name="e">参数</param>
+        private void SelectAllGoods(object sender, EventArgs e)
+        {
+            DataTable sourceTable;
+            sourceTable = U7MzEuoaf.DataSource as DataTable;
+            // Walks the DefaultView, so only rows shown under the current filter are changed;
+            // hidden rows keep their state.
+            foreach (DataRowView dr in sourceTable.DefaultView)
+            {
+                dr["IsSale"] = TX0UwbQZK.Checked;
+            }
+        }
+
+
+        /// <summary>
+        /// 右侧表格筛选
+        /// </summary>
+        /// <param name="sender">事件</param>
+        /// <param name="e">参数</param>
+        private void FilterRightClick(object sender, EventArgs e)
+        {
+            FilterRight();
+        }
+
+        /// <summary>
+        /// 表格筛选
+        /// </summary>
+        /// <param name="sender">事件</param>
+        /// <param name="e">参数</param>
+        private void FilterClick(object sender, EventArgs e)
+        {
+            Filter();
+        }
+
+        /// <summary>
+        /// 设置选项是否只读
+        /// </summary>
+        /// <param name="sender">事件</param>
+        /// <param name="e">参数</param>
+        private void CategoryCheckReadOnlyChanged(object sender, EventArgs e)
+        {
+            QZwWjnx72.Properties.ReadOnly = !bis.Checked;
+        }
+        /// <summary>
+        /// 启用或禁用会员价格编辑
+        /// </summary>
+        /// <param name="sender">事件</param>
+        /// <param name="e">参数</param>
+        private void GoodsRateCheckedChanged(object sender, EventArgs e)
+        {
+            bit.Properties.ReadOnly = !biu.Checked;
+        }
+
+        /// <summary>
+        /// 启用或禁用会员价格编辑
+        /// </summary>
+        /// <param name="sender">事件</param>
+        /// <param name="e">参数</param>
+        private void RateEditCheckedChanged(object sender, EventArgs e)
+        {
+            iXhfniU76.Properties.ReadOnly = !XwTbg8Yiqq.Checked;
+        }
+
+        /// <summary>
+        /// 启用或禁用会员价格编辑
+        /// </summary>
+        /// <param name="sender">事件</param>
+        /// <param name="e">参数</param>
+        private void CategoryRateCheckedChanged(object sender, EventArgs e)
+        {
+            // The rate editor stays disabled while this box is checked, whatever the read-only
+            // state set elsewhere.
+            iXhfniU76.Enabled = !QZwWjnx72.Checked;
+        }
+
+        /// <summary>
+        /// 启用或禁用相关选项
+        /// </summary>
+        /// <param name="sender">事件</param>
+        /// <param name="e">参数</param>
+        private void EnableCheckedChanged(object sender, EventArgs e)
+        {
+            XwTbg8Yiqq.Enabled = biv.Checked;
+            iXhfniU76.Enabled = biv.Checked;
+            biu.Enabled = biv.Checked;
+            bit.Enabled = biv.Checked;
+        }
+
+        /// <summary>
+        /// 设置全部类别的参与状态
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void SelectAllCategories(object sender, EventArgs e)
+        {
+            DataTable sourceTable;
+            sourceTable = this.e8R4ZiY9l.DataSource as DataTable;
+            // As with the goods, only categories visible under the current filter are set.
+            foreach (DataRowView view in sourceTable.DefaultView)
+            {
+                view["IsSale"] = vppwfaCuP.Checked;
+            }
+        }
+
+        /// <summary>
+        /// 积分变化时更新换算比例
+        /// </summary>
+        /// <param name="sender">事件</param>
+        /// <param name="e">参数</param>
+        private void GoodsCellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            // Guards against re-entry, since writing ChangeRate and refreshing the grid can raise
+            // this event again for the same row.
+            if (vKZb3XMikC) return;
+            vKZb3XMikC = true;
+            DataRow dataRow = bip.GetDataRow(e.RowHandle);
+            double val = 0 ;
+            // Only a Score edit of type double changes the rate; any other column or value type
+            // just refreshes the grid.
+            if (e.Column.FieldName == "Score" && e.Value is double )
+            {
+                val = Convert.ToDouble( e.Value);
+                // A score of zero or below would give an infinite or negative rate, so the rate
+                // falls back to 1.0.
+                if (val <= 0)
+                {
+                    dataRow["ChangeRate"] = 1.0;
+                }
+                else
+                {
+                    // The rate is the inverse of the score, e.g. a score of 4 gives a rate of 0.25
+                    // and a score of 0.5 gives 2.
+                    dataRow["ChangeRate"] = 1 / val;
+                }
+            }
+            bip.RefreshData();
+            vKZb3XMikC = false;
+        }
+    }
+
+}

@@ -1,0 +1,7 @@
+using DevExpress.XtraEditors;
+
+namespace obriTro.Report;
+
+public partial class dlgGoodsDiscountSetup : XtraForm
+{
+}

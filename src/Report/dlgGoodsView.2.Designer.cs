@@ -1,0 +1,159 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using ZalneNex.Interface;
+using ZalneNex.Utility;
+using ZalneNex.Dev;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraEditors.Repository;
+using ZalneNex.Db.Sqlite;
+using obriTro.Data;
+using obriTro.ChildForm;
+using ZalneNex;
+
+namespace obriTro.Report
+{
+    public partial class dlgGoodsView
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void StatInStock_Click(object sender, EventArgs e)
+        {
+            string item;
+            DateTime from;
+            DateTime to;
+            DataRow dr;
+            if (!CheckPower(PowerType.商品入库_统计))
+            {
+                return;
+            }
+            dr = (DataRow)this.F2SxiR2T2.GetFocusedDataRow();
+            if (dr == null)
+            {
+                return;
+            }
+            item = dr["GOODS_No"].ToString();
+            from = (DateTime)this.l4OZ7o0Ml.EditValue;
+            to = (DateTime)this.aov.EditValue;
+            if (this.kThbvIZVJ9.Text == "")
+            {
+                from = DateTime.MinValue;
+            }
+            ShowInStockStat(from, to, item);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AdjustStock_Click(object sender, EventArgs e)
+        {
+            DataRow dr;
+            string No;
+            if (CheckPower(PowerType.商品管理_调整库存))
+            {
+                dr = (DataRow)this.F2SxiR2T2.GetFocusedDataRow();
+                if (dr == null)
+                {
+                    return;
+                }
+                No = dr["GOODS_No"].ToString();
+                if (No.Trim() != "")
+                {
+                    GoodsTool.AdjustStock(Program.MainForm);
+                    this.F2SxiR2T2.SetRowCellValue(this.F2SxiR2T2.FocusedRowHandle, "GOODS_COUNT_STOXK", GoodsTool.GetStockCount(No));
+                }
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DoNothing_Click(object sender, EventArgs e)
+        {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Help_Click(object sender, EventArgs e)
+        {
+            HelpUtil.ShowHelp(SysCfg.HelpFile, this, HelpType.商品浏览);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void GoodsFlow_Click(object sender, EventArgs e)
+        {
+            DataRow dr;
+            dr = (DataRow)this.F2SxiR2T2.GetFocusedDataRow();
+            if (dr != null)
+            {
+                if (Program.MainForm != null)
+                {
+                    String GOODS_No = dr["GOODS_No"].ToString();
+                    GoodsTool.ShowGoodsFlow(Program.MainForm, GOODS_No);
+                }
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void HighLight_CheckedChanged(object sender, EventArgs e)
+        {
+            this.OnOff(this.i1PbLMypEC.Checked);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnOff(bool flag)
+        {
+            DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] cols;
+            DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn col;
+            int index;
+            cols = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[]
+            {
+                this.T8L6L1aB4,
+                this.HTquED3Fl,
+                this.HeHbm0Qe8L,
+                this.wJt9jpmCg,
+                this.GBda4Al1q,
+                this.aor,
+                this.W5PE86iJ7
+            };
+            for (index = 0; index < cols.Length; index++)
+            {
+                col = cols[index];
+                SetColumnColor(col, flag);
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SetColumnColor(DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn col, bool flag)
+        {
+            col.AppearanceCell.Options.UseBackColor = flag;
+            if (flag)
+            {
+                col.AppearanceCell.BackColor = Color.FromArgb(224, 224, 224);
+                col.AppearanceCell.BackColor2 = Color.FromArgb(192, 192, 192);
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void UseLibAlarm_CheckedChanged(object sender, EventArgs e)
+        {
+            SysCfg.m_bUseLibAlarm = this.yJab5JfrsM.Checked;
+            SysCfg.Save();
+            this.F2SxiR2T2.RefreshData();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Export_Click(object sender, EventArgs e)
+        {
+            string fileName;
+            if (!CanExport())
+            {
+                return;
+            }
+            fileName = DefaultExportName();
+            if (fileName.Trim() == "")
+            {
+                fileName = fileName + "";
+            }
+            fileName = fileName + ExportNameSuffix();
+            try
+            {
+                ExcelHelper.Export(this.bTOLM6SkH.DataSource as System.Data.DataTable, fileName);
+            }
+            catch (Exception ex)
+            {
+                LogUtil.Error(ex, MethodBase.GetCurrentMethod(), fileName);
+            }
+        }
+    }
+}

@@ -1,0 +1,197 @@
+namespace obriTro.Report {
+    using System;
+    using System.Data;
+    using System.Drawing;
+    using DevExpress.XtraGrid.Views.Base;
+    using ZalneNex.Utility;
+
+    public partial class dlgPosDetail : DevExpress.XtraEditors.XtraForm, ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport {
+        
+        private void SetDateRange(DateTime start, DateTime end) {
+            if (start == DateTime.MinValue) {
+                i49b2hmnLI.SelectedIndex = 6;
+                return;
+            }
+            pFGbMDKrK9.EditValue = start;
+            bki.EditValue = end;
+        }
+        
+        /// <summary>
+        /// The flag in thOb7Y7R0P is cleared while the editors are reassigned and restored
+        /// afterwards, so its prior value survives; one explicit refresh then runs at the end.
+        /// </summary>
+        private void cbxDate_SelectedIndexChanged(object sender, EventArgs e) {
+            bool wasSet = thOb7Y7R0P;
+            if (wasSet) {
+                thOb7Y7R0P = false;
+            }
+            switch (i49b2hmnLI.Text) {
+                case "今日":
+                    pFGbMDKrK9.EditValue = DateTime.Now.Date;
+                    // Midnight of the next day minus one second gives an inclusive end, e.g.
+                    // 23:59:59 today.
+                    bki.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    break;
+                case "近7日":
+                    pFGbMDKrK9.EditValue = DateTime.Now.AddDays(-30).Date;
+                    bki.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    break;
+                case "本月":
+                    // Formatting as "yyyy-MM" and parsing back drops the day and time, giving
+                    // midnight on the 1st of the current month.
+                    pFGbMDKrK9.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-MM")).Date;
+                    // Adding one month and subtracting one second gives the last second of that
+                    // month, e.g. 1 Mar 00:00 becomes 31 Mar 23:59:59.
+                    bki.EditValue = ((DateTime)pFGbMDKrK9.EditValue).AddMonths(1).AddSeconds(-1);
+                    break;
+                case "上月":
+                    pFGbMDKrK9.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM"));
+                    bki.EditValue = ((DateTime)pFGbMDKrK9.EditValue).AddMonths(1).AddSeconds(-1);
+                    break;
+                case "当年":
+                    // Integer division maps months to the first month of their quarter: 1–3 give
+                    // 1, 4–6 give 4, 11 gives 10.
+                    int quarterMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
+                    string quarterStart = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss").Replace("", quarterMonth.ToString());
+                    pFGbMDKrK9.EditValue = DateTime.Parse(quarterStart);
+                    bki.EditValue = ((DateTime)pFGbMDKrK9.EditValue).AddMonths(3).AddSeconds(-1);
+                    break;
+                case "上年":
+                    // Parsing only the year string yields 1 January of the current year at
+                    // midnight.
+                    pFGbMDKrK9.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy"));
+                    bki.EditValue = ((DateTime)pFGbMDKrK9.EditValue).AddYears(1).AddSeconds(-1);
+                    break;
+                // No dates are assigned here, so the editors keep whatever range they held before.
+                case "全部":
+                    break;
+            }
+            pFGbMDKrK9.Enabled = i49b2hmnLI.Text == "2000-1-1";
+            bki.Enabled = i49b2hmnLI.Text == "";
+            if (wasSet) {
+                thOb7Y7R0P = true;
+            }
+            RefreshTheData(null, EventArgs.Empty);
+        }
+        
+        private void FilterChanged(object sender, EventArgs e) {
+            Filter();
+        }
+        
+        private void btnReset_Click(object sender, EventArgs e) {
+            // The flag is cleared so that assigning the controls below leaves it off until the
+            // single refresh at the end.
+            thOb7Y7R0P = false;
+            ceMh8IDxI.Text = "";
+            vKZb3XMikC.Text = "";
+            oNq0Rx3Vp.Text = "";
+            i49b2hmnLI.Text = "本月";
+            YVqZyFiYW.Text = "";
+            IrkY2xMfG.EditValue = null;
+            jQKbv0jMfB.Checked = true;
+            bkd.Checked = true;
+            XwTbg8Yiqq.Text = "";
+            TsObcIN2Do.Text = "";
+            thOb7Y7R0P = true;
+            RefreshTheData(null, EventArgs.Empty);
+        }
+        
+        private void popCopyGoodsNo_Click(object sender, EventArgs e) {
+            string text = "";
+            DataRow row = DHi3i2s88.GetFocusedDataRow();
+            if (row != null) {
+                text = row["货号"].ToString();
+            }
+            // When no row is focused, an empty string is passed.
+            C9jy1JbYxGayma7B2hqj(bll(), text);
+        }
+        
+        private void popMenuAction_Click(object sender, EventArgs e) {
+            blm(bll());
+        }
+        
+        public void Print(bool bPreview) {
+            XSfd4XbY4L5XW3lDl4Iv(qJ7oRXsLj, Text);
+        }
+        
+        public void Export() {
+            QMn70lbYrNEiKey5jWXm(qJ7oRXsLj, Text);
+        }
+        
+        public void InitPopMenu() {
+            QZwWjnx72.Click += new System.EventHandler(popMenuAction_Click);
+            KdSHpcUN4.Click += new System.EventHandler(popCopyGoodsNo_Click);
+            qEZa1hADj.Click += new System.EventHandler(popHelp_Click);
+            bkh.Click += new System.EventHandler(popGridView_Click);
+            vppwfaCuP.Click += new System.EventHandler(popPrint_Click);
+            JKVDnCiUh.Click += new System.EventHandler(popExport_Click);
+        }
+        
+        private void popGridView_Click(object sender, EventArgs e) {
+            onfgAubYssx5Rl9a8qQy(DHi3i2s88);
+        }
+        
+        private void popPrint_Click(object sender, EventArgs e) {
+            Print(true);
+        }
+        
+        private void popExport_Click(object sender, EventArgs e) {
+            Export();
+        }
+        
+        private void popHelp_Click(object sender, EventArgs e) {
+            bln(fO23kibHf5xOPNeAVGoo(), this, HelpType.销售明细);
+        }
+        
+        private void dataView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) {
+            DataRow row = DHi3i2s88.GetDataRow(e.RowHandle);
+            // A handle with no data row is skipped.
+            if (row == null) {
+                return;
+            }
+            // The cast requires the column to hold a boxed long; a value of 1 marks an expense row
+            // and draws it in red.
+            if ((long)row["是否费用支出"] == 1) {
+                e.Appearance.ForeColor = Color.Red;
+            }
+        }
+        
+        private void chkUseDate_CheckedChanged(object sender, EventArgs e) {
+            // If unchecking left both boxes off, this box is checked again, so at least one always
+            // stays checked; that re-check raises this handler again, and that pass runs the
+            // filter.
+            if (jQKbv0jMfB.Checked || bkd.Checked) {
+                Filter();
+                return;
+            }
+            jQKbv0jMfB.Checked = true;
+        }
+        
+        private void chkNote_CheckedChanged(object sender, EventArgs e) {
+            // Same rule as the date box, but here the note box is the one checked again.
+            if (jQKbv0jMfB.Checked || bkd.Checked) {
+                Filter();
+                return;
+            }
+            bkd.Checked = true;
+        }
+        
+        private void popSaveFile_Click(object sender, EventArgs e) {
+            // Nothing is written unless the preceding check returns true.
+            if (!ijjUNTbYFT7sN0s9g1gv()) {
+                return;
+            }
+            string path = uuEF549km();
+            if (blh(path) == "") {
+                path = path + "";
+            }
+            path = path + x8TGpvbYif4oB5gbORW3();
+            try {
+                g12t3xbYbAbGcgmRwnUX(blg(x5nCLNbHzuJPaT1EBO98(qJ7oRXsLj) as DataTable), path);
+            }
+            catch (Exception ex) {
+                Dk00iHbY1DpOj6H8xk99(ex, BkNpA9bYvEpH898d2Ag0(), new string[] { path });
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace obriTro.Report
+{
+
+    /// <summary>
+    /// 查询对话框
+    /// </summary>
+    public partial class dlgPosDetail_Query : DevExpress.XtraEditors.XtraForm
+    {
+    }
+}

@@ -1,0 +1,276 @@
+namespace obriTro.Report
+{
+    using System;
+    using System.Data;
+    using DevExpress.XtraEditors;
+    using ZalneNex;
+    using ZalneNex.Dev;
+    using ZalneNex.Interface;
+    using ZalneNex.Utility;
+    using obriTro.Data;
+
+    public partial class dlgPosList : XtraForm, IRefresh, IPrint, IExport
+    {
+        // Methods
+        private void DateRange_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Remember whether the loaded flag was set, then clear it while both date editors are
+            // rewritten. It is restored afterwards only if it was set on entry, and the single
+            // refresh at the end then covers both new dates.
+            bool wasLoaded = this.c0jbdn67gF;
+            if (wasLoaded)
+            {
+                this.c0jbdn67gF = false;
+            }
+            switch (this.pqLdyupY3.Text)
+            {
+                case "毛":
+                    this.lyCEldhTu.EditValue = DateTime.Now.Date;
+                    // End bound is the last second of today: midnight tomorrow minus one second,
+                    // so today 00:00:00 to 23:59:59 inclusive.
+                    this.hd9Wk9B3B.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    break;
+
+                case "蘉":
+                    this.lyCEldhTu.EditValue = DateTime.Now.AddDays(-30).Date;
+                    this.hd9Wk9B3B.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    break;
+
+                case "䔘":
+                    // The value is reduced to its date part, so the range runs one month from
+                    // today's midnight. For example, 2024-05-17 00:00 gives an end of 2024-06-16
+                    // 23:59:59.
+                    this.lyCEldhTu.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd")).Date;
+                    this.hd9Wk9B3B.EditValue = ((DateTime) this.lyCEldhTu.EditValue).AddMonths(1).AddSeconds(-1);
+                    break;
+
+                case "㌫":
+                    this.lyCEldhTu.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd"));
+                    this.hd9Wk9B3B.EditValue = ((DateTime) this.lyCEldhTu.EditValue).AddMonths(1).AddSeconds(-1);
+                    break;
+
+                case "崮":
+                {
+                    // This finds the first month of the current quarter. Months 1–3 give 1, 4–6
+                    // give 4, 7–9 give 7 and 10–12 give 10. For August, (8-1)/3*3+1 = 7.
+                    int firstMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
+                    // Replace acts on the already formatted date text, not on the pattern. The
+                    // formatted text holds digits rather than the letters "MM", so start stays
+                    // equal to today's date.
+                    string start = DateTime.Now.ToString("yyyy-MM-dd").Replace("MM", firstMonth.ToString());
+                    this.lyCEldhTu.EditValue = Convert.ToDateTime(start);
+                    this.hd9Wk9B3B.EditValue = ((DateTime) this.lyCEldhTu.EditValue).AddMonths(3).AddSeconds(-1);
+                    break;
+                }
+
+                case "䄩":
+                    this.lyCEldhTu.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd"));
+                    this.hd9Wk9B3B.EditValue = ((DateTime) this.lyCEldhTu.EditValue).AddYears(1).AddSeconds(-1);
+                    break;
+            }
+            // The date editors can be edited only when the custom choice is selected. Every preset
+            // fills them in and locks them.
+            this.lyCEldhTu.Enabled = this.pqLdyupY3.Text == "丳";
+            this.hd9Wk9B3B.Enabled = this.pqLdyupY3.Text == "丳";
+            if (wasLoaded)
+            {
+                this.c0jbdn67gF = true;
+            }
+            this.RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void Filter_Click(object sender, EventArgs e)
+        {
+            this.Filter();
+        }
+
+        private void Reset_Click(object sender, EventArgs e)
+        {
+            // The flag stays cleared while the filters are reset, so that the single refresh at
+            // the end reloads with all the defaults at once.
+            this.c0jbdn67gF = false;
+            this.qVwGiF9Zx.Text = "";
+            this.LdpbJNTOpG.Text = "";
+            this.AqZbyh0FFl.Text = "";
+            this.lde4uadEg.Text = "";
+            this.pqLdyupY3.Text = "毛";
+            this.hPLbhkvJ3x.Checked = true;
+            this.kZMbFucEVF.Checked = true;
+            this.c0jbdn67gF = true;
+            this.RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void FindClear_Click(object sender, EventArgs e)
+        {
+            this.MainForm.FindRow("");
+        }
+
+        private void Find_Click(object sender, EventArgs e)
+        {
+            this.MainForm.ShowFind();
+        }
+
+        private void Delete_Click(object sender, EventArgs e)
+        {
+            if (!this.HasPower(PowerType.商品销售_删除))
+            {
+                return;
+            }
+            if (this.tcYSg8QJo.SelectedRowsCount == 0)
+            {
+                this.ShowWarning("");
+                return;
+            }
+            if (!this.MainForm.CheckPassword())
+            {
+                return;
+            }
+            if (!this.Confirm(""))
+            {
+                return;
+            }
+            // Every selected sale is deleted inside one transaction. The first failure stops the
+            // loop and rolls back, so either all of them are removed or none are.
+            bool succeeded = true;
+            int[] selectedRows = this.tcYSg8QJo.GetSelectedRows();
+            // The first selected handle is saved before the reload, so focus can return near the
+            // place where the deleted rows were.
+            int firstRow = selectedRows[0];
+            this.Db.BeginTransaction();
+            for (int i = 0; i < selectedRows.Length; i++)
+            {
+                DataRow row = this.tcYSg8QJo.GetDataRow(selectedRows[i]);
+                string number = row["交易编号"].ToString();
+                if (!this.DeleteSale(number))
+                {
+                    succeeded = false;
+                    break;
+                }
+            }
+            if (!succeeded)
+            {
+                this.Db.Rollback();
+                this.ShowWarning("");
+                return;
+            }
+            this.Db.Commit();
+            this.MainForm.ReLoad();
+            // After the reload, focus moves to the row just above the first deleted one. If that
+            // was row 0, the handle becomes -1.
+            this.tcYSg8QJo.FocusedRowHandle = firstRow - 1;
+            this.ShowInfo("");
+        }
+
+        public void Print(bool bPreview)
+        {
+            CustomPrint.Print(this.JDFbv7QL9g, this.Text);
+        }
+
+        public void Export()
+        {
+            ExportInfo.Export(this.JDFbv7QL9g, this.Text);
+        }
+
+        private void Print_Click(object sender, EventArgs e)
+        {
+            this.Print(true);
+        }
+
+        private void Export_Click(object sender, EventArgs e)
+        {
+            this.Export();
+        }
+
+        private void Help_Click(object sender, EventArgs e)
+        {
+            HelpLinkHelper.Show(HelpLinkHelper.GetHelpPath(), this, HelpType.销售统计);
+        }
+
+        public void InitPopMenu()
+        {
+            this.Ji4eHwrmV.Click += new EventHandler(this.ViewGoods_Click);
+            this.cob.Click += new EventHandler(this.PrintReceipt_Click);
+            this.AM3AV36mt.Click += new EventHandler(this.Find_Click);
+            this.GtUoR3uLo.Click += new EventHandler(this.FindClear_Click);
+            this.s9WkZSNXq.Click += new EventHandler(this.Delete_Click);
+            this.BaR0l85RF.Click += new EventHandler(this.Help_Click);
+            this.BbR6sxFAO.Click += new EventHandler(this.Print_Click);
+            this.DfCl7TZEo.Click += new EventHandler(this.Export_Click);
+            this.coe.Click += new EventHandler(this.ColumnSetting_Click);
+        }
+
+        private void ColumnSetting_Click(object sender, EventArgs e)
+        {
+            this.tcYSg8QJo.ColumnsCustomization();
+        }
+
+        private void ViewGoods_Click(object sender, EventArgs e)
+        {
+            DataRow row = this.tcYSg8QJo.GetFocusedDataRow();
+            if (row == null)
+            {
+                return;
+            }
+            string barcode = row["条码"].ToString();
+            this.ShowGoods(barcode);
+        }
+
+        private void PrintReceipt_Click(object sender, EventArgs e)
+        {
+            if (!this.HasPower(PowerType.商品销售_打印小票))
+            {
+                return;
+            }
+            DataRow row = this.tcYSg8QJo.GetFocusedDataRow();
+            if (row == null)
+            {
+                this.ShowWarning("");
+                return;
+            }
+            string number = row["交易编号"].ToString();
+            this.PrintReceipt(number);
+        }
+
+        private void SwitchState_Click(object sender, EventArgs e)
+        {
+            int[] selectedRows = this.tcYSg8QJo.GetSelectedRows();
+            bool succeeded = true;
+            if (selectedRows.Length == 0)
+            {
+                return;
+            }
+            string ids = "";
+            for (int i = 0; i < selectedRows.Length; i++)
+            {
+                DataRow row = this.tcYSg8QJo.GetDataRow(selectedRows[i]);
+                if (row == null)
+                {
+                    continue;
+                }
+                // The "as string" cast gives null for a non-string value, and that null is added
+                // to the list as an empty entry.
+                string id = row["交易编号"] as string;
+                ids = ids + "," + id;
+                long state = (long) row["CustomProperty"];
+                // The grid's state value flips between 0 and 1 in memory before the database
+                // write. RejectChanges undoes these edits if the update fails.
+                row["CustomProperty"] = 1L - state;
+            }
+            // This drops the leading comma that the loop adds in front of every id. If every
+            // selected row was null, ids is empty here and Remove throws.
+            ids = ids.Remove(0, 1);
+            this.Db.BeginTransaction();
+            // A single UpdateState call applies the whole comma-joined id list inside the
+            // transaction.
+            succeeded = this.UpdateState(ids);
+            if (!succeeded)
+            {
+                this.Db.Rollback();
+                this.RejectChanges();
+                return;
+            }
+            this.Db.Commit();
+            this.ShowSaveSuccess();
+        }
+    }
+}

@@ -1,0 +1,276 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using ZalneNex;
+using ZalneNex.Interface;
+using obriTro.Data;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using ZalneNex.Utility;
+using obriTro.POS.Print;
+
+namespace obriTro.Report
+{
+    /// <summary>
+    /// 利润统计
+    /// </summary>
+    public partial class dlgPosList : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
+    {
+        #region 构造函数
+
+        /// <summary>
+        /// 构造方法
+        /// </summary>
+        public dlgPosList()
+        {
+            InitializeComponent();
+
+            Public.InitForm(this);
+            MDIbNowSu();
+            InitQueryControls();
+        }
+        #endregion
+
+        #region 窗体加载时
+
+        /// <summary>
+        /// 窗体加载时
+        /// </summary>
+        private void Event_frm_Load(object sender, EventArgs e)
+        {
+            Public.GridRefresh(tcYSg8QJo);
+            DevExpress.XtraGrid.Columns.GridColumn[] columnCountGoods = new DevExpress.XtraGrid.Columns.GridColumn[1];
+            columnCountGoods[0] = Fb3mk85Hr;
+            ThisPublic.InitGoodsCountPattern(columnCountGoods);
+            tcYSg8QJo.CustomDrawCell += new RowCellCustomDrawEventHandler(Event_tv_CustomDrawCell);
+
+            //销售员工还是经手员工
+            Public.ComboBoxSaler(qVwGiF9Zx);
+            Public.ComboBoxShift(LdpbJNTOpG);
+            Public.ComboBoxOperator(AqZbyh0FFl);
+            InitPopMenu();
+
+            // Without the view-profit right the profit column is removed from the view, not just
+            // hidden, so the user cannot bring it back.
+            if (Public.Rights(PowerType.其他功能_查看利润) == false)
+            {
+                tcYSg8QJo.Columns.Remove(cod);
+            }
+
+            LangManage lang = CheckGetLang();
+            if (lang.m_bUseLang == false || lang.m_taxType == TaxType.注释)
+            {
+                tcYSg8QJo.Columns.Remove(coi);
+                tcYSg8QJo.Columns.Remove(qmgbLK0Yxm);
+            }
+
+            // Union-pay columns are removed when that payment type is turned off in the system
+            // settings.
+            if (obriTro.Data.SysCfg.m_bUseUnionPay == false)
+            {
+                tcYSg8QJo.Columns.Remove(B7DbBkapt1);
+                tcYSg8QJo.Columns.Remove(cog);
+                tcYSg8QJo.Columns.Remove(IFebx66iX0);
+            }
+            Public.InitGridPopMenu(MDIMain.InstanceMain, tcYSg8QJo, MgSOaKWgo, this.Text);
+
+            // Set only after every column removal and combo box fill, so the first query and
+            // filter run against the finished grid; the call below then loads the data once
+            // directly.
+            c0jbdn67gF = true;
+            //--------模拟触发事件--------
+            RefreshTheData(null, EventArgs.Empty);
+            LoadHelpAndFocus();
+        }
+
+        #endregion
+
+        #region 单元格自定义绘制时发生
+
+        /// <summary>
+        /// 单元格自定义绘制时发生
+        /// </summary>
+        private void Event_tv_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
+        {
+            // GetDataRow returns null for handles that are not data rows, such as group or
+            // new-item rows, and these keep the default look.
+            DataRow row = (DataRow)tcYSg8QJo.GetDataRow(e.RowHandle);
+            if (row != null)
+            {
+                // Voided receipts are checked first, so a row both voided and flagged as
+                // successful payment is drawn in red text only, without the pink background.
+                if ((long)row[ConstTableInfo.POS主.作废] == 1)
+                {
+                    e.Appearance.ForeColor = System.Drawing.Color.Red;
+                }
+                else if ((long)row[ConstTableInfo.POS主.付款成功] == 1)//反单
+                {
+                    e.Appearance.BackColor = System.Drawing.Color.FromArgb(255, 128, 255);
+                }
+            }
+        }
+        #endregion
+
+        #region 查询的主入口
+
+        /// <summary>
+        /// 查询的主入口
+        /// </summary>
+        public void RefreshTheData(object sender, EventArgs e)
+        {
+            // Returns until the load handler sets the flag, so the date-edit and range-combo
+            // events raised during construction do not query before the grid, columns and combo
+            // boxes are set up.
+            if (c0jbdn67gF == false) return;
+
+            DataTable dt;
+            string sqlTheSelectText = Public.QuerySql销售毛利统计("");
+
+            // The first range entry means no date limit, so no between clause is added and every
+            // sale is returned.
+            if (pqLdyupY3.Text != "Range1")
+            {
+                sqlTheSelectText += ConstTableInfo.POS主.发生时间 + " between " + Public.GetDateBetween(lyCEldhTu, hd9Wk9B3B);
+            }
+            sqlTheSelectText += Public.付款方式集合(EnumPOS.销售单.ToString(), "POS主.编号");
+
+            dt = Public.DB.GetDataTable(sqlTheSelectText);
+            JDFbv7QL9g.DataSource = dt;
+            // The query replaces the DataSource with a new table, so the row filter must be
+            // applied again to keep the current customer, operator, shift and code choices.
+            Filter();
+        }
+        #endregion
+
+        #region Filter,过滤数据
+        /// <summary>
+        /// Filter,过滤数据
+        /// </summary>
+        protected void Filter()
+        {
+            if (c0jbdn67gF == false) return;
+
+            string filt = "";
+
+            if (Public.ConvertTextValues(qVwGiF9Zx.Text) != "")
+            {
+                filt += Public.And + ConstTableInfo.POS主.往来客户 + " = " + Public.ConvertTextValues(qVwGiF9Zx.Text);
+            }
+            if (Public.ConvertTextValues(AqZbyh0FFl.Text) != "")
+            {
+                filt += Public.And + ConstTableInfo.POS主.操作员名称 + " = " + Public.ConvertTextValues(AqZbyh0FFl.Text);
+            }
+            if (Public.ConvertTextValues(LdpbJNTOpG.Text) != "")
+            {
+                filt += Public.And + ConstTableInfo.POS主.考核小组_班次 + " = " + Public.ConvertTextValues(LdpbJNTOpG.Text);
+            }
+            if (Public.ConvertTextValues(lde4uadEg.Text) != "")
+            {
+                filt += Public.And + "POS运动主.商品编号" + " like " + Public.ConvertTextValues(lde4uadEg.Text);
+            }
+
+            // Only one of the two boxes checked narrows the rows; both checked or both cleared
+            // adds no condition.
+            if (kZMbFucEVF.Checked == true && hPLbhkvJ3x.Checked == false)
+            {
+                filt += Public.And + ConstTableInfo.POS主.付款成功 + " = " + 0L;
+            }
+            else if (kZMbFucEVF.Checked == false && hPLbhkvJ3x.Checked == true)
+            {
+                filt += Public.And + "POS运动副.商品已结算" + " = " + 1L;
+            }
+
+            if (Public.ConvertTextValues(MCebUtFKW5.Text) != "")
+            {
+                filt += Public.And + "POS运动副.商品条码" + " like " + Public.ConvertTextValues(MCebUtFKW5.Text);
+            }
+
+            // Each condition starts with Public.And, so the first one is stripped here; an empty
+            // filter shows every row.
+            if (filt.Length > 0)
+            {
+                filt = filt.Remove(0, Public.And.Length);
+            }
+
+            // A malformed filter, for example from odd characters typed in a text box, throws from
+            // RowFilter; the message shows the filter text and the grid keeps its previous view.
+            try
+            {
+                DataTable dt = (JDFbv7QL9g.DataSource as DataTable);
+                dt.DefaultView.RowFilter = filt;
+            }
+            catch (Exception ex)
+            {
+                Public.MessageShow(ex, obriTro.Data.SysCfg.WarningTitle, filt);
+            }
+        }
+
+        #endregion 过滤数据。
+
+        #region 初始化查询区
+
+        /// <summary>
+        /// 初始化查询区
+        /// </summary>
+        private void InitQueryControls()
+        {
+            Public.InitDateEdit(lyCEldhTu);
+            Public.InitDateEdit(hd9Wk9B3B);
+            // Both ends default to today; each assignment raises RefreshTheData, which does
+            // nothing before load.
+            lyCEldhTu.EditValue = DateTime.Now;
+            hd9Wk9B3B.EditValue = DateTime.Now;
+            lyCEldhTu.EditValueChanged += new EventHandler(RefreshTheData);
+            hd9Wk9B3B.EditValueChanged += new EventHandler(RefreshTheData);
+
+            pqLdyupY3.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            pqLdyupY3.Properties.Items.Add("Range1");
+            pqLdyupY3.Properties.Items.Add("Range2");
+            pqLdyupY3.Properties.Items.Add("Range3");
+            pqLdyupY3.Properties.Items.Add("Range4");
+            pqLdyupY3.Properties.Items.Add("Range5");
+            pqLdyupY3.Properties.Items.Add("Range6");
+            pqLdyupY3.Properties.Items.Add("Range7");
+            pqLdyupY3.SelectedIndexChanged += new EventHandler(cHagNWRP9);
+            // Raises SelectedIndexChanged during construction; the flag check keeps that from
+            // running a query before load.
+            pqLdyupY3.SelectedIndex = 1;
+        }
+        #endregion
+
+        #region 设置查询时间
+
+        /// <summary>
+        /// 设置查询时间
+        /// </summary>
+        private void SetQueryDate(DateTime begin, DateTime end)
+        {
+            // A MinValue start means the range has no dates, so the combo switches to its seventh
+            // entry instead of filling the date edits.
+            if (begin == DateTime.MinValue)
+            {
+                pqLdyupY3.SelectedIndex = 6;
+                return;
+            }
+            lyCEldhTu.EditValue = begin;
+            hd9Wk9B3B.EditValue = end;
+        }
+        #endregion
+
+        #region 加载帮助并设置焦点
+
+        /// <summary>
+        /// 加载帮助并设置焦点
+        /// </summary>
+        private void LoadHelpAndFocus()
+        {
+            //查看帮助
+            Public.CheckHelpExists(MDIMain.InstanceMain, this, HelpType.销售统计);
+            //焦点
+            pqLdyupY3.Focus();
+        }
+        #endregion
+    }
+}
