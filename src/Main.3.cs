@@ -119,7 +119,7 @@ namespace obriTro
             {
                 // The query string carries the computer name, registered user name and
                 // registration code; the values are concatenated without URL encoding.
-                url = Msg.GetVisitSiteUrl("?user=" + ZalneNex.Public.GetComputerName()+"&name="+ Data.SysCfg.m_strRegUser+"&code="+ Data.SysCfg.m_strRegID);
+                url = ResString.GetVisitSiteUrl("?user=" + ZalneNex.Public.GetComputerName()+"&name="+ Data.SysCfg.m_strRegUser+"&code="+ Data.SysCfg.m_strRegID);
                 // The first argument 40000 is passed through to StartProcess unchanged; its
                 // meaning is set by that method.
                 ZalneNex.Public.StartProcess(40000, url);
@@ -289,12 +289,12 @@ namespace obriTro
 
         private void barItemE_ItemClick(object sender, ItemClickEventArgs e)
         {
-            aie();
+            导出();
         }
 
         private void barItemD_ItemClick(object sender, ItemClickEventArgs e)
         {
-            aid();
+            打印();
         }
 
         private void barExit_ItemClick(object sender, ItemClickEventArgs e)

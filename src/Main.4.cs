@@ -9,6 +9,7 @@ using obriTro.SysManage;
 using obriTro.Data;
 using ZalneNex.Appex;
 using obriTro.Member;
+using obriTro.Forms;
 
 namespace obriTro
 {
@@ -91,7 +92,7 @@ namespace obriTro
             {
                 IRefresh iChild = frmChild as IRefresh;
                 if (iChild != null)
-                    iChild.Refresh(null, EventArgs.Empty);
+                    iChild.RefreshTheData(null, EventArgs.Empty);
             }
         }
 
@@ -105,7 +106,7 @@ namespace obriTro
             IExport iChild = frmChild as IExport;
             if (iChild != null)
             {
-                iChild.Do导出();
+                iChild.Export();
             }
         }
 
@@ -117,8 +118,8 @@ namespace obriTro
             IPrint iChild = frmChild as IPrint;
             if (iChild != null)
             {
-                // DoPrint is always called with true here.
-                iChild.DoPrint(true);
+                // Print is always called with true here.
+                iChild.Print(true);
             }
         }
 
@@ -503,7 +504,7 @@ namespace obriTro
 
             // dlg cannot be null here. nMemberID is only greater than 0 after a list was found and
             // the loop stopped on it.
-            dlg.Refresh(null, EventArgs.Empty);
+            dlg.RefreshTheData(null, EventArgs.Empty);
         }
 
         /// <summary>

@@ -6,9 +6,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using ZalneNex;
 using ZalneNex.Dev;
-using ZalneNex.Dev.DevEx;
 using ZalneNex.Dev.Utility;
-using obriTro.Common;
 using obriTro.Data;
 using ZalneNex.Utility;
 
@@ -155,7 +153,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(typeof(SysManage.Temp.frmTempShift));
+            ShowMdiChild(typeof(Report.dlgSettlementList));
         }
         /// <summary>
         /// 库存盘点
@@ -168,7 +166,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(typeof(SysManage.Store.frmStoreCheck));
+            ShowMdiChild(typeof(Report.dlgStocktaking));
         }
         /// <summary>
         /// 盘点统计
@@ -181,7 +179,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(typeof(SysManage.Store.frmStoreCheckDetail));
+            ShowMdiChild(typeof(Report.dlgStocktaking));
         }
 
         /// <summary>
@@ -195,7 +193,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(typeof(SysManage.Goods.frmProportionSelect));
+            ShowMdiChild(typeof(Report.dlgPointSetup));
         }
 
         /// <summary>
@@ -209,7 +207,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(typeof(SysManage.Temp.frmGoodsDiscount));
+            ShowMdiChild(typeof(Report.dlgGoodsDiscountSetup));
         }
 
         /// <summary>
@@ -223,7 +221,7 @@ namespace obriTro
                 return;
             }
 
-            ShowMdiChild(typeof(SysManage.Backup.frmBackupSingle));
+            ShowMdiChild(typeof(Report.dlgBackup));
         }
 
         /// <summary>

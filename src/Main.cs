@@ -12,7 +12,6 @@ using DevExpress.XtraBars.Ribbon;
 using ZalneNex;
 using ZalneNex.Dev;
 using ZalneNex.Db;
-using ZalneNex.Report;
 
 namespace obriTro
 {

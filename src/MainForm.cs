@@ -7,17 +7,12 @@ using DevExpress.XtraTabbedMdi;
 using DevExpress.LookAndFeel;
 
 
-using ZalneNex.Ctl;
-using ZalneNex.DB;
 using ZalneNex.Msg;
 using ZalneNex.Utility;
 using ZalneNex.Reg;
 using ZalneNex;
 using ZalneNex.Dev;
-using ZalneNex.Img;
 
-using obriTro.Reports;
-using obriTro.Interface;
 using obriTro.Data;
 
 
@@ -230,7 +225,7 @@ namespace obriTro
                 ZalneNex.Interface.IRefresh IRef = dlg as ZalneNex.Interface.IRefresh;
                 if (IRef != null)
                 {
-                    IRef.Refresh(null, EventArgs.Empty);
+                    IRef.RefreshTheData(null, EventArgs.Empty);
                 }
                 ++i;
             }
@@ -242,7 +237,7 @@ namespace obriTro
             ZalneNex.Interface.IRefresh IRef = this.ActiveMdiChild as ZalneNex.Interface.IRefresh;
             if (IRef != null)
             {
-                IRef.Refresh(null, EventArgs.Empty);
+                IRef.RefreshTheData(null, EventArgs.Empty);
             }
         }
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -260,7 +255,7 @@ namespace obriTro
                     continue;
                 if (IRef != null)
                 {
-                    IRef.Refresh(null, EventArgs.Empty);
+                    IRef.RefreshTheData(null, EventArgs.Empty);
                 }
             }
         }

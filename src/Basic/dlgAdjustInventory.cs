@@ -9,6 +9,7 @@ using ZalneNex.Utility;
 using ZalneNex;
 using obriTro.Data;
 using obriTro.Data.Model;
+using PublicFunc = ZalneNex.Dev.PublicFunc;
 
 namespace obriTro.Basic
 {

@@ -103,22 +103,22 @@ namespace obriTro.Basic
             KeyDown += new KeyEventHandler(按键处理);
             // These handlers are attached before the stored prices are assigned further down, so
             // loading 进价 and 零售价 fires them once during setup.
-            TB_进价.EditValueChanged += new EventHandler(TB_进价_EditValueChanged);
-            nEdit_零售价.EditValueChanged += new EventHandler(nEdit_零售价_EditValueChanged);
+            TB_进价.EditValueChanged += new EventHandler(edtPrice_EditValueChanged);
+            nEdit_零售价.EditValueChanged += new EventHandler(edtCost_EditValueChanged);
             UpdateAccessLog();
-            cboType_规格.DS_mdb(GoodsPartInfo.规格);
-            cboPart_供应商.DS_mdb(GoodsPartInfo.供应商);
-            cboPart_类别.DS_mdb(GoodsPartInfo.类别);
-            cboPart_单位.DS_mdb(GoodsPartInfo.单位);
-            cboPart_品牌.DS_mdb(GoodsPartInfo.品牌);
+            ThisPublic.InitGoodsPartInfo(cboType_规格, GoodsPartInfo.规格);
+            ThisPublic.InitGoodsPartInfo(cboPart_供应商, GoodsPartInfo.供应商);
+            ThisPublic.InitGoodsPartInfo(cboPart_类别, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(cboPart_单位, GoodsPartInfo.单位);
+            ThisPublic.InitGoodsPartInfo(cboPart_品牌, GoodsPartInfo.品牌);
             // Without the cost permission, the cost field stays loaded but is masked and
             // read-only. Profit below follows the same rule under its own permission.
-            if (!User_CurrentUser.HasPower(PowerType.其他功能_查看成本))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
                 TB_进价.Properties.ReadOnly = true;
                 TB_进价.Properties.PasswordChar = '*';
             }
-            if (!User_CurrentUser.HasPower(PowerType.其他功能_查看利润))
+            if (!DataUser.HasPower(PowerType.其他功能_查看利润))
             {
                 TB_利润.Properties.ReadOnly = true;
                 TB_利润.Properties.PasswordChar = '*';
@@ -150,7 +150,7 @@ namespace obriTro.Basic
             nEdit_库存下限.Value = Convert.ToDecimal((double)_info.库存报警);
             // Stock is looked up by the code already shown in TB_编号 and is displayed only on a
             // label, not edited.
-            lbl库存.Text = GetStock(TB_编号.Text).ToDouble().ToString("");
+            lbl库存.Text = GetStock(TB_编号.Text).ToString("");
             // An existing record has a non-empty 编号. Its code becomes read-only, and the discount
             // box is shown unchecked and disabled whatever the stored 参与打折 says.
             if (!string.IsNullOrEmpty(_info.编号))
@@ -158,11 +158,13 @@ namespace obriTro.Basic
                 TB_编号.Properties.ReadOnly = !string.IsNullOrEmpty(_info.编号);
                 nCheck参与打折.Checked = false;
                 nCheck参与打折.Enabled = false;
+                EditCaption = Text;
+                IsEdit = true;
             }
             m_IsEdit = true;
             // Calls the production-date handler by hand once every field is loaded and m_IsEdit is
             // true, so it sees the loaded date and shelf life rather than the defaults set above.
-            dE_生产日期_EditValueChanged(dE_生产日期, EventArgs.Empty);
+            Dt_EditValueChanged(dE_生产日期, EventArgs.Empty);
             TB_编号.Select();
         }
         private void 按键处理(object e, KeyEventArgs f)
@@ -239,8 +241,29 @@ namespace obriTro.Basic
         }
         private void UpdateAccessLog()
         {
-            UpdateAccess(User_CurrentUser.Info, this, ZalneNex.Utility.HelpType.商品浏览);
-            UpdateAccessControl(User_CurrentUser.Info, lblTip, ZalneNex.Utility.HelpType.商品浏览);
+            HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.商品浏览);
+            HelpManager.Instance.AddClick(lblTip, ZalneNex.Utility.HelpType.商品浏览);
+        }
+
+        /// <summary>
+        /// The goods with this code, or an empty record dated today for a new one.
+        /// </summary>
+        private GoodsInfo GetInfoFunction(string strNo)
+        {
+            GoodsInfo info = DataCRUD.GetGoodsInfo(strNo ?? "");
+            if (info == null)
+            {
+                info = new GoodsInfo();
+                info.生产日期 = DateTime.Now;
+                info.到期日期 = DateTime.Now;
+            }
+            return info;
+        }
+
+        private double GetStock(string strNo)
+        {
+            GoodsInfo info = DataCRUD.GetGoodsInfo(strNo);
+            return info == null ? 0 : info.库存数量;
         }
         #endregion
 

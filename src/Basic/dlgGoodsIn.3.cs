@@ -2,11 +2,8 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors;
 using ZalneNex;
-using ZalneNex.Control;
-using ZalneNex.Loger;
-using ZalneNex.Menu;
-using ZalneNex.Unit;
 using obriTro.Data;
 using obriTro.Data.Model;
 #endregion
@@ -24,84 +21,84 @@ namespace obriTro.Basic
                 return;
 
             // The same flag shuts off the lookup while the date fields are being synced.
-            if (!gUchvdKBX)
+            if (!m_bLoaded)
                 return;
 
-            string sQuery = vmeJDI421.Text.Trim();
+            string sQuery = txtNo.Text.Trim();
             // The stored goods ID is cleared before the lookup, so a code that matches nothing
             // leaves no item linked.
-            wy(wj, null);
+            SetTag(txtName, null);
             if (sQuery == "")
                 return;
 
             // If the code is not found directly, a POS-style query text may be turned into a goods
             // ID and looked up once more.
-            GoodsInfo info = (GoodsInfo)xg(sQuery);
-            if (info == null && SysCfg.m_bPosQueryGoods && frmMain.IsGoodsQueryText(sQuery))
+            GoodsInfo info = (GoodsInfo)DataCRUD.GetGoodsInfo(sQuery);
+            if (info == null && SysCfg.m_bPosQueryGoods && ZalneNex.Utility.frmMain.IsGoodsQueryText(sQuery))
             {
-                sQuery = frmMain.QueryGoodsId(sQuery);
+                sQuery = ZalneNex.Utility.frmMain.QueryGoodsId(sQuery);
                 if (sQuery != "")
-                    info = (GoodsInfo)xg(sQuery);
+                    info = (GoodsInfo)DataCRUD.GetGoodsInfo(sQuery);
             }
 
-            W5ZQOurqi(info == null);
+            SetEditable(info == null);
 
             if (info != null)
             {
-                wj.Text = info.品名;
-                wy(wj, info.GoodsID);
-                vmeJDI421.Text = info.编号;
-                v2EtScMXE.Text = info.货号;
-                ISR3WmRMs.Text = info.单位;
-                BipT829fW.Text = info.规格;
-                xUWqkEMXL.Text = info.类别;
-                wz(EPy89mNwx, (decimal)(double)info.进价);
-                wz(ateDyEMgy, (decimal)(double)info.零售价);
-                wz(wq, (decimal)(double)info.会员价);
-                wy(l3Jw5BIvo, info.库存数量);
-                Rrgaddx2n.Text = info.供应商;
-                CrGbAMi77o.Text = info.品牌;
-                l89bbgbBRT.Checked = info.使用保质期 > 0;
-                KfKbv0wPPe.EditValue = info.生产日期;
-                wz(AnQb1KIkUR, info.保质期);
-                wu.EditValue = info.到期日期;
-                B6PbkV8kwo.Text = info.生产批号;
-                wz(wv, (decimal)(double)info.库存报警);
-                Bonbg5k6ku.Checked = info.参与积分 > 0;
-                wz(PJBbKBIJ11, (decimal)(double)info.积分价格);
-                L8DblwlM40.Checked = info.参与打折 > 0;
-                XNy7kSE8n.Text = info.备注;
+                txtName.Text = info.品名;
+                SetTag(txtName, info.GoodsID);
+                txtNo.Text = info.编号;
+                txtItemNo.Text = info.货号;
+                cboUnit.Text = info.单位;
+                cboSpec.Text = info.规格;
+                cboCategory.Text = info.类别;
+                SetValue(txtPurchasePrice, (decimal)(double)info.进价);
+                SetValue(txtRetailPrice, (decimal)(double)info.零售价);
+                SetValue(txtMemberPrice, (decimal)(double)info.会员价);
+                SetTag(lblStock, info.库存数量);
+                cboSupplier.Text = info.供应商;
+                cboBrand.Text = info.品牌;
+                chkUseShelfLife.Checked = info.使用保质期 > 0;
+                dtProduceDate.EditValue = info.生产日期;
+                SetValue(txtShelfLife, info.保质期);
+                dtExpiryDate.EditValue = info.到期日期;
+                txtBatchNo.Text = info.生产批号;
+                SetValue(txtStockAlarm, (decimal)(double)info.库存报警);
+                chkPoints.Checked = info.参与积分 > 0;
+                SetValue(txtPointsPrice, (decimal)(double)info.积分价格);
+                chkDiscount.Checked = info.参与打折 > 0;
+                txtRemark.Text = info.备注;
             }
             else
             {
                 if (SysCfg.m_bClearWhenGoodsIn)
                 {
-                    wj.Text = "";
-                    v2EtScMXE.Text = "";
-                    ISR3WmRMs.Text = "";
-                    BipT829fW.Text = "";
-                    xUWqkEMXL.Text = "";
-                    wz(EPy89mNwx, 0m);
-                    wz(ateDyEMgy, 0m);
-                    wz(wq, 0m);
-                    wz(UuBOVaSTv, 0m);
-                    Rrgaddx2n.Text = "";
-                    CrGbAMi77o.Text = "";
-                    l89bbgbBRT.Checked = false;
-                    KfKbv0wPPe.EditValue = DateTime.Now;
-                    wz(AnQb1KIkUR, 0m);
-                    wu.EditValue = DateTime.Now;
-                    B6PbkV8kwo.Text = "";
-                    wz(wv, 0m);
-                    Bonbg5k6ku.Checked = false;
-                    wz(PJBbKBIJ11, 1m);
-                    L8DblwlM40.Checked = true;
-                    XNy7kSE8n.Text = "";
+                    txtName.Text = "";
+                    txtItemNo.Text = "";
+                    cboUnit.Text = "";
+                    cboSpec.Text = "";
+                    cboCategory.Text = "";
+                    SetValue(txtPurchasePrice, 0m);
+                    SetValue(txtRetailPrice, 0m);
+                    SetValue(txtMemberPrice, 0m);
+                    SetValue(txtCount, 0m);
+                    cboSupplier.Text = "";
+                    cboBrand.Text = "";
+                    chkUseShelfLife.Checked = false;
+                    dtProduceDate.EditValue = DateTime.Now;
+                    SetValue(txtShelfLife, 0m);
+                    dtExpiryDate.EditValue = DateTime.Now;
+                    txtBatchNo.Text = "";
+                    SetValue(txtStockAlarm, 0m);
+                    chkPoints.Checked = false;
+                    SetValue(txtPointsPrice, 1m);
+                    chkDiscount.Checked = true;
+                    txtRemark.Text = "";
                 }
 
                 // Base stock goes to zero even when the form is not cleared, so the projected
                 // stock shows only the quantity entered.
-                wy(l3Jw5BIvo, 0d);
+                SetTag(lblStock, 0d);
             }
 
             RecalcCount();
@@ -111,33 +108,33 @@ namespace obriTro.Basic
         {
             // Only a change the user types into retail price copies it to member price; values set
             // in code leave member price alone.
-            if (!ateDyEMgy.Focused)
+            if (!txtRetailPrice.Focused)
                 return;
 
-            wz(wq, ateDyEMgy.Value);
+            SetValue(txtMemberPrice, txtRetailPrice.Value);
             // The difference is cost price minus retail price.
-            oA1LlRPSo.Text = string.Format("{0}", EPy89mNwx.Value - ateDyEMgy.Value);
+            txtProfit.Text = string.Format("{0}", txtPurchasePrice.Value - txtRetailPrice.Value);
         }
 
         private void CostPrice_EditValueChanged(object sender, EventArgs e)
         {
-            oA1LlRPSo.Text = string.Format("{0}", EPy89mNwx.Value - ateDyEMgy.Value);
+            txtProfit.Text = string.Format("{0}", txtPurchasePrice.Value - txtRetailPrice.Value);
         }
 
         public void RecalcCount()
         {
             double cnt = 0;
-            if (l3Jw5BIvo.Tag is double)
-                cnt = (double)l3Jw5BIvo.Tag;
+            if (lblStock.Tag is double)
+                cnt = (double)lblStock.Tag;
 
             // Projected stock is the stored base stock plus the quantity entered, e.g. 12 plus 3
             // shows "15.000"; a Tag that is not a double counts as 0.
-            l3Jw5BIvo.Text = (cnt + (double)UuBOVaSTv.Value).ToString("N3");
+            lblStock.Text = (cnt + (double)txtCount.Value).ToString("N3");
         }
 
         private void Count_EditValueChanged(object sender, System.EventArgs e)
         {
-            if (!xh(UuBOVaSTv, 3))
+            if (!RoundValue(txtCount, 3))
                 return;
 
             RecalcCount();
@@ -146,7 +143,7 @@ namespace obriTro.Basic
 
         private void IntegralCheck_CheckedChanged(object sender, System.EventArgs e)
         {
-            PJBbKBIJ11.Properties.ReadOnly = !Bonbg5k6ku.Checked;
+            txtPointsPrice.Properties.ReadOnly = !chkPoints.Checked;
         }
 
 
@@ -157,48 +154,82 @@ namespace obriTro.Basic
 
         private void ResetDateControl()
         {
-            KfKbv0wPPe.Properties.ReadOnly = !l89bbgbBRT.Checked;
-            AnQb1KIkUR.Properties.ReadOnly = !l89bbgbBRT.Checked;
-            wu.Properties.ReadOnly = !l89bbgbBRT.Checked;
+            dtProduceDate.Properties.ReadOnly = !chkUseShelfLife.Checked;
+            txtShelfLife.Properties.ReadOnly = !chkUseShelfLife.Checked;
+            dtExpiryDate.Properties.ReadOnly = !chkUseShelfLife.Checked;
         }
 
         private void Quality_EditValueChanged(object sender, EventArgs e)
         {
-            if (AnQb1KIkUR.Value < 0m)
-                wz(AnQb1KIkUR, 0m);
+            if (txtShelfLife.Value < 0m)
+                SetValue(txtShelfLife, 0m);
         }
 
         private void Date_EditValueChanged(object sender, System.EventArgs e)
         {
-            if (!gUchvdKBX)
+            if (!m_bLoaded)
                 return;
 
             // The flag is cleared while one date field is written from the other, so the change
             // event this raises returns at once instead of recalculating back and forth.
-            gUchvdKBX = false;
+            m_bLoaded = false;
 
-            if (sender == KfKbv0wPPe || sender == AnQb1KIkUR)
+            if (sender == dtProduceDate || sender == txtShelfLife)
             {
                 // Expiry is production date plus shelf-life days, with the time of day dropped,
                 // e.g. production 2 Mar plus 10 days gives 12 Mar.
-                wu.EditValue = ((DateTime)KfKbv0wPPe.EditValue).Date.AddDays((double)AnQb1KIkUR.Value);
+                dtExpiryDate.EditValue = ((DateTime)dtProduceDate.EditValue).Date.AddDays((double)txtShelfLife.Value);
             }
             //根据到期日期计算保质期
-            else if (sender == wu)
+            else if (sender == dtExpiryDate)
             {
                 // Shelf life is the whole-day gap from production date to expiry date, cut to a
                 // whole number; an expiry date before the production date gives a negative value,
                 // which the shelf-life handler then sets to 0.
-                wz(AnQb1KIkUR, (long)((DateTime)wu.EditValue).Date.Subtract(((DateTime)KfKbv0wPPe.EditValue).Date).TotalDays);
+                SetValue(txtShelfLife, (long)((DateTime)dtExpiryDate.EditValue).Date.Subtract(((DateTime)dtProduceDate.EditValue).Date).TotalDays);
             }
 
-            gUchvdKBX = true;
+            m_bLoaded = true;
+        }
+
+        private static void SetTag(Control ctl, object value)
+        {
+            ctl.Tag = value;
+        }
+
+        private static void SetValue(CalcEdit edit, decimal value)
+        {
+            edit.Value = value;
+        }
+
+        /// <summary>
+        /// Rounds the editor to the given decimals; false when the value had to be changed.
+        /// </summary>
+        private static bool RoundValue(CalcEdit edit, int nDecimals)
+        {
+            decimal value = Math.Round(edit.Value, nDecimals);
+            if (value == edit.Value)
+                return true;
+            edit.Value = value;
+            return false;
+        }
+
+        /// <summary>
+        /// Shows the message and returns true when the editor is empty.
+        /// </summary>
+        private static bool CheckTextEditEmpty(BaseEdit edit, string strMsg)
+        {
+            if (edit.Text.Trim() != "")
+                return false;
+            ZalneNex.Dev.PublicFunc.MsgError(strMsg);
+            edit.Focus();
+            return true;
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && chEsJ51FN != null)
-                chEsJ51FN.Dispose();
+            if (disposing && components != null)
+                components.Dispose();
 
             base.Dispose(disposing);
         }

@@ -6,7 +6,6 @@ using ZalneNex;
 using ZalneNex.Utility;
 using ZalneNex.Dev;
 using obriTro.Data;
-using xyDb;
 using obriTro.Data.Model;
 
 namespace obriTro.Basic
@@ -91,7 +90,7 @@ namespace obriTro.Basic
             if (nEditID > 0)
             {
                 frm = new dlgGoodsIn();
-                frm.m_nEditID = nEditID;
+                frm.EditID = nEditID;
             }
             else
                 frm = new dlgGoodsIn();
@@ -132,20 +131,20 @@ namespace obriTro.Basic
             this.KeyDown += new KeyEventHandler(dlgGoodsIn_KeyDown);
             InitHelp();
 
-            LoadPartItems(cboSpec, GoodsPartInfo.规格);
-            LoadPartItems(cboSupplier, GoodsPartInfo.供应商);
-            LoadPartItems(cboCategory, GoodsPartInfo.类别);
-            LoadPartItems(cboUnit, GoodsPartInfo.单位);
-            LoadPartItems(cboBrand, GoodsPartInfo.品牌);
+            ThisPublic.InitGoodsPartInfo(cboSpec, GoodsPartInfo.规格);
+            ThisPublic.InitGoodsPartInfo(cboSupplier, GoodsPartInfo.供应商);
+            ThisPublic.InitGoodsPartInfo(cboCategory, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(cboUnit, GoodsPartInfo.单位);
+            ThisPublic.InitGoodsPartInfo(cboBrand, GoodsPartInfo.品牌);
 
             // Without permission the cost and profit fields stay in the form but are masked and
             // read-only, so their values are still loaded and saved.
-            if (!HasPower(PowerType.其他功能_查看成本))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
                 txtPurchasePrice.Properties.ReadOnly = true;
                 txtPurchasePrice.Properties.PasswordChar = '*';
             }
-            if (!HasPower(PowerType.其他功能_查看利润))
+            if (!DataUser.HasPower(PowerType.其他功能_查看利润))
             {
                 txtProfit.Properties.ReadOnly = true;
                 txtProfit.Properties.PasswordChar = '*';
@@ -153,7 +152,7 @@ namespace obriTro.Basic
 
             if (m_bIsEdit)
             {
-                m_info = (GoodsInInfo)GoodsInData.GetInfo(m_nEditID);
+                m_info = DataCRUD.GetGoodsInInfo(m_nEditID);
                 dtDate.EditValue = m_info.日期;
                 txtNo.Text = m_info.编号;
                 txtName.Text = m_info.品名;
@@ -204,11 +203,11 @@ namespace obriTro.Basic
                 // Runs the same lookup as leaving the number box by hand, so a number passed in
                 // fills the form the same way typed input does. It must follow m_bLoaded being
                 // set.
-                txtNo_Leave(null, EventArgs.Empty);
+                QueryBasicData(null, EventArgs.Empty);
             }
             // Called once by hand because setting the production date above may not reach this
             // handler before m_bLoaded is true, leaving the derived date fields unsynced.
-            dtProduceDate_EditValueChanged(dtProduceDate, EventArgs.Empty);
+            Date_EditValueChanged(dtProduceDate, EventArgs.Empty);
             txtNo.Select();
         }
 
@@ -296,6 +295,38 @@ namespace obriTro.Basic
                     txtNo.SelectAll();
                     txtNo.Focus();
                 }
+            }
+        }
+
+        private static void InitDateEdit(DateEdit edit)
+        {
+            edit.EditValue = DateTime.Now;
+        }
+
+        /// <summary>
+        /// Switches Num Lock to the wanted state, for entering figures on the keypad.
+        /// </summary>
+        private static void NumberLock(Control owner, bool bOn)
+        {
+            if (Control.IsKeyLocked(Keys.NumLock) != bOn)
+                SendKeys.Send("{NUMLOCK}");
+        }
+
+        /// <summary>
+        /// Marks every editor of the form as changed or unchanged.
+        /// </summary>
+        private void SetModified(bool bModified)
+        {
+            SetModified(Controls, bModified);
+        }
+
+        private static void SetModified(Control.ControlCollection controls, bool bModified)
+        {
+            foreach (Control ctl in controls)
+            {
+                if (ctl is BaseEdit)
+                    ((BaseEdit)ctl).IsModified = bModified;
+                SetModified(ctl.Controls, bModified);
             }
         }
 

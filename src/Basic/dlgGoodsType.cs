@@ -1,4 +1,3 @@
-using ZalneNex.Db.YTSqlite;
 using System.Data.SQLite;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
@@ -10,12 +9,8 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Designer;
 using DevExpress.XtraPrintingLinks;
-using ZalneNex.Db.YTMySQL;
 using obriTro.Temp;
-using obriTro.Frms;
 using ZalneNex;
-using briledorJxcEasy.Class;
-using Srvtools;
 using System.Data.SqlClient;//数据库级的连接用此命名空间
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils.Drawing;
@@ -30,7 +25,55 @@ namespace obriTro.Basic
     /// </summary>
     public partial class dlgGoodsType : dlgBaseAddEdit
     {
+        private string m_strOldType = "";
 
-       
+        public dlgGoodsType()
+        {
+            InitializeComponent();
+        }
+
+        private void dlgGoodsType_Load(object sender, System.EventArgs e)
+        {
+            LoadTypes();
+        }
+
+        private void LoadTypes()
+        {
+            lstType.Items.Clear();
+            System.Data.DataTable dt = obriTro.Data.DataCRUD.GetGoodsTypeInfo();
+            if (dt == null)
+                return;
+            foreach (System.Data.DataRow dr in dt.Rows)
+                lstType.Items.Add(dr[0].ToString());
+        }
+
+        private void lstType_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            m_strOldType = lstType.SelectedItem == null ? "" : lstType.SelectedItem.ToString();
+            txtType.Text = m_strOldType;
+        }
+
+        protected override bool Edit()
+        {
+            return obriTro.Data.DataCRUD.SaveGoodsType(m_strOldType, txtType.Text.Trim());
+        }
+
+        private void btnSave_Click(object sender, System.EventArgs e)
+        {
+            if (m_strOldType == "" || txtType.Text.Trim() == "")
+                return;
+            IsEdit = true;
+            if (!Exec())
+            {
+                ZalneNex.Dev.PublicFunc.MsgError("类别修改失败");
+                return;
+            }
+            LoadTypes();
+        }
+
+        private void btnClose_Click(object sender, System.EventArgs e)
+        {
+            Close();
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace obriTro.Basic
     using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Base;
     using ZalneNex.Utility;
-    using ZalneNexDev;
+    using ZalneNex.Dev;
     using System;
     using System.Data;
     using System.Management;
@@ -24,7 +24,7 @@ namespace obriTro.Basic
             // record.
             if (nID > 0L)
             {
-                settlement.SetEditID(nID);
+                settlement.EditID = nID;
             }
             settlement.ShowDialog();
         }
@@ -33,16 +33,17 @@ namespace obriTro.Basic
         {
             DevHelper.InitDateTimeEdit(this.JKVDnCiUh);
             this.InitHelp();
-            // The start time defaults to now. For a stored record it is replaced by the saved
-            // shift start.
-            this.JKVDnCiUh.DateTime = DateTime.Now;
+            // A new shift runs from the last settlement up to now. For a stored record both are
+            // replaced by the saved shift times.
+            this.JKVDnCiUh.DateTime = SysCfg.LastOffDutyTime;
+            this.vppwfaCuP.DateTime = DateTime.Now;
             this.vppwfaCuP.Focus();
             this.U7MzEuoaf.Text = DataUser.CurrentUser.姓名;
             // In edit mode the stored record replaces the current user's name and both times, and
             // figures come from the record instead of being recomputed.
             if (this.m_bIsEdit)
             {
-                this.TyhbVPHkq9 = DataSettlement.GetInfo(this.m_nEditID);
+                this.TyhbVPHkq9 = DataCRUD.GetSettlementInfo(this.m_nEditID);
                 this.U7MzEuoaf.Text = this.TyhbVPHkq9.收银员;
                 this.JKVDnCiUh.EditValue = this.TyhbVPHkq9.上班时间;
                 this.vppwfaCuP.EditValue = this.TyhbVPHkq9.下班时间;
@@ -86,43 +87,43 @@ namespace obriTro.Basic
             this.TyhbVPHkq9.备注 = this.dvXLcvap2.Text.Trim();
 
             string str2 = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(169744), time.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(169928)), time2.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(169970)));
-            DataTable table = DataHelper.Db.ExecuteDataTable(str2);
+            DataTable table = DataMgr.Instance.ExecuteForTable(str2);
             // A query that returns no rows leaves that group at the SettlementInfo defaults. Null
             // cells in a returned row become 0 or 0L through ConvertHelper.GetValue.
             if (table.Rows.Count > 0)
             {
-                this.TyhbVPHkq9.入库_商品数量 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170012)], 0.0);
-                this.TyhbVPHkq9.入库_商品金额 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170020)], 0.0);
+                this.TyhbVPHkq9.入库_商品数量 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170012)], 0.0);
+                this.TyhbVPHkq9.入库_商品金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170020)], 0.0);
             }
 
             str2 = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170028), time.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170214)), time2.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170256)));
-            table = DataHelper.Db.ExecuteDataTable(str2);
+            table = DataMgr.Instance.ExecuteForTable(str2);
             if (table.Rows.Count > 0)
             {
-                this.TyhbVPHkq9.出库_商品数量 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170298)], 0.0);
-                this.TyhbVPHkq9.出库_商品金额 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170306)], 0.0);
+                this.TyhbVPHkq9.出库_商品数量 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170298)], 0.0);
+                this.TyhbVPHkq9.出库_商品金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170306)], 0.0);
             }
 
             str2 = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170314), time.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170660)), time2.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170702)), strWhere);
-            table = DataHelper.Db.ExecuteDataTable(str2);
+            table = DataMgr.Instance.ExecuteForTable(str2);
             if (table.Rows.Count > 0)
             {
-                this.TyhbVPHkq9.销售_小票数量 = (long) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170744)], 0L);
-                this.TyhbVPHkq9.销售_商品数量 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170756)], 0.0);
-                this.TyhbVPHkq9.销售_零售金额 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170768)], 0.0);
-                this.TyhbVPHkq9.销售_折扣金额 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170780)], 0.0);
-                this.TyhbVPHkq9.销售_会员积分 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170792)], 0.0);
-                this.TyhbVPHkq9.销售_实收金额 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170804)], 0.0);
+                this.TyhbVPHkq9.销售_小票数量 = (long) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170744)], 0L);
+                this.TyhbVPHkq9.销售_商品数量 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170756)], 0.0);
+                this.TyhbVPHkq9.销售_零售金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170768)], 0.0);
+                this.TyhbVPHkq9.销售_折扣金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170780)], 0.0);
+                this.TyhbVPHkq9.销售_会员积分 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170792)], 0.0);
+                this.TyhbVPHkq9.销售_实收金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170804)], 0.0);
             }
 
             str2 = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170816), time.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171098)), time2.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171140)), strWhere);
-            table = DataHelper.Db.ExecuteDataTable(str2);
+            table = DataMgr.Instance.ExecuteForTable(str2);
             if (table.Rows.Count > 0)
             {
-                this.TyhbVPHkq9.退货_小票数量 = (long) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171182)], 0L);
-                this.TyhbVPHkq9.退货_商品数量 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171194)], 0.0);
-                this.TyhbVPHkq9.退货_会员积分 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171206)], 0.0);
-                this.TyhbVPHkq9.退货_实退金额 = (double) ConvertHelper.GetValue(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171218)], 0.0);
+                this.TyhbVPHkq9.退货_小票数量 = (long) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171182)], 0L);
+                this.TyhbVPHkq9.退货_商品数量 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171194)], 0.0);
+                this.TyhbVPHkq9.退货_会员积分 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171206)], 0.0);
+                this.TyhbVPHkq9.退货_实退金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171218)], 0.0);
             }
             this.SetInfoToUI();
         }
@@ -157,13 +158,13 @@ namespace obriTro.Basic
             string str = this.if0xGKLDm.Text.Trim();
             if (DataUser.EncryptPassword(str) != DataUser.CurrentUser.密码)
             {
-                MessageDxHelp.ShowError(this.if0xGKLDm, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171378));
+                DevFunc.TextEditMsgError(this.if0xGKLDm, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171378));
                 return;
             }
             // Totals are recomputed only after the password check passes, so a wrong password
             // leaves any earlier figures and the saved record unchanged.
             this.GetInfo();
-            MessageDxHelp.ShowInfo(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171406));
+            PublicFunc.MsgInformation(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171406));
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -171,32 +172,20 @@ namespace obriTro.Basic
             // Saving requires totals from a successful check, or a record loaded for editing.
             if (this.TyhbVPHkq9 == null)
             {
-                MessageDxHelp.ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171428));
+                PublicFunc.MsgError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171428));
                 return;
             }
             // Remarks are read again at save time because they may have changed after the totals
             // were gathered.
             this.TyhbVPHkq9.备注 = this.dvXLcvap2.Text.Trim();
-            // The record insert and the last-settle time share one transaction. A failed insert
-            // rolls back before the settle time is touched, so the end of the shift is marked only
-            // when a record was written.
-            DataHelper.Db.BeginTransaction();
-            if (!DataSettlement.Add(this.TyhbVPHkq9))
+            // The record insert is committed in DoSubAfterSaveBill, which also prints the
+            // settlement, marks the end of the shift and opens the drawer.
+            DataMgr.Instance.BeginTrans();
+            if (!this.DoSubAfterSaveBill(sender, e))
             {
-                DataHelper.Db.Rollback();
-                MessageDxHelp.ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171454));
+                PublicFunc.MsgError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171454));
                 return;
             }
-            // The shift end is taken from the editor as it is now, not from the value stored in
-            // the record. If the editor was changed after totals were gathered, the two can
-            // differ.
-            SysCfg.SetLastSettleTime((DateTime) this.vppwfaCuP.EditValue);
-            DataHelper.Db.Commit();
-            // The configuration is saved only after the commit, so a rolled-back save never
-            // persists a new settle time.
-            SysCfg.Save();
-            // Both buttons are disabled so the same shift cannot be gathered or saved twice. Load
-            // does the same for an existing record, which is view-only.
             this.uXZdbSsWw.Enabled = false;
             this.IrkY2xMfG.Enabled = false;
         }

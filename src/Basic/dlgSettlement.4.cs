@@ -4,22 +4,17 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using ZalneNex;
-using ZalneNex.Entity;
-using ZalneNex.WndBase;
-using ZalneNex.Reporting;
 using ZalneNex.Utility;
 using ZalneNex.Dev;
+using PublicFunc = ZalneNex.Dev.PublicFunc;
 using ZalneNex.Dev.Utility;
 using ZalneNex.Db;
 
 using obriTro.POS;
 using obriTro.POS.Print;
-using obriTro.PropertyLib;
 using obriTro.Data;
 using obriTro.Data.Model;
 using obriTro.Temp;
-using GridLib.cc;
-using GridLib;
 
 namespace obriTro.Basic
 {
@@ -28,37 +23,25 @@ namespace obriTro.Basic
     /// </summary>
     public partial class dlgSettlement : dlgBaseAddEdit
     {
-        protected override void DoSubAfterSaveBill(object sender, EventArgs e)
+        private bool DoSubAfterSaveBill(object sender, EventArgs e)
         {
             // Commit only after SaveSettlement reports success; on failure the transaction is
             // rolled back and nothing is printed.
-            bool bResult = DataCRUD.SaveSettlement(mSettlementInfo);
+            bool bResult = DataCRUD.SaveSettlement(TyhbVPHkq9);
             if (bResult)
             {
-                Db.Commit();
+                DataMgr.Instance.Commit();
                 PublicFunc.PlayOKSound();
+                PrinterHandler.DoPrintSettlement(TyhbVPHkq9.ID);
 
-                // States 1 and 4 only reprint an existing settlement, so the off-duty time is left
-                // unchanged and the drawer is not opened.
-                if (mSettlementInfo.state == 1 || mSettlementInfo.state == 4)// 补打小票/补打结账结单
-                {
-                    PrinterHandler.DoPrintSettlement(mnID);
-                    Close();
-                }
-                else
-                {
-                    PrinterHandler.DoPrintSettlement(mnID);
-
-                    // Record the start of the settled period as the last off-duty time before the
-                    // drawer and stock slip work is posted.
-                    SysCfg.LastOffDutyTime = frm.Settlement.dateTimePeriodSettlement.StartTime;
-                    // Drawer opening and the remaining-stock slip run through DoPostDelegate,
-                    // after the settlement receipt has been sent to print.
-                    LongOpearte.DoPostDelegate(PostFunc);
-                }
+                // The end of the settled shift becomes the last off-duty time, where the next
+                // shift starts.
+                SysCfg.SetLastSettleTime((DateTime)vppwfaCuP.EditValue);
+                PostFunc(null);
             }
             else
-                Db.Rollback();
+                DataMgr.Instance.Rollback();
+            return bResult;
         }
 
         private void PostFunc(object paramter)
@@ -72,12 +55,12 @@ namespace obriTro.Basic
             }            
         }
 
-        protected override object GetPrintTicket()
+        protected object GetPrintTicket()
         {
-            return TicketBuilder.GetTicketSettlement(mnID);
+            return TicketBuilder.GetTicketSettlement(TyhbVPHkq9.ID);
         }
 
-        public override object ExecSubProc(string szCmdLine, params object[] args)
+        public object ExecSubProc(string szCmdLine, params object[] args)
         {
             switch (szCmdLine)
             {
@@ -87,13 +70,12 @@ namespace obriTro.Basic
                     EndSheetRTF(Convert.ToInt64(args[0]));
                     break;
             }
-            // Recognised commands still fall through to the base handler after being handled here.
-            return base.ExecSubProc(szCmdLine, args);
+            return null;
         }
 
         private void EndSheetRTF(long settlementID)
         {
-            string filename = obriTro.Data.SysFuncEx.GetSettlementInfoRTFForSavePath(settlementID, isOld: true);
+            string filename = string.Format("{0}.rtf", settlementID);
             string DefaultFilePath = filename;
             //create SaveFileDialog instance 
             SaveFileDialog sfdlog = new SaveFileDialog();
@@ -105,10 +87,8 @@ namespace obriTro.Basic
             //call the SaveFileDialog show method 
             if (sfdlog.ShowDialog() == DialogResult.OK)
             {
-                DlFile.WriteRTFFile(
-                    obriTro.Data.DataMgr.Instance.GenSettlementRTF(settlementID),
-                    sfdlog.FileName
-                    );
+                System.IO.File.WriteAllText(sfdlog.FileName,
+                    obriTro.Data.DataMgr.Instance.GenSettlementRTF(settlementID));
 
                 // Starting the saved file by name opens it in whatever program the shell
                 // associates with .rtf.

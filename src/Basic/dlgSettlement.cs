@@ -3,10 +3,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using ZalneNex;
-using ZalneNex.Win;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList;
-using ZalneNex.Print;
 
 namespace obriTro.Basic
 {

@@ -71,10 +71,10 @@ namespace obriTro.Data
 
             // A name that already exists returns -1, the same value as an empty name, so callers
             // cannot tell the two cases apart.
-            if (DataBaseCRUD.isHaveItem("供应商", "供货商", strName))
+            if (ZalneNex.Db.Sqlite.IsExistToAdd("供应商", "供货商", strName))
                 return -1;
 
-            string strJp = PingYinConverter.GetFirstPinYin(strName);
+            string strJp = ZalneNex.PublicFunc.Get拼音简码(strName);
             CustomerInfo info = null;
 
             info = new CustomerInfo();
@@ -91,7 +91,7 @@ namespace obriTro.Data
         public static CustomerInfo GetCustomerInfo(long nID)
         {
             CustomerInfo info = null;
-            DataRow dr = (DataRow)DataBaseCRUD.GetItemByID("供应商", string.Format(SQLLib.cup(213192), nID), "");
+            DataRow dr = GetDataRow("供应商", string.Format(SQLLib.cup(213192), nID), "");
             if(dr != null)
                 info = MapRowToItem(dr);
             return info;
@@ -157,7 +157,7 @@ namespace obriTro.Data
         /// <returns>成功：true，失败：false</returns>
         public static bool DeleteCustomerInfo(long nID)
         {
-            return DataBaseCRUD.DeleteRecord(SQLLib.cup(213520), nID);
+            return DeleteRecord(SQLLib.cup(213520), nID);
         }
         #endregion
 
@@ -312,7 +312,7 @@ namespace obriTro.Data
             }
             catch (Exception e)
             {
-                utility.Log(e, System.Reflection.MethodBase.GetCurrentMethod());
+                ZalneNex.Utility.Logger.Instance.Error(System.Reflection.MethodBase.GetCurrentMethod().Name, e);
                 bRet = false;
             }
             return bRet;
@@ -354,20 +354,12 @@ namespace obriTro.Data
             }
             catch (Exception e)
             {
-                utility.Log(e, System.Reflection.MethodBase.GetCurrentMethod());
-                utility.Log(SQLLib.cup(214408));
+                ZalneNex.Utility.Logger.Instance.Error(System.Reflection.MethodBase.GetCurrentMethod().Name, e);
+                ZalneNex.Utility.Logger.Instance.Error(SQLLib.cup(214408));
                 return false;
             }
             return true;
         }
 
-        /// <summary>
-        /// Single quotes are doubled so a name can sit inside a quoted SQL literal built with
-        /// string.Format; for example O'Neil becomes O''Neil. Null passes through unchanged.
-        /// </summary>
-        private static string EscapeSqlText(string strValue)
-        {
-            return strValue == null ? null : strValue.Replace("'", "''");
-        }
     }
 }

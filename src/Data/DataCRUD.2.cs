@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using ZalneNex;
 using ZalneNex.Db;
-using ZalneNex.Db.Sqlite;
 using ZalneNex.Dev;
 using DevExpress.XtraEditors;
 using obriTro.Data.Model;
@@ -64,9 +63,9 @@ namespace obriTro.Data
             // A new row returns the rowid from SELECT last_insert_rowid(); an update returns the
             // affected row count, so callers must know which case they passed in.
             if (info.GoodsID <= 0)
-                return (long)Db._ExecuteOnlyOneRowOneCol(sql, args);
+                return (long)DataMgr.Instance.ExecuteScale(sql, args);
             else
-                return Db._Execute(sql, args);
+                return DataMgr.Instance.ExecuteNonQuery(sql, args);
         }
 
         /// <summary>
@@ -114,7 +113,7 @@ namespace obriTro.Data
                                                 info.GoodsID});
             // Stock figures are refreshed only when the UPDATE touched a row; no match returns
             // false without refreshing.
-            int nrt = Db._Execute(sql, _列表值.ToArray());
+            int nrt = DataMgr.Instance.ExecuteNonQuery(sql, _列表值.ToArray());
             if (nrt > 0)
                 return UpdateGoodsStockInfo(info.GoodsID);
             return false;
@@ -129,7 +128,7 @@ namespace obriTro.Data
         public static bool RenameGoodsNo(long nGoodsID, string strNewNo)
         {
             string sql = "UPDATE GoodsInfo SET 编号 = ? WHERE _Rowid_ = ? ";
-            int nrt = Db._Execute(sql, strNewNo, nGoodsID);
+            int nrt = DataMgr.Instance.ExecuteNonQuery(sql, strNewNo, nGoodsID);
             return nrt > 0;
         }
 
@@ -142,7 +141,7 @@ namespace obriTro.Data
         public static double GetMemberPrice(string strGoodsNo)
         {
             string sql = "SELECT 会员价 FROM GoodsInfo WHERE 编号 = ?";
-            object val = Db._ExecuteOnlyOneRowOneCol(sql, strGoodsNo);
+            object val = DataMgr.Instance.ExecuteScale(sql, strGoodsNo);
             // Any non-double result, including no row or NULL, gives 0.
             if (val is double)
                 return (double)val;
@@ -169,7 +168,7 @@ namespace obriTro.Data
                 args = new object[] { strGoodsNo, strTmp };
             }
 
-            DataTable dt = (DataTable)Db._ExecuteDataTable(sql, args);
+            DataTable dt = (DataTable)DataMgr.Instance.ExecuteForTable(sql, args);
             // Only the first matching row is used when several codes match.
             if (dt.Rows.Count > 0)
             {
@@ -228,10 +227,10 @@ namespace obriTro.Data
             string sql;
             DataTable dt;
 
-            sql = "SELECT _Rowid_ ,品名, 单位,规格,类别,零售价,折扣率,参与打折,参与积分,积分价格,编号 FROM GoodsInfo WHERE 编号 = ?";
+            sql = "SELECT *,_Rowid_ AS GoodsID FROM GoodsInfo WHERE 编号 = ?";
 
             // Exact match first so the common scanned-code case costs one indexed lookup.
-            dt = (DataTable)Db._ExecuteDataTable(sql, strGoodsNo);
+            dt = (DataTable)DataMgr.Instance.ExecuteForTable(sql, strGoodsNo);
             if (dt.Rows.Count > 0)
                 return dt;
 
@@ -240,15 +239,15 @@ namespace obriTro.Data
             // An empty input skips the upper-case retry and goes straight to the partial search.
             if (strTmp != "")
             {
-                dt = (DataTable)Db._ExecuteDataTable(sql, strTmp);
+                dt = (DataTable)DataMgr.Instance.ExecuteForTable(sql, strTmp);
                 if (dt.Rows.Count > 0)
                     return dt;
             }
 
-            sql = "SELECT _Rowid_,品名, 单位,规格,类别,零售价,折扣率,参与打折,参与积分,积分价格,编号 FROM GoodsInfo WHERE (编号 = ?) OR (简拼 LIKE ?) OR (品名 LIKE ?) OR (货号 LIKE ?)";
+            sql = "SELECT *,_Rowid_ AS GoodsID FROM GoodsInfo WHERE (编号 = ?) OR (简拼 LIKE ?) OR (品名 LIKE ?) OR (货号 LIKE ?)";
             // 简拼 and 货号 match as prefixes, 品名 anywhere in the name. With "ab", 简拼 LIKE "ab%" and
             // 品名 LIKE "%ab%". An empty input matches every row.
-            dt = (DataTable)Db._ExecuteDataTable(sql, strGoodsNo, strGoodsNo + "%", "%" + strGoodsNo + "%", strGoodsNo + "%");
+            dt = (DataTable)DataMgr.Instance.ExecuteForTable(sql, strGoodsNo, strGoodsNo + "%", "%" + strGoodsNo + "%", strGoodsNo + "%");
             if (dt.Rows.Count > 0)
                 return dt;
 

@@ -54,7 +54,7 @@ namespace obriTro.Data
             // Single quotes are doubled so that the prefix stays inside the SQL string literal. A
             // null prefix counts as empty.
             string strSQL = string.Format(StrTable.Get(190278), (strPrefix ?? "").Replace("'", "''"));
-            object nRecCount = Program.Db.ExecuteScalar(strSQL);
+            object nRecCount = DataMgr.Instance.ExecuteScale(strSQL);
             // The method returns false unless the count comes back as a long greater than zero.
             return (nRecCount is long && ((long)nRecCount) > 0);
         }
@@ -114,15 +114,15 @@ namespace obriTro.Data
             string strSQL = string.Format(StrTable.Get(190380), nID);
             // The first query's result is used as the GoodsID whose average cost is recomputed
             // after the delete. The cast assumes the scalar comes back as a long.
-            long nTmp = (long)Program.Db.ExecuteScalar(strSQL);
+            long nTmp = (long)DataMgr.Instance.ExecuteScale(strSQL);
             if (nTmp > 0)
             {
                 strSQL = string.Format(StrTable.Get(190464), nID);
-                if (Program.Db.ExecuteNonQuery(strSQL) > 0)
+                if (DataMgr.Instance.ExecuteNonQuery(strSQL) > 0)
                 {
                     // The average cost is recomputed only when a row was actually deleted.
                     // Otherwise the method returns false.
-                    return GoodsFileCRUD.f_UpdateGoodsAvgPrice(nTmp);
+                    return UpdateGoodsStock(nTmp);
                 }
             }
             return false;
@@ -136,7 +136,7 @@ namespace obriTro.Data
             if (info.ID <= 0)
             {
                 strSQL = string.Format(StrTable.Get(190736));
-                nRet = Program.Db.ExecuteNonQuery(strSQL, new object[]{
+                nRet = DataMgr.Instance.ExecuteNonQuery(strSQL, new object[]{
                     info.日期.ToString(StrTable.Get(190910)),
                     info.GoodsID,
                     info.编号,
@@ -147,7 +147,7 @@ namespace obriTro.Data
             } else
             {
                 strSQL = string.Format(StrTable.Get(190532));
-                nRet = Program.Db.ExecuteNonQuery(strSQL, new object[]{
+                nRet = DataMgr.Instance.ExecuteNonQuery(strSQL, new object[]{
                     info.日期.ToString(StrTable.Get(190694)),
                     info.GoodsID,
                     info.编号,
@@ -161,7 +161,7 @@ namespace obriTro.Data
             // only after a successful write.
             if (nRet > 0)
             {
-                return GoodsFileCRUD.f_UpdateGoodsAvgPrice(info.GoodsID);
+                return UpdateGoodsStock(info.GoodsID);
             }
             return false;
         }

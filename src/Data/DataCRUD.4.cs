@@ -22,7 +22,7 @@ namespace obriTro.Data
             // isnull turns a missing 出库价 into 0.
             sql = "select g.*,c.类别,s.供应商,isnull(d.出库价,0) 出库价 from GOODSOUT as d left join GOODS as g on g.ID=d.GoodsID left join GOODSTYPE as c on c.ID = g.类别 left join GOODSSUPPLIER as s";
             sql += " on d.供应商ID = s.ID where d.ID=" + nID;
-            dt = DataBase.GetDataTable(DB.mainDB, sql);
+            dt = DataMgr.Instance.ExecuteForTable(sql);
             if (dt.Rows.Count > 0)
             {
                 Model.GoodsOutInfo info;
@@ -66,11 +66,11 @@ namespace obriTro.Data
             sql = "select GoodsID from GOODSOUT where ID=" + nID;
             // The scalar is cast straight to long, so an ID with no stock-out row throws here
             // rather than returning false.
-            nGoodsID = (long)DataBase.ExecuteSQLGetObject(DB.mainDB, sql);
+            nGoodsID = (long)DataMgr.Instance.ExecuteScale(sql);
             if (nGoodsID > 0)
             {
                 sql = "delete from GOODSOUT where ID=" + nID;
-                if (DataBase.ExecuteSQL(DB.mainDB, sql) > 0)
+                if (DataMgr.Instance.ExecuteNonQuery(sql) > 0)
                 {
                     // Stock is refreshed only after the row is deleted, so the recount no longer
                     // includes it.
@@ -90,7 +90,7 @@ namespace obriTro.Data
             nRet = 0;
             // A number that already exists is replaced with a fresh one, and the detail rows and
             // payment record below are saved under that new number.
-            if (DB.IsExist("POSINFO", "流水号", info.流水号))
+            if (Sqlite.IsExistToAdd("POSINFO", "流水号", info.流水号))
             {
                 info.流水号 = GetNewFlowNo();
             }
@@ -133,11 +133,11 @@ namespace obriTro.Data
             objs[25] = info.类型ID;
             objs[26] = info.备注;
 
-            sql = DB.GetInsertSql("POSINFO", objs);
+            sql = GetInsertSql("POSINFO", objs);
 
             // The returned value becomes the key that links every POSDETAIL row to this header;
             // zero or less means the insert failed.
-            lRet = (long)DataBase.ExecuteSQLGetObject(DB.mainDB, sql, objs);
+            lRet = (long)DataMgr.Instance.ExecuteScale(sql, objs);
             if (lRet <= 0)
             {
                 return false;
@@ -161,8 +161,8 @@ namespace obriTro.Data
                 objs[10] = dr["类别"];
                 objs[11] = dr["供应商ID"];
 
-                sql = DB.GetInsertSql("POSDETAIL", objs);
-                nRet = DataBase.ExecuteSQL(DB.mainDB, sql, objs);
+                sql = GetInsertSql("POSDETAIL", objs);
+                nRet = DataMgr.Instance.ExecuteNonQuery(sql, objs);
                 if (nRet <= 0)
                 {
                     return false;
@@ -179,8 +179,8 @@ namespace obriTro.Data
             {
                 // Both the stored-value card amount and the points are added to the member, so a
                 // negative card or points value lowers the balance or points.
-                sql = "UPDATE MEMBER SET 余额 = 余额 + " + info.储值卡 + ",积分=积分+" + info.积分 + " WHERE ID=" + info.会员ID;
-                nRet = DataBase.ExecuteSQL(DB.mainDB, sql);
+                sql = "UPDATE 会员管理 SET 账户余额 = 账户余额 - " + info.储值卡 + ",积分=积分+" + info.积分 + " WHERE ID=" + info.会员ID;
+                nRet = DataMgr.Instance.ExecuteNonQuery(sql);
                 if (nRet <= 0)
                 {
                     return false;
@@ -209,7 +209,7 @@ namespace obriTro.Data
                 strFlowNo = strFlowNo.Replace("'", "''");
             }
             sql = "SELECT 会员ID FROM POSINFO WHERE 流水号 = '" + strFlowNo + "'";
-            o = DataBase.ExecuteSQLGetObject(DB.mainDB, sql);
+            o = DataMgr.Instance.ExecuteScale(sql);
             lMemberID = 0;
             if (o is Int64)
             {
@@ -218,17 +218,17 @@ namespace obriTro.Data
             // The detail rows are read before anything is deleted, because once the POSDETAIL rows
             // are gone there is no record of which goods need their stock recomputed.
             sql = "SELECT 商品ID,数量 FROM POSDETAIL WHERE 流水号 = '" + strFlowNo + "'";
-            dt = DataBase.GetDataTable(DB.mainDB, sql);
+            dt = DataMgr.Instance.ExecuteForTable(sql);
 
             // The header row goes first, and the detail rows are deleted only if that removed at
             // least one row, so an unknown number leaves both tables untouched.
             sql = "DELETE FROM POSINFO WHERE 流水号 = '" + strFlowNo + "'";
-            nRet = DataBase.ExecuteSQL(DB.mainDB, sql);
+            nRet = DataMgr.Instance.ExecuteNonQuery(sql);
 
             if (nRet > 0)
             {
                 sql = "DELETE FROM POSDETAIL WHERE 流水号 = '" + strFlowNo + "'";
-                nRet = DataBase.ExecuteSQL(DB.mainDB, sql);
+                nRet = DataMgr.Instance.ExecuteNonQuery(sql);
             }
 
             if (nRet > 0 && lMemberID > 0)
@@ -270,11 +270,11 @@ namespace obriTro.Data
             {
                 strFlowNo = strFlowNo.Replace("'", "''");
             }
-            sql = "select p.*,m.姓名,m.手机,m.地址 from POSINFO as p left join MEMBER as m on p.会员ID=m.ID where p.[流水号]='" + strFlowNo + "'";
-            dt = DataBase.GetDataTable(DB.mainDB, sql);
+            sql = "select p.*,m.姓名,m.电话 as 手机,m.地址 from POSINFO as p left join 会员管理 as m on p.会员ID=m.ID where p.[流水号]='" + strFlowNo + "'";
+            dt = DataMgr.Instance.ExecuteForTable(sql);
             if (dt.Rows.Count > 0)
             {
-                return (Model.PosInfo)PubFunc.GetModel(dt.Rows[0], typeof(Model.PosInfo));
+                return (Model.PosInfo)GetModel(dt.Rows[0], typeof(Model.PosInfo));
             }
             return null;
         }

@@ -18,8 +18,8 @@ namespace obriTro.Data
             + " Profit AS 利润,Date AS 日期,钱款 AS 现金,银行卡,储值卡,代金券,"
             + " 应收,实收,Typeid AS 类型ID,会员ID AS 会员ID,总收银员 AS 收银员,"
             + " 总推广员 AS 导购员,商品额,付款方式,抹零,折扣额,税类型ID,税率,税额,"
-            + " 税后额,找零,集分,Memo AS 备注 FROM Pos单主表 WHERE Isnull(单据ID,0)<>0 AND ID={0}", nID);
-            DataTable dtPosMain = ZalneNex.Dev.GridMemDb.Instance.Query(strFind);
+            + " 税后额,找零,集分,Memo AS 备注 FROM Pos单主表 WHERE ifnull(单据ID,0)<>0 AND ID={0}", nID);
+            DataTable dtPosMain = DataMgr.Instance.ExecuteForTable(strFind);
             if (dtPosMain.Rows.Count > 0)
             {
                 // Only the first matching row is used; null is returned when no receipt has this
@@ -76,7 +76,7 @@ namespace obriTro.Data
             + " FROM Pos单子表 AS A"
             + " INNER JOIN Goods AS B ON A.Goodsid=B.ID"
             + " WHERE PID={0}", info.ID);
-            DataTable dt = ZalneNex.Dev.GridMemDb.Instance.Query(strFind);
+            DataTable dt = DataMgr.Instance.ExecuteForTable(strFind);
             // Line rows are keyed by PID equal to the receipt ID and joined to Goods, so lines
             // whose goods no longer exist are dropped.
             info.DataPosDetail = dt;
@@ -89,7 +89,7 @@ namespace obriTro.Data
         public static long GetTotalPosCount()
         {
             string strFind = "SELECT COUNT(*) AS Number FROM Pos单主表";
-            object oVal = ZalneNex.Dev.GridMemDb.Instance.ExecuteScalar(strFind);
+            object oVal = DataMgr.Instance.ExecuteScale(strFind);
             if (oVal is long)
             {
                 return (long)oVal;
@@ -109,7 +109,7 @@ namespace obriTro.Data
         {
             string strExec = string.Format("UPDATE Pos单主表 SET Memo=? WHERE ID={0}", nID);
             // True only when at least one row was updated, so an unknown ID yields false.
-            return (ZalneNex.Dev.GridMemDb.Instance.dtExec(strExec, new object[] { strMemo }) > 0);
+            return (DataMgr.Instance.ExecuteNonQuery(strExec, new object[] { strMemo }) > 0);
         }
         /// <summary>
         /// 获取新POS流水号，日期+流水，当序号大于等于9999时，自动退回至9998！
@@ -118,20 +118,11 @@ namespace obriTro.Data
         public static string GetNewFlowNo()
         {
             string strQuery;
-            // Only receipts whose Flow starts with today's yyMMdd are considered, so numbering
-            // restarts at 1 each day when none match.
-            strQuery = string.Format("SELECT MAX(ID) AS MaxMemV FROM Pos单主表 WHERE Flow LIKE '{0}%'", DateTime.Now.ToString("yyMMdd"));
-            string strID;
-            strID = ZalneNex.Dev.GridMemDb.Instance.ExecuteScalar(strQuery) as string;
-            int nID = 0;
-            if (strID != null)
-            {
-                // Keeps only the first 8 characters of the returned value before parsing; if it is
-                // shorter than 8 characters Substring throws, and if it is not numeric TryParse
-                // leaves nID at 0.
-                strID = strID.Substring(0, 8);
-                int.TryParse(strID, out nID);
-            }
+            // The highest number among today's sales ("yyMMdd-n" in POSINFO, where checkout saves
+            // them); numbering restarts at 1 each day when none match.
+            strQuery = string.Format("SELECT MAX(CAST(substr(流水号,8) AS INTEGER)) FROM POSINFO WHERE 流水号 LIKE '{0}-%'", DateTime.Now.ToString("yyMMdd"));
+            object oID = DataMgr.Instance.ExecuteScale(strQuery);
+            int nID = oID is long ? (int)(long)oID : 0;
             //最大值时
             if (nID >= 9999)
             {
@@ -151,7 +142,7 @@ namespace obriTro.Data
             object[] aryObjects;
             long ID;
             strFind = "SELECT ID FROM Pos单主表 WHERE 订单编号=?";
-            ZalneNex.Dev.GridMemDb.Instance.dtExec(strFind, new object[] { info.流水号 });
+            DataMgr.Instance.ExecuteNonQuery(strFind, new object[] { info.流水号 });
             strFind = "INSERT INTO Pos单主表(Flow,订单编号,总收银员,Times,Money,"
                 + " 折扣额,实收,Profit,Typeid,会员ID,集分,Memo)"
             + " VALUES(?,?,?,?,?,?,?,?,?,?,?,?)";
@@ -170,7 +161,7 @@ namespace obriTro.Data
             aryObjects[9] = info.会员ID;
             aryObjects[10] = info.积分;
             aryObjects[11] = info.备注;
-            if (ZalneNex.Dev.GridMemDb.Instance.dtExec(strFind, aryObjects) <= 0)
+            if (DataMgr.Instance.ExecuteNonQuery(strFind, aryObjects) <= 0)
             {
                 return false;
             }
@@ -200,7 +191,7 @@ namespace obriTro.Data
                 aryObj[9] = dr["备注"];
                 aryObj[10] = dr["单价"];
                 aryObj[11] = dr["利润"];
-                if (ZalneNex.Dev.GridMemDb.Instance.dtExec(strFind, aryObj) <= 0)
+                if (DataMgr.Instance.ExecuteNonQuery(strFind, aryObj) <= 0)
                 {
                     return false;
                 }

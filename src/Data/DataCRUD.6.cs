@@ -24,7 +24,7 @@ namespace obriTro.Data
             DataTable dt = null;
             PosInfo info = new PosInfo();
             strSQL = @"select * from 销售单主表 t where t.流水号='" + EscapeSqlText(strFlowNo) + "'";
-            dt = corelib.DBResource.mySQLiteDB.ExecuteDataTable(strSQL);
+            dt = DataMgr.Instance.ExecuteForTable(strSQL);
             if (dt.Rows.Count <= 0)
             {
                 return null;
@@ -45,7 +45,7 @@ namespace obriTro.Data
             info.利润 = (double)Functions.ConvertToObject(dt.Rows[0]["利润"], (double)0);
 
             strSQL = @"select * from 销售单细表 where 主表ID=(select ID from 销售单主表 where 流水号='" + EscapeSqlText(info.流水号) + "')";
-            dt = corelib.DBResource.mySQLiteDB.ExecuteDataTable(strSQL);
+            dt = DataMgr.Instance.ExecuteForTable(strSQL);
             info.DataPosDetail = dt;
 
             return info;
@@ -55,7 +55,7 @@ namespace obriTro.Data
         public static bool DeletePosInfo_Reset(string strFlowNo)
         {
             String strSQL = @"delete from 销售单主表 where 流水号='" + EscapeSqlText(strFlowNo) + "'";
-            int nResult = corelib.DBResource.mySQLiteDB.ExecuteNonQuery(strSQL);
+            int nResult = DataMgr.Instance.ExecuteNonQuery(strSQL);
             return nResult > 0;
         }
 
@@ -68,7 +68,7 @@ namespace obriTro.Data
 
             strSql = @"select id,流水号 from 销售单主表 where ID=(
 			                select max(ID) from 销售单主表 where 流水号='"+EscapeSqlText(strCurrNo)+"' and 类型ID<>9)";
-            dt = corelib.DBResource.mySQLiteDB.ExecuteDataTable(strSql);
+            dt = DataMgr.Instance.ExecuteForTable(strSql);
 
             if (dt.Rows.Count == 0)
             {
@@ -88,7 +88,7 @@ namespace obriTro.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetPayTypeInfo()
         {
-            DataTable dt = corelib.DBResource.mySQLiteDB.ExecuteDataTable("select * from 付款方式 where ID>1", "");
+            DataTable dt = DataMgr.Instance.ExecuteForTable("select * from 付款方式 where ID>1");
             return dt;
         }
 
@@ -101,7 +101,7 @@ namespace obriTro.Data
         public static bool SaveRecordTag(string strFlowNos)
         {
             string strSql = @"update 销售单主表 set 打印类型='已打印',打印时间='"+DateTime.Now.ToString()+@"' where 流水号 in ('" + EscapeSqlText(strFlowNos).Replace(",", "','") + @"')";
-            return DBResource.mySQLiteDB.ExecuteNonQuery(strSql) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSql) > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -114,11 +114,11 @@ namespace obriTro.Data
             }
             else
             {
-                strSQL = @"select " + infoType.ToString() + " as 项目, sum(数量) as 数量,round(sum(金额/1000),3) as 金额" +
-                    @" from 商品库 t where 编号 <> '' group by " + infoType.ToString() + "";
+                strSQL = @"select " + infoType.ToString() + " as 项目, sum(库存数量) as 数量,round(sum(库存金额/1000),3) as 金额" +
+                    @" from GoodsInfo t where 编号 <> '' group by " + infoType.ToString() + "";
             }
 
-            DataTable dt = DBResource.mySQLiteDB.ExecuteDataTable(strSQL);
+            DataTable dt = DataMgr.Instance.ExecuteForTable(strSQL);
             return dt;
         }
 
@@ -126,7 +126,7 @@ namespace obriTro.Data
         public static DataTable GetGoodsTypeInfo()
         {
             string strSQL = "select * from 类别";
-            DataTable dt = DBResource.mySQLiteDB.ExecuteDataTable(strSQL);
+            DataTable dt = DataMgr.Instance.ExecuteForTable(strSQL);
             return dt;
         }
 
@@ -134,7 +134,7 @@ namespace obriTro.Data
         public static DataTable GetOperatorInfo()
         {
             string strSQL = "select * from 商品库经手人";
-            DataTable dt = DBResource.mySQLiteDB.ExecuteDataTable(strSQL);
+            DataTable dt = DataMgr.Instance.ExecuteForTable(strSQL);
             return dt;
         }
 
@@ -150,15 +150,15 @@ namespace obriTro.Data
             DataTable dtSale;
 
             strSQL = @"select * from 采购入库单 where 商品ID=" + nID;
-            dtIn = DBResource.mySQLiteDB.ExecuteDataTable(strSQL);
+            dtIn = DataMgr.Instance.ExecuteForTable(strSQL);
 
             strSQL = @"select * from 销售单细表 where 商品ID=" + nID;
-            dtSale = DBResource.mySQLiteDB.ExecuteDataTable(strSQL);
+            dtSale = DataMgr.Instance.ExecuteForTable(strSQL);
 
             strSQL = @"delete from 采购入库单 where 商品ID=" + nID + @";
                        delete from 销售单细表 where 商品ID=" + nID + @";
-                       delete from 商品库 where ID='" + nID + "'";
-            nResult = DBResource.mySQLiteDB.ExecuteNonQuery(strSQL);
+                       delete from GoodsInfo where _Rowid_='" + nID + "'";
+            nResult = DataMgr.Instance.ExecuteNonQuery(strSQL);
 
             if (nResult > 0)
             {
@@ -206,17 +206,17 @@ namespace obriTro.Data
                         - IFNULL((select sum(数量) from 销售单细表 where 商品ID=" + nGoodsID + @"),0)
                     where ID=" + nGoodsID + @"";
 
-            return DBResource.mySQLiteDB.ExecuteNonQuery(strSql) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSql) > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool SaveGoodsDiscount(String strNo, bool bUseDiscount, double dbMemberPrice)
         {
-            String strSql = "update 商品库 set 使用会员折扣 = '" + (bUseDiscount ? 1 : 0) + "'" +
-                        ",会员价格 = '" + dbMemberPrice + "'" +
+            String strSql = "update GoodsInfo set 参与打折 = '" + (bUseDiscount ? 1 : 0) + "'" +
+                        ",会员价 = '" + dbMemberPrice + "'" +
                         " where 编号='" + EscapeSqlText(strNo) + "'";
 
-            int nResult = DBResource.mySQLiteDB.ExecuteNonQuery(strSql);
+            int nResult = DataMgr.Instance.ExecuteNonQuery(strSql);
 
             return (nResult > 0);
         }
@@ -224,9 +224,9 @@ namespace obriTro.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool SaveGoodsType(string strOldType, string strNewType)
         {
-            String strSql = "update 商品库 set 类别 = '{1}' where 类别='{0}'";
+            String strSql = "update GoodsInfo set 类别 = '{1}' where 类别='{0}'";
             strSql = String.Format(strSql, EscapeSqlText(strOldType), EscapeSqlText(strNewType));
-            int nResult = DBResource.mySQLiteDB.ExecuteNonQuery(strSql);
+            int nResult = DataMgr.Instance.ExecuteNonQuery(strSql);
 
             return (nResult > 0);
         }
@@ -235,7 +235,7 @@ namespace obriTro.Data
         public static bool SaveGoodsLibAlarm(double dbAlarmCount)
         {
             String strSQL = "update 系统设置 set 库存报警='" + dbAlarmCount + "'";
-            int nResult = DBResource.mySQLiteDB.ExecuteNonQuery(strSQL);
+            int nResult = DataMgr.Instance.ExecuteNonQuery(strSQL);
             return (nResult > 0);
         }
 
@@ -250,20 +250,20 @@ namespace obriTro.Data
 
             if (info.ID > 0)
             {
-                strSQL = @"update operator
-              set 火星文=@密码,类型=@类型,姓名=@姓名,备注=@备注
+                strSQL = @"update user
+              set 密码=@密码,类型=@类型,姓名=@姓名,备注=@备注
               where ID=@ID";
-                return DBResource.mySQLiteDB.ExecuteNonQuery(strSQL, GetUserParameters(info)) > 0;
+                return DataMgr.Instance.ExecuteNonQuery(strSQL, GetUserParameters(info)) > 0;
             }
             else
             {
-                strSQL = @"insert into operator (火星文,类型,姓名,备注) values(
+                strSQL = @"insert into user (密码,类型,姓名,备注) values(
 			                @密码
 			               ,@类型
 			               ,@姓名
 			               ,@备注
                          )";
-                return DBResource.mySQLiteDB.ExecuteNonQuery(strSQL, GetUserParameters(info)) > 0;
+                return DataMgr.Instance.ExecuteNonQuery(strSQL, GetUserParameters(info)) > 0;
             }
         }
 
@@ -283,8 +283,8 @@ namespace obriTro.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool EditUserPswd(UserInfo info)
         {
-            String strSQL = "update operator set 火星文='" + EscapeSqlText(info.密码) + @"' where ID='" + info.ID + "'";
-            int nResult = corelib.DBResource.mySQLiteDB.ExecuteNonQuery(strSQL);
+            String strSQL = "update user set 密码='" + EscapeSqlText(info.密码) + @"' where ID='" + info.ID + "'";
+            int nResult = DataMgr.Instance.ExecuteNonQuery(strSQL);
 
             return (nResult > 0);
         }
@@ -292,8 +292,8 @@ namespace obriTro.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetUser()
         {
-            String strSql = @"select id,火星文 as 密码,类型,姓名,备注 from operator";
-            DataTable dt = corelib.DBResource.mySQLiteDB.ExecuteDataTable(strSql);
+            String strSql = @"select id,密码,类型,姓名,备注 from user";
+            DataTable dt = DataMgr.Instance.ExecuteForTable(strSql);
 
             return dt;
         }

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using ZalneNex;
-using ZalneNex.DataBase;
+
 using obriTro.Data.Model;
 namespace obriTro.Data
 {
@@ -29,7 +29,7 @@ namespace obriTro.Data
             {
                 strSQL = string.Format("select *from user where 姓名='{0}'", (strName ?? "").Replace("'", "''"));
             }
-            DataTable dtInfo = DBHelper.ReadDB.RunDataTable(strSQL);
+            DataTable dtInfo = DataMgr.Instance.ExecuteForTable(strSQL);
             if (dtInfo == null || dtInfo.Rows.Count <= 0)
             {
                 return null;
@@ -52,7 +52,7 @@ namespace obriTro.Data
         public static bool DeleteUser(long nID)
         {
             string strSQL = string.Format("DELETE from user where ID={0}", nID);
-            return DBHelper.WriteDB.RunNonQuery(strSQL) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSQL) > 0;
         }
         /// <summary>
         /// 保存权限
@@ -62,7 +62,7 @@ namespace obriTro.Data
         public static long SaveUserPower(UserInfo info)
         {
             string strSQL = string.Format("UPDATE user set 权限='{0}' where ID={1}", (info.权限 ?? "").Replace("'", "''"),info.ID);
-            if (DBHelper.WriteDB.RunNonQuery(strSQL) > 0)
+            if (DataMgr.Instance.ExecuteNonQuery(strSQL) > 0)
             {
                 return info.ID;
             }
@@ -114,7 +114,7 @@ namespace obriTro.Data
                                     new SQLiteParameter("@w",info.使用会员价),//用于会员卡对应的会员价和会员里其他的卡下的会员价格的区分
                                     new SQLiteParameter("@x",info.ID)
             };
-            return DBHelper.WriteDB.RunNonQuery(strSQL, oPara) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSQL, oPara) > 0;
         }
         /// <summary>
         /// 获取一个会员信息
@@ -138,7 +138,7 @@ namespace obriTro.Data
             {
                 strSQL = "";
             }
-            DataRow drRow = DBHelper.ReadDB.RunDataRow(strSQL,"");
+            DataRow drRow = DataMgr.Instance.GetDataRow(strSQL);
             if (drRow != null)
             {
                 info = GetMemberInfoByDataRow(drRow);
@@ -153,7 +153,7 @@ namespace obriTro.Data
         public static MemberInfo GetMemberInfo(string strQuery)
         {
             string strSQL = string.Format("select *from 会员管理 where {0}", strQuery);
-            DataTable dtRows = DBHelper.ReadDB.RunDataTable(strSQL);
+            DataTable dtRows = DataMgr.Instance.ExecuteForTable(strSQL);
             MemberInfo info = null;
             if (dtRows.Rows.Count == 1)
             {
@@ -198,7 +198,7 @@ namespace obriTro.Data
         /// <returns>Table内容</returns>
         public static DataTable GetMemberTypeInfo()
         {
-            return DBHelper.ReadDB.RunDataTable("商品类别表", "", "", "编码");
+            return DataMgr.Instance.ExecuteForTable("select 编码 from 商品类别表");
         }
         //对应的充值方式的显示
         /// <summary>
@@ -207,7 +207,7 @@ namespace obriTro.Data
         /// <returns>Table内容</returns>
         public static DataTable GetMemberRechargeTypeInfo()
         {
-            return DBHelper.ReadDB.RunDataTable("充值消费类型", "", "", "编码");
+            return DataMgr.Instance.ExecuteForTable("select 编码 from 充值消费类型");
         }
         /// <summary>
         /// 删除会员信息
@@ -217,7 +217,7 @@ namespace obriTro.Data
         public static bool DeleteMemberInfo(long nID)
         {
             string strSQL = string.Format("DELETE from 会员管理 where ID={0}", nID);
-            return DBHelper.WriteDB.RunNonQuery(strSQL) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSQL) > 0;
         }
         /// <summary>
         /// 看会员是否能删除
@@ -227,7 +227,7 @@ namespace obriTro.Data
         public static bool CanDeleteMember(long nID)
         {
             string strSQL = string.Format("select count(ID) from 销售 where ID={0}", nID);
-            long nCount = (long)DBHelper.ReadDB.RunValue(strSQL);
+            long nCount = (long)DataMgr.Instance.ExecuteScale(strSQL);
             return nCount == 0;
         }
         
@@ -238,7 +238,7 @@ namespace obriTro.Data
         /// <returns>成功返回true,失败返回false</returns>
         public static bool IsMemberExist(string strNo)
         {
-            long nCount= (long)DBHelper.ReadDB.RunValue("select count(ID) from 会员管理", "卡号", strNo);
+            long nCount= (long)DataMgr.Instance.ExecuteScale("select count(ID) from 会员管理 where 卡号=?", strNo);
             return nCount > 0;
         }
         #endregion

@@ -23,7 +23,7 @@ namespace obriTro.Data
                 info.销售_商品数量 ,info.销售_零售金额 ,info.销售_折扣金额 ,info.销售_实收金额 , info.销售_小票数量 , info.销售_会员积分 ,
                 info.退货_商品数量 , info.退货_实退金额 , info.退货_小票数量 , info.退货_会员积分 , info.备注 };
 
-            strSql = "insert into settlements values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?); select last_insert_rowid();";
+            strSql = "insert into settlements(时间,收银员,上班时间,下班时间,入库_商品数量,入库_商品金额,出库_商品数量,出库_商品金额,销售_商品数量,销售_零售金额,销售_折扣金额,销售_实收金额,销售_小票数量,销售_会员积分,退货_商品数量,退货_实退金额,退货_小票数量,退货_会员积分,备注) values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?); select last_insert_rowid();";
 
             object result = ExecuteScalar(Sqlite.Connection, strSql, paramArr);
 
@@ -128,7 +128,7 @@ namespace obriTro.Data
                 return false;
             }
 
-            strSql = "insert into stocktakings values(?,?,?,?,?,?,?); select last_insert_rowid();";
+            strSql = "insert into stocktakings(编号,收银员,开始时间,结束时间,盈亏数量,备注,类型) values(?,?,?,?,?,?,?); select last_insert_rowid();";
 
             object result = ExecuteScalar(Sqlite.Connection, strSql, paramArr);
 

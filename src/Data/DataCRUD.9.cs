@@ -1,7 +1,7 @@
 using System;
 using obriTro.Data.Model;
 using System.Data;
-using ZalneNex.DataConvert;
+
 
 namespace obriTro.Data
 {
@@ -19,7 +19,7 @@ namespace obriTro.Data
                 // The ID is appended as a numeric literal to the head query, which is expected to
                 // end in a WHERE clause. No row means the record does not exist and null is
                 // returned.
-                row = SqlHelper.GetDataRow(GetSqlString("Search_Stoctaking_Head") + " AND A.ID=" + nID.ToString());
+                row = DataMgr.Instance.GetDataRow(GetSqlString("Search_Stoctaking_Head") + " AND A.ID=" + nID.ToString());
                 if (row == null) { return null; }
                 info = new StocktakingInfo();
                 info.ID = nID;
@@ -27,7 +27,7 @@ namespace obriTro.Data
                 strWhere = GetStocktakingTableName(nID);
                 // The detail rows come from the per-record table named by the ID, with the invalid
                 // stocktaking date passed in as a filter value.
-                dt = SqlHelper.GetDataTable(string.Format(GetSqlString("Search_Stoctaking_List"), strWhere, DataConst.INVALID_STOCKING_TIME.ToString("yyyy-MM-dd")));
+                dt = DataMgr.Instance.ExecuteForTable(string.Format(GetSqlString("Search_Stoctaking_List"), strWhere, DataConst.INVALID_STOCKING_TIME.ToString("yyyy-MM-dd")));
                 info.data = dt;
                 // A NULL unprocessed surplus or deficit is read as 0, and a NULL type likewise
                 // becomes 0.
@@ -52,7 +52,7 @@ namespace obriTro.Data
             // Deletes the head row and that record's detail table in one statement; success means
             // at least one row was affected.
             string strSql = string.Format(GetSqlString("Delete_Stocktaking_List_Head"), nID, GetStocktakingTableName(nID));
-            return SqlHelper.Execsql(strSql) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSql) > 0;
         }
         /// <summary>
         /// 删除所有盘点信息
@@ -64,7 +64,7 @@ namespace obriTro.Data
             DataTable dt = null;
             bool bRet = false;
             strSql = GetSqlString("Search_Stocktaking_ID");
-            dt = SqlHelper.GetDataTable(strSql);
+            dt = DataMgr.Instance.ExecuteForTable(strSql);
             // True when there are no records. Otherwise deleting stops at the first failure and
             // returns false, leaving the remaining records in place.
             bRet = true;
@@ -118,7 +118,7 @@ namespace obriTro.Data
         {
             // An ID that does not resolve to a positive number means the goods are unknown, so
             // nothing is booked and false is returned.
-            long nGoodsID = Tools.Str2Long(Sys.Get.LibGoods_getGoodsID(strNo));
+            long nGoodsID = GetGoodsId(strNo);
             if (nGoodsID > 0)
                 return AddLibIn(nGoodsID, strNo, dbCount, dbPrice, dbSalePrice, strMemo, bGoodsIn);
             else
@@ -154,7 +154,7 @@ namespace obriTro.Data
             info.日期 = System.DateTime.Now;
             strSql = GetSqlString("AddInLibInit");
             param = new object[] { info.日期.ToString(DataConst.C_SQLITE_DATE_FMT), info.GoodsID, info.编号, info.进价, info.零售价, info.数量, info.金额, info.备注, };
-            nResult = SqlHelper.Execsql(strSql, param);
+            nResult = DataMgr.Instance.ExecuteNonQuery(strSql, param);
             return nResult > 0;
         }
 
@@ -172,7 +172,7 @@ namespace obriTro.Data
                double dbPrice,
                string strMemo)
         {
-            long nGoodsID = Tools.Str2Long(Sys.Get.LibGoods_getGoodsID(strNo));
+            long nGoodsID = GetGoodsId(strNo);
             if (nGoodsID > 0)
                 return AddLibOut(nGoodsID, strNo, dbCount, dbPrice, strMemo);
             else
@@ -214,7 +214,7 @@ namespace obriTro.Data
         {
             // Removes every unboxing rule; callers are expected to save the full set again
             // afterwards.
-            SqlHelper.Execsql("DELETE FROM Unbox");
+            DataMgr.Instance.ExecuteNonQuery("DELETE FROM Unbox");
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace obriTro.Data
                 strSql = string.Format("INSERT INTO Unbox (ParentID,ID,GoodsID,Num,Retail)VALUES({0},{1},{2},{3},{4}) ", 
                         dr["ParentID"], dr["ID"], dr["GoodsID"], 
                         dr["Num"], dr["Retail"]);
-                bRet = SqlHelper.Execsql(strSql) > 0;
+                bRet = DataMgr.Instance.ExecuteNonQuery(strSql) > 0;
                 if (bRet == false)
                     break;
             }
@@ -259,7 +259,7 @@ namespace obriTro.Data
             string strMemo;
 
             strSql = string.Format(GetSqlString("Search_Flow_Unbox"), nPosID);
-            dt = SqlHelper.GetDataTable(strSql);
+            dt = DataMgr.Instance.ExecuteForTable(strSql);
             if (dt.Rows.Count == 0)
                 return true;
             else

@@ -3,7 +3,7 @@ using System.Data;
 using obriTro.Data.Model;
 using ZalneNex.Data;
 using ZalneNex.DlDateTimeScope;
-using ZalneNex.Log;
+
 
 namespace obriTro.Data
 {
@@ -26,7 +26,7 @@ namespace obriTro.Data
             int nR;
             // SaveGoodsInfo returns 0 on failure; nothing is written to devgoods and the stock is
             // not refreshed in that case.
-            long t = SaveGoodsInfo(info);
+            long t = SaveGoodsInfoWhenGoodsIn(info);
             if (t == 0)
             {
                 return false;
@@ -48,7 +48,7 @@ namespace obriTro.Data
                 object[] vals = new object[] { info.日期.ToString("yyyy-MM-dd HH:mm:ss"),
                     info.GoodsID,info.编号,
                     info.进价,info.零售价,info.数量,info.金额,info.备注};
-                nR = DbOperate.DbInfo.ExecuteNonQuery(strSql, vals);
+                nR = DataMgr.Instance.ExecuteNonQuery(strSql, vals);
                 if (nR <= 0)
                 {
                     return false;
@@ -62,7 +62,7 @@ namespace obriTro.Data
                 object[] vals = new object[] { info.日期.ToString("yyyy-MM-dd HH:mm:ss"),
                     info.GoodsID,info.编号,
                     info.进价,info.零售价,info.数量,info.金额,info.备注,info.ID};
-                nR = DbOperate.DbInfo.ExecuteNonQuery(strSql, vals);
+                nR = DataMgr.Instance.ExecuteNonQuery(strSql, vals);
                 if (nR <= 0)
                 {
                     return false;
@@ -100,7 +100,7 @@ namespace obriTro.Data
                     info.进价,info.零售价,info.数量,info.金额,info.备注};
             // The row count covers both statements together, so an update of goodsInfo that
             // matches no code still counts as success once the insert adds a row.
-            nR = DbOperate.DbInfo.ExecuteNonQuery(strSql, vals);
+            nR = DataMgr.Instance.ExecuteNonQuery(strSql, vals);
             if (nR <= 0)
             {
                 return false;
@@ -118,7 +118,7 @@ namespace obriTro.Data
         {
             // nID is a long, so formatting it into the SQL can only produce digits.
             string strSql = string.Format("select * from goodsInfo where id={0}", nID);
-            DataTable dt = DbOperate.DbInfo.GetDataTable(strSql);
+            DataTable dt = DataMgr.Instance.ExecuteForTable(strSql);
             if (dt.Rows.Count <= 0)
             {
                 return null;
@@ -170,7 +170,7 @@ namespace obriTro.Data
             string strSql;
             object obj;
             strSql = string.Format("select count(*) from goodsin where 编号=@编号");
-            obj = DbOperate.DbInfo.ExecuteScalar(strSql, new object[] { strNo });
+            obj = DataMgr.Instance.ExecuteScale(strSql, new object[] { strNo });
             // COUNT comes back as a long; any other result type counts as not found.
             if (obj is long && (long)obj > 0)
             {
@@ -192,7 +192,7 @@ namespace obriTro.Data
             // Rows that still hold the old code are ignored, so saving an item without changing
             // its code is not reported as a duplicate.
             strSql = string.Format("select count(*) from goodsin where 编号=@编号 and 编号<>@原编号");
-            obj = DbOperate.DbInfo.ExecuteScalar(strSql, new object[] { strNo, strOldNo });
+            obj = DataMgr.Instance.ExecuteScale(strSql, new object[] { strNo, strOldNo });
             if (obj is long && (long)obj > 0)
             {
                 return true;

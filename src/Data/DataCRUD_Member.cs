@@ -6,9 +6,9 @@ using System.Windows.Forms;
 using log4net;
 
 using ZalneNex;
-using ZalneNex.Db.Sqlite;
+using ZalneNex.Db;
 using obriTro.Data.Model;
-using obriTro.Core;
+
 using System.Data.SQLite;
 using System.Runtime.CompilerServices;
 
@@ -27,7 +27,7 @@ namespace obriTro.Data
                 strSql = string.Format("update systable set 会员积分扣除基数=4");
             }
             else strSql = string.Format("update systable set 会员积分扣除基数={0}", dbPrice);
-            int nRet = DataCenter.ExSqlite.ExecSql(strSql );
+            int nRet = DataMgr.Instance.ExecuteNonQuery(strSql );
             return nRet > 0;
         }
 
@@ -43,7 +43,7 @@ update huiyuan set
 ,累计消费 = (select sum(xf) from huiyuanxf where huiyuanid = {0})
 where id = {0}
 ", nMemberID);
-            int nRet = DataCenter.ExSqlite.ExecSql(strSql );
+            int nRet = DataMgr.Instance.ExecuteNonQuery(strSql );
             return nRet > 0;
         }
 
@@ -61,7 +61,7 @@ update huiyuan set
 ,累计消费 = (select sum(xf) from huiyuanxf where huiyuanid = {0})
 where id = {0}
 ", nMemberID);
-            int nRet = DataCenter.ExSqlite.ExecSql(strSql);
+            int nRet = DataMgr.Instance.ExecuteNonQuery(strSql);
             return nRet > 0;
         }
         /// <summary>
@@ -85,10 +85,14 @@ where id = {0}
             }
             string strSql = string.Format(
                     @"
-select sum(积分) as 积分
+select sum(积分) as 积分,
+(select 卡号 from 会员管理 where ID={0}) as 会员号,
+(select 积分 from POSINFO where 流水号='{2}') as 本单积分,
+(select sum(储值卡) from POSINFO where 会员ID={0}) as 预存款消费,
+(select sum(充值金额) from 充值记录 where 会员ID={0}) as 充值金额
 from  积分历史
-where 会员ID={0} and 日期='{1}'", mainInfo.会员ID, mainInfo.日期.ToString("yyyy-MM-dd"));
-            DataTable dt = DataCenter.ExSqlite.GetDataTable(strSql);
+where 会员ID={0} and 日期='{1}'", mainInfo.会员ID, mainInfo.日期.ToString("yyyy-MM-dd"), (strFlowNo ?? "").Replace("'", "''"));
+            DataTable dt = DataMgr.Instance.ExecuteForTable(strSql);
             if (dt == null || dt.Rows.Count <= 0)
             {
                 return false;
@@ -113,14 +117,15 @@ where 会员ID={0} and 日期='{1}'", mainInfo.会员ID, mainInfo.日期.ToStrin
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool RecalcMemberBalance(long nMemberID)
         {
-            // The stored total is rebuilt from scratch on each call. A member with no top-ups gets
-            // null.
+            // The balance is rebuilt from scratch on each call: all top-ups less all stored-value
+            // payments of the member's sales.
             string strSql = string.Format(@"
-update huiyuan set
-充值金额 = (select sum(充值金额) from 充值记录 where 会员ID = {0})
-where id = {0}
+update 会员管理 set
+账户余额 = ifnull((select sum(充值金额) from 充值记录 where 会员ID = {0}), 0)
+ - ifnull((select sum(储值卡) from POSINFO where 会员ID = {0}), 0)
+where ID = {0}
 ", nMemberID);
-            int nRet = DataCenter.ExSqlite.ExecSql(strSql );
+            int nRet = DataMgr.Instance.ExecuteNonQuery(strSql );
             return nRet > 0;
         }
 
@@ -128,7 +133,7 @@ where id = {0}
         public static double GetMemberBalance(long nMemberID, DateTime dtLastTime, bool bEqualLastTime)
         {
             string strSql = string.Format(@"
-select 充值金额 from huiyuan where id = {0}
+select 账户余额 from 会员管理 where ID = {0}
 ", nMemberID);
 
             // With no cut-off time, the stored total on the member row is returned. With one,
@@ -145,7 +150,7 @@ where   会员ID = {0} and 充值日期 {2} '{1}'
                     dtLastTime.ToString("yyyy-MM-dd HH:mm:ss.fff"),
                     bEqualLastTime ? "<=" : "<");
             }
-            object val = DataCenter.ExSqlite.ExecScalar(strSql);
+            object val = DataMgr.Instance.ExecuteScale(strSql);
             // When no rows match, sum() gives null, and any value that is not a double comes back
             // as 0.
             if (val is double)
@@ -162,27 +167,26 @@ where   会员ID = {0} and 充值日期 {2} '{1}'
         public static bool SavePointPrice(string strNo, bool bUsePoint, double dbPrice)
         {
             string strSql;
-            // Turning point deduction off clears both the flag and the amount to empty strings
-            // rather than 0.
+            // Turning point deduction off clears both the flag and the point price of the goods.
             if (!bUsePoint)
             {
                 strSql = string.Format( 
-@"update huiyuan set
-使用积分抵扣=''
-,积分抵扣金额=''
+@"update GoodsInfo set
+参与积分=0
+,积分价格=0
 where 
-会员号=?");
+编号=?");
             }
             else
             {
                 strSql = string.Format(
-@"update huiyuan set
-使用积分抵扣=1
-,积分抵扣金额={0}
+@"update GoodsInfo set
+参与积分=1
+,积分价格={0}
 where 
-会员号=?", dbPrice);
+编号=?", dbPrice);
             }
-            int nRet = DataCenter.ExSqlite.ExecSql(strSql, new object[] { strNo });
+            int nRet = DataMgr.Instance.ExecuteNonQuery(strSql, new object[] { strNo });
             return nRet > 0;
         }
 
@@ -192,9 +196,9 @@ where
             // Index 0 of the format arguments is not used in the text. The member number is bound
             // through the ? parameter instead. Both switches are stored as 1 or 0.
             string   strSql = string.Format(
-@"update huiyuan set 会员折扣使用={1}, 会员折扣={2}, 会员价开关={3} where 会员号=?"
+@"update 会员管理 set 使用折扣率={1}, 会员折扣={2}, 使用会员价={3} where 卡号=?"
                 , strNo, bUseDiscount ? 1 : 0, dbDiscount, bUseMemberPrice ? 1 : 0);
-            int nRet = DataCenter.ExSqlite.ExecSql(strSql, new object[] { strNo });
+            int nRet = DataMgr.Instance.ExecuteNonQuery(strSql, new object[] { strNo });
             return nRet > 0;
         }
 
@@ -221,7 +225,7 @@ where
                 paras[7] = info.备注;
                 // The insert and last_insert_rowid() run as one command, so the scalar returned is
                 // the new row's ID. SQLite returns it as a long, and it is narrowed to int here.
-                nRet = (int)(long)DataCenter.ExSqlite.ExecScalar(strSql, paras);
+                nRet = (int)(long)DataMgr.Instance.ExecuteScale(strSql, paras);
                 info.ID = nRet;
             }
             else
@@ -237,7 +241,7 @@ where
                 paras[6] = info.操作员;
                 paras[7] = info.备注;
                 paras[8] = info.ID;
-                nRet = DataCenter.ExSqlite.ExecSql(strSql, paras);
+                nRet = DataMgr.Instance.ExecuteNonQuery(strSql, paras);
             }
             // Once the row is written, the member's stored total is rebuilt from all of their
             // top-ups. If that rebuild fails, the call returns false even though the top-up row
@@ -270,14 +274,14 @@ where
             paras[5] = dbBalance;
             paras[6] = DataUser.CurrentUser.姓名;
             paras[7] = strMemo;
-            return DataCenter.ExSqlite.ExecSql(strSql, paras) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSql, paras) > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static MemberRechargeInfo GetMemberRechargeInfo(long nID)
         {
             MemberRechargeInfo info = null;
-            DataRow row = DataCenter.ExSqlite.GetDataRow("select * from 充值记录 where ID=" + nID, "");
+            DataRow row = DataMgr.Instance.GetDataRow("select * from 充值记录 where ID=" + nID);
             // This loop runs at most once; break is used to leave early. When no row matches, null
             // is returned.
             while (true)
@@ -310,7 +314,7 @@ where
             // The member ID is read before the delete because it is no longer available once the
             // row is gone, and it is needed to rebuild the balance.
             strSql = string.Format("select 会员ID from 充值记录 where ID={0}", nID );
-            object val = DataCenter.ExSqlite.ExecScalar(strSql);
+            object val = DataMgr.Instance.ExecuteScale(strSql);
             long nMemberID = 0;
             // An ID that matches no top-up returns false without deleting anything.
             if (!(val is long))
@@ -319,7 +323,7 @@ where
             }
             nMemberID = (long)val;
             strSql = string.Format("delete from 充值记录 where ID=?");
-            if (DataCenter.ExSqlite.ExecSql(strSql, new object[] { nID }) <= 0)
+            if (DataMgr.Instance.ExecuteNonQuery(strSql, new object[] { nID }) <= 0)
             {
                 return false;
             }
@@ -332,8 +336,8 @@ where
         public static DataTable GetMemberInfo()
         {
             // Only members whose category is an empty string or null are returned.
-            string strSql = "select * from huiyuan where 会员分类 = '' or 会员分类 is null";
-            DataTable dt = DataCenter.ExSqlite.GetDataTable(strSql);
+            string strSql = "select * from 会员管理 where 类型 = '' or 类型 is null";
+            DataTable dt = DataMgr.Instance.ExecuteForTable(strSql);
             return dt;
         }
 
@@ -347,7 +351,7 @@ where
             // limits the search to today's numbers. With no top-up yet today, max() gives null and
             // the serial starts at 0001.
             strSql = string.Format("select max(流水号) from 充值记录 where 流水号 like 'CZ{0}%'", PublicFunction.GetNewestDateTime().ToString("yyyyMMdd"));
-            val = DataCenter.ExSqlite.ExecScalar(strSql);
+            val = DataMgr.Instance.ExecuteScale(strSql);
             string strSerial = val as string;
             int nSerial = 0;
             while (true)

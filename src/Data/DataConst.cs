@@ -7,15 +7,15 @@ namespace obriTro.Data
         public const string SPECIAL_GOODS_NO = "XXXXXXXX"; //特殊商品代码，用于保存特殊商品类型
         public const string SPECIAL_GOODS_NO_EXCHANGE = "XXXXXXXY"; //特殊商品代码，用于保存换货商品类型
 
-        public static string DB_FILE;
-		public static string DB_BACKUP_FILE_EXT;
+        public static string DB_FILE = "obriTro.db";//数据库文件（程序目录下）
+        public static string DB_BACKUP_FILE_EXT = ".bak";//备份文件扩展名
+        public const string C_SQLITE_DATE_FMT = "yyyy-MM-dd HH:mm:ss";//SQLite日期时间格式
         public static string DB_PASS = "";
         public static string DbFilePath
         {
             get
             {
-                // Plain concatenation, so the ini path is assumed to end with a separator; DB_FILE
-                // is null until assigned.
+                // Plain concatenation; IniAppPath ends with a separator.
                 return ZalneNex.Utility.Ini.IniAppPath() + DB_FILE;
             }
         }

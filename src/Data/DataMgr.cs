@@ -30,7 +30,35 @@ namespace obriTro.Data
 
         public virtual bool OpenDb()
         {
-            return this.OpenDb(DataConst.DbFilePath);
+            // A missing database file is created from the schema shipped with the program.
+            bool bNew = !File.Exists(DataConst.DbFilePath);
+            if (!this.OpenDb(DataConst.DbFilePath))
+                return false;
+            return !bNew || this.CreateDb();
+        }
+
+        // Runs the embedded Data/schema.sql (tables and seed rows) on the just created file.
+        protected bool CreateDb()
+        {
+            string strSql;
+            using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("obriTro.Data.schema.sql"))
+            using (StreamReader reader = new StreamReader(stream))
+                strSql = reader.ReadToEnd();
+            this.BeginTrans();
+            try
+            {
+                this.ExecuteNonQueryEx(strSql);
+                this.Commit();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                this.Rollback();
+                this.CloseDb();
+                System.IO.File.Delete(DataConst.DbFilePath);
+                PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod(), new string[0]);
+                return false;
+            }
         }
 
         public string GetBackupPath()
@@ -242,6 +270,36 @@ namespace obriTro.Data
             // The database is shrunk only after a successful commit, never after a rollback.
             this.ShrinkDb();
             return true;
+        }
+
+        /// <summary>
+        /// The settlement ticket of the given settlement as an RTF document.
+        /// </summary>
+        public string GenSettlementRTF(long nID)
+        {
+            string strText = obriTro.POS.Print.TicketBuilder.GetTicketSettlement(nID) ?? "";
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(@"{\rtf1\ansi\deff0{\fonttbl{\f0 SimSun;}}\f0 ");
+            foreach (char c in strText)
+            {
+                if (c == '\\' || c == '{' || c == '}')
+                    sb.Append('\\').Append(c);
+                else if (c == '\n')
+                    sb.Append(@"\par ");
+                else if (c > 127)
+                    sb.Append(@"\u").Append((int)(short)c).Append('?');
+                else if (c != '\r')
+                    sb.Append(c);
+            }
+            return sb.Append('}').ToString();
+        }
+
+        /// <summary>
+        /// The rows behind a grid's data source (DataView or DataTable) as a DataTable.
+        /// </summary>
+        public DataTable DataView2Table(object dataSource)
+        {
+            DataView dv = dataSource as DataView;
+            return dv != null ? dv.ToTable() : dataSource as DataTable ?? new DataTable();
         }
 
         public bool ValidateDb()

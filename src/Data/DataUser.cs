@@ -40,6 +40,27 @@ namespace obriTro.Data
         /// </summary>
         /// <param name="ptType">权限内容</param>
         /// <returns>是否拥有指定权限</returns>
+        public static long CurrentUserID
+        {
+            get { return CurrentUser.ID; }
+        }
+
+        public static string UserName
+        {
+            get { return CurrentUser.姓名; }
+        }
+
+        public static string sUserName
+        {
+            get { return CurrentUser.姓名; }
+        }
+
+        // Passwords are stored as the MD5 hash that dlgLogin compares with.
+        public static string EncryptPassword(string strPassword)
+        {
+            return ZalneNex.Utility.MD5Hashing.HashString(strPassword);
+        }
+
         public static bool HasPower(PowerType ptType)
         {
             return m_powerManage.HasPower(ptType);

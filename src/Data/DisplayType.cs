@@ -10,5 +10,7 @@ namespace obriTro.Data
         /// </summary>
         LED8 = 0,
         VFD_COM,
+        //不使用顾客显示屏
+        无,
     }
 }

@@ -103,7 +103,7 @@ namespace obriTro.Data
 
             if (sbPower.Length > 0)
             {
-                sbPower.Remove(0, 1);
+                sbPower.Remove(sbPower.Length - 1, 1);
             }
 
             return sbPower.ToString();

@@ -347,5 +347,21 @@ namespace obriTro.Data
         /// 其他功能_复制
         /// </summary>
         其他功能_复制 = 405,
+        /// <summary>
+        /// 报表中显示价格
+        /// </summary>
+        Report_ListShowPrice = 406,
+        /// <summary>
+        /// 入库统计按供应商查询
+        /// </summary>
+        MI_GoodsReportSupplierQuery = 407,
+        /// <summary>
+        /// 删除单据
+        /// </summary>
+        MI_DeleteBill = 408,
+        /// <summary>
+        /// 管理员功能
+        /// </summary>
+        ADM = 409,
     }
 }

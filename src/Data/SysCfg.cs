@@ -348,6 +348,10 @@ namespace obriTro.Data
         public static bool m_bAlarmWhenGoodsNeg = true;
         //显示特价商品的特价标示
         public static bool m_bShowSpecialGoods = false;
+        //POS特殊功能商品编号：快速查询、快速修改、会员充值
+        public static string m_strQuickQueryGoods = "";
+        public static string m_strQuickEditGoods = "";
+        public static string m_strMemberRecharge = "";
 
         /// <summary>
         /// 成本价的计算方式；
@@ -367,6 +371,8 @@ namespace obriTro.Data
         public static bool m_bUseScaleBar = false;
         //秤读来的商品条码长度
         public static int m_nScaleBarGoodsLen = 7;
+        //条码秤商品编号的起始位置
+        public static int m_nScaleBarGoodsPos = 1;
 
         //使用称读入价格
         public static bool m_bUseScaleBar_Price = false;
@@ -550,7 +556,7 @@ namespace obriTro.Data
             Ini ini = new Ini();
 
             // The id is stored as int; the field is long.
-            ini.IniWriteInt(SList.s(266228), SList.s(266242), (int)m_nLastLoginID);
+            ini.IniWriteInt(SList.s(266206), SList.s(266220), (int)m_nLastLoginID);
 
             // Written as 1/0 so that the "> 0" test in LoadConfig reads it back unchanged.
             ini.IniWriteInt(CFG_SEC_BASIC, REG_SHOW_HELP_NEXT_TIME, m_bShowHelpNextTime ? 1 : 0);
@@ -740,59 +746,59 @@ namespace obriTro.Data
             // Points DbIni at the Sqlite connection before writing, as in LoadDbConfig.
             DbIni.Conn = ZalneNex.Db.Sqlite.Connection;
 
-            DbIni.IniDbWriteInt(SList.s(267804), m_nCostSettleType);
-            DbIni.IniDbWriteInt(SList.s(267820), m_bUseLibAlarm ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266250), m_nCostSettleType);
+            DbIni.IniDbWriteInt(SList.s(266266), m_bUseLibAlarm ? 1 : 0);
 
             // Written with the current culture; see the matching Parse in LoadDbConfig.
-            DbIni.IniDbWriteString(SList.s(267836), m_dbAlarmCount.ToString());
+            DbIni.IniDbWriteString(SList.s(266282), m_dbAlarmCount.ToString());
 
-            DbIni.IniDbWriteInt(SList.s(267852), m_bAlarmWhenGoodsNeg ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(267870), m_bShowSpecialGoods ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(267886), m_bUseDiscountRateInPos ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266304), m_bAlarmWhenGoodsNeg ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266322), m_bShowSpecialGoods ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266338), m_bUseDiscountRateInPos ? 1 : 0);
 
-            DbIni.IniDbWriteInt(SList.s(267908), m_nProfitRateType);
-            DbIni.IniDbWriteInt(SList.s(267922), (int)m_gcdType);
+            DbIni.IniDbWriteInt(SList.s(266360), m_nProfitRateType);
+            DbIni.IniDbWriteInt(SList.s(266374), (int)m_gcdType);
 
-            DbIni.IniDbWriteInt(SList.s(267940), m_bClearWhenGoodsIn ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(267958), m_bEditGoodsWhenGoodsIn ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266392), m_bClearWhenGoodsIn ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266410), m_bEditGoodsWhenGoodsIn ? 1 : 0);
 
-            DbIni.IniDbWriteInt(SList.s(267980), m_bUseExpirationAlarm ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(267996), m_nExpirationDaysAlarm);
+            DbIni.IniDbWriteInt(SList.s(266432), m_bUseExpirationAlarm ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266448), m_nExpirationDaysAlarm);
 
-            DbIni.IniDbWriteString(SList.s(268012), m_strBill_Header);
-            DbIni.IniDbWriteString(SList.s(268024), m_strBill_Footer);
+            DbIni.IniDbWriteString(SList.s(266464), m_strBill_Header);
+            DbIni.IniDbWriteString(SList.s(266476), m_strBill_Footer);
 
-            DbIni.IniDbWriteInt(SList.s(268036), m_bPrintDefaultFont ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266488), m_bPrintDefaultFont ? 1 : 0);
 
             // Saved without the format string that LoadDbConfig uses for its default. The stored
             // text may therefore differ in form from a default-formatted value, but decimal.Parse
             // accepts both.
-            DbIni.IniDbWriteString(SList.s(268052), m_dcBill_FontSize.ToString());
+            DbIni.IniDbWriteString(SList.s(266504), m_dcBill_FontSize.ToString());
 
-            DbIni.IniDbWriteInt(SList.s(268064), m_nPrintLenCharCount);
+            DbIni.IniDbWriteInt(SList.s(266528), m_nPrintLenCharCount);
 
-            DbIni.IniDbWriteString(SList.s(268080), m_strPrintFont_Title_Name);
-            DbIni.IniDbWriteString(SList.s(268098), m_dcPrintFont_Title_Size.ToString(SList.s(268116)));
-            DbIni.IniDbWriteInt(SList.s(268128), m_bPrintFont_Title_Bold ? 1 : 0);
+            DbIni.IniDbWriteString(SList.s(266560), m_strPrintFont_Title_Name);
+            DbIni.IniDbWriteString(SList.s(266578), m_dcPrintFont_Title_Size.ToString(SList.s(268116)));
+            DbIni.IniDbWriteInt(SList.s(266608), m_bPrintFont_Title_Bold ? 1 : 0);
 
-            DbIni.IniDbWriteString(SList.s(268146), m_strPrintFont_Info_Name);
-            DbIni.IniDbWriteString(SList.s(268164), m_dcPrintFont_Info_Size.ToString(SList.s(268182)));
-            DbIni.IniDbWriteInt(SList.s(268194), m_bPrintFont_Info_Bold ? 1 : 0);
+            DbIni.IniDbWriteString(SList.s(266626), m_strPrintFont_Info_Name);
+            DbIni.IniDbWriteString(SList.s(266644), m_dcPrintFont_Info_Size.ToString(SList.s(268182)));
+            DbIni.IniDbWriteInt(SList.s(266674), m_bPrintFont_Info_Bold ? 1 : 0);
 
-            DbIni.IniDbWriteString(SList.s(268212), m_strPrintFont_Footer_Name);
-            DbIni.IniDbWriteString(SList.s(268230), m_dcPrintFont_Footer_Size.ToString(SList.s(268248)));
-            DbIni.IniDbWriteInt(SList.s(268260), m_bPrintFont_Footer_Bold ? 1 : 0);
+            DbIni.IniDbWriteString(SList.s(266692), m_strPrintFont_Footer_Name);
+            DbIni.IniDbWriteString(SList.s(266710), m_dcPrintFont_Footer_Size.ToString(SList.s(268248)));
+            DbIni.IniDbWriteInt(SList.s(266740), m_bPrintFont_Footer_Bold ? 1 : 0);
 
-            DbIni.IniDbWriteInt(SList.s(268278), m_nPrintAdditionalLines);
-            DbIni.IniDbWriteInt(SList.s(268294), m_nPrintAdditionalLinesCmd);
+            DbIni.IniDbWriteInt(SList.s(266758), m_nPrintAdditionalLines);
+            DbIni.IniDbWriteInt(SList.s(266774), m_nPrintAdditionalLinesCmd);
 
-            DbIni.IniDbWriteInt(SList.s(268310), m_nPrintStyle);
+            DbIni.IniDbWriteInt(SList.s(266790), m_nPrintStyle);
 
-            DbIni.IniDbWriteInt(SList.s(268322), m_bPrintSalerName ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(268336), m_bPrintAssistantName ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266802), m_bPrintSalerName ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266816), m_bPrintAssistantName ? 1 : 0);
 
             DbIni.IniDbWriteInt(REG_ALARM_BAKCUP, m_bAlarmBackup ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(268350), m_bAutoBackup ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266830), m_bAutoBackup ? 1 : 0);
             // The normalised path with a trailing backslash is stored, so reloading gives the same
             // string.
             DbIni.IniDbWriteString(REG_BACKUP_PATH, m_strBackupPath);
@@ -800,76 +806,95 @@ namespace obriTro.Data
             DbIni.IniDbWriteInt(REG_VERSIOIN_CHECK, m_bUpdateInform ? 1 : 0);
             DbIni.IniDbWriteInt(REG_IME_CHECK, m_bImeInform ? 1 : 0);
 
-            DbIni.IniDbWriteInt(SList.s(268366), m_bUsePrinter ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(268392), m_bInformWhenNotPrint ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(268424), m_bManualPrint ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(268456), m_bUseDisplay ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(268482), m_bUseBox ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266846), m_bUsePrinter ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266872), m_bInformWhenNotPrint ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266904), m_bManualPrint ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266936), m_bUseDisplay ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(266962), m_bUseBox ? 1 : 0);
 
-            DbIni.IniDbWriteString(SList.s(268500), m_strPrinterPort);
-            DbIni.IniDbWriteString(SList.s(268528), m_strDisplayPort);
-            DbIni.IniDbWriteInt(SList.s(268556), (int)m_dtDisplayType);
-            DbIni.IniDbWriteString(SList.s(268584), m_strBoxPort);
+            DbIni.IniDbWriteString(SList.s(266980), m_strPrinterPort);
+            DbIni.IniDbWriteString(SList.s(267020), m_strDisplayPort);
+            DbIni.IniDbWriteInt(SList.s(267060), (int)m_dtDisplayType);
+            DbIni.IniDbWriteString(SList.s(267088), m_strBoxPort);
 
-            DbIni.IniDbWriteInt(SList.s(268604), m_bUseScaleBar ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(268618), m_nScaleBarGoodsLen);
+            DbIni.IniDbWriteInt(SList.s(267120), m_bUseScaleBar ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267134), m_nScaleBarGoodsLen);
 
-            DbIni.IniDbWriteInt(SList.s(268640), m_bUseScaleBar_Price ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(268658), m_nScaleBarPricePos);
-            DbIni.IniDbWriteInt(SList.s(268682), m_nScaleBarPriceLen);
+            DbIni.IniDbWriteInt(SList.s(267156), m_bUseScaleBar_Price ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267174), m_nScaleBarPricePos);
+            DbIni.IniDbWriteInt(SList.s(267198), m_nScaleBarPriceLen);
 
-            DbIni.IniDbWriteInt(SList.s(268704), m_bUseScaleBar_Weight ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(268722), m_nScaleBarWeightPos);
-            DbIni.IniDbWriteInt(SList.s(268746), m_nScaleBarWeightLen);
+            DbIni.IniDbWriteInt(SList.s(267220), m_bUseScaleBar_Weight ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267238), m_nScaleBarWeightPos);
+            DbIni.IniDbWriteInt(SList.s(267262), m_nScaleBarWeightLen);
 
-            DbIni.IniDbWriteInt(SList.s(268768), m_bUseMemberInPos ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(268792), m_nMemberPriceStratage);
-            DbIni.IniDbWriteInt(SList.s(268808), m_bIgnorePointDecimal ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267284), m_bUseMemberInPos ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267308), m_nMemberPriceStratage);
+            DbIni.IniDbWriteInt(SList.s(267324), m_bIgnorePointDecimal ? 1 : 0);
 
-            DbIni.IniDbWriteInt(SList.s(268836), m_bEditWhenStocktaking ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267352), m_bEditWhenStocktaking ? 1 : 0);
 
-            DbIni.IniDbWriteInt(SList.s(268858), m_bPosQueryGoods ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(268876), m_bPosQueryImediately ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267374), m_bPosQueryGoods ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267392), m_bPosQueryImediately ? 1 : 0);
 
-            DbIni.IniDbWriteInt(SList.s(268898), (int)m_PosDecimalCount);
-            DbIni.IniDbWriteInt(SList.s(268916), (int)m_PosDecimalType);
-            DbIni.IniDbWriteInt(SList.s(268934), (int)m_GoodsDecimalCount);
-            DbIni.IniDbWriteInt(SList.s(268956), (int)m_GoodsDecimalType);
+            DbIni.IniDbWriteInt(SList.s(267414), (int)m_PosDecimalCount);
+            DbIni.IniDbWriteInt(SList.s(267432), (int)m_PosDecimalType);
+            DbIni.IniDbWriteInt(SList.s(267450), (int)m_GoodsDecimalCount);
+            DbIni.IniDbWriteInt(SList.s(267472), (int)m_GoodsDecimalType);
 
-            DbIni.IniDbWriteInt(SList.s(268978), m_bUseUnionPay ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(268990), m_bAutoPay ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(269008), m_bShowPosOK ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267494), m_bUseUnionPay ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267506), m_bAutoPay ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267524), m_bShowPosOK ? 1 : 0);
 
             //使用扫瞄的声音
-            DbIni.IniDbWriteInt(SList.s(269028), m_bUseScannerSound ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267544), m_bUseScannerSound ? 1 : 0);
             //使用整点提示
-            DbIni.IniDbWriteInt(SList.s(269052), m_bUseHourTip ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267568), m_bUseHourTip ? 1 : 0);
             //关闭无所谓的界面
-            DbIni.IniDbWriteInt(SList.s(269064), m_bClosePage ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267580), m_bClosePage ? 1 : 0);
 
-            DbIni.IniDbWriteInt(SList.s(269082), m_bSettleOnlySeller ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267598), m_bSettleOnlySeller ? 1 : 0);
 
-            DbIni.IniDbWriteInt(SList.s(269102), m_bUseBackupTiming ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(269114), m_nBackupTimingInterval);
+            DbIni.IniDbWriteInt(SList.s(267618), m_bUseBackupTiming ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267630), m_nBackupTimingInterval);
 
-            DbIni.IniDbWriteInt(SList.s(269130), m_bAutoCleanBackupFile ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(269146), m_nCleanBackupFileDays);
+            DbIni.IniDbWriteInt(SList.s(267646), m_bAutoCleanBackupFile ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267662), m_nCleanBackupFileDays);
 
             // Autorun is applied to the Run entry with the current executable path. If the program
             // moves, saving again updates the entry.
             Regs.RunItem(REG_RUNNAME, m_bAutorun, Application.ExecutablePath);
 
-            DbIni.IniDbWriteInt(SList.s(269166), m_bPrintMemberPoint ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(269182), m_bPrintMemberBalance ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267682), m_bPrintMemberPoint ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267698), m_bPrintMemberBalance ? 1 : 0);
 
-            DbIni.IniDbWriteInt(SList.s(269198), m_bUseBirthdayAlarm ? 1 : 0);
-            DbIni.IniDbWriteInt(SList.s(269214), m_nBirthdayDaysAlarm);
+            DbIni.IniDbWriteInt(SList.s(267714), m_bUseBirthdayAlarm ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267730), m_nBirthdayDaysAlarm);
 
-            DbIni.IniDbWriteInt(SList.s(269230), m_bUseMemberPwd ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267746), m_bUseMemberPwd ? 1 : 0);
 
-            DbIni.IniDbWriteInt(SList.s(269252), m_bPosCloseHide ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267768), m_bPosCloseHide ? 1 : 0);
 
-            DbIni.IniDbWriteInt(SList.s(269270), m_bPosLock ? 1 : 0);
+            DbIni.IniDbWriteInt(SList.s(267786), m_bPosLock ? 1 : 0);
+        }
+
+        //保存全部配置（配置文件与数据库）
+        public static void Save()
+        {
+            SaveConfig();
+            SaveDbConfig();
+        }
+
+        //记录本次交班（下班）时间
+        public static void SetLastSettleTime(DateTime dtTime)
+        {
+            LastOffDutyTime = dtTime;
+        }
+
+        //语言/税率配置
+        public static LangManage m_cfgLang
+        {
+            get { return LangManage.Instance; }
         }
 
         //读取免费版的变量
@@ -909,7 +934,7 @@ namespace obriTro.Data
             set
             {
                 // Stored as text in a fixed format so the getter can parse it back.
-                DbIni.IniDbWriteString(SList.s(269342), value.ToString(SList.s(269354)));
+                DbIni.IniDbWriteString(SList.s(269288), value.ToString(SList.s(269354)));
             }
         }
     }

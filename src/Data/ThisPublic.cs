@@ -294,12 +294,12 @@ namespace obriTro.Data
         {            
             // Single quotes in the goods code are doubled so it stays one SQL string literal. A
             // null code looks up the empty code.
-            DataRow dr = (DataRow)ZalneNex.Db.Sqlite.GetRowValue("t_Goods", "商品编码='" + (strNo ?? string.Empty).Replace("'", "''") + "'", "");
+            DataRow dr = (DataRow)ZalneNex.Db.Sqlite.GetRowValue("GoodsInfo", "编号='" + (strNo ?? string.Empty).Replace("'", "''") + "'",
+                "ifnull(零售价,0.0) as 售价,ifnull(进价,0.0) as 进价,ifnull(进价,0.0) as 最近进价,ifnull(库存均价,0.0) as 平均进价");
             if (dr != null)
             {
                 // -1 takes the sale price as the cost, and 1 the last purchase price, 进价. Any
-                // other value follows the cost-settlement setting through GetCostPrice. The casts
-                // assume the columns come back as double and throw on a DBNull or another type.
+                // other value follows the cost-settlement setting through GetCostPrice.
                 if (nCostType == -1)
                 {
                     dbCostPrice = (double)dr["售价"];
@@ -592,5 +592,99 @@ namespace obriTro.Data
 
         }
 
+
+        #region 窗体调用的转接（权限、界面初始化）
+
+        public static bool UseRight(PowerType ptType)
+        {
+            return DataUser.HasPower(ptType);
+        }
+
+        public static bool HasPower(PowerType ptType)
+        {
+            return DataUser.HasPower(ptType);
+        }
+
+        public static bool CheckPowerById(PowerType ptType)
+        {
+            return DataUser.HasPower(ptType);
+        }
+
+        /// <summary>
+        /// 超级管理员验证：非超级管理员时提示并返回false
+        /// </summary>
+        public static bool checkSuperPwd()
+        {
+            return DataUser.HasAdminPowerWithMsg();
+        }
+
+        public static void InitGridView(GridView view)
+        {
+            ZalneNex.Dev.DevFunc.InitGrid(view);
+        }
+
+        public static void InitGoodsPartCombobox(ComboBoxEdit combo, GoodsPartInfo infoType)
+        {
+            InitGoodsPartInfo(combo, infoType);
+        }
+
+        public static void InitMemberTypeList(ComboBoxEdit combo)
+        {
+            InitMemberTypeInfo(combo);
+        }
+
+        /// <summary>
+        /// 商品附属信息下拉框，只能从列表中选择
+        /// </summary>
+        public static void SetEditReadOnly(ComboBoxEdit combo, GoodsPartInfo infoType)
+        {
+            InitGoodsPartInfo(combo, infoType);
+            InitComboBoxStyle(combo);
+        }
+
+        /// <summary>
+        /// 下拉框只能从列表中选择
+        /// </summary>
+        public static void InitComboBoxStyle(ComboBoxEdit combo)
+        {
+            combo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+        }
+
+        /// <summary>
+        /// 窗体居中显示
+        /// </summary>
+        public static void InitFormStyle(Form form)
+        {
+            form.StartPosition = FormStartPosition.CenterScreen;
+        }
+
+        /// <summary>
+        /// 下拉框默认选中第一项
+        /// </summary>
+        public static void InitComboBox(ComboBoxEdit combo)
+        {
+            if (combo.Properties.Items.Count > 0)
+                combo.SelectedIndex = 0;
+        }
+
+        public static double ParseDouble(object oValue, decimal dcDefault)
+        {
+            double dbValue;
+            if (oValue == null || oValue == DBNull.Value || !double.TryParse(oValue.ToString(), out dbValue))
+                return (double)dcDefault;
+            return dbValue;
+        }
+
+        /// <summary>
+        /// 积分可抵用的金额：积分除以会员积分扣除基数（会员配置）
+        /// </summary>
+        public static double GetPosMoneyByPoint(double dbPoint)
+        {
+            object oBase = DataMgr.Instance.ExecuteScale("select 会员积分扣除基数 from systable");
+            double dbBase = oBase is double ? (double)oBase : 0;
+            return dbBase > 0 ? Math.Round(dbPoint / dbBase, 2) : 0;
+        }
+
+        #endregion
     }
 }

@@ -12,7 +12,7 @@ using obriTro.Properties;
 
 namespace obriTro.Forms
 {
-    internal class AboutForm : XtraForm
+    internal class dlgAbout : XtraForm
     {
         private IContainer components;
         private SimpleButton btOK;
@@ -30,7 +30,7 @@ namespace obriTro.Forms
         private PictureEdit pictureEdit1;
         private LabelControl labelSeparator;
 
-        public AboutForm()
+        public dlgAbout()
         {
             this.InitializeComponent();
             // The caption and labels are set after InitializeComponent so they overwrite the
@@ -220,7 +220,7 @@ namespace obriTro.Forms
             this.labelSeparator.Size = new Size(272, 2);
             this.labelSeparator.TabIndex = 29;
             // 
-            // AboutForm
+            // dlgAbout
             // 
             this.AcceptButton = this.btOK;
             this.AutoScaleDimensions = new SizeF(7f, 14f);

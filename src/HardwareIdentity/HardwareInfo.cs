@@ -337,7 +337,6 @@ namespace HardwareIdentity
 		public HardwareInfo()
 		{
 			InitializeRuntime();
-			sDY8YGvNnNhZUUC1tn0c(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -765,7 +764,6 @@ namespace HardwareIdentity
 			public DiskSerialReader()
 			{
 				InitializeRuntime();
-				wqfQcZvNPBhk9ZJ7fFWM(this);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

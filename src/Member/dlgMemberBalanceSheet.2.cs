@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Management;
@@ -9,7 +9,6 @@ using ZalneNex.Dev;
 using ZalneNex.Interface;
 using DevExpress.Utils;
 using obriTro.Data;
-using ZalneNex.Sys;
 using DevExpress.XtraGrid.Repository;
 using DevExpress.Data;
 
@@ -37,36 +36,36 @@ namespace obriTro.Member
         {
             // The flag is cleared while both date editors are set, so their change handlers skip
             // refreshing and only the single refresh at the end runs.
-            bool bRefresh = wjgt868k5;
+            bool bRefresh = bInitial;
             if (bRefresh)
             {
-                wjgt868k5 = false;
+                bInitial = false;
             }
 
-            _enumTiesheetType enumType = (_enumTiesheetType)S59at0wQk.SelectedIndex;
+            _enumTiesheetType enumType = (_enumTiesheetType)dtpDateCondition.SelectedIndex;
             switch (enumType)
             {
                 case _enumTiesheetType.今天:
                     {
-                        qMIipsosm.EditValue = ePhlb1YT8.EditValue = DateTime.Now;
+                        dteAnchor1.EditValue = dteAnchor2.EditValue = DateTime.Now;
                         break;
                     }
                 case _enumTiesheetType.最近30天:
                     {
-                        qMIipsosm.EditValue = DateTime.Now.AddDays(-30);
-                        ePhlb1YT8.EditValue = DateTime.Now;
+                        dteAnchor1.EditValue = DateTime.Now.AddDays(-30);
+                        dteAnchor2.EditValue = DateTime.Now;
                         break;
                     }
                 case _enumTiesheetType.月报:
                     {
-                        qMIipsosm.EditValue = Convert.ToDateTime(DateTime.Now.ToString(""));
-                        ePhlb1YT8.EditValue = ((DateTime)qMIipsosm.EditValue).AddMonths(1).AddDays(-1);
+                        dteAnchor1.EditValue = Convert.ToDateTime(DateTime.Now.ToString(""));
+                        dteAnchor2.EditValue = ((DateTime)dteAnchor1.EditValue).AddMonths(1).AddDays(-1);
                         break;
                     }
                 case _enumTiesheetType.上个月:
                     {
-                        qMIipsosm.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(""));
-                        ePhlb1YT8.EditValue = ((DateTime)qMIipsosm.EditValue).AddMonths(1).AddDays(-1);
+                        dteAnchor1.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(""));
+                        dteAnchor2.EditValue = ((DateTime)dteAnchor1.EditValue).AddMonths(1).AddDays(-1);
                         break;
                     }
                 case _enumTiesheetType.季报:
@@ -76,17 +75,17 @@ namespace obriTro.Member
                         // 1-3 gives 1, 4-6 gives 4, 7-9 gives 7, 10-12 gives 10.
                         int nSeason = (dtNow.Month - 1) / 3 * 3 + 1;
                         string nBIndex = DateTime.Now.ToString("") + "" + nSeason.ToString();
-                        qMIipsosm.EditValue = Convert.ToDateTime(nBIndex);
+                        dteAnchor1.EditValue = Convert.ToDateTime(nBIndex);
                         // The end date is the day before the next period starts, so May 1 gives
                         // July 31 here, and the same AddMonths/AddYears then AddDays(-1) pattern
                         // closes the month and year ranges.
-                        ePhlb1YT8.EditValue = ((DateTime)qMIipsosm.EditValue).AddMonths(3).AddDays(-1);
+                        dteAnchor2.EditValue = ((DateTime)dteAnchor1.EditValue).AddMonths(3).AddDays(-1);
                         break;
                     }
                 case _enumTiesheetType.年报:
                     {
-                        qMIipsosm.EditValue = Convert.ToDateTime(DateTime.Now.ToString(""));
-                        ePhlb1YT8.EditValue = ((DateTime)qMIipsosm.EditValue).AddYears(1).AddDays(-1);
+                        dteAnchor1.EditValue = Convert.ToDateTime(DateTime.Now.ToString(""));
+                        dteAnchor2.EditValue = ((DateTime)dteAnchor1.EditValue).AddYears(1).AddDays(-1);
                         break;
                     }
                 default:
@@ -95,14 +94,14 @@ namespace obriTro.Member
                     }
             }
 
-            qMIipsosm.ToolTip = S59at0wQk.Text + "";
-            ePhlb1YT8.ToolTip = S59at0wQk.Text + "";
+            dteAnchor1.ToolTip = dtpDateCondition.Text + "";
+            dteAnchor2.ToolTip = dtpDateCondition.Text + "";
 
             // The flag is restored only if it was set on entry, so a caller that had already
             // suspended refreshing keeps it suspended.
             if (bRefresh)
             {
-                wjgt868k5 = true;
+                bInitial = true;
             }
             // The refresh runs even when the flag was off on entry, and also for the custom
             // option, which leaves both dates unchanged.
@@ -113,23 +112,23 @@ namespace obriTro.Member
         {
             // Refreshing is suspended while several filters are reset, because each change could
             // otherwise reload the data once; one reload follows afterwards.
-            wjgt868k5 = false;
-            sOkZBQMfc.SelectedIndex = 0;
-            PQ24I92Ja.Value = 0m;
-            S59at0wQk.Text = "";
-            wjgt868k5 = true;
+            bInitial = false;
+            cbxCompare.SelectedIndex = 0;
+            calcValue.Value = 0m;
+            dtpDateCondition.Text = "";
+            bInitial = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
         private void dXWXaSUWi_EditValueChanged(object sender, EventArgs e)
         {
-            if (!wjgt868k5)
+            if (!bInitial)
             {
                 return;
             }
             // Only a long value triggers a reload, so a cleared or partly entered value is
             // ignored.
-            if (!(dXWXaSUWi.EditValue is long))
+            if (!(lueMember.EditValue is long))
             {
                 return;
             }
@@ -140,25 +139,25 @@ namespace obriTro.Member
         {
             // The two check boxes keep at least one of them checked: unchecking the last one
             // re-checks the other instead of filtering.
-            if (bnf.Checked || PxOzQt6gJ.Checked)
+            if (checkEdit1.Checked || checkEdit2.Checked)
             {
                 Filter();
             }
             else
             {
-                PxOzQt6gJ.Checked = true;
+                checkEdit2.Checked = true;
             }
         }
 
         private void PxOzQt6gJ_Click(object sender, EventArgs e)
         {
-            if (PxOzQt6gJ.Checked || bnf.Checked)
+            if (checkEdit2.Checked || checkEdit1.Checked)
             {
                 Filter();
             }
             else
             {
-                bnf.Checked = true;
+                checkEdit1.Checked = true;
             }
         }
 
@@ -167,12 +166,12 @@ namespace obriTro.Member
         /// </summary>
         public void Print(bool bPreview)
         {
-            PrintGrid(fKX2NeStL, Text);
+            ThisPublic.Print(gridControl1, Text);
         }
 
         public void Export()
         {
-            ExportExcel(fKX2NeStL, Text);
+            ThisPublic.Export(gridControl1, Text);
         }
 
         private void Print(object sender, EventArgs e)
@@ -187,16 +186,16 @@ namespace obriTro.Member
 
         public void InitPopMenu()
         {
-            YVGDPV5oQ.Click += ShowColumnSetting;
-            gr2ejIWM0.Click += Print;
-            YjVLBuox1.Click += Export;
-            d4JwITldM.Click += DelRevolve;
-            Rt0BTq40m.Click += EditRevolveTime;  //新增修改充值时间 
+            toolStripMenuItem1.Click += ShowColumnSetting;
+            toolStripMenuItem2.Click += Print;
+            toolStripMenuItem3.Click += Export;
+            toolStripMenuItem4.Click += DelRevolve;
+            toolStripMenuItem5.Click += EditRevolveTime;  //新增修改充值时间 
         }
 
         private void ShowColumnSetting(object sender, EventArgs e)
         {
-            n7KEVq6TZ.ShowCustomization();
+            gridView1.ShowCustomization();
         }
 
         /// <summary>
@@ -205,15 +204,15 @@ namespace obriTro.Member
         /// </summary>
         private void PerformEditTime(object sender, EventArgs e)
         {
-            Rt0BTq40m.PerformClick();
+            toolStripMenuItem5.PerformClick();
         }
 
         private void DelRevolve(object sender, EventArgs e)
         {
             // Without the top-up permission the call returns silently, with no message.
-            if (!ZalneNex.Perm.BtnEnabled(PowerType.会员管理_会员充值))
+            if (!DataUser.HasPowerWithMsg(PowerType.会员管理_会员充值))
                 return;
-            System.Data.DataRow drv = (System.Data.DataRow)n7KEVq6TZ.GetFocusedRow();
+            System.Data.DataRow drv = (System.Data.DataRow)gridView1.GetFocusedRow();
             if (drv == null)
             {
                 XtraMessageBox.Show("");
@@ -221,13 +220,11 @@ namespace obriTro.Member
             }
 
             // An ID of 0 is treated as no stored entry, and the delete dialog is skipped.
-            long nId = (long)ZalneNex.MySQLHelp.GetValue(drv, "ID");
+            long nId = (long)drv["ID"];
 
             if (0L != nId)
             {
-                _dlgMemberRevolveDelForm frm = new _dlgMemberRevolveDelForm();
-                frm.nId = (long)nId;
-                if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (ZalneNex.PublicFunc.MsgQuestion("确定要删除此充值记录吗？") && DataCRUD.DeleteMemberRechargeInfo(nId))
                 {
                     RefreshTheData(null, EventArgs.Empty);
                 }
@@ -237,20 +234,20 @@ namespace obriTro.Member
         //新增修改充值时间 
         private void EditRevolveTime(object sender, EventArgs e)
         {
-            if (!ZalneNex.Perm.BtnEnabled(PowerType.会员管理_修改充值))
+            if (!DataUser.HasPowerWithMsg(PowerType.会员管理_修改充值))
                 return;
-            System.Data.DataRow drv = (System.Data.DataRow)n7KEVq6TZ.GetFocusedRow();
+            System.Data.DataRow drv = (System.Data.DataRow)gridView1.GetFocusedRow();
             if (drv == null)
             {
                 return;
             }
             // Besides the permission, only an admin may change a top-up time; other users get no
             // message.
-            if (!Login.User.IsAdmin)
+            if (!DataUser.IsAdmin())
             {
                 return;
             }
-            if (ZalneNex.MySQLHelp.GetValue(drv, "").ToString() == "")
+            if (drv[""].ToString() == "")
             {
                 XtraMessageBox.Show("");
                 return;
@@ -258,12 +255,10 @@ namespace obriTro.Member
 
             // The edit dialog opens only for a non-zero ID, and the grid reloads only when the
             // dialog returns OK.
-            long nId = (long)ZalneNex.MySQLHelp.GetValue(drv, "ID");
+            long nId = (long)drv["ID"];
             if (nId != 0L)
             {
-                dlgMemberRevolveEditTimeForm frm = new dlgMemberRevolveEditTimeForm();
-                frm.nId = (long)nId;
-                if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (dlgMemberRecharge.Show(nId, 0L))
                 {
                     RefreshTheData(null, EventArgs.Empty);
                 }
@@ -274,9 +269,9 @@ namespace obriTro.Member
         {
             // The base form's disposal runs in every case, even when this field is null or the
             // call comes from a finalizer.
-            if (disposing && (CnGdrXCgy != null))
+            if (disposing && (components != null))
             {
-                CnGdrXCgy.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -121,7 +121,7 @@ namespace obriTro.Member
             dtpDateCondition.Properties.Items.Add("本季");
             dtpDateCondition.Properties.Items.Add("本年");
             dtpDateCondition.Properties.Items.Add("全部");
-            dtpDateCondition.SelectedIndexChanged += new EventHandler(dtpDateCondition_SelectedIndexChanged);
+            dtpDateCondition.SelectedIndexChanged += new EventHandler(S59at0wQk_SelectedIndexChanged);
             // Selecting an index here raises the change handler, which fills the anchor dates; the
             // default is the second entry.
             dtpDateCondition.SelectedIndex = 1;
@@ -160,7 +160,7 @@ namespace obriTro.Member
                 sql += string.Format(" AND {0}", ConvenientDev.GetDateRangeCondition(dteAnchor1, dteAnchor2));
             }
             sql += " ORDER BY ID";
-            DataTable dtLs = DLDbOperation.Call.Query(sql);
+            DataTable dtLs = obriTro.Data.DataMgr.Instance.ExecuteForTable(sql);
 
             this.gridControl1.DataSource = dtLs;
             // The filter is reapplied after each reload because the row filter belongs to the old

@@ -1,9 +1,6 @@
-using System;
+﻿using System;
 using System.Windows.Forms;
-using DbEntity;
 using ZalneNex.Db;
-using ZalneNex.Db.Sqlite;
-using ZalneNex.Comp;
 using ZalneNex.Dev;
 using ZalneNex.Interface;
 using System.Data;
@@ -24,53 +21,53 @@ namespace obriTro.Member
             {
                 jQKbv0jMfB = false;
             }
-            switch ((string)xqAgvpbcMdITYWxkrVum(VcyQTEICF))
+            switch ((string)GetText(VcyQTEICF))
             {
                 case "gayZbJ3yk":
                     {
-                        object today = MMoWZdbcFtCvhYvgSrCx();
-                        QPsNQKb3euYrVKaAOvNE(VOCJ6hBN5, today);
-                        QPsNQKb3euYrVKaAOvNE(Qv8lhqoHQ, today);
+                        object today = GetNow();
+                        SetEditValue(VOCJ6hBN5, today);
+                        SetEditValue(Qv8lhqoHQ, today);
                         break;
                     }
                 case "OCwRrbqf3l":
-                    QPsNQKb3euYrVKaAOvNE(Qv8lhqoHQ, MMoWZdbcFtCvhYvgSrCx().AddDays(-30d));
-                    QPsNQKb3euYrVKaAOvNE(VOCJ6hBN5, MMoWZdbcFtCvhYvgSrCx());
+                    SetEditValue(Qv8lhqoHQ, GetNow().AddDays(-30d));
+                    SetEditValue(VOCJ6hBN5, GetNow());
                     break;
                 case "voJUDDqnp3":
-                    QPsNQKb3euYrVKaAOvNE(Qv8lhqoHQ, dw9V47bccFCWll7Ah3IM(MMoWZdbcFtCvhYvgSrCx().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179104))));
+                    SetEditValue(Qv8lhqoHQ, DateTime.Parse(GetNow().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179104))));
                     // The end is one month after the start, minus a day, so it always lands on the
                     // last day of the month whatever its length.
-                    QPsNQKb3euYrVKaAOvNE(VOCJ6hBN5, ((DateTime)ugwZ7dbcrddIC2AwDmkM(Qv8lhqoHQ)).AddMonths(1).AddDays(-1d));
+                    SetEditValue(VOCJ6hBN5, ((DateTime)GetEditValue(Qv8lhqoHQ)).AddMonths(1).AddDays(-1d));
                     break;
                 case "0Uwxo1qvVx":
-                    QPsNQKb3euYrVKaAOvNE(Qv8lhqoHQ, dw9V47bccFCWll7Ah3IM(MMoWZdbcFtCvhYvgSrCx().AddMonths(-1).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179128))));
-                    QPsNQKb3euYrVKaAOvNE(VOCJ6hBN5, ((DateTime)ugwZ7dbcrddIC2AwDmkM(Qv8lhqoHQ)).AddMonths(1).AddDays(-1d));
+                    SetEditValue(Qv8lhqoHQ, DateTime.Parse(GetNow().AddMonths(-1).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179128))));
+                    SetEditValue(VOCJ6hBN5, ((DateTime)GetEditValue(Qv8lhqoHQ)).AddMonths(1).AddDays(-1d));
                     break;
                 case "AqEzZAqmQg":
                     {
                         // Rounds the current month down to the first month of its quarter: months
                         // 1-3 give 1, 4-6 give 4, 7-9 give 7, 10-12 give 10.
-                        int quarterMonth = (MMoWZdbcFtCvhYvgSrCx().Month - 1) / 3 * 3 + 1;
-                        string quarterStart = (string)PjafeWbc7fXK9Gbb8XD0(MMoWZdbcFtCvhYvgSrCx().ToString("xyy67ZNo87"), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179176), quarterMonth.ToString());
-                        QPsNQKb3euYrVKaAOvNE(Qv8lhqoHQ, dw9V47bccFCWll7Ah3IM(quarterStart));
+                        int quarterMonth = (GetNow().Month - 1) / 3 * 3 + 1;
+                        string quarterStart = (string)ReplaceText(GetNow().ToString("xyy67ZNo87"), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179176), quarterMonth.ToString());
+                        SetEditValue(Qv8lhqoHQ, DateTime.Parse(quarterStart));
                         // The quarter ends three months after its first day, minus a day; a
                         // quarter starting on the 1st of April ends on the 30th of June.
-                        QPsNQKb3euYrVKaAOvNE(VOCJ6hBN5, ((DateTime)ugwZ7dbcrddIC2AwDmkM(Qv8lhqoHQ)).AddMonths(3).AddDays(-1d));
+                        SetEditValue(VOCJ6hBN5, ((DateTime)GetEditValue(Qv8lhqoHQ)).AddMonths(3).AddDays(-1d));
                         break;
                     }
                 case "LrftexqbsL":
-                    QPsNQKb3euYrVKaAOvNE(Qv8lhqoHQ, dw9V47bccFCWll7Ah3IM(MMoWZdbcFtCvhYvgSrCx().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179184))));
+                    SetEditValue(Qv8lhqoHQ, DateTime.Parse(GetNow().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179184))));
                     // The year ends one year after the start, minus a day.
-                    QPsNQKb3euYrVKaAOvNE(VOCJ6hBN5, ((DateTime)ugwZ7dbcrddIC2AwDmkM(Qv8lhqoHQ)).AddYears(1).AddDays(-1d));
+                    SetEditValue(VOCJ6hBN5, ((DateTime)GetEditValue(Qv8lhqoHQ)).AddYears(1).AddDays(-1d));
                     break;
                 default:
                     break;
             }
             // The editors' state depends on the selected preset text, so it is set after every
             // preset, including the default case.
-            ow731LbcT9JnmOZIsgiO(Qv8lhqoHQ, md6j1wbcoDjoZ5ok4fJp(xqAgvpbcMdITYWxkrVum(VcyQTEICF), "o9Y5wv38QHJXSrXDhwlm"));
-            ow731LbcT9JnmOZIsgiO(VOCJ6hBN5, md6j1wbcoDjoZ5ok4fJp(xqAgvpbcMdITYWxkrVum(VcyQTEICF), "11rbGDqxiW"));
+            SetEnabled(Qv8lhqoHQ, TextEquals(GetText(VcyQTEICF), "o9Y5wv38QHJXSrXDhwlm"));
+            SetEnabled(VOCJ6hBN5, TextEquals(GetText(VcyQTEICF), "11rbGDqxiW"));
             // Restored only if it was on before, so a caller that had turned reloads off keeps
             // them off.
             if (refreshEnabled)
@@ -89,50 +86,50 @@ namespace obriTro.Member
             // Reloads stay off while every filter is cleared, then one explicit reload runs at the
             // end.
             jQKbv0jMfB = false;
-            iC69rcb3xuk15NsGGUGq(qEZa1hADj, "");
-            iC69rcb3xuk15NsGGUGq(IrkY2xMfG, "");
-            WcAMxbbcEpg1kSUs8BAe(VcyQTEICF, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179224));
-            QPsNQKb3euYrVKaAOvNE(xYHrV3ldP, null);
-            QPsNQKb3euYrVKaAOvNE(dvXLcvap2, null);
-            bfq(JKVDnCiUh, true);
-            bfq(TX0UwbQZK, true);
+            SetText(qEZa1hADj, "");
+            SetText(IrkY2xMfG, "");
+            SetSelectedItem(VcyQTEICF, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179224));
+            SetEditValue(xYHrV3ldP, null);
+            SetEditValue(dvXLcvap2, null);
+            SetChecked(JKVDnCiUh, true);
+            SetChecked(TX0UwbQZK, true);
             jQKbv0jMfB = true;
             RefreshTheData(null, EventArgs.Empty);
         }
         private void OpenMemberType_Click(object sender, EventArgs e)
         {
             string memberTypeId = "";
-            DataRow row = (DataRow)Wxb1yQbcwCme7cFYhuew(yEKOxqlNM);
+            DataRow row = (DataRow)GetFocusedRow(yEKOxqlNM);
             if (row != null)
             {
-                memberTypeId = HfRfoSbcf6ppCGs6i4bJ(row, "MemberTypeID").ToString();
+                memberTypeId = GetRowValue(row, "MemberTypeID").ToString();
             }
             // An empty id is passed when no row is focused.
-            AnPIGkbcLNI5o3H3bHdp(LKTyLib3HcNjBa49svoS(), memberTypeId);
+            OpenStockIn(GetMain(), memberTypeId);
         }
         private void OpenList_Click(object sender, EventArgs e)
         {
-            oW53wKbcPvWgqMdaR9rT(LKTyLib3HcNjBa49svoS());
+            OpenCashier(GetMain());
         }
         public void Print(bool bPreview)
         {
-            e2MK6Ebc9THR8eOaU7a8(DHtTcquBR, xqAgvpbcMdITYWxkrVum(this));
+            PrintGrid(DHtTcquBR, GetText(this));
         }
         public void Export()
         {
-            NQEfspbc0T3Ey4ibZl4b(DHtTcquBR, xqAgvpbcMdITYWxkrVum(this));
+            ExportGrid(DHtTcquBR, GetText(this));
         }
         public void InitPopMenu()
         {
-            CFyRk7bcH8PZhqxAoTAM(ben, new EventHandler(OpenList_Click));
-            CFyRk7bcH8PZhqxAoTAM(beo, new EventHandler(OpenMemberType_Click));
-            CFyRk7bcH8PZhqxAoTAM(S2giV9lcb, new EventHandler(PrintMenu_Click));
-            CFyRk7bcH8PZhqxAoTAM(rv7yGVg5O, new EventHandler(ExportMenu_Click));
-            CFyRk7bcH8PZhqxAoTAM(bep, new EventHandler(GridViewMenu_Click));
+            AddClickHandler(ben, new EventHandler(OpenList_Click));
+            AddClickHandler(beo, new EventHandler(OpenMemberType_Click));
+            AddClickHandler(S2giV9lcb, new EventHandler(PrintMenu_Click));
+            AddClickHandler(rv7yGVg5O, new EventHandler(ExportMenu_Click));
+            AddClickHandler(bep, new EventHandler(GridViewMenu_Click));
         }
         private void GridViewMenu_Click(object sender, EventArgs e)
         {
-            TZp3sQbcYLiOLbwGobSE(yEKOxqlNM);
+            CopyGrid(yEKOxqlNM);
         }
         private void PrintMenu_Click(object sender, EventArgs e)
         {
@@ -144,16 +141,16 @@ namespace obriTro.Member
         }
         private void GridView_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
-            DataRow row = (DataRow)Hn4XPwbc8ka5RwwN7hqq(yEKOxqlNM, mnxBsDbcyyHAVI1NdJuU(e));
+            DataRow row = (DataRow)GetDataRow(yEKOxqlNM, GetRowHandle(e));
             if (row == null)
             {
                 return;
             }
             // The field is read as a long, so the column must hold 64-bit integers; rows with 1
             // get the greyed opening-balance colour.
-            if ((long)HfRfoSbcf6ppCGs6i4bJ(row, "beginsArea") == 1L)
+            if ((long)GetRowValue(row, "beginsArea") == 1L)
             {
-                bfr(eK1x18bcmsVRISbUNISP(e), Hhrj2gbcaoihNDvq1opX());
+                SetForeColor(GetAppearance(e), GetRedColor());
             }
         }
         /// <summary>
@@ -162,13 +159,13 @@ namespace obriTro.Member
         /// </summary>
         private void JKVDnCiUh_CheckedChanged(object sender, EventArgs e)
         {
-            if (HJ5wIubck27B4e22fF3a(JKVDnCiUh) || HJ5wIubck27B4e22fF3a(TX0UwbQZK))
+            if (IsChecked(JKVDnCiUh) || IsChecked(TX0UwbQZK))
             {
                 Filter();
             }
             else
             {
-                bfq(JKVDnCiUh, true);
+                SetChecked(JKVDnCiUh, true);
             }
         }
         /// <summary>
@@ -176,13 +173,13 @@ namespace obriTro.Member
         /// </summary>
         private void TX0UwbQZK_CheckedChanged(object sender, EventArgs e)
         {
-            if (HJ5wIubck27B4e22fF3a(JKVDnCiUh) || HJ5wIubck27B4e22fF3a(TX0UwbQZK))
+            if (IsChecked(JKVDnCiUh) || IsChecked(TX0UwbQZK))
             {
                 Filter();
             }
             else
             {
-                bfq(TX0UwbQZK, true);
+                SetChecked(TX0UwbQZK, true);
             }
         }
     }

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Reflection;
@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Base;
 
 using ZalneNex;
 using ZalneNex.Utility;
-using ZalneNex.Sqlite;
 using ZalneNex.Interface;
 using ZalneNex.Dev;
 
@@ -34,7 +33,7 @@ namespace obriTro.Member
             dlg.IrkY2xMfG.Text = strMemberNo;
             // A MinValue start selects period index 6 instead of fixed dates.
             dlg.SetDateRange(DateTime.MinValue, DateTime.MinValue);
-            Data.ThisPublic.MainForm.ShowChildForm(dlg);
+            obriTro.Main.Instance.ShowMdiChild(dlg);
         }
 
         public dlgMemberConsumeDetail()
@@ -45,18 +44,18 @@ namespace obriTro.Member
 
         private void dlgMemberConsumeDetail_Load(object sender, System.EventArgs e)
         { 
-            DevHelper.InitGridView(yEKOxqlNM);
+            DevFunc.InitGrid(yEKOxqlNM);
 
             //init goods pattern
             Data.ThisPublic.InitGoodsCountPattern(new GridColumn[] { hBA6QLKxt });
 
-            yEKOxqlNM.CustomDrawCell += new RowCellCustomDrawEventHandler(Ni0MsmiRd);
-            DevHelper.InitComboBox(qEZa1hADj);
+            yEKOxqlNM.CustomDrawCell += new RowCellCustomDrawEventHandler(GridView_CustomDrawCell);
+            Data.ThisPublic.InitGoodsPartInfo(qEZa1hADj, GoodsPartInfo.类别);
 
             InitPopMenu();
             InitHelp();
 
-            if (Data.ThisPublic.UseRight(PowerType.其他功能_查看利润))
+            if (DataUser.HasPower(PowerType.其他功能_查看利润))
             {
                 lKMkRvY6e.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
 
@@ -77,7 +76,7 @@ namespace obriTro.Member
                 yEKOxqlNM.Columns.Remove(lKMkRvY6e);
             }
 
-            GridLayout.Instance.Attach(yEKOxqlNM, x8GIoKr48, this.Name);
+            DevColumnConfig.Instance.InitGridColumnConfig(yEKOxqlNM, x8GIoKr48, this.Name);
 
             // The flag is set only after the grid, combos and columns are ready. Edit-value and
             // selection events raised earlier in InitUI then return without querying.
@@ -87,10 +86,10 @@ namespace obriTro.Member
 
         private void InitHelp()
         {
-            HelpManager.Instance.SetFormHelp(this, HelpType.会员消费明细);
-            HelpManager.Instance.SetHelp(oNq0Rx3Vp, HelpType.会员消费明细);
-            HelpManager.Instance.SetHelp(iXhfniU76, HelpType.会员消费明细);
-            DevHelper.SetComboStyle(VcyQTEICF);
+            HelpManager.Instance.Add(this, HelpType.会员消费明细);
+            HelpManager.Instance.AddClick(oNq0Rx3Vp, HelpType.会员消费明细);
+            HelpManager.Instance.AddClick(iXhfniU76, HelpType.会员消费明细);
+            VcyQTEICF.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
         }
 
         private void GridView1_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e)
@@ -129,12 +128,12 @@ namespace obriTro.Member
             // the tail so the tail still closes the statement.
             if (VcyQTEICF.Text != DxConstant.PeriodNoDateFilter)
             {
-                strSql += String.Format(DxConstant.SaleDateRangeFormat, DevHelper.GetDateRange(Qv8lhqoHQ, VOCJ6hBN5));
+                strSql += String.Format(DxConstant.SaleDateRangeFormat, DevDateEdit.FormatBetweenDate(Qv8lhqoHQ, VOCJ6hBN5));
             }
 
             strSql += DxConstant.ConsumeDetailSqlTail;
 
-            DataTable tb = (DataTable)DbHelper.Instance.GetDataTable(strSql);
+            DataTable tb = obriTro.Data.DataMgr.Instance.ExecuteForTable(strSql);
 
             DHtTcquBR.DataSource = tb;
             Filter();
@@ -195,7 +194,7 @@ namespace obriTro.Member
             }
             catch (Exception ex)
             {
-                LogHelper.WriteError(ex, MethodBase.GetCurrentMethod(), strFiter);
+                ZalneNex.PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod(), strFiter);
             } 
         }
 
@@ -223,7 +222,7 @@ namespace obriTro.Member
             VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption5);
             VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption6);
 
-            VcyQTEICF.SelectedIndexChanged += mgkgOl6ah;
+            VcyQTEICF.SelectedIndexChanged += DateRange_Changed;
             // Setting the index raises SelectedIndexChanged. The handler is attached first so the
             // default period is applied.
             VcyQTEICF.SelectedIndex = 1;

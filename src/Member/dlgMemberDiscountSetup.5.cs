@@ -12,11 +12,7 @@ using DevExpress.XtraEditors.Repository;
 using ZalneNex;
 using ZalneNex.Dev;
 using ZalneNex.Utility;
-using obriTro.Main;
 using System.Reflection;
-using ZalneNex.PrintPreview;
-using obriTro.DataSet;
-using obriTro.ReportSetup;
 using DevExpress.XtraGrid.Views.Layout;
 
 namespace obriTro.Member
@@ -87,7 +83,7 @@ namespace obriTro.Member
 
             // Single quotes are doubled so the id stays inside the SQL string literal, and a null
             // id becomes empty so Replace is never called on null.
-            DataTable dtData = DataMgr.Instance.Database.ExecuteForTable( "SELECT A.*,B.iMemberType FROM tMemberDiscount A LEFT JOIN tMember B ON A.serverUID=B.serverUID AND A.terminalUID=B.terminalUID where A.ID = '" + ( strId ?? string.Empty ).Replace( "'", "''" ) + "'" );
+            DataTable dtData = DataMgr.Instance.ExecuteForTable( "SELECT A.*,B.iMemberType FROM tMemberDiscount A LEFT JOIN tMember B ON A.serverUID=B.serverUID AND A.terminalUID=B.terminalUID where A.ID = '" + ( strId ?? string.Empty ).Replace( "'", "''" ) + "'" );
 			// Without a discount record the dialog closes as Cancel before the grid is filled.
 			if ( dtData == null || dtData.Rows.Count < 1 )
 			{
@@ -165,12 +161,12 @@ namespace obriTro.Member
                 bool bUseDiscount = dbDiscount > 0;
                 // Commit is reached only if the save does not throw; a false result still commits
                 // but leaves DialogResult unset.
-                DataMgr.Instance.Database.BeginTrans();
+                DataMgr.Instance.BeginTrans();
 				
 				//输入：折扣值，使用什么会员级别（如果没有，则不使用）
                 bool bRet = DataCRUD.SaveMemberDiscount( strId, dbDiscount, bUseDiscount, bUseMemberPrice );
 
-                DataMgr.Instance.Database.Commit();
+                DataMgr.Instance.Commit();
 
                 //退出对话框
                 if ( bRet ) this.DialogResult = DialogResult.OK;
@@ -178,7 +174,7 @@ namespace obriTro.Member
             }
             catch ( Exception ex )
             {
-                DataMgr.Instance.Database.Rollback();
+                DataMgr.Instance.Rollback();
                 ZalneNex.PublicFunc.ShowExceptionErr( ex, MethodInfo.GetCurrentMethod() );
                 this.DialogResult = DialogResult.Cancel;
                 Close();

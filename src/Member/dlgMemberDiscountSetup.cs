@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using ZalneNex;
-using obriTro.Cg;
-using obriTro.Common;
 namespace obriTro.Member
 {
     public partial class dlgMemberDiscountSetup : DevExpress.XtraEditors.XtraForm

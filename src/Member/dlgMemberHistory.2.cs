@@ -1,4 +1,4 @@
-using DevExpress.XtraEditors;
+﻿using DevExpress.XtraEditors;
 using ZalneNex.Interface;
 using System;
 using System.Data;
@@ -33,13 +33,13 @@ namespace obriTro.Member
                         N4XMyjqe4.EditValue = DateTime.Now;
                         break;
                     case "本月":
-                        vpDpNViJl.EditValue = baspJxv2G5b5v1BOT2sl(DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278284)));
+                        vpDpNViJl.EditValue = ParseDate(DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278284)));
                         // The end is one month after the start, minus one day, so it lands on the
                         // last day of that month, including 28 or 29 for February.
                         N4XMyjqe4.EditValue = ((DateTime)vpDpNViJl.EditValue).AddMonths(1).AddDays(-1d);
                         break;
                     case "本季":
-                        vpDpNViJl.EditValue = baspJxv2G5b5v1BOT2sl(DateTime.Now.AddMonths(-1).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278308)));
+                        vpDpNViJl.EditValue = ParseDate(DateTime.Now.AddMonths(-1).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278308)));
                         N4XMyjqe4.EditValue = ((DateTime)vpDpNViJl.EditValue).AddMonths(1).AddDays(-1d);
                         break;
                     case "本年":
@@ -49,14 +49,14 @@ namespace obriTro.Member
                             int iMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
                             string strBegin = DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278332))
                                     + PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278356) + iMonth.ToString();
-                            vpDpNViJl.EditValue = baspJxv2G5b5v1BOT2sl(strBegin);
+                            vpDpNViJl.EditValue = ParseDate(strBegin);
                             // The end date is three months after the start, minus one day. For
                             // example, a 7/1 start ends on 9/30.
                             N4XMyjqe4.EditValue = ((DateTime)vpDpNViJl.EditValue).AddMonths(3).AddDays(-1d);
                         }
                         break;
                     case "近三月":
-                        vpDpNViJl.EditValue = baspJxv2G5b5v1BOT2sl(DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278364)));
+                        vpDpNViJl.EditValue = ParseDate(DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278364)));
                         N4XMyjqe4.EditValue = ((DateTime)vpDpNViJl.EditValue).AddYears(1).AddDays(-1d);
                         break;
                     case "近一月":
@@ -66,8 +66,8 @@ namespace obriTro.Member
 
             // Both date editors are updated from the preset text after the switch. This happens
             // even when no case matched.
-            pLlhF0v2hGZDIL1rSwsN(vpDpNViJl, bR3h76vocW2vDgdiGcaE(n6ZtHA8dp.Text, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278388)));
-            pLlhF0v2hGZDIL1rSwsN(N4XMyjqe4, bR3h76vocW2vDgdiGcaE(n6ZtHA8dp.Text, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278396)));
+            SetEnabled(vpDpNViJl, TextEquals(n6ZtHA8dp.Text, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278388)));
+            SetEnabled(N4XMyjqe4, TextEquals(n6ZtHA8dp.Text, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278396)));
             if (bAutoSearch)
                 I1dbckOGKq = true;
             RefreshTheData(null, EventArgs.Empty);
@@ -87,7 +87,7 @@ namespace obriTro.Member
             kb9bHEV9Tx.EditValue = "";
             sDdbFsi5LL.EditValue = "";
             wi5yQ8HCQ.EditValue = "";
-            bzn(n6ZtHA8dp, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278404));
+            SetSelectedItem(n6ZtHA8dp, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278404));
             WONVY2SkY.Checked = true;
             IlQx4vrCq.Checked = true;
             I1dbckOGKq = true;
@@ -96,43 +96,43 @@ namespace obriTro.Member
 
         private void tsmAutoSize_Click(object sender, EventArgs e)
         {
-            v27YC6v2OZtisEdMMsf9(bzc(), "");
+            OpenGoodsStockIn(GetMain(), "");
         }
 
         private void tsmInterleaved_Click(object sender, EventArgs e)
         {
-            m0lNyrv2RqVHS0pBG2yd(bzc());
+            OpenCashier(GetMain());
         }
 
         private void tsmDelete_Click(object sender, EventArgs e)
         {
             // The checks run in a fixed order: permission, then a non-empty selection, then the
             // grid-level check, then user confirmation. Nothing is touched until all of them pass.
-            if (!bzo(PowerType.商品销售_删除))
+            if (!HasPowerWithMsg(PowerType.商品销售_删除))
                 return;
-            if (yI1GWGv2ldbyJqCTabf9(VsgYO6eKX) == 0)
+            if (GetSelectedRowsCount(VsgYO6eKX) == 0)
             {
-                cj6WvRv2Znas2WsorT5k(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278412));
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278412));
                 return;
             }
-            if (!dxKP5iv2AUGbed5cCJfW(bzc()))
+            if (!CanUse(GetMain()))
                 return;
-            if (!rf8dtvv2I7HNYE5Y5dqf(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278452)))
+            if (!AskQuestion(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278452)))
                 return;
 
             bool bSuccess = true;
             int[] iRows = VsgYO6eKX.GetSelectedRows();
             int iFirstRow = iRows[0];
-            // The same bzk() object is passed here, on success, and on failure. The whole loop is
+            // The same GetDb() object is passed here, on success, and on failure. The whole loop is
             // bracketed by these calls.
-            X5FAFgv2udEVFX3N6bV0(bzk());
+            BeginTrans(GetDb());
             for (int i = 0; i < iRows.Length; i++)
             {
                 DataRow drRow = VsgYO6eKX.GetDataRow(iRows[i]);
                 string strCode = drRow[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278494)].ToString();
                 // The loop stops at the first code that fails. Rows after it are not attempted,
                 // and the failure branch below runs.
-                if (!Sd8j6Xv2ptcr56NdbOoK(strCode))
+                if (!DeletePosInfo(strCode))
                 {
                     bSuccess = false;
                     break;
@@ -141,28 +141,28 @@ namespace obriTro.Member
 
             if (bSuccess)
             {
-                A3jNKXv2MvHAnwjEUPdZ(bzk());
-                br5lcPv2ogdquA51Jytc(bzc());
+                Commit(GetDb());
+                RefreshAllForm(GetMain());
                 // Focus moves to the row before the first deleted one. When that first row is 0,
                 // the value passed is -1.
-                ZFIPB0v224tlTNvlFlEY(VsgYO6eKX, iFirstRow - 1);
-                bzq(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278504));
+                SetFocusedRowHandle(VsgYO6eKX, iFirstRow - 1);
+                ShowSuccess(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278504));
             }
             else
             {
-                bzr(bzk());
-                cj6WvRv2Znas2WsorT5k(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278518));
+                Rollback(GetDb());
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278518));
             }
         }
 
         public void Print(bool bPreview)
         {
-            dvTSgov2xjIve3r19UMT(lcYoQUI0K, this.Text);
+            PrintGrid(lcYoQUI0K, this.Text);
         }
 
         public void Export()
         {
-            yymsIPv268ZYFj506nc6(lcYoQUI0K, this.Text);
+            ExportGrid(lcYoQUI0K, this.Text);
         }
 
         private void tsmPrint_Click(object sender, EventArgs e)
@@ -189,20 +189,20 @@ namespace obriTro.Member
 
         private void tsmToggleFooter_Click(object sender, EventArgs e)
         {
-            k0nuQav2r6BGFanjd1Ct(VsgYO6eKX);
+            CopyGrid(VsgYO6eKX);
         }
 
         private void tsmDetail_Click(object sender, EventArgs e)
         {
             // The permission is checked before the focused row is read. A missing row returns
             // silently here, while opening a record warns the user instead.
-            if (!bzo(PowerType.商品销售_明细))
+            if (!HasPowerWithMsg(PowerType.商品销售_明细))
                 return;
             DataRow drRow = VsgYO6eKX.GetFocusedDataRow();
             if (drRow == null)
                 return;
             string strName = drRow[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278542)].ToString();
-            Lj5mEjv2sFpdCcvHjAc0(strName);
+            ShowPosDetail(strName);
         }
 
         private void tsmOpenRecord_Click(object sender, EventArgs e)
@@ -210,16 +210,16 @@ namespace obriTro.Member
             DataRow drRow = VsgYO6eKX.GetFocusedDataRow();
             if (drRow == null)
             {
-                cj6WvRv2Znas2WsorT5k(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278552));
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278552));
                 return;
             }
             string strName = drRow[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278592)].ToString();
-            JwINAxv2egeGNuxDUQTl(strName);
+            PrintPos(strName);
         }
 
         private void DetailShortcut(object sender, EventArgs e)
         {
-            q2fS9Tv2t84XkL78FLE4(TfAXYjiZs);
+            PerformClick(TfAXYjiZs);
         }
 
         private void AutoCheckedChanged(object sender, EventArgs e)

@@ -83,7 +83,7 @@ namespace obriTro.Member
                 {
                     // 最近消费
                     DateTime dtInContinue =
-                        DateTime.Parse(DataMgr.Instance.ExecScalarByCommandTxt(
+                        DateTime.Parse(DataMgr.Instance.ExecuteScale(
                         string.Format(SqlStatement1.SelMemberInContinue, this.sysNum)).ToString());
 
                     // In this mode the range runs from the date read for this.sysNum up to the

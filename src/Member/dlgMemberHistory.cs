@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Drawing;
 using DevExpress.XtraEditors;
@@ -30,7 +30,7 @@ namespace obriTro.Member
 			// A MinValue start date selects combo entry 6 instead of setting the two date pickers.
 			f.SetDateRange(DateTime.MinValue, DateTime.MinValue);
 
-			ThisMessage.MainForm.ShowModalForm(f);
+			f.ShowDialog();
 		}
 
 		#endregion
@@ -47,7 +47,7 @@ namespace obriTro.Member
 
 		private void dlgMemberHistory_Load(object sender, EventArgs e)
 		{
-			obriTro.Data.ThisPublic.InitGridView(VsgYO6eKX);
+			ZalneNex.Dev.DevFunc.InitGrid(VsgYO6eKX);
 
 			#region  货满量格式化
 			DevExpress.XtraGrid.Columns.GridColumn[] columns = new DevExpress.XtraGrid.Columns.GridColumn[1];
@@ -56,19 +56,19 @@ namespace obriTro.Member
 			#endregion
 
 			VsgYO6eKX.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(GridView_CustomDrawCell);
-			obriTro.Data.ThisPublic.InitMemberTypeList(mxcb1YdA4k);
+			obriTro.Data.ThisPublic.InitMemberTypeInfo(mxcb1YdA4k);
 
 			InitPopMenu();    // 初始化上下文菜单
 			InitHelpContext();
 
-			if (!ThisMessage.CheckPower(PowerType.其他功能_查看利润))
+			if (!DataUser.HasPower(PowerType.其他功能_查看利润))
 			{
 				// The column is removed before the saved layout is loaded, so users without profit
 				// rights never see the cost.
 				VsgYO6eKX.Columns.Remove(hmF4m817r);    // 成本列
 			}
 
-			GridLayout.Instance.Load(VsgYO6eKX, YdD04qbxe, this.Name);
+			ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(VsgYO6eKX, YdD04qbxe, this.Name);
 
 			// Refresh and filter return early until this flag is set, so events raised while the
 			// controls are set up run no queries.
@@ -102,8 +102,8 @@ namespace obriTro.Member
 			n6ZtHA8dp.Properties.Items.Add("");
 			n6ZtHA8dp.Properties.Items.Add("");
 			n6ZtHA8dp.Properties.Items.Add("");
-			n6ZtHA8dp.SelectedIndexChanged += new EventHandler(OnDateRangeChanged);
-			// Setting the index here fires OnDateRangeChanged, but no query runs yet because the
+			n6ZtHA8dp.SelectedIndexChanged += new EventHandler(DateRangeChanged);
+			// Setting the index here fires DateRangeChanged, but no query runs yet because the
 			// load flag is still unset.
 			n6ZtHA8dp.SelectedIndex = 1;
 		}
@@ -126,9 +126,9 @@ namespace obriTro.Member
 		private void InitHelpContext()
 		{
 			#region  帮助内容
-			HelpContext.Instance.SetFormHelp(this, ZalneNex.Utility.HelpType.会员积分历史);    // 加载对话框的帮助内容
-			HelpContext.Instance.SetHelp(DgbfQfDPd, ZalneNex.Utility.HelpType.会员积分历史);    // 加载按钮的帮助内容
-			HelpContext.Instance.SetHelp(dxY6C9e4w, ZalneNex.Utility.HelpType.会员积分历史);    // 加载上下文菜单的帮助内容
+			HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.会员积分历史);    // 加载对话框的帮助内容
+			HelpManager.Instance.AddClick(DgbfQfDPd, ZalneNex.Utility.HelpType.会员积分历史);    // 加载按钮的帮助内容
+			HelpManager.Instance.AddClick(dxY6C9e4w, ZalneNex.Utility.HelpType.会员积分历史);    // 加载上下文菜单的帮助内容
 			#endregion
 
 			obriTro.Data.ThisPublic.InitComboBox(n6ZtHA8dp);
@@ -182,7 +182,7 @@ namespace obriTro.Member
 
 			// The data table is replaced on each refresh, so the view's row filter is lost and
 			// must be set again by Filter below.
-			dt = obriTro.Data.ThisPublic.Db.GetDataTable(strSQL);
+			dt = obriTro.Data.DataMgr.Instance.ExecuteForTable(strSQL);
 			lcYoQUI0K.DataSource = dt;    // 表格数据源
 
 			Filter();

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -19,7 +19,7 @@ namespace obriTro.Member
         {
             // The preview flag is not used. Printing always goes through PrintGrid with the form
             // caption as the title.
-            PrintGrid(gcMember, this.Text);
+            ThisPublic.Print(gridControl1, this.Text);
         }
         #endregion
         #region 导出，子类实现接口
@@ -28,7 +28,7 @@ namespace obriTro.Member
         /// </summary>
         public void Export()
         {
-            ExportGrid(gcMember, this.Text);
+            ThisPublic.Export(gridControl1, this.Text);
         }
         #endregion
         #region 打印、预览、导出事件函数
@@ -49,37 +49,37 @@ namespace obriTro.Member
             // Automatic refresh is switched off while both date editors are set. This keeps their
             // change events from refreshing with a half-updated range. It is switched back on only
             // if it was on before.
-            bool autoRefresh = bAutoRefresh;
+            bool autoRefresh = isLoaded;
             if (autoRefresh)
             {
-                bAutoRefresh = false;
+                isLoaded = false;
             }
 
-            string scope = mppDateScop.Text;
+            string scope = cmbPeriod.Text;
             if (scope != null)
             {
                 if (scope == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180268))
                 {
                     // Both ends are set to the current moment, including its time of day.
-                    dtBegin.EditValue = dtEnd.EditValue = DateTime.Now;
+                    dtpStart.EditValue = dtpEnd.EditValue = DateTime.Now;
                 }
                 else if (scope == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180276))
                 {
-                    dtBegin.EditValue = DateTime.Now.AddDays(-30);
-                    dtEnd.EditValue = DateTime.Now;
+                    dtpStart.EditValue = DateTime.Now.AddDays(-30);
+                    dtpEnd.EditValue = DateTime.Now;
                 }
                 else if (scope == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180288))
                 {
-                    dtBegin.EditValue = DateTime.Parse(DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180328)));
+                    dtpStart.EditValue = DateTime.Parse(DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180328)));
                     // The last day of the month is the first day plus one month, minus one day.
                     // This handles short months: February 1 gives February 28, or February 29 in a
                     // leap year.
-                    dtEnd.EditValue = ((DateTime)dtBegin.EditValue).AddMonths(1).AddDays(-1);
+                    dtpEnd.EditValue = ((DateTime)dtpStart.EditValue).AddMonths(1).AddDays(-1);
                 }
                 else if (scope == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180296))
                 {
-                    dtBegin.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180352)));
-                    dtEnd.EditValue = ((DateTime)dtBegin.EditValue).AddMonths(1).AddDays(-1);
+                    dtpStart.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180352)));
+                    dtpEnd.EditValue = ((DateTime)dtpStart.EditValue).AddMonths(1).AddDays(-1);
                 }
                 else if (scope == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180304))
                 {
@@ -88,45 +88,45 @@ namespace obriTro.Member
                     // 3 + 1 = 7.
                     int month = (DateTime.Now.Month - 1) / 3 * 3 + 1;
                     string begin = DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180376)).Replace(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180400), month.ToString());
-                    dtBegin.EditValue = DateTime.Parse(begin);
+                    dtpStart.EditValue = DateTime.Parse(begin);
                     // A quarter ends three months after its first day, less one day. For example,
                     // July 1 gives September 30.
-                    dtEnd.EditValue = ((DateTime)dtBegin.EditValue).AddMonths(3).AddDays(-1);
+                    dtpEnd.EditValue = ((DateTime)dtpStart.EditValue).AddMonths(3).AddDays(-1);
                 }
                 else if (scope == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180312))
                 {
-                    dtBegin.EditValue = DateTime.Parse(DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180408)));
-                    dtEnd.EditValue = ((DateTime)dtBegin.EditValue).AddYears(1).AddDays(-1);
+                    dtpStart.EditValue = DateTime.Parse(DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180408)));
+                    dtpEnd.EditValue = ((DateTime)dtpStart.EditValue).AddYears(1).AddDays(-1);
                 }
             }
 
             // The date editors can only be edited for one particular scope text. Every preset
             // scope fills them and locks them.
-            dtBegin.Enabled = mppDateScop.Text == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180432);
-            dtEnd.Enabled = mppDateScop.Text == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180440);
+            dtpStart.Enabled = cmbPeriod.Text == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180432);
+            dtpEnd.Enabled = cmbPeriod.Text == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180440);
 
             if (autoRefresh)
             {
-                bAutoRefresh = true;
+                isLoaded = true;
             }
             // Refreshes once, after both dates and their enabled states are final.
             RefreshTheData(null, EventArgs.Empty);
         }
         private void 日志记录ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowLog(GetMainForm());
+            ShowLog();
         }
         private void 刷新ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // This handler opens the member editor, so it is guarded by the edit permission. It
             // re-reads the grid only when EditMember returns true.
-            if (HasPower(PowerType.会员管理_修改) == false) return;
+            if (DataUser.HasPowerWithMsg(PowerType.会员管理_修改) == false) return;
 
-            DataRow dr = gvMember.GetFocusedDataRow();
+            DataRow dr = gridView1.GetFocusedDataRow();
             if (dr == null) return;
             // The permission check runs first, then the focused row is checked, then CheckRight.
             // Nothing happens without a focused row.
-            if (CheckRight(GetMainForm()) == false) return;
+            if (Main.Instance.CanUse() == false) return;
 
             if (EditMember((long)dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180456)]))
             {
@@ -141,18 +141,18 @@ namespace obriTro.Member
         {
             // Turns automatic refresh off so that clearing each filter control does not trigger
             // its own query. One refresh runs at the end.
-            bAutoRefresh = false;
-            this.txtSearch.Text = "";
-            this.txtCardNo.Text = "";
-            this.lueMemberLevel.EditValue = null;
-            this.cboDayJj.SelectedIndex = 0;
-            this.spnJifen.Value = 0;
+            isLoaded = false;
+            this.txtMemberName.Text = "";
+            this.txtCardNumber.Text = "";
+            this.cmbMemberType.EditValue = null;
+            this.cmbAmountCompare.SelectedIndex = 0;
+            this.calcAmount.Value = 0;
             // Setting the scope text raises the scope handler, which also sets the dates and
             // refreshes the data.
-            this.mppDateScop.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180448);
-            this.rdoAllLevel.Checked = true;
-            this.rdoAllMember.Checked = true;
-            bAutoRefresh = true;
+            this.cmbPeriod.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180448);
+            this.checkEdit1.Checked = true;
+            this.checkEdit2.Checked = true;
+            isLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -180,7 +180,7 @@ namespace obriTro.Member
         private void mnuEdit_Click(object sender, EventArgs e)
         {
             DataRow dr = null;
-            dr = gvMember.GetFocusedDataRow();
+            dr = gridView1.GetFocusedDataRow();
             if (dr == null) return;
 
             string s = dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180718)].ToString();
@@ -189,7 +189,7 @@ namespace obriTro.Member
         private void 复制会员卡号ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DataRow dr = null;
-            dr = gvMember.GetFocusedDataRow();
+            dr = gridView1.GetFocusedDataRow();
             if (dr == null) return;
 
             long id = (long)dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180726)];
@@ -203,12 +203,12 @@ namespace obriTro.Member
         }
         private void 调分积分详细ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowJifenDetail(gvMember);
+            ShowJifenDetail(gridView1);
         }
         private void 调整积分记录ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DataRow dr = null;
-            dr = gvMember.GetFocusedDataRow();
+            dr = gridView1.GetFocusedDataRow();
             if (dr == null) return;
 
             string s = "";
@@ -219,7 +219,7 @@ namespace obriTro.Member
         private void mnuDelete_Click(object sender, EventArgs e)
         {
             DataRow dr = null;
-            dr = gvMember.GetFocusedDataRow();
+            dr = gridView1.GetFocusedDataRow();
             if (dr == null) return;
 
             string s = dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180710)].ToString();
@@ -229,64 +229,64 @@ namespace obriTro.Member
         {
             // Deleting requires the delete permission, at least one selected row, CheckRight and
             // the user's confirmation, in that order.
-            if (HasPower(PowerType.会员管理_删除) == false) return;
+            if (DataUser.HasPowerWithMsg(PowerType.会员管理_删除) == false) return;
 
-            if (gvMember.SelectedRowsCount == 0)
+            if (gridView1.SelectedRowsCount == 0)
             {
-                ShowMessage(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180464));
+                XtraMessageBox.Show(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180464));
                 return;
             }
 
-            if (CheckRight(GetMainForm()) == false) return;
-            if (Confirm(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180498)) == false) return;
+            if (Main.Instance.CanUse() == false) return;
+            if (ZalneNex.PublicFunc.MsgQuestion(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180498)) == false) return;
 
             bool ok = true;
-            int[] rowids = gvMember.GetSelectedRows();
+            int[] rowids = gridView1.GetSelectedRows();
             // GetSelectedRows is only read after the zero-count check above, so index 0 always
             // exists here.
             int first = rowids[0];
             // All selected members are deleted inside one transaction. A single refused or failed
             // row rolls back the deletes that already succeeded in this loop.
-            GetDb().BeginTransaction();
+            DataMgr.Instance.BeginTrans();
 
             foreach (int rowid in rowids)
             {
-                DataRow dr = gvMember.GetDataRow(rowid);
+                DataRow dr = gridView1.GetDataRow(rowid);
                 long id = (long)dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180534)];
                 // The check stops the whole batch at the first member that cannot be deleted. Its
                 // message names that row, and nothing is deleted.
-                if (CanDeleteMember(id) == false)
+                if (DataCRUD.CanDeleteMember(id) == false)
                 {
                     string msg = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180542), dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180648)], dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180656)]);
-                    ShowMessage(msg);
+                    XtraMessageBox.Show(msg);
                     ok = false;
                     break;
                 }
 
-                ok = DeleteMember(id);
+                ok = DataCRUD.DeleteMemberInfo(id);
                 if (ok == false) break;
             }
 
             if (ok)
             {
-                GetDb().Commit();
-                RefreshMain(GetMainForm());
+                DataMgr.Instance.Commit();
+                Main.Instance.RefreshAllForm();
                 // Moves focus to the row just above the first selected row after the refresh. If
                 // the first selected row was row 0, this becomes -1.
-                gvMember.FocusedRowHandle = first - 1;
-                ShowMessage(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180664));
+                gridView1.FocusedRowHandle = first - 1;
+                XtraMessageBox.Show(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180664));
             }
             else
             {
-                GetDb().Rollback();
-                ShowMessage(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180678));
+                DataMgr.Instance.Rollback();
+                XtraMessageBox.Show(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(180678));
             }
         }
         #endregion
         #region 弹出菜单项事件函数
         private void mnuStyle_Click(object sender, EventArgs e)
         {
-            ChangeStyle(GetMainForm());
+            ChangeStyle();
         }
 
         #endregion

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZalneNex;
 using ZalneNex.Interface;
-using ZalneNex.Report;
-using obriTro.BLL;
 
 namespace obriTro.Member
 {
@@ -13,35 +11,35 @@ namespace obriTro.Member
     {
         private void YTDXnhpvb(object e, EventArgs f)
         {
-            if (this.bfu.Checked)
+            if (this.checkEdit1.Checked)
             {
                 this.Filter();
                 return;
             }
-            if (this.XgrbboZUbj.Checked)
+            if (this.checkEdit2.Checked)
             {
                 this.Filter();
                 return;
             }
-            // With neither box ticked, bfu is ticked again so one filter always stays on, and no
+            // With neither box ticked, checkEdit1 is ticked again so one filter always stays on, and no
             // filter runs here.
-            this.bfu.Checked = true;
+            this.checkEdit1.Checked = true;
         }
 
         private void qJ7oRXsLj(object e, EventArgs f)
         {
-            if (this.bfu.Checked)
+            if (this.checkEdit1.Checked)
             {
                 this.Filter();
                 return;
             }
-            if (this.XgrbboZUbj.Checked)
+            if (this.checkEdit2.Checked)
             {
                 this.Filter();
                 return;
             }
-            // Same rule as the other handler, but XgrbboZUbj is the box ticked again.
-            this.XgrbboZUbj.Checked = true;
+            // Same rule as the other handler, but checkEdit2 is the box ticked again.
+            this.checkEdit2.Checked = true;
         }
 
         /// <summary>
@@ -50,18 +48,18 @@ namespace obriTro.Member
         /// <returns>会员ID</returns>
         public long GetSelectedMemberID()
         {
-            DataRow selectedRow = (DataRow)xYHrV3ldP.GetFocusedRow();
+            DataRow selectedRow = (DataRow)gridView1.GetFocusedRow();
             // 0 means no row is focused.
             if (selectedRow == null)
                 return 0;
             // The cast assumes the ID column holds a long; another type throws
             // InvalidCastException.
-            return (long)selectedRow[ColStr.ID];
+            return (long)selectedRow["ID"];
         }
 
         private void DHi3i2s88(object e, EventArgs f)
         {
-            KJdeBAiUc.PerformClick();
+            simpleButton2.PerformClick();
         }
 
         /// <summary>
@@ -70,9 +68,9 @@ namespace obriTro.Member
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (fkRNw0KMR != null))
+            if (disposing && (components != null))
             {
-                fkRNw0KMR.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -101,7 +101,7 @@ namespace obriTro.Member
             strOrderFilter +=
                     " order by " + DevColumnConfig.GetCurColName(ui_gridView, "会员编号") + " desc ";
             // "1=1" lets every filter fragment start with "and".
-            ui_grid.DataSource = DataMgr.Instance.CurSqlite.ExecuteForTable(
+            ui_grid.DataSource = DataMgr.Instance.ExecuteForTable(
             String.Format(@"
                     select * from hy_hybh 
                     where 1=1  {0}",
@@ -274,7 +274,7 @@ namespace obriTro.Member
             ui_grid.MainView.BeginDataUpdate();
             // All selected members are withdrawn in one transaction, so any exception rolls back
             // every row, including those already processed.
-            DataMgr.Instance.CurSqlite.BeginTrans();
+            DataMgr.Instance.BeginTrans();
             try
             {
                 foreach (int handle in rows)
@@ -291,7 +291,7 @@ namespace obriTro.Member
                         continue;
                     }
                     ui_gridView.FocusedRowHandle = handle;
-                    DataMgr.Instance.CurSqlite.ExecuteNoQuery(String.Format(@"
+                    DataMgr.Instance.ExecuteNonQuery(String.Format(@"
                             update hy_hybh  set 会员余额=会员余额-{0} where 会员编号='{1}';",
                         decValue, item["会员编号"].ToString().Replace("'", "''")));
                     // The same truncated amount is subtracted and logged, so the account record
@@ -299,14 +299,14 @@ namespace obriTro.Member
                     DataCRUD.SaveMemberAccount(item["会员编号"].ToString(), decValue, "系统余额提取",
                                              item["加油站编号"].ToString(), "柜台");
                 }
-                DataMgr.Instance.CurSqlite.Commit();
+                DataMgr.Instance.Commit();
                 this.RefreshForm();
                 PublicFunc.MsgSuccess("成功删除");
                 return;
             }
             catch (Exception)
             {
-                DataMgr.Instance.CurSqlite.Rollback();
+                DataMgr.Instance.Rollback();
                 PublicFunc.MsgError("发生异常不能删除");
                 return;
             }
@@ -330,7 +330,7 @@ namespace obriTro.Member
             ui_grid.MainView.BeginDataUpdate();
             // One transaction for the whole selection, so a failure on any row rolls back every
             // delete.
-            DataMgr.Instance.CurSqlite.BeginTrans();
+            DataMgr.Instance.BeginTrans();
             try
             {
                 foreach (int handle in rows)
@@ -347,14 +347,14 @@ namespace obriTro.Member
                 }
                 // rows holds at least one handle because an empty selection returned earlier.
                 ui_gridView.FocusedRowHandle = rows[0];
-                DataMgr.Instance.CurSqlite.Commit();
+                DataMgr.Instance.Commit();
                 this.RefreshForm();
                 PublicFunc.MsgSuccess("成功删除");
                 return;
             }
             catch (Exception)
             {
-                DataMgr.Instance.CurSqlite.Rollback();
+                DataMgr.Instance.Rollback();
                 PublicFunc.MsgError("发生异常不能删除");
                 return;
             }

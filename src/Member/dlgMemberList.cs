@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
@@ -14,11 +14,9 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalneNex.Dev;
 using ZalneNex.Interface;
-using ZalneNex.Security.Rights;
 using ZalneNex.Utility;
-using ZalneNex.Tools;
 using ZalneNex.Sql;
-using ZalneNex.Entity;
+using obriTro.Data;
 
 namespace obriTro.Member
 {
@@ -100,14 +98,14 @@ namespace obriTro.Member
 
 		private void dlgMemberList_Load(object sender, System.EventArgs e)
 		{
-			InitGridView(this.gridView1);
+			DevFunc.InitGrid(this.gridView1);
 			this.gridView1.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView1_CustomDrawCell);
-			LoadComboItems(this.cmbMemberType);
+			ThisPublic.InitMemberTypeInfo(this.cmbMemberType);
 			this.cmbAmountCompare.Properties.Items.AddRange(new string[] { "", "<unreadable>", "<unreadable>", "<unreadable>" });
 			this.cmbAmountCompare.SelectedIndex = 0;
 			SetHelp();
 			InitPopMenu();
-			GetGridLayoutManager().Attach(this.gridView1, this.contextMenuStrip1, this.Name);
+			DevColumnConfig.Instance.InitGridColumnConfig(this.gridView1, this.contextMenuStrip1, this.Name);
 			// isLoaded is set only after the grid, combos and menus are ready, and then the first
 			// load is run by hand, because the handlers skipped every event fired before this
 			// point.
@@ -128,9 +126,9 @@ namespace obriTro.Member
 			// When one period entry is chosen the date condition is left out, so the query reaches
 			// records from every sign-up date.
 			if (this.cmbPeriod.Text != "<unreadable>")
-				sql = sql + string.Format("<unreadable>", GetDateRangeCondition(this.dtpStart, this.dtpEnd));
+				sql = sql + string.Format("<unreadable>", DevDateEdit.FormatBetweenDate(this.dtpStart, this.dtpEnd));
 			sql = sql + "<unreadable>";
-			DataTable table = (DataTable)GetDbHelper().SelExec(sql);
+			DataTable table = DataMgr.Instance.ExecuteForTable(sql);
 			this.gridControl1.DataSource = table;
 			Filter();
 		}
@@ -177,7 +175,7 @@ namespace obriTro.Member
 				(this.gridControl1.DataSource as DataTable).DefaultView.RowFilter = f;
 			}
 			catch (Exception ex) {
-				LogException(ex, MethodBase.GetCurrentMethod(), new string[] { f });
+				ZalneNex.PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod());
 			}
 		}
 
@@ -195,7 +193,7 @@ namespace obriTro.Member
 			this.cmbPeriod.Properties.Items.Add("<unreadable>");
 			this.cmbPeriod.Properties.Items.Add("<unreadable>");
 			this.cmbPeriod.Properties.Items.Add("<unreadable>");
-			this.cmbPeriod.SelectedIndexChanged += new EventHandler(cmbPeriod_SelectedIndexChanged);
+			this.cmbPeriod.SelectedIndexChanged += new EventHandler(mppDateScop_SelectedIndexChanged);
 			// Setting the index after the handler is attached fires it, so the start and end dates
 			// follow from this default period.
 			this.cmbPeriod.SelectedIndex = 6;
@@ -215,9 +213,9 @@ namespace obriTro.Member
 
 		protected void SetHelp()//设置显示帮助！
 		{
-			SetFormHelp(GetHelpOwner(), this, ZalneNex.Utility.HelpType.会员信息);
-			SetControlHelp(GetHelpOwner(), this.simpleButton1, ZalneNex.Utility.HelpType.会员信息);
-			SetControlHelp(GetHelpOwner(), this.toolStripMenuItem8, ZalneNex.Utility.HelpType.会员信息);
+			HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.会员信息);
+			HelpManager.Instance.AddClick(this.simpleButton1, ZalneNex.Utility.HelpType.会员信息);
+			HelpManager.Instance.AddClick(this.toolStripMenuItem8, ZalneNex.Utility.HelpType.会员信息);
 			RegisterHelpControl(this.cmbPeriod);
 		}
 
@@ -230,8 +228,8 @@ namespace obriTro.Member
 				return;
 			// The cast to long assumes this column holds a non-null 64-bit integer, the same type
 			// the status filter compares against with 0L and 1L.
-			if ((long)GetRowValue(dataRow, "<unreadable>") == 1L)
-				e.Appearance.ForeColor = GetHighlightColor();
+			if ((long)dataRow["<unreadable>"] == 1L)
+				e.Appearance.ForeColor = System.Drawing.Color.Red;
 		}
 		#endregion
 	}

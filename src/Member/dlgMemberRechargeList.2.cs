@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -102,12 +102,12 @@ namespace obriTro.Member
             // The flag is cleared while every filter control is reset and set again just before
             // the single refresh below.
             oN7bKTQ6K9 = false;
-            rb( this.hC9aD1HWG , "" );
-            rb( this.O6KObmFcm , "" );
+            this.hC9aD1HWG.Text = "";
+            this.O6KObmFcm.Text = "";
             this.n7dRDGalE.EditValue = null;
             this.QPjJ35TQC.SelectedIndex = 0;
             this.F6b3c4qcu.Value = 0m;
-            rb( this.qr , "" );
+            this.qr.Text = "";
             // Setting the period combo here can raise its SelectedIndexChanged handler, which
             // recomputes the date editors.
             this.L5B0oHS7R.EditValue = "全部时间";
@@ -120,7 +120,7 @@ namespace obriTro.Member
         [MethodImpl( MethodImplOptions.NoInlining )]
         private void menuEdit_Click( object sender , EventArgs e )
         {//编辑
-            if ( xySecurity.UserGrant( PowerType.会员管理_修改充值 ) )
+            if ( DataUser.HasPowerWithMsg( PowerType.会员管理_修改充值 ) )
             {
                 // With no focused row, nothing happens and no message is shown.
                 DataRow dr = this.aqJi3yKql.GetFocusedDataRow( );
@@ -128,7 +128,7 @@ namespace obriTro.Member
                 {
                     return;
                 }
-                if ( !UJc6RRkX0rbNmVQXCBe( QwjJmmkKphJ3MAMg61k( ) ) )
+                if ( !Main.Instance.CanUse( ) )
                 {
                     return;
                 }
@@ -136,7 +136,7 @@ namespace obriTro.Member
                 long iD = (long)dr[ "ID" ];
                 // The existing ID goes in the first argument and 0 in the second; adding a top-up
                 // swaps them. The list refreshes only when the call returns true.
-                if ( rw( iD , 0L ) )
+                if ( dlgMemberRecharge.Show( iD , 0L ) )
                 {
                     this.RefreshTheData( null , EventArgs.Empty );
                 }
@@ -146,18 +146,18 @@ namespace obriTro.Member
         [MethodImpl( MethodImplOptions.NoInlining )]
         private void menuRecharge_Click( object sender , EventArgs e )
         {//新增
-            if ( xySecurity.UserGrant( PowerType.会员管理_会员充值 ) )
+            if ( DataUser.HasPowerWithMsg( PowerType.会员管理_会员充值 ) )
             {
                 DataRow dr = this.aqJi3yKql.GetFocusedDataRow( );
                 if ( dr == null )
                 {
                     // Adding needs a focused row, because its ID is passed on. Without one, the
                     // user gets a message instead.
-                    VrLUNUki2MVQukFGxci( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56724 ) );
+                    ZalneNex.PublicFunc.MsgError( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56724 ) );
                     return;
                 }
                 long iD = (long)dr[ "ID" ];
-                if ( rw( 0L , iD ) )
+                if ( dlgMemberRecharge.Show( 0L , iD ) )
                 {
                     this.RefreshTheData( null , EventArgs.Empty );
                 }
@@ -167,21 +167,21 @@ namespace obriTro.Member
         [MethodImpl( MethodImplOptions.NoInlining )]
         private void menuDelete_Click( object sender , EventArgs e )
         {//删除
-            if ( !xySecurity.UserGrant( PowerType.会员管理_删除充值 ) )
+            if ( !DataUser.HasPowerWithMsg( PowerType.会员管理_删除充值 ) )
             {
                 return;
             }
             // This check also guards rows[0] below, which would throw on an empty selection.
             if ( this.aqJi3yKql.SelectedRowsCount == 0 )
             {
-                VrLUNUki2MVQukFGxci( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56764 ) );
+                ZalneNex.PublicFunc.MsgError( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56764 ) );
                 return;
             }
-            if ( !UJc6RRkX0rbNmVQXCBe( QwjJmmkKphJ3MAMg61k( ) ) )
+            if ( !Main.Instance.CanUse( ) )
             {
                 return;
             }
-            if ( !pap3chkCXbHJi3TUD0f( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56802 ) ) )
+            if ( !ZalneNex.PublicFunc.MsgQuestion( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56802 ) ) )
             {
                 return;
             }
@@ -191,14 +191,14 @@ namespace obriTro.Member
             // The first selected handle is kept so focus can be moved near the deleted rows once
             // they are gone.
             int iFirstRow = rows[ 0 ];
-            lUXMaZkncSEJHEtdct1( WFwOEDkV2bOrHeN5v1j( ) );
+            DataMgr.Instance.BeginTrans( );
             // Rows are deleted one at a time. The loop stops at the first delete that returns
             // false, so later rows are not attempted.
             for ( int i = 0 ; i < rows.Length ; i++ )
             {
                 DataRow dr = this.aqJi3yKql.GetDataRow( rows[ i ] );
                 long iD = (long)dr[ "ID" ];
-                bOk = wJqaEWkc9aAVyU0fP1D( iD );
+                bOk = DataCRUD.DeleteMemberRechargeInfo( iD );
                 if ( !bOk )
                 {
                     break;
@@ -208,16 +208,16 @@ namespace obriTro.Member
             if ( bOk )
             {
                 // The calls made here and on failure are picked by the overall result of the loop.
-                pqsQZlk7bcMRfIRvXQd( WFwOEDkV2bOrHeN5v1j( ) );
-                jGYlr9kT5hYZy7KYlnH( QwjJmmkKphJ3MAMg61k( ) );
+                DataMgr.Instance.Commit( );
+                Main.Instance.RefreshAllForm( );
                 // Focus moves to the row just above the first deleted one.
                 this.aqJi3yKql.FocusedRowHandle = iFirstRow - 1;
-                rx( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56850 ) );
+                ZalneNex.PublicFunc.MsgSuccess( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56850 ) );
             }
             else
             {
-                fkbJg7kwoa3fXO0CHrZ( WFwOEDkV2bOrHeN5v1j( ) );
-                VrLUNUki2MVQukFGxci( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56864 ) );
+                DataMgr.Instance.Rollback( );
+                ZalneNex.PublicFunc.MsgError( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56864 ) );
             }
         }
 
@@ -228,13 +228,13 @@ namespace obriTro.Member
         public void Print( bool bPreview )
         {
             // Print ignores bPreview and always passes the grid and the window title.
-            HAQFB4kffMUy19U5mbb( this.k3xAHVWt0 , this.Text );
+            ThisPublic.Print( this.k3xAHVWt0 , this.Text );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
         public void Export( )
         {
-            l4tI2QkLhd3pCU2oPYv( this.k3xAHVWt0 , this.Text );
+            ThisPublic.Export( this.k3xAHVWt0 , this.Text );
         }
         #endregion
 
@@ -269,7 +269,7 @@ namespace obriTro.Member
         [MethodImpl( MethodImplOptions.NoInlining )]
         private void menuGridAction_Click( object sender , EventArgs e )
         {
-            bSm0INk9QgJLO2LKqZu( this.aqJi3yKql );
+            ThisPublic.Copy( this.aqJi3yKql );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
@@ -282,7 +282,7 @@ namespace obriTro.Member
             }
             // The row ID is passed on as a string here, while menuShowRecord_Click passes a long.
             string sNextBillNo = dr[ "ID" ].ToString( );
-            ry( sNextBillNo );
+            dlgMemberRecharge.Show( long.Parse( sNextBillNo ) , 0L );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
@@ -294,7 +294,7 @@ namespace obriTro.Member
                 return;
             }
             long iD = (long)dr[ PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56896 ) ];
-            kEaUdpkHrEk6d5qg8jH( iD );
+            dlgMemberBalanceSheet.ShowDetail( iD );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
@@ -306,13 +306,13 @@ namespace obriTro.Member
                 return;
             }
             string sNextBillNo = dr[ "ID" ].ToString( );
-            RVFTJTkYDZylR304lHu( sNextBillNo );
+            obriTro.POS.Print.PrinterHandler.DoPrintRecharge( long.Parse( sNextBillNo ) );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
         private void InvokeEdit( object sender , EventArgs e )
         {
-            XET63FkytiiAQGPegpB( this.LWf6Q8aiL );
+            this.LWf6Q8aiL.PerformClick( );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]

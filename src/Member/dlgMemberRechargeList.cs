@@ -1,11 +1,11 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Data;
 using ZalneNex;
-using ZalneNex.BLL;
+using obriTro.Data;
 using ZalneNex.Interface;
 using ZalneNex.Utility;
 using ZalneNex.Msg;
@@ -37,15 +37,15 @@ namespace obriTro.Member
         public dlgMemberRechargeList()
         {
             InitializeComponent();
-            WlAb4qTem();
+            RunStartup();
             InitDateRange();
         }
 
         private void dlgMemberRechargeList_Load(object sender, EventArgs e)
         {
-            IBaseForm.SetGridFormat(aqJi3yKql);
-            HelperBLL.InitUserNoComboBox(hC9aD1HWG);
-            HelperBLL.InitUserNameComboBox(qr);
+            InitGridView(aqJi3yKql);
+            InitMemberTypeCombo(hC9aD1HWG);
+            InitOperatorCombo(qr);
 
             // 金额条件
             this.QPjJ35TQC.Properties.Items.AddRange(new object[] {
@@ -57,7 +57,7 @@ namespace obriTro.Member
 
             InitHelp();
             InitPopMenu();
-            IBaseForm.Instance.InitGridPopMenu(aqJi3yKql, WDvhMaQjD, this.Name);
+            InitColumnConfig(GetColumnConfig(), aqJi3yKql, WDvhMaQjD, this.Name);
 
             // Until this flag is true, RefreshTheData and Filter return at once, so the date and
             // range events fired during construction run no query.
@@ -70,8 +70,8 @@ namespace obriTro.Member
         /// </summary>
         private void InitDateRange()
         {
-            pvwIClFCp.EditValue = HelperBLL.GetSysDate();
-            afWoqHxmK.EditValue = HelperBLL.GetSysDate();
+            pvwIClFCp.EditValue = DateTime.Now;
+            afWoqHxmK.EditValue = DateTime.Now;
             // Changing either date reloads the table from the database, not just the row filter.
             pvwIClFCp.EditValueChanged += new EventHandler(RefreshTheData);
             afWoqHxmK.EditValueChanged += new EventHandler(RefreshTheData);
@@ -84,8 +84,8 @@ namespace obriTro.Member
             L5B0oHS7R.Properties.Items.Add("日期范围5");
             L5B0oHS7R.Properties.Items.Add("日期范围6");
             L5B0oHS7R.Properties.Items.Add("全部");
-            L5B0oHS7R.SelectedIndexChanged += new EventHandler(qu);
-            // Selecting an index fires qu here, during construction, before the refresh flag is
+            L5B0oHS7R.SelectedIndexChanged += new EventHandler(cmbTime_SelectedIndexChanged);
+            // Selecting an index fires cmbTime_SelectedIndexChanged here, during construction, before the refresh flag is
             // set.
             L5B0oHS7R.SelectedIndex = 1;
         }
@@ -95,11 +95,11 @@ namespace obriTro.Member
 
         private void InitHelp()
         {
-            HelpProvider.Instance.Register(this, HelpType.会员充值统计);
-            HelpProvider.Instance.Register(this.rG9HXCNCj, HelpType.会员充值统计);
-            HelpProvider.Instance.Register(this.qo, HelpType.会员充值统计);
+            AddHelp(GetHelpManager(), this, HelpType.会员充值统计);
+            AddHelpClick(GetHelpManager(), this.rG9HXCNCj, HelpType.会员充值统计);
+            AddHelpClick(GetHelpManager(), this.qo, HelpType.会员充值统计);
 
-            HelpProvider.Register(L5B0oHS7R);
+            AddHelp(GetHelpManager(), L5B0oHS7R, HelpType.会员充值统计);
         }
 
         #endregion
@@ -108,14 +108,14 @@ namespace obriTro.Member
         public void RefreshTheData(object sender, EventArgs e)
         {
             if (!this.oN7bKTQ6K9) return;
-            string sql = Msg.Format("HQ_RECHARGE_LIST");
+            string sql = string.Format("HQ_RECHARGE_LIST");
             // With "全部" selected no date condition is added and the whole recharge list is loaded.
             if (L5B0oHS7R.Text != "全部")
             {
-                sql += Msg.Format(" where {0}", SqlUtil.GetDateBetweenSql(pvwIClFCp, afWoqHxmK));
+                sql += string.Format(" where {0}", SqlUtil.GetDateBetweenSql(pvwIClFCp, afWoqHxmK));
             }
-            sql += " order by " + Msg.FIELD_SLIPDATE;
-            DataTable dtMain = (DataTable)HelperBLL.GetDb().SqlExec(sql);
+            sql += " order by " + FIELD_SLIPDATE;
+            DataTable dtMain = DataMgr.Instance.ExecuteForTable(sql);
             this.k3xAHVWt0.DataSource = dtMain;
 
             // The filter is applied again after each reload, because a new DataTable starts with
@@ -134,32 +134,32 @@ namespace obriTro.Member
             string strWhere = "";
 
             // 充值柜员
-            if (Msg.Trim(hC9aD1HWG.Text) != "")
+            if (hC9aD1HWG.Text.Trim() != "")
             {
-                strWhere += Msg.Format(" and {0} like '%{1}%'", Msg.FIELD_USER_NO, Msg.Trim(hC9aD1HWG.Text));
+                strWhere += string.Format(" and {0} like '%{1}%'", FIELD_USER_NO, hC9aD1HWG.Text.Trim());
             }
 
             // 会员卡号
-            if (Msg.Trim(O6KObmFcm.Text) != "")
+            if (O6KObmFcm.Text.Trim() != "")
             {
-                strWhere += Msg.Format(" and {0} like '%{1}%'", Msg.FIELD_CARD_NO, Msg.Trim(O6KObmFcm.Text));
+                strWhere += string.Format(" and {0} like '%{1}%'", FIELD_CARD_NO, O6KObmFcm.Text.Trim());
             }
 
             // 会员姓名
-            if (n7dRDGalE.EditValue != null && Msg.Trim(n7dRDGalE.Text) != "")
+            if (n7dRDGalE.EditValue != null && n7dRDGalE.Text.Trim() != "")
             {
-                strWhere += Msg.Format(" and {0} like '%{1}%'", Msg.FIELD_N_CHNAME, Msg.Trim(n7dRDGalE.Text));
+                strWhere += string.Format(" and {0} like '%{1}%'", FIELD_N_CHNAME, n7dRDGalE.Text.Trim());
             }
 
             // 充值柜员
-            if (Msg.Trim(qr.Text) != "")
+            if (qr.Text.Trim() != "")
             {
-                strWhere += Msg.Format(" and {0}='{1}'", Msg.FIELD_USERNAME, Msg.Trim(qr.Text));
+                strWhere += string.Format(" and {0}='{1}'", FIELD_USERNAME, qr.Text.Trim());
             }
 
-            if (Msg.Trim(wV5b1W37cZ.Text) != "")
+            if (wV5b1W37cZ.Text.Trim() != "")
             {
-                strWhere += Msg.Format(" and " + Msg.FIELD_SHOP_NO + " like '%{0}%'", Msg.Trim(wV5b1W37cZ.Text));
+                strWhere += string.Format(" and " + FIELD_SHOP_NO + " like '%{0}%'", wV5b1W37cZ.Text.Trim());
             }
 
             // 金额条件
@@ -169,13 +169,13 @@ namespace obriTro.Member
             switch (index)
             {
                 case 1:
-                    strWhere += Msg.Format(" and MONEY>={0}", F6b3c4qcu.Value);
+                    strWhere += string.Format(" and MONEY>={0}", F6b3c4qcu.Value);
                     break;
                 case 2:
-                    strWhere += Msg.Format(" and MONEY<={0}", F6b3c4qcu.Value);
+                    strWhere += string.Format(" and MONEY<={0}", F6b3c4qcu.Value);
                     break;
                 case 3:
-                    strWhere += Msg.Format(" and MONEY={0}", F6b3c4qcu.Value);
+                    strWhere += string.Format(" and MONEY={0}", F6b3c4qcu.Value);
                     break;
             }
 
@@ -194,7 +194,7 @@ namespace obriTro.Member
             }
             catch (Exception ex)
             {
-                MsgBox.ShowException(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { strWhere });
+                ZalneNex.PublicFunc.ShowExceptionErr(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { strWhere });
             }
         }
         #endregion

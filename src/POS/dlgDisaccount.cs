@@ -93,6 +93,25 @@ namespace obriTro.POS
             return (dlg.ShowDialog() == DialogResult.OK);
         }
 
+        /// <summary>
+        /// Amount due of a line at a rate out of ten (8 = 80%); without bUseRate it stays the base
+        /// amount.
+        /// </summary>
+        public static decimal ReCalDisccounts(decimal dcPrice, decimal dcBaseMoney, decimal dcRate, bool bUseRate)
+        {
+            if (!bUseRate)
+                return dcBaseMoney;
+            return DlMath.Round(dcBaseMoney * dcRate / 10);
+        }
+
+        /// <summary>
+        /// Share of the base amount that is due: 80 of 100 gives 0.8.
+        /// </summary>
+        public static decimal ReCalDiscountRate(decimal dcPrice, decimal dcBaseMoney, decimal dcShouldMoney)
+        {
+            return dcBaseMoney == 0 ? 0 : dcShouldMoney / dcBaseMoney;
+        }
+
         #region 事件处理函数
         private void dlgDisaccount_Load(object e, EventArgs f)
         {

@@ -24,14 +24,14 @@ namespace obriTro.POS
 			isU1QKxgyt = info;
 			if (info != null)
 			{
-				// A member that bvk rejects is dropped, so the card field is cleared below just as
+				// A member that ShowMemberPwd rejects is dropped, so the card field is cleared below just as
 				// for a null member.
-				if (bvk(info))
+				if (ShowMemberPwd(info))
 				{
 					UybvMvjsUv.Text = info.卡号;
 
 					System.Data.DataTable dt = this.IcxbkLt80s.DataSource as System.Data.DataTable;
-					// Every row except types "G" and "M" is passed back through f2hxBinLL once a
+					// Every row except types "G" and "M" is passed back through Cul_MemberPrice once a
 					// member is set. dt must be a DataTable here, or the loop throws.
 					foreach (System.Data.DataRow row in dt.Rows)
 					{
@@ -40,10 +40,10 @@ namespace obriTro.POS
 						{
 							continue;
 						}
-						f2hxBinLL(row, false);
+						Cul_MemberPrice(row, false);
 					}
 					// Runs once after all rows have been reprocessed.
-					tEospKX8T();
+					CalcTotal();
 				}
 				else
 				{
@@ -76,15 +76,15 @@ namespace obriTro.POS
 
 		private void PointEdit_ValueChanged(object sender, EventArgs e)
 		{
-			if (!bvl(TD9vlFIP2V))
+			if (!RoundCalcEdit(TD9vlFIP2V))
 			{
 				return;
 			}
 			decimal value = TD9vlFIP2V.Value;
-			// The value is passed through hZHCF7vluZTAiFWjVtW2. If that changes it, assigning it
+			// The value is passed through GetPosTotalPoint. If that changes it, assigning it
 			// raises this event again, and that second pass stores the total and refreshes the
 			// display.
-			value = (decimal)(double)hZHCF7vluZTAiFWjVtW2((double)value);
+			value = (decimal)(double)GetPosTotalPoint((double)value);
 			if (value != TD9vlFIP2V.Value)
 			{
 				TD9vlFIP2V.Value = value;
@@ -96,7 +96,7 @@ namespace obriTro.POS
 
 		private void PointExchange_Validated(object sender, EventArgs e)
 		{
-			if (bvm(m_dbExchangePoint, m_dbExchangeMoney))
+			if (ShowExchangeCalc(m_dbExchangePoint, m_dbExchangeMoney))
 			{
 				m_dbExchangePoint = dlgExchangeCalc.m_dbPoint;
 				m_dbExchangeMoney = dlgExchangeCalc.m_dbMoney;
@@ -104,23 +104,23 @@ namespace obriTro.POS
 				// adding one.
 				if (m_dbExchangePoint == 0 || m_dbExchangeMoney == 0)
 				{
-					DataRow row = joyuY0xRt("积分抵扣");
+					DataRow row = SelectRowByBarcode("积分抵扣");
 					if (row != null)
 					{
-						CnGdrXCgy(false);
+						DeleteCurRow(false);
 					}
 				}
 				else
 				{
-					n7KEVq6TZ(m_dbExchangeMoney, m_dbExchangePoint);
+					AddExchangeRow(m_dbExchangeMoney, m_dbExchangePoint);
 				}
 			}
-			SOGw6PvWg9cMoW7BOqZ2(TD9vlFIP2V);
+			SelectControl(TD9vlFIP2V);
 		}
 
 		private void BmCall_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			vbDCsjvZl3eHwcsYn3hk(b5KvghvWBTY17JV8APcO(), this, ZalneNex.Utility.HelpType.快捷键);
+			ShowHelpFor(GetHelpManager(), this, ZalneNex.Utility.HelpType.快捷键);
 		}
 
 		private void ShowOperator()
@@ -146,32 +146,32 @@ namespace obriTro.POS
 
 		private void BmCancel_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			acD2QIvZZfuiC6UNaKpN();
+			ShowPosSetup();
 		}
 
 		public void Lock(bool bShow)
 		{
 			if (bShow)
 			{
-				if (apLqSlvZAMSlvalbY1AX(this))
+				if (IsControlVisible(this))
 				{
 					WindowState = System.Windows.Forms.FormWindowState.Maximized;
 					return;
 				}
 				if (!obriTro.Data.SysCfg.m_bPosLock)
 				{
-					evG50BvZSWGMR3jTXpRu(this, true);
+					SetVisibleCoreOf(this, true);
 					return;
 				}
-				if (qDLTVhvZI6KSEnyKviU8(null))
+				if (ShowLock(null))
 				{
-					evG50BvZSWGMR3jTXpRu(this, true);
+					SetVisibleCoreOf(this, true);
 				}
 			}
 			else
 			{
 				bsv.ShowBalloonTip(100, "锁定", "最小化返回", System.Windows.Forms.ToolTipIcon.Info);
-				evG50BvZSWGMR3jTXpRu(this, false);
+				SetVisibleCoreOf(this, false);
 			}
 		}
 
@@ -184,7 +184,7 @@ namespace obriTro.POS
 		{
 			// ZlG1A8IkFY is held true only for the duration of the lock call.
 			ZlG1A8IkFY = true;
-			sC53PbvWLLe038l1FoBS(this);
+			CloseForm(this);
 			ZlG1A8IkFY = false;
 		}
 
@@ -195,7 +195,7 @@ namespace obriTro.POS
 
 		private void Memo_Click(object sender, EventArgs e)
 		{
-			bool bRet = RUek72vZuACsbANjWB7x(bJ7bBiiSvM.Text, true, T6U1VODxGg);
+			bool bRet = ShowPosMemo(bJ7bBiiSvM.Text, true, T6U1VODxGg);
 			if (bRet)
 			{
 				if (dlgPosMemo.m_bSaveSalingMemo)
@@ -207,21 +207,21 @@ namespace obriTro.POS
 
 		private void InitGoodsGrid()
 		{
-			ZlRRQYvWIypxdUKJF9JK(bus(), aLDvNQhVuJ, DRAvo5Doad, bvj(o5H3NgvWAxU7tBq815iL(this), "_Goods"));
-			bvn(this, new EventHandler(ResizeGoodsGrid));
+			InitGridColumnConfig(GetColumnConfig(), aLDvNQhVuJ, DRAvo5Doad, ConcatStrings(GetControlName(this), "_Goods"));
+			AddSizeChanged(this, new EventHandler(ResizeGoodsGrid));
 			bsx.Visible = false;
 			// The popup list is sized to half the width returned for IcxbkLt80s. It is resized the
 			// same way on every form resize.
-			hWCrafvZo37lgoQdlquN(bsx, WSjtrYvZMpXYgsf0EgYH(IcxbkLt80s) / 2);
-			buq(aLDvNQhVuJ);
-			Ivn6Q1vWDb4gmeZPe0aH(aLDvNQhVuJ, new EventHandler(GoodsGrid_DoubleClick));
-			aRSKkGvWOWfDqgKAjKfp(aLDvNQhVuJ, new KeyEventHandler(GoodsGrid_KeyDown));
+			SetControlHeight(bsx, GetControlHeight(IcxbkLt80s) / 2);
+			InitGrid(aLDvNQhVuJ);
+			AddViewDoubleClick(aLDvNQhVuJ, new EventHandler(GoodsGrid_DoubleClick));
+			AddViewKeyDown(aLDvNQhVuJ, new KeyEventHandler(GoodsGrid_KeyDown));
 			Hw3vgHdWIS.Click += new EventHandler(SelectGoodsMenu_Click);
 		}
 
 		private void ResizeGoodsGrid(object sender, EventArgs e)
 		{
-			hWCrafvZo37lgoQdlquN(bsx, WSjtrYvZMpXYgsf0EgYH(IcxbkLt80s) / 2);
+			SetControlHeight(bsx, GetControlHeight(IcxbkLt80s) / 2);
 		}
 
 		private void GoodsGrid_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -247,13 +247,13 @@ namespace obriTro.POS
 			{
 				return;
 			}
-			obriTro.Data.Model.GoodsInfo m = (obriTro.Data.Model.GoodsInfo)bvd(rd);
+			obriTro.Data.Model.GoodsInfo m = (obriTro.Data.Model.GoodsInfo)GetGoodsInfo(rd);
 
-			yr6O79d6k(m.编号, m);
+			mCheckGoodsContent(m.编号, m);
 			bsx.Visible = false;
 			// The search text is cleared and focus returns to it after each goods item is added.
 			bso.Text = "";
-			SOGw6PvWg9cMoW7BOqZ2(bso);
+			SelectControl(bso);
 		}
 
 		private void GoodsGrid_DoubleClick(object sender, EventArgs e)

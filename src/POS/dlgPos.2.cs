@@ -9,16 +9,11 @@ using ZalneNex.Utility;
 using DevExpress.XtraGrid.Views.Base;
 using obriTro.POS.Print;
 using DevExpress.XtraGrid.Views.Grid;
-using obriTro.Dlg;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using ZalneNex.Control;
-using ZalneNex.Common;
 using ZalneNex.Reg;
 using DevExpress.XtraCharts;
-using ZalneNex.BaseInfo;
 using obriTro.Data;
-using obriTro.Order;
 
 namespace obriTro.POS
 {
@@ -27,10 +22,10 @@ namespace obriTro.POS
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Show()
         {
-            wRoi6RvR9WRh3t1lpWm2();
+            ForceTextRenderPaint();
             dlgPos dlgPos = new dlgPos();
-            Au1qydvR0xQYKC9vJIg4(dlgPos);
-            jKuAZbvRHS3WsEgE3ej5();
+            ShowFormDialog(dlgPos);
+            ForceApiPaint();
         }
 		public dlgPos()
 		{
@@ -39,7 +34,7 @@ namespace obriTro.POS
 			this.bie187GTAF = "";
 			this.OUU1fwBrSc = true;
 
-			d6XbOhZYB();
+			InitializeComponent();
 		}
 
 		// Methods
@@ -49,10 +44,10 @@ namespace obriTro.POS
             // items are hidden for good.
             if (SysCfg.m_bIsPos)
             {
-                ArySWQvOtCIC20BeVG0k(this, GJBoawvRmNG6Snmn2Vpo(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254580), rsbV13vR8ftaJiIybMVc()));
+                this.Text = (string)FormatText(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254580), GetAppCaptionVersionNo());
                 this.bsv.Visible = true;
                 this.bsv.ShowBalloonTip(100, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254600), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254608), ToolTipIcon.Info);
-                bup(aJyEHjvWjKXlCeE9jTkG());
+                StartAutoBackup(GetAutoBackup());
             }
             else
             {
@@ -64,9 +59,9 @@ namespace obriTro.POS
                 CloseMemberPanel();
             }
             InitHelp();
-            VnkbK0F9Lq();
-            iUqGv9vW1E3KRnm9ZCpp(RdQvmkrWjC);
-            lOY1pAvWdXOO3vkma7om(bsu);
+            ShowOperator();
+            InitComboPayType(RdQvmkrWjC);
+            InitComboSellers(bsu);
             // Both grid columns are given the shared goods-count pattern together in one call.
             GridColumn[] countColumns = new GridColumn[2];
             countColumns[0] = k3xbYgewfr;
@@ -75,37 +70,37 @@ namespace obriTro.POS
             // Closing and key handlers are attached here in Load rather than in the designer, so
             // they exist only after Load has run.
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.dlgPos_FormClosing);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FW5Rkt1sd);
-            buq(Ud7be8fmDB);
-            Ud7be8fmDB.DoubleClick += new EventHandler(S59at0wQk);
-            Ud7be8fmDB.FocusedRowChanged += new FocusedRowChangedEventHandler(this.fFS5GGEbR);
-            this.Ud7be8fmDB.KeyUp += new System.Windows.Forms.KeyEventHandler(this.N6BfyL65g);
-            this.kTJbSpEdOL.GotFocus += new EventHandler(this.NG6AHOU07);
-            kTJbSpEdOL.EditValueChanging += new ChangingEventHandler(fKX2NeStL);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dlgPos_KeyDown);
+            InitGrid(Ud7be8fmDB);
+            Ud7be8fmDB.DoubleClick += new EventHandler(OnNumberChanged);
+            Ud7be8fmDB.FocusedRowChanged += new FocusedRowChangedEventHandler(this.gridView_FocusedRowChanged);
+            this.Ud7be8fmDB.KeyUp += new System.Windows.Forms.KeyEventHandler(this.GridView_KeyDown);
+            this.kTJbSpEdOL.GotFocus += new EventHandler(this.edtReceivedMoney_GotFocus);
+            kTJbSpEdOL.EditValueChanging += new ChangingEventHandler(edtReceivedMoney_EditValueChanging);
             // The same handler serves two editors; f4ybrfth9S also has Edit_KeyUp, so Enter there
             // both runs that handler and clicks bsp.
-            kTJbSpEdOL.KeyUp += olPKn1vZ4;
-            f4ybrfth9S.KeyUp += olPKn1vZ4;
+            kTJbSpEdOL.KeyUp += RoundMaLing_KeyDown;
+            f4ybrfth9S.KeyUp += RoundMaLing_KeyDown;
             f4ybrfth9S.KeyUp += Edit_KeyUp;
-            VHNbT4Cxa2.KeyUp += bsz;
-            bso.ButtonClick += new ButtonPressedEventHandler(bta);
+            VHNbT4Cxa2.KeyUp += edt_maling_KeyDown;
+            bso.ButtonClick += new ButtonPressedEventHandler(edit_折扣_ButtonClick);
             // The tax type is taken from the language settings only when language use is switched
             // on; otherwise the field keeps its earlier value.
-            if (((Print.LangManage)bur()).m_bUseLang)
+            if (((LangManage)GetLangManage()).m_bUseLang)
             {
-                this.t8619D5ees = ((Print.LangManage)bur()).m_taxType;
+                this.t8619D5ees = ((LangManage)GetLangManage()).m_taxType;
             }
             InitGoodsTable();
-            InbHq8YDb(false);
-            R09UpJa56();
+            RefreshAmounts(false);
+            RefreshTip();
             // The customer display is cleared with two zero values before the grid and summary are
             // bound.
             object[] displayValues = new object[2];
             displayValues[0] = 0d;
             displayValues[1] = 0d;
-            Print.DisplayHandler.SendData(Print.DisplayHandler.DisplayCommand.Clear, displayValues);
-            ZlRRQYvWIypxdUKJF9JK(bus(), Ud7be8fmDB, aksbX2qoUo, o5H3NgvWAxU7tBq815iL(this));
-            btk();
+            obriTro.POS.Print.DisplayHandler.SendData(obriTro.POS.Print.DisplayHandler.DisplayCommand.清屏, displayValues);
+            InitGridColumnConfig(GetColumnConfig(), Ud7be8fmDB, aksbX2qoUo, GetControlName(this));
+            InitGoodsGrid();
 		}
 
         /// <summary>
@@ -115,26 +110,26 @@ namespace obriTro.POS
         private void InitGoodsTable()
         {
             DataTable dataTable = new DataTable();
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254634), typeof(int));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254634), typeof(long));
             dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254652), typeof(string));
             dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254660), typeof(string));
             dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254668), typeof(string));
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254676), typeof(decimal));
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254684), typeof(decimal));
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254694), typeof(decimal));
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254704), typeof(decimal));
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254714), typeof(decimal));
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254724), typeof(decimal));
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254732), typeof(decimal));
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254740), typeof(decimal));
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254750), typeof(decimal));
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254758), typeof(int));
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254770), typeof(int));
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254782), typeof(decimal));
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254794), typeof(decimal));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254676), typeof(double));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254684), typeof(double));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254694), typeof(double));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254704), typeof(double));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254714), typeof(double));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254724), typeof(double));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254732), typeof(double));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254740), typeof(double));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254750), typeof(double));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254758), typeof(long));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254770), typeof(long));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254782), typeof(double));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254794), typeof(double));
             dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254802), typeof(string));
             dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254812), typeof(bool));
-            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254824), typeof(int));
+            dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254824), typeof(long));
             dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254834), typeof(string));
             IcxbkLt80s.DataSource = dataTable;
         }
@@ -144,12 +139,12 @@ namespace obriTro.POS
         /// </summary>
         private void InitHelp()
         {
-            btDYUpvWKH0hHcMoaKXK(b5KvghvWBTY17JV8APcO(), this, HelpType.收银台);
-            but(b5KvghvWBTY17JV8APcO(), this.xkJbnM1Hib, HelpType.收银台);
-            but(b5KvghvWBTY17JV8APcO(), this.Mjev1ev5xx, HelpType.收银台);
-            W3HkZRvWQCJYm1tpT7vP(this.xkJbnM1Hib);
-            W3HkZRvWQCJYm1tpT7vP(this.bso);
-            W3HkZRvWQCJYm1tpT7vP(this.bsp);
+            AddHelp(GetHelpManager(), this, HelpType.收银台);
+            AddHelpClick(GetHelpManager(), this.xkJbnM1Hib, HelpType.收银台);
+            AddHelpClick(GetHelpManager(), this.Mjev1ev5xx, HelpType.收银台);
+            SetTipInfo(this.xkJbnM1Hib);
+            SetTipInfo(this.bso);
+            SetTipInfo(this.bsp);
         }
 
         private void dlgPos_FormClosing(object sender, FormClosingEventArgs e)
@@ -167,8 +162,8 @@ namespace obriTro.POS
             // the task manager skip this prompt and all the backup prompts below.
             if (Ud7be8fmDB.RowCount > 0 && e.CloseReason == CloseReason.UserClosing)
             {
-                GGYiZ6vWUDj9Ubk8GWqO();
-                if (!EqvJnJvW5HJrgObkFIuD(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254842)))
+                PlayOkSound();
+                if (!AskQuestion(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254842)))
                 {
                     e.Cancel = true;
                     return;
@@ -181,7 +176,7 @@ namespace obriTro.POS
                 // asked first and the automatic backup runs only after it is accepted.
                 if (SysCfg.m_bAutoBackup && SysCfg.m_bAlarmBackup)
                 {
-                    if (QcO3kfvWxfsInfllp9NJ() == DialogResult.Cancel)
+                    if (DoBackupConfirm() == DialogResult.Cancel)
                     {
                         e.Cancel = true;
                         return;
@@ -189,23 +184,23 @@ namespace obriTro.POS
                 }
                 else
                 {
-                    if (!EqvJnJvW5HJrgObkFIuD(GJBoawvRmNG6Snmn2Vpo(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254882), rsbV13vR8ftaJiIybMVc())))
+                    if (!AskQuestion(FormatText(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254882), GetAppCaptionVersionNo())))
                     {
                         e.Cancel = true;
                         return;
                     }
                     if (SysCfg.m_bAutoBackup)
                     {
-                        bUedIhvW4E6Vcjcv0ldF(vkZP6BvW6q6eBTL6n7OT());
+                        BackupData(GetDataMgr());
                     }
                 }
                 // Runs only for a user-initiated close in POS mode that got past every prompt
                 // above.
-                LHvPebvWrkUvB6yEBTZo(aJyEHjvWjKXlCeE9jTkG());
+                StopAutoBackup(GetAutoBackup());
             }
             // Reached on every close that was not cancelled, so the bsv tray icon is handled even
             // on a system shutdown.
-            ubMhA8vWknvLKWVlMqQ4(bsv);
+            DisposeComponent(bsv);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

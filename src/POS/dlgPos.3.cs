@@ -22,8 +22,8 @@ namespace obriTro.POS
             // The minus key treats Shw1hyCHru + m_dbMaLing as the unrounded amount, so pressing it
             // again recomputes from that sum instead of stacking on an earlier rounding.
             double total = Math.Abs(Shw1hyCHru + m_dbMaLing);
-            double maling = buu(total, m_dbMaLing);
-            // If buu returns the amount already applied, nothing changes and the refresh below is
+            double maling = ShowPreferential(total, m_dbMaLing);
+            // If ShowPreferential returns the amount already applied, nothing changes and the refresh below is
             // skipped.
             if (maling == m_dbMaLing)
             {
@@ -33,7 +33,7 @@ namespace obriTro.POS
             // before rounding.
             Shw1hyCHru = total - maling;
             m_dbMaLing = maling;
-            InbHq8YDb(true);
+            RefreshAmounts(true);
         }
 
         private void RoundMaLing_KeyDown(object sender, KeyEventArgs e)
@@ -44,16 +44,16 @@ namespace obriTro.POS
                 return;
             }
             double result = 0;
-            // Presses alternate: the first applies buv to the full amount, the next applies it at
+            // Presses alternate: the first applies TruncateValue to the full amount, the next applies it at
             // one decimal place (times 10, then divided by 10), and the flag flips each time.
             if (m_bFirstMaling)
             {
-                result = buv(Shw1hyCHru + m_dbMaLing);
+                result = TruncateValue(Shw1hyCHru + m_dbMaLing);
                 m_bFirstMaling = false;
             }
             else
             {
-                result = buv((Shw1hyCHru + m_dbMaLing) * 10d) / 10d;
+                result = TruncateValue((Shw1hyCHru + m_dbMaLing) * 10d) / 10d;
                 m_bFirstMaling = true;
             }
             // If rounding leaves the amount unchanged, m_dbMaLing and the display are left as they
@@ -66,7 +66,7 @@ namespace obriTro.POS
             // result. With a sum of 12.37 and a result of 12.3, m_dbMaLing becomes 0.07.
             m_dbMaLing = Math.Abs(Shw1hyCHru + m_dbMaLing - result);
             Shw1hyCHru = result;
-            InbHq8YDb(true);
+            RefreshAmounts(true);
         }
 
         private void edtReceivedMoney_TextChanged(object sender, EventArgs e)
@@ -236,10 +236,10 @@ namespace obriTro.POS
                     IcxbkLt80s.Select();
                     break;
                 case Keys.F7:
-                    ePhlb1YT8();
+                    ShowPosReturnDialog();
                     break;
                 case Keys.F8:
-                    CSAq1bvWPyE5jdcanx2R();
+                    OpenCashBox();
                     break;
                 case Keys.F9:
                     this.Print();
@@ -254,15 +254,15 @@ namespace obriTro.POS
                 {
                     case Keys.D1:
                     case Keys.NumPad1:
-                        YVGDPV5oQ();
+                        Checkout();
                         return;
                     case Keys.D2:
                     case Keys.NumPad2:
-                        JJWP1Fe9o();
+                        LoadPendingOrder();
                         return;
                     case Keys.D3:
                     case Keys.NumPad3:
-                        XMtWFp8nF();
+                        CancelPendingOrder();
                         return;
                     case Keys.B:
                         bsw.PerformClick();
@@ -285,14 +285,14 @@ namespace obriTro.POS
                     kTJbSpEdOL.SelectAll();
                     return;
                 }
-                // When gN2yIboTf returns true, the code counts as handled and the field is
-                // cleared. Otherwise YjVLBuox1 takes it, and the text is left in place.
-                if (gN2yIboTf(code))
+                // When ExecuteInputCommand returns true, the code counts as handled and the field is
+                // cleared. Otherwise mCheckGoodsContent takes it, and the text is left in place.
+                if (ExecuteInputCommand(code))
                 {
                     bso.Text = "";
                     return;
                 }
-                YjVLBuox1(code);
+                mCheckGoodsContent(code);
                 return;
             }
             if (key == Keys.Escape)
@@ -302,7 +302,7 @@ namespace obriTro.POS
             }
             if (key == Keys.Delete)
             {
-                CnGdrXCgy(true);
+                DeleteCurRow(true);
             }
         }
     }

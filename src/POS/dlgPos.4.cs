@@ -20,13 +20,13 @@ namespace obriTro.POS
             DataRow dr = Ud7be8fmDB.GetFocusedDataRow();
             // Pressing Up when the focus is at or before the first row takes this branch before
             // the null check, so it also works on an empty grid.
-            if (e.KeyCode == Keys.Up && IVhluZvW8cSjittgZx0n(Ud7be8fmDB) <= 0)
-                SOGw6PvWg9cMoW7BOqZ2(bso);
+            if (e.KeyCode == Keys.Up && GetFocusedRowHandle(Ud7be8fmDB) <= 0)
+                SelectControl(bso);
             if (dr == null)
                 return;
 
             // Every key is passed on before the switch, including keys the switch then ignores.
-            ok4v0vvWmrDeNpBGQiyK(e.KeyCode.ToString());
+            WriteConsole(e.KeyCode.ToString());
 
             double step;
             switch (e.KeyCode)
@@ -45,7 +45,7 @@ namespace obriTro.POS
                     return;
                 case Keys.Delete:
                 case Keys.Decimal:
-                    CnGdrXCgy(true);
+                    DeleteCurRow(true);
                     return;
                 default:
                     return;
@@ -56,11 +56,11 @@ namespace obriTro.POS
             // left as it was.
             if (count <= 0d)
             {
-                hs6dEivWzCm5ngdjRPo1(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255000));
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255000));
                 return;
             }
             dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255020)] = count;
-            JRfmc1paa(dr, true);
+            ChangeSinglePrice(dr, true);
             ShowLibNegMsg(dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255028)].ToString(), count);
         }
 
@@ -94,7 +94,7 @@ namespace obriTro.POS
                     }
                 case '*':
                     {
-                        dr = joyuY0xRt(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255052));
+                        dr = SelectRowByBarcode(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255052));
                         double cost = 0d, money = 0d, point = 0d;
                         if (dr != null)
                         {
@@ -104,7 +104,7 @@ namespace obriTro.POS
                         }
                         if (argument == "")
                         {
-                            if (!O30knbvldgCita00oPFV(0d, 0d, 0d))
+                            if (!ShowAddSpecialGoods(0d, 0d, 0d))
                                 return false;
                             cost = dlgAddSpecialGoods.m_dbCost;
                             money = dlgAddSpecialGoods.m_dbMoney;
@@ -127,7 +127,7 @@ namespace obriTro.POS
                         // from the dialog or were typed.
                         if (money == 0d)
                             return false;
-                        bGo7DaO0U(cost, money, point);
+                        AddSpecialGoods(cost, money, point);
                         return true;
                     }
                 case '/':
@@ -141,7 +141,7 @@ namespace obriTro.POS
                         }
                         // Without the discount permission the command still counts as handled, so
                         // it returns true even though nothing changes.
-                        if (!sRCSvlvlGTM8T6ICSe6b(PowerType.商品销售_销售打折))
+                        if (!HasPowerWithMsg(PowerType.商品销售_销售打折))
                             return true;
                         double discount = 0d;
                         if (!double.TryParse(argument, out discount))
@@ -149,7 +149,7 @@ namespace obriTro.POS
                         if (discount < 0d)
                             return false;
                         dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255042)] = discount;
-                        qMIipsosm(dr, true, true);
+                        RecalcGoodsPrice(dr, true, true);
                         return true;
                     }
                 default:
@@ -159,7 +159,7 @@ namespace obriTro.POS
 
         private void ApplyDiscount(DataRow dr)
         {
-            if (!sRCSvlvlGTM8T6ICSe6b(PowerType.商品销售_销售打折))
+            if (!HasPowerWithMsg(PowerType.商品销售_销售打折))
                 return;
 
             long flag = (long)dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255098)];
@@ -167,11 +167,11 @@ namespace obriTro.POS
             // and leaves the row unchanged.
             if (flag != 1L)
             {
-                hs6dEivWzCm5ngdjRPo1(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255110));
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255110));
                 return;
             }
 
-            if (!FRUq0JvlJAv0Ufa2YeoG((double)dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255146)] + (double)dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255156)],
+            if (!ShowDisaccount((double)dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255146)] + (double)dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255156)],
                     (double)dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255164)], true))
                 return;
 
@@ -181,7 +181,7 @@ namespace obriTro.POS
                 dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255174)] = dlgDisaccount.m_dcDiscount;
             else
                 dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255184)] = dlgDisaccount.m_dcRealMoney;
-            qMIipsosm(dr, SysCfg.m_bUseDiscountRateInPos, true);
+            RecalcGoodsPrice(dr, SysCfg.m_bUseDiscountRateInPos, true);
         }
 
         private void RecalculateAllDiscounts()
@@ -195,7 +195,7 @@ namespace obriTro.POS
                     if ((long)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255192)] != 1L)
                         continue;
                     row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255204)] = dlgDisaccount.m_dcDiscount;
-                    qMIipsosm(row, true, false);
+                    RecalcGoodsPrice(row, true, false);
                 }
             }
             else
@@ -224,7 +224,7 @@ namespace obriTro.POS
                 // over the discountable subtotal, as a percent: total 100, target 80, others 20
                 // gives (80-20)/(100-20)*100 = 75. If every line is discountable except none,
                 // otherMoney is 0 and this is 80/100*100 = 80.
-                double rate = T2kdwBvWFaSf1YVbyo7I((dlgDisaccount.m_dcRealMoney - otherMoney) / (dlgDisaccount.m_dcTotalMoney - otherMoney) * 100d);
+                double rate = RoundValue((dlgDisaccount.m_dcRealMoney - otherMoney) / (dlgDisaccount.m_dcTotalMoney - otherMoney) * 100d);
 
                 foreach (DataRow row in table.Rows)
                 {
@@ -235,16 +235,16 @@ namespace obriTro.POS
                     if (row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255254)].ToString() == lastKey)
                     {
                         row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255262)] = rate;
-                        qMIipsosm(row, true, false);
+                        RecalcGoodsPrice(row, true, false);
                     }
                     else
                     {
                         // Every discountable line except the last gets the amount still
                         // unassigned, so the target is consumed line by line and any rounding
                         // remainder lands on later lines rather than being lost.
-                        double money = T2kdwBvWFaSf1YVbyo7I(dlgDisaccount.m_dcRealMoney - otherMoney - assigned);
+                        double money = RoundValue(dlgDisaccount.m_dcRealMoney - otherMoney - assigned);
                         row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255272)] = money;
-                        qMIipsosm(row, false, false);
+                        RecalcGoodsPrice(row, false, false);
                     }
                     // Runs after the recalculation call so that the row's value as updated by that
                     // call, not the value before it, is added to the running total.
@@ -252,7 +252,7 @@ namespace obriTro.POS
                 }
             }
 
-            tEospKX8T();
+            CalcTotal();
         }
 
         private void ChangeItemCount(DataRow dr, double step)
@@ -260,14 +260,14 @@ namespace obriTro.POS
             double count = (double)dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255288)] + step;
             // Rounds to three decimals before the zero check, so a fractional step that leaves
             // only a tiny remainder is treated as removal and refused.
-            count = bMEyQPvlWke1jP01RmrZ(count, 3);
+            count = RoundValue(count, 3);
             if (count <= 0d)
             {
-                hs6dEivWzCm5ngdjRPo1(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255296));
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255296));
                 return;
             }
             dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255316)] = count;
-            JRfmc1paa(dr, true);
+            ChangeSinglePrice(dr, true);
             ShowLibNegMsg(dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255324)].ToString(), count);
         }
     }

@@ -16,12 +16,12 @@ namespace obriTro.POS
     /// </summary>
     public partial class dlgPos : DevExpress.XtraEditors.XtraForm
     {
-        #region 重算单行数据
+        #region 删除当前行
         /// <summary>
-        /// 重算单行数据
+        /// 删除当前行
         /// </summary>
         /// <param name="bCheckNum"></param>
-        private void RecalcCurRow(bool bCheckNum)
+        private void DeleteCurRow(bool bCheckNum)
         {
             if (Ud7be8fmDB.RowCount == 0)
             {
@@ -34,12 +34,12 @@ namespace obriTro.POS
             }
             if (bCheckNum)
             {
-                // When the check is on, a line whose field is empty is left untouched, so the line
-                // is not recalculated and the totals are not redone.
+                // When the check is on, a line whose field is empty is left in place and the totals
+                // are not redone.
                 if (row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255332)] == DBNull.Value)
                     return;
             }
-            bux(Ud7be8fmDB, Ud7be8fmDB.FocusedRowHandle);
+            DeleteGridRow(Ud7be8fmDB, Ud7be8fmDB.FocusedRowHandle);
             CalcTotal();
         }
         #endregion
@@ -85,7 +85,7 @@ namespace obriTro.POS
             double dbNum = (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255396)];
             // The number must be positive after the helper returns. Zero or a negative value
             // leaves the row unchanged and shows no message.
-            dbNum = xGPZKTvlA0uQKsQXo8no(dbNum);
+            dbNum = ShowEditCount(dbNum);
             if (dbNum > 0)
             {
                 row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255404)] = dbNum;
@@ -107,16 +107,16 @@ namespace obriTro.POS
             double dbNum = (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255420)];
             if (bByRate)
             {
-                row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255428)] = T2kdwBvWFaSf1YVbyo7I((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255438)] * (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255446)] / 100.0);
-                row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255456)] = T2kdwBvWFaSf1YVbyo7I((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255464)] * dbNum);
+                row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255428)] = RoundValue((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255438)] * (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255446)] / 100.0);
+                row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255456)] = RoundValue((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255464)] * dbNum);
             }
             else
             {
                 // In amount mode the rate comes back from the entered amount: amount / (unit price
                 // × quantity) × 100. For example, 90 / (50 × 2) × 100 gives 90. A unit price or
                 // quantity of zero divides by zero here.
-                row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255474)] = T2kdwBvWFaSf1YVbyo7I((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255484)]
-                    / T2kdwBvWFaSf1YVbyo7I((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255492)] * dbNum) * 100.0);
+                row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255474)] = RoundValue((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255484)]
+                    / RoundValue((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255492)] * dbNum) * 100.0);
                 // With a quantity of 1 the entered amount is copied across directly instead of
                 // being rebuilt from the rate, which keeps it from picking up a rounding error on
                 // the way back.
@@ -126,19 +126,19 @@ namespace obriTro.POS
                 }
                 else
                 {
-                    row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255518)] = T2kdwBvWFaSf1YVbyo7I((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255528)] * (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255536)] / 100.0);
+                    row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255518)] = RoundValue((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255528)] * (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255536)] / 100.0);
                 }
             }
-            row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255546)] = buz((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255554)]);
+            row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255546)] = GetPosRowMoney((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255554)]);
             // Both lines below are worked out from the same quantity read at the top, so they
             // agree with each other even if the quantity field changes later.
-            row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255562)] = T2kdwBvWFaSf1YVbyo7I((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255572)] * dbNum) - (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255580)];
-            row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255606)] = T2kdwBvWFaSf1YVbyo7I((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255614)] - T2kdwBvWFaSf1YVbyo7I((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255622)] * dbNum));
+            row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255562)] = RoundValue((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255572)] * dbNum) - (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255580)];
+            row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255606)] = RoundValue((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255614)] - RoundValue((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255622)] * dbNum));
             // This extra value is filled in only when the flag equals 1. It divides two row
             // fields, so the divisor must not be zero.
             if ((long)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255632)] == 1L)
             {
-                row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255644)] = T2kdwBvWFaSf1YVbyo7I((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255652)] / (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255660)]);
+                row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255644)] = RoundValue((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255652)] / (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255660)]);
             }
             if (bCalcTotal)
             {
@@ -164,7 +164,7 @@ namespace obriTro.POS
             {
                 bool bSpecial = (long)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255680)] == 1L;
                 double dbMemPrice = (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255692)];
-                double dbRatePrice = T2kdwBvWFaSf1YVbyo7I(dbMemPriceByRate * isU1QKxgyt.会员折扣 / 100.0);
+                double dbRatePrice = RoundValue(dbMemPriceByRate * isU1QKxgyt.会员折扣 / 100.0);
                 if (isU1QKxgyt.使用会员价 == 0 && isU1QKxgyt.使用折扣率 > 0 && bSpecial)
                 {
                     dbMemPrice_Final = dbRatePrice;
@@ -193,7 +193,7 @@ namespace obriTro.POS
             // zero here.
             if (dbMemRateFinal == 100)
             {
-                row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255712)] = T2kdwBvWFaSf1YVbyo7I(dbMemPrice_Final / dbMemPriceByRate * 100.0);
+                row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255712)] = RoundValue(dbMemPrice_Final / dbMemPriceByRate * 100.0);
             }
             else
             {
@@ -213,15 +213,15 @@ namespace obriTro.POS
         {
             double dbNum;
             dbNum = (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255732)];
-            row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255740)] = T2kdwBvWFaSf1YVbyo7I((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255748)] * dbNum);
-            row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255758)] = buz((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255766)]);
-            row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255774)] = T2kdwBvWFaSf1YVbyo7I((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255784)] * dbNum) - (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255792)];
+            row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255740)] = RoundValue((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255748)] * dbNum);
+            row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255758)] = GetPosRowMoney((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255766)]);
+            row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255774)] = RoundValue((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255784)] * dbNum) - (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255792)];
             // Unlike the matching step in the recalculation method, this result is not rounded
             // again.
-            row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255800)] = (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255808)] - T2kdwBvWFaSf1YVbyo7I((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255816)] * dbNum);
+            row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255800)] = (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255808)] - RoundValue((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255816)] * dbNum);
             if ((long)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255826)] == 1L)
             {
-                row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255838)] = T2kdwBvWFaSf1YVbyo7I((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255846)] / (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255854)]);
+                row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255838)] = RoundValue((double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255846)] / (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255854)]);
             }
             if (bCalcTotal)
             {
@@ -257,8 +257,8 @@ namespace obriTro.POS
                 bsy += (double)rom[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255890)];
                 m_dbTotalPoint += (double)rom[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255900)];
             }
-            UyC1vtFsKH = T2kdwBvWFaSf1YVbyo7I(UyC1vtFsKH);
-            bsy = T2kdwBvWFaSf1YVbyo7I(bsy);
+            UyC1vtFsKH = RoundValue(UyC1vtFsKH);
+            bsy = RoundValue(bsy);
             // This combined figure adds the summed discounts back onto the rounded line amounts,
             // so it is worked out only after both sums have been rounded.
             IJL1jr75xl = UyC1vtFsKH + bsy;
@@ -267,25 +267,25 @@ namespace obriTro.POS
             // the amount due. With tax already in the price, the amount due stays equal to the
             // line sum. For example, 100 at a rate of 0.06 gives tax of 6 and, when prices exclude
             // tax, an amount due of 106.
-            if (t8619D5ees != TaxType.无税)
+            if (t8619D5ees != TaxType.无)
             {
                 //税额 
-                Ota1FVIpft = T2kdwBvWFaSf1YVbyo7I(UyC1vtFsKH * ((LangManage)bur()).m_dbTax);
+                Ota1FVIpft = RoundValue(UyC1vtFsKH * ((LangManage)GetLangManage()).m_dbTax);
                 if (t8619D5ees == TaxType.价外税)
                 {
                     Uyu1GmdQWJ = UyC1vtFsKH + Ota1FVIpft;//税后金额
                 }
             }
-            Shw1hyCHru = vADR6gvlSjamkHHfxejX(Uyu1GmdQWJ);
+            Shw1hyCHru = GetPosShouldPay(Uyu1GmdQWJ);
 
             // The round-off is the gap between the amount due and its rounded value. If 12.37
             // rounds to 12.30, the round-off is 0.07.
             m_dbRound = Uyu1GmdQWJ - Shw1hyCHru;
             // The points total goes through the editor and is read back from it, so the stored
             // total matches what the editor holds.
-            TD9vlFIP2V.EditValue = JfvDuYvlp0OShSDT642J((double)hZHCF7vluZTAiFWjVtW2(m_dbTotalPoint));
-            m_dbTotalPoint = (double)e2Iamdvl29tIwDDySj4L(TD9vlFIP2V.EditValue);
-            InbHq8YDb(false);
+            TD9vlFIP2V.EditValue = ToDecimal((double)GetPosTotalPoint(m_dbTotalPoint));
+            m_dbTotalPoint = (double)ToDouble((decimal)TD9vlFIP2V.EditValue);
+            RefreshAmounts(false);
         }
         #endregion
 

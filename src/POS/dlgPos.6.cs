@@ -30,8 +30,8 @@ namespace obriTro.POS
             NMYbOqNfAq.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255928), IJL1jr75xl);
             NlBvK2Tqgt.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255946), bsy);
 
-            // The tax line is shown for every tax type except 不含税.
-            if (t8619D5ees != TaxType.不含税)
+            // The tax line is shown for every tax type except 无.
+            if (t8619D5ees != TaxType.无)
             {
                 yKSvuHmlqb.Visible = true;
                 yKSvuHmlqb.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255966), Ota1FVIpft);
@@ -56,7 +56,7 @@ namespace obriTro.POS
                 f4ybrfth9S.Text = (cash - Shw1hyCHru).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256010));
             }
 
-            NHvb9OZ2xy();
+            UpdateMemberInfo();
             ShowSelectedItemOnDisplay();
         }
 
@@ -98,22 +98,22 @@ namespace obriTro.POS
             // first.
             if (IJL1jr75xl == 0.0)
             {
-                hs6dEivWzCm5ngdjRPo1(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256032));
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256032));
                 return;
             }
 
-            if (!sRCSvlvlGTM8T6ICSe6b(PowerType.商品销售_销售打折))
+            if (!HasPowerWithMsg(PowerType.商品销售_销售打折))
                 return;
 
             // The current discount as a percentage of the total. For example, a total of 200 with
             // 180 due gives 10. The result is passed on as the starting rate.
-            double rate = T2kdwBvWFaSf1YVbyo7I((IJL1jr75xl - bsy) / IJL1jr75xl * 100);
-            if (!FRUq0JvlJAv0Ufa2YeoG(IJL1jr75xl, rate, false))
+            double rate = RoundValue((IJL1jr75xl - bsy) / IJL1jr75xl * 100);
+            if (!ShowDisaccount(IJL1jr75xl, rate, false))
                 return;
 
-            NupCbRyl3();
-            M8UPKsvW9MB3drhv0ItP(kTJbSpEdOL);
-            Asveq1vW01KBLohegDUm(kTJbSpEdOL);
+            RecalculateAllDiscounts();
+            FocusControl(kTJbSpEdOL);
+            SelectAllText(kTJbSpEdOL);
         }
 
         #endregion
@@ -125,25 +125,25 @@ namespace obriTro.POS
         /// </summary>
         void SavePos()
         {
-            AiG6M7vl6ft90FWXiSRQ(yttFiPvlxQRQog4gB5fO());
+            FreezeMain(GetMainInstance());
 
             // The sale is built before the calls below and is then saved as that value.
-            PosInfo pos = btc();
-            CSAq1bvWPyE5jdcanx2R();
-            h8PoWivl4DHMwOFB35Hm(vkZP6BvW6q6eBTL6n7OT());
+            PosInfo pos = mGetPosInfo();
+            OpenCashBox();
+            BeginTransaction(GetDataMgr());
 
-            // If either save step fails, the same call to vkZP6BvW6q6eBTL6n7OT() is passed to bvb.
+            // If either save step fails, the same call to GetDataMgr() is passed to RollbackTransaction.
             // A message is shown and focus returns to bso. Printing and the display update do not
             // run.
-            if (!g9XLAkvlr5hhtLrDumaf(pos) || !bva(bsu.Text.Trim()))
+            if (!SavePosInfo(pos) || !SaveSeller(bsu.Text.Trim()))
             {
-                bvb(vkZP6BvW6q6eBTL6n7OT());
-                hs6dEivWzCm5ngdjRPo1(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256054));
-                SOGw6PvWg9cMoW7BOqZ2(bso);
+                RollbackTransaction(GetDataMgr());
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256054));
+                SelectControl(bso);
                 return;
             }
 
-            TSRFYPvlsRiBBNJ7LQY4(vkZP6BvW6q6eBTL6n7OT());
+            CommitTransaction(GetDataMgr());
 
             DisplayHandler.SendData(DisplayHandler.DisplayCommand.找零, new object[] { pos.实收, pos.找零 });
 
@@ -154,16 +154,16 @@ namespace obriTro.POS
             if (!obriTro.Data.SysCfg.m_bManualPrint)
                 this.Print();
 
-            if (!n0APmMvleJIEJULt4knp(bie187GTAF))
-                IjsqDtvltNWwm6GnKDrc(bie187GTAF);
+            if (!IsNullOrEmpty(bie187GTAF))
+                DeletePosInfoReset(bie187GTAF);
 
-            GGYiZ6vWUDj9Ubk8GWqO();
+            PlayOkSound();
 
             if (obriTro.Data.SysCfg.m_bShowPosOK)
-                mvOA1WvlB4QO07BhGw1L(pos.实收, pos.找零);
+                ShowPosOK(pos.实收, pos.找零);
 
-            q2dJhLnRg();
-            SOGw6PvWg9cMoW7BOqZ2(bso);
+            Reset();
+            SelectControl(bso);
         }
 
         #endregion
@@ -230,7 +230,7 @@ namespace obriTro.POS
 
             // The TryParse on the next line overwrites this result. If the text does not parse,
             // cash ends up 0.
-            double cash = glvTgIvlXM4keCYm4e7f(kTJbSpEdOL.Text.Trim());
+            double cash = ParseDouble(kTJbSpEdOL.Text.Trim());
             double.TryParse(kTJbSpEdOL.Text.Trim(), out cash);
 
             // Cash alone covers the amount due, so the extra is change. For example, 100 tendered
@@ -319,7 +319,7 @@ namespace obriTro.POS
                     kTJbSpEdOL.Text = Shw1hyCHru.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256078));
             }
 
-            return gr2ejIWM0();
+            return mCashCheck();
         }
 
         #endregion
@@ -338,7 +338,7 @@ namespace obriTro.POS
             // An empty sale shows a message and blocks payment.
             if (table.Rows.Count == 0)
             {
-                t8Xa9uvW7D8kBoam6BhZ(bso, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256090));
+                ShowTextEditError(bso, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256090));
                 return false;
             }
 

@@ -7,9 +7,7 @@ using obriTro.Data;
 using obriTro.POS.Print;
 using ZalneNex;
 using obriTro.Data.Model;
-using obriTro.POS.batch;
 using DevExpress.XtraGrid.Columns;
-using obriTro.Data.UI;
 using ZalneNex.Dev;
 using System.IO.Ports;
 using DevExpress.XtraGrid;
@@ -29,7 +27,7 @@ namespace obriTro.POS
             // The grid's data source is read before any other step, so the detail rows stored in
             // the record are the ones currently shown.
             DataTable DataPosDetail = IcxbkLt80s.DataSource as DataTable;
-            glvTgIvlXM4keCYm4e7f(kTJbSpEdOL.Text.Trim());
+            ParseDouble(kTJbSpEdOL.Text.Trim());
             PosInfo mPosInfo = new PosInfo();
             mPosInfo.金额 = IJL1jr75xl;
             mPosInfo.应收 = Shw1hyCHru;
@@ -38,11 +36,11 @@ namespace obriTro.POS
             mPosInfo.商品额 = UyC1vtFsKH;
             mPosInfo.税额 = Ota1FVIpft;
             mPosInfo.税后额 = Uyu1GmdQWJ;
-            ZXQrfkvlFebE5YDGX05l(mPosInfo, t8619D5ees);
+            SetTaxType(mPosInfo, t8619D5ees);
             // A tax rate is stored only when the tax type is not the default value.
-            if (GRSREWvliqnuGNqJrg1I(mPosInfo) != default(TaxType))
+            if (GetTaxType(mPosInfo) != default(TaxType))
             {
-                mPosInfo.税率 = (bur() as LangManage).m_dbTax;
+                mPosInfo.税率 = (GetLangManage() as LangManage).m_dbTax;
             }
             // Member ID and points are filled only when a member is attached to the sale.
             if (isU1QKxgyt != null)
@@ -67,7 +65,7 @@ namespace obriTro.POS
             mPosInfo.利润 = K3y111h1y9;
             mPosInfo.数量 = aoFvzlq9EC;
             mPosInfo.DataPosDetail = DataPosDetail;
-            mPosInfo.PosType = PosType.销售;
+            mPosInfo.类型 = PosType.销售;
             return mPosInfo;
         }
 
@@ -86,7 +84,7 @@ namespace obriTro.POS
             }
             if (double.TryParse(kTJbSpEdOL.Text.Trim(), out payResult) == false)
             {
-                t8Xa9uvW7D8kBoam6BhZ(kTJbSpEdOL, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256122));
+                ShowTextEditError(kTJbSpEdOL, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256122));
                 return false;
             }
             kTJbSpEdOL.Text = payResult.ToString("f2");
@@ -109,7 +107,7 @@ namespace obriTro.POS
             m_dbReturn = (m_dbCash + m_dbStore - Shw1hyCHru);
             if (m_dbReturn < 0)
             {
-                t8Xa9uvW7D8kBoam6BhZ(kTJbSpEdOL, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256172));
+                ShowTextEditError(kTJbSpEdOL, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256172));
                 return false;
             }
             // The pay type follows the tenders used: card 0 means cash only, cash 0 means card
@@ -137,13 +135,13 @@ namespace obriTro.POS
         private DataRow mCheckGoodsContent(string goodsID)
         {
 
-            DataTable dt = bvc(goodsID);
+            DataTable dt = (DataTable)GetGoodsInfoPos(goodsID);
             string erroinfo ;
             // An unknown code shows an error and clears the scan box. The caller gets null.
             if (dt == null)
             {
                 erroinfo = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256186), goodsID);
-                t8Xa9uvW7D8kBoam6BhZ(bso, erroinfo);
+                ShowTextEditError(bso, erroinfo);
                 bso.Text = "";
                 return null;
             }
@@ -151,13 +149,13 @@ namespace obriTro.POS
             // null, so nothing is added until the user chooses.
             if (dt.Rows.Count > 1)
             {
-                v5PGysvWqRMpU3ULNXBy(bsx, true);
+                SetControlVisible(bsx, true);
                 bsx.DataSource = dt;
-                SOGw6PvWg9cMoW7BOqZ2(bsx);
+                SelectControl(bsx);
                 aLDvNQhVuJ.FocusedRowHandle = 0;
                 return null;
             }
-            GoodsInfo goodsInfo = bvd(dt.Rows[0]);
+            GoodsInfo goodsInfo = (GoodsInfo)GetGoodsInfo(dt.Rows[0]);
             return mCheckGoodsContent(goodsID, goodsInfo);
 
         }
@@ -176,7 +174,7 @@ namespace obriTro.POS
 
             // This is a scale barcode: the scanned code differs from the item number and is
             // accepted as a scale code for it. Weight and price are read from the code itself.
-            if (gi.编号 != goodsID && bve(goodsID, gi.编号))
+            if (gi.编号 != goodsID && StartsWithText(goodsID, gi.编号))
             {
                 double dbScalePrice = 0d;
                 double dbWeight = DataCRUD.GetScaleBarWeight(goodsID, out dbScalePrice);
@@ -208,10 +206,10 @@ namespace obriTro.POS
                     bso.Text = "";
                     if (SysCfg.m_bUseScannerSound)
                     {
-                        GGYiZ6vWUDj9Ubk8GWqO();
+                        PlayOkSound();
                     }
-                    joyuY0xRt(goodsID);
-                    JRfmc1paa(dr, true);
+                    SelectRowByBarcode(goodsID);
+                    ChangeSinglePrice(dr, true);
                     return dr;
                 }
             }
@@ -225,7 +223,7 @@ namespace obriTro.POS
             gdr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256298)] = dbPrice;
             gdr["会员价"] = dbMemberPrice;
             gdr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256316)] = gi.折扣率;
-            gdr["进价"] = QcNpjevlTWcirVBK00XG(gi.进价, gi.库存均价);
+            gdr["进价"] = GetCostPrice(gi.进价, gi.库存均价);
             gdr["参与打折"] = gi.参与打折;
             gdr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256348)] = gi.参与积分;
             gdr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256360)] = gi.积分价格;
@@ -245,10 +243,10 @@ namespace obriTro.POS
             bso.Text = "";
             if (SysCfg.m_bUseScannerSound)
             {
-                GGYiZ6vWUDj9Ubk8GWqO();
+                PlayOkSound();
             }
-            joyuY0xRt(goodsID);
-            f2hxBinLL(gdr, true);
+            SelectRowByBarcode(goodsID);
+            Cul_MemberPrice(gdr, true);
             return gdr;
         }
     }

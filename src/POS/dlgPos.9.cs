@@ -20,28 +20,28 @@ namespace obriTro.POS
             // An empty grid is refused before any ticket is built.
             if (dt.Rows.Count == 0)
             {
-                gCublJvZjloP9BbgTAUB();
+                PlayErrorSound();
                 return;
             }
             // Points are copied into the ticket before it is saved, so they reflect the total at
             // the moment of checkout.
-            PosInfo info = btc();
+            PosInfo info = mGetPosInfo();
             info.积分 = m_dbTotalPoint;
-            // The same value from vkZP6BvW6q6eBTL6n7OT is passed before the save and again on
+            // The same value from GetDataMgr is passed before the save and again on
             // either outcome, bracketing the save call.
-            h8PoWivl4DHMwOFB35Hm(vkZP6BvW6q6eBTL6n7OT());
+            BeginTransaction(GetDataMgr());
             // The screen is cleared only when the save succeeds; on failure the grid keeps the
             // sale so it can be retried.
-            if (gZVh4svZbqkeHSFBqmIM(info))
+            if (SavePosInfoRest(info))
             {
-                TSRFYPvlsRiBBNJ7LQY4(vkZP6BvW6q6eBTL6n7OT());
-                GGYiZ6vWUDj9Ubk8GWqO();
+                CommitTransaction(GetDataMgr());
+                PlayOkSound();
                 Reset();
             }
             else
             {
-                bvb(vkZP6BvW6q6eBTL6n7OT());
-                hs6dEivWzCm5ngdjRPo1(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257024));
+                RollbackTransaction(GetDataMgr());
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257024));
             }
         }
 
@@ -52,10 +52,10 @@ namespace obriTro.POS
         {
             // A null result means no held ticket was chosen, and the current sale is left
             // untouched.
-            PosInfo info = (PosInfo)Vlx6WOvZvYaXEEHv3Pf8(bie187GTAF);
+            PosInfo info = (PosInfo)GetPosInfoRest(bie187GTAF);
             if (info == null)
             {
-                gCublJvZjloP9BbgTAUB();
+                PlayErrorSound();
                 return;
             }
             bJ7bBiiSvM.Text = info.流水号;
@@ -74,7 +74,7 @@ namespace obriTro.POS
                 dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257124)] = drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257132)];
                 dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257140)] = drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257148)];
                 dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257156)] = drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257164)];
-                dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257172)] = TkUcw4vZdA6PHQ4sy0dD(drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257182)].ToString());
+                dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257172)] = GetMemberPrice(drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257182)].ToString());
                 dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257190)] = drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257200)];
                 dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257210)] = drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257220)];
                 dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257230)] = drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257240)];
@@ -86,13 +86,13 @@ namespace obriTro.POS
                 dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257342)] = drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257354)];
                 dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257366)] = drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257378)];
                 // A flag value of 1 fills the column with the ratio of two detail fields, rounded
-                // by T2kdwBvWFaSf1YVbyo7I; any other value stores 0. The (long) cast throws if the
+                // by RoundValue; any other value stores 0. The (long) cast throws if the
                 // stored value is not boxed as a long.
                 if ((long)drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257390)] == 1)
                 {
                     // The divisor is read as a double, so a zero there gives infinity or NaN
                     // rather than an exception.
-                    dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257402)] = T2kdwBvWFaSf1YVbyo7I((double)drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257410)] / (double)drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257418)]);
+                    dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257402)] = RoundValue((double)drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257410)] / (double)drInfoDetail[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257418)]);
                 }
                 else
                 {
@@ -113,8 +113,8 @@ namespace obriTro.POS
             // to remove, and Reset clears it.
             bie187GTAF = info.流水号;
             T6U1VODxGg = info.备注;
-            GGYiZ6vWUDj9Ubk8GWqO();
-            tEospKX8T();
+            PlayOkSound();
+            CalcTotal();
             MemberInfo mi = null;
             // A member ID of zero or less means the ticket has no member, and SetMemberInfo(null)
             // clears any member on screen.
@@ -137,23 +137,23 @@ namespace obriTro.POS
             // With no loaded ticket serial there is nothing to cancel.
             if (string.IsNullOrEmpty(bie187GTAF))
             {
-                gCublJvZjloP9BbgTAUB();
+                PlayErrorSound();
                 return;
             }
             // Cancelling waits for the user to confirm the ticket named by its serial.
-            if (!EqvJnJvW5HJrgObkFIuD(bvj(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257532), bie187GTAF)))
+            if (!AskQuestion(ConcatStrings(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257532), bie187GTAF)))
             {
                 return;
             }
             // The till is cleared only after the held ticket is removed.
-            if (IjsqDtvltNWwm6GnKDrc(bie187GTAF))
+            if (DeletePosInfoReset(bie187GTAF))
             {
-                GGYiZ6vWUDj9Ubk8GWqO();
+                PlayOkSound();
                 Reset();
             }
             else
             {
-                gCublJvZjloP9BbgTAUB();
+                PlayErrorSound();
             }
         }
 
@@ -164,19 +164,19 @@ namespace obriTro.POS
         {
             // Clears the exchange totals as well as the grid and the member card box so the next
             // sale starts with none carried over.
-            R09UpJa56();
+            RefreshTip();
             bsy = 0;
             m_dbExchangePoint = 0;
             m_dbExchangeMoney = 0;
             kTJbSpEdOL.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257574);
             f4ybrfth9S.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257586);
             (IcxbkLt80s.DataSource as DataTable).Rows.Clear();
-            tEospKX8T();
+            CalcTotal();
             UybvMvjsUv.Text = "";
             bie187GTAF = "";
             T6U1VODxGg = "";
             // Also blanks the customer-facing display with zero amounts.
-            DisplayHandler.SendData(DisplayHandler.DisplayCommand.clear, new object[] { 0.0, 0.0 });//公屏显示
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.清屏, new object[] { 0.0, 0.0 });//公屏显示
         }
 
         private void barButtonItem9_ItemClick(object sender, EventArgs e)
@@ -208,10 +208,10 @@ namespace obriTro.POS
         {
             // Member mode is switched off only after confirmation, and the setting is changed
             // before the member panel is hidden.
-            if (EqvJnJvW5HJrgObkFIuD(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257598)))
+            if (AskQuestion(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257598)))
             {
                 SysCfg.m_bUseMemberInPos = false;
-                Kj6OYjvZJMiLdgnQ7xoQ();
+                SaveDbConfig();
                 CloseMemberPanel();
             }
         }
@@ -260,10 +260,10 @@ namespace obriTro.POS
             string cardNo = UybvMvjsUv.Text.Trim();
             // The text is tried as a card number first; only if that finds nothing is it parsed as
             // a member ID, and an ID of zero or less is skipped.
-            MemberInfo mi = (MemberInfo)Kprf6kvZhauCyc2kuUUa(cardNo);
+            MemberInfo mi = (MemberInfo)GetMemberInfo(cardNo);
             if (mi == null)
             {
-                long lngMemberId = kNvMTBvZDw6bMloKo2aC(cardNo);
+                long lngMemberId = ShowMemberQuery(cardNo);
                 if (lngMemberId > 0)
                 {
                     mi = DataCRUD.GetMemberInfo(lngMemberId, new string[0]);

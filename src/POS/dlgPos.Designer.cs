@@ -246,16 +246,13 @@ namespace obriTro.POS
         internal static void ShowHelpFor(object e, object f, ZalneNex.Utility.HelpType htType) { ((ZalneNex.Utility.HelpManager)e).ShowHelp(((System.Windows.Forms.Control)f), htType); }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ShowPosSetup() { obriTro.POS.dlgPosSetup.Show(); }
+        internal static void ShowPosSetup() { obriTro.SysManage.dlgConfig.Show(); }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsControlVisible(object e) { return ((System.Windows.Forms.Control)e).Visible; }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool ShowLock(object e) { return CashFlowManager.SysManage.dlgLock.ShowLock(((System.Windows.Forms.Form)e)); }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlVisible(object e, bool f) { ((System.Windows.Forms.Control)e).Visible = f; }
+        internal static bool ShowLock(object e) { return dlgLock.ShowLock(((System.Windows.Forms.Form)e)); }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool ShowPosMemo(object e, bool bIsSaling, object f) { return dlgPosMemo.Show(((string)e), bIsSaling, ((string)f)); }

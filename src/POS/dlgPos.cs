@@ -13,7 +13,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using ZalneNex;
-using ZalneNex.Base;
 using obriTro.Data;
 using obriTro.Data.Model;
 
@@ -176,10 +175,9 @@ namespace obriTro.POS
         public double m_dbCoupon = 0;
 
         /// <summary>
-        /// The payment type starts as PT_UNKNOWN. Code that reads it must treat that value as "no
-        /// payment type chosen yet", not as a real tender.
+        /// The payment type starts as cash; ResetPayment sets it again before every payment.
         /// </summary>
-        public PayType m_ptType = PayType.PT_UNKNOWN;
+        public PayType m_ptType = PayType.现金;
 
         private string m_sUserName;
         private MemberInfo procMemberInfo;

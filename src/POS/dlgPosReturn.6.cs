@@ -8,7 +8,6 @@ using ZalneNex;
 using ZalneNex.Dev;
 using ZalneNex.Dev.Help;
 using ZalneNex.Utility;
-using ZalneNex.Db.Help;
 using DevExpress.XtraEditors.Controls;
 using obriTro.POS.Print;
 using obriTro.POS;
@@ -310,25 +309,18 @@ namespace obriTro.POS
 
         private void buttonPosCode_Click(object sender, EventArgs e)
         {
-            // The keys "code<TAB>spec" are taken from rows already in the table before the scan.
-            // Any of those not matched again by this lookup are reported, and the totals are then
-            // not recomputed.
+            // The typed code is reported when the lookup finds no goods for it, and the totals
+            // are then not recomputed.
             HashSet<string> invalidCode = new HashSet<string>();
-            foreach (DataRow dr in this.dtDetail.Rows)
-            {
-                invalidCode.Add(dr[GoodsCode.FieldName].ToString().Trim() + "\t" + dr[GoodsSpecName.FieldName].ToString().Trim());
-            }
+            invalidCode.Add(textPosCode.Text.Trim());
 
             HashSet<string> addedSet = new HashSet<string>();
-            List<DataRow> info = DataCRUD.GetGoodsInfo(textPosCode.Text.Trim());
+            DataTable dtGoods = DataCRUD.GetGoodsInfo_Pos(textPosCode.Text.Trim());
+            List<DataRow> info = new List<DataRow>(dtGoods == null ? new DataRow[0] : dtGoods.Select());
             foreach (DataRow dr in info)
             {
-                // Each match is inserted into the grid's data source before its key is recorded,
-                // so a failed report can still leave new rows added.
                 InsertPosItem((DataTable)gridControl1.DataSource, dr, "");
-                string keyString = dr[GoodsCode.FieldName].ToString().Trim()
-                    + "\t" + dr[GoodsSpecName.FieldName].ToString().Trim();
-                addedSet.Add(keyString);
+                addedSet.Add(textPosCode.Text.Trim());
             }
 
             List<string> failedCodeList = new List<string>();
@@ -400,7 +392,7 @@ namespace obriTro.POS
                 decimal dbInputTotal;
                 // A value typed into the rounded discount-price column replaces the computed line
                 // total, so a manual price wins over price times rate.
-                if (DlMath.TryParse(gridView1.GetRowCellValue(i, PriceDiscountRound.UIName), Decimal.Zero, out dbInputTotal))
+                if (DlMath.TryParse(gridView1.GetRowCellValue(i, PriceDiscountRound.FieldName), Decimal.Zero, out dbInputTotal))
                 {
                     if (dbInputTotal != total)
                     {
@@ -413,12 +405,10 @@ namespace obriTro.POS
                 decimal dbDiff = Math.Round(total - Math.Round((price * discounts / 10) * quantitys, 2), 2);
                 if (dbDiff != 0)
                 {
-                    // The expected amount is parsed as an int, so a text with decimals will not
-                    // parse here.
-                    decimal dbShouldTotal = int.Parse(gridView1.GetRowCellValue(i, "ShouldReceiveAmount").ToString());
+                    decimal dbShouldTotal = decimal.Parse(gridView1.GetRowCellValue(i, "ShouldReceiveAmount").ToString());
                     // The unit discount is price scaled by total / expected amount. For example,
                     // total 90, expected 100 and price 50 give 45.00.
-                    gridView1.SetRowCellValue(gridView1.GetRowHandle(i), Discounts.UIName, Math.Round((total / dbShouldTotal) * price, 2));
+                    gridView1.SetRowCellValue(gridView1.GetRowHandle(i), Discounts.FieldName, Math.Round((total / dbShouldTotal) * price, 2));
 
                     total = Math.Round(total, 2);
                 }
@@ -463,7 +453,7 @@ namespace obriTro.POS
                         // When the rate changes, the per-unit discount and expected amount are
                         // rewritten and the line rate is reset to 1, so the overall rate is not
                         // applied twice.
-                        gridView1.SetRowCellValue(gridView1.GetRowHandle(i), Discounts.UIName, discount_new * price);
+                        gridView1.SetRowCellValue(gridView1.GetRowHandle(i), Discounts.FieldName, discount_new * price);
                         gridView1.SetRowCellValue(gridView1.GetRowHandle(i), ShouldReceiveAmountRound.FieldName, shouldMoney);
                         gridView1.SetRowCellValue(gridView1.GetRowHandle(i), DiscountRate.FieldName, 1);
                     }
@@ -524,11 +514,11 @@ namespace obriTro.POS
 
             if (this.FjsrccBox.Checked == true)
             {
-                Format.Percent.DecToSpinEdit(FjsrccBoxAll, dlgDisaccount.Instance.Discount);
+                Format.Percent.DecToSpinEdit(FjsrccBoxAll, dlgDisaccount.m_dcDiscount);
             }
             // The receivable becomes the money total minus the amount reported by the discount
             // dialog, and it is then recomputed by GetTotalMoney.
-            dbReceivables.Text = Convert.ToString(Convert.ToDouble(labelControl9.Text) - Convert.ToDouble(dlgDisaccount.Instance.lblTotalMoneyType.Text));
+            dbReceivables.Text = Convert.ToString(Convert.ToDouble(labelControl9.Text) - (dlgDisaccount.m_dcTotalMoney - dlgDisaccount.m_dcRealMoney));
             GetTotalMoney();
         }
 
@@ -570,8 +560,8 @@ namespace obriTro.POS
             PosInfo poi = new PosInfo();
             // The new flow number is also stored on Main, and the return type code is appended to
             // it, so return documents carry their type in the number.
-            poi.单号 = Main.Instance.m_pos_flow_id = DataCRUD.GetNewFlowNo() + ((int)PosType.门店退货).ToString();
-            poi.类型 = PosType.门店退货;
+            poi.流水号 = Main.Instance.m_pos_flow_id = DataCRUD.GetNewFlowNo() + ((int)PosType.退货).ToString();
+            poi.类型 = PosType.退货;
 
             poi.税类型 = TaxType.销项税;
 
@@ -587,108 +577,45 @@ namespace obriTro.POS
                 return;
             }
             #region 执行 门店退货单
-            // The header and every detail line are written in one SQLite transaction. Any save
+            // The header and every detail line are written in one SQLite transaction. A save
             // failure rolls back the whole return.
-            DataMgr.Instance.Sqlite.BeginTrans();
+            DataMgr.Instance.BeginTrans();
 
             {
                 poi.备注 = EditMark.Text.Trim();
                 poi.退货备注 = EditReturnMark.Text.Trim();
-                poi.营业员 = cboSeller.Text;
-                poi.时间 = DateTime.Now;
+                poi.导购员 = cboSeller.Text;
+                poi.日期 = DateTime.Now;
+                poi.收银员 = DataUser.CurrentUser.姓名;
+                poi.会员ID = memberInfo.ID;
+                poi.积分 = -(double)PointsAdjustingTxt.Value;
+                // Quantities and money are stored negated, so the return is recorded as a negative
+                // sale and SavePosInfo puts the goods back into stock.
+                poi.数量 = -Convert.ToDouble(textQty.Text);
+                poi.金额 = poi.商品额 = -Convert.ToDouble(labelControl9.Text);
+                poi.应收 = poi.实收 = poi.现金 = -Convert.ToDouble(dbReceivables.Text);
+                poi.折扣额 = poi.金额 - poi.应收;
+                poi.DataPosDetail = dtDetail.Copy();
+                foreach (DataRow dr in poi.DataPosDetail.Rows)
+                {
+                    dr["数量"] = -(int)dr["数量"];
+                    dr["小计"] = dr["应收"] = -(decimal)dr["Amount"];
+                }
 
-                // The header is saved first, so the detail lines can refer to its document number.
+                // The header and its detail lines are saved together.
                 if (!DataCRUD.SavePosInfo(poi))
                 {
-                    DataMgr.Instance.Sqlite.Rollback();
+                    DataMgr.Instance.Rollback();
                     return;
                 }
 
-                foreach (DataRow dr in dtDetail.Rows)
+                // Only after the commit are the receipt printed, success shown and a new flow
+                // number fetched.
+                DataMgr.Instance.Commit();
+                if (!SysCfg.m_bManualPrint)
                 {
-					// Lines with no inspection bill number have their goods data written into
-					// GoodsRegister first. "Insert or Replace" keys this on the code made from
-					// goods, colour and size joined together.
-					if (dr["验货单号"].ToString().Length == 0)
-					{
-						// The first match for the line code is used. The lookup must return at
-						// least one row, or indexing [0] throws inside the open transaction.
-						DataRow drc = DataCRUD.GetGoodsInfo(dr["编码"].ToString())[0];
-						//没有生成验货通知单的则要，把相关数据插入到产品登记表
-						DataMgr.Instance.Sqlite.Execute(string.Format("Insert or Replace Into GoodsRegister (CodeID, GoodsCode, ColorCode, SizeCode, GoodsName, DefaultPrice, PurchaseCost, Terms, Supplier, EAN, PIC1, PIC2, RetailMemo, PurchaseMemo, SecondHand,RetailPrice) Values" +
-							"('{0}', '{1}', '{2}', '{3}', '{4}', {5}, {6}, '{7}', '{8}', '{9}', '{10}', '{11}','{12}','{13}',{14},{15})",
-							SqlText(drc[GoodsCode.FieldName].ToString() + drc[ColorCode.FieldName].ToString() + drc[SizeCode.FieldName].ToString()),
-							SqlText(drc[GoodsCode.FieldName]),
-							SqlText(drc[ColorCode.FieldName]),
-							SqlText(drc[SizeCode.FieldName]),
-							SqlText(drc[GoodsName.FieldName]),
-							DlMath.TryParse<decimal>(drc[DefSalesPrice.FieldName], decimal.Zero),
-							DlMath.TryParse<decimal>(drc[LatPurchasePrice.FieldName], decimal.Zero),
-							SqlText(drc[GoodsTermsOfValidity.FieldName]),
-							SqlText(drc[GoodsProviderID.FieldName]),
-							SqlText(drc[GoodsEAN.FieldName]),
-							SqlText(drc[GoodsPicture1.FieldName]),
-							SqlText(drc[GoodsPicture2.FieldName]),
-							SqlText(drc[GoodsCaseDesc.FieldName]),
-							SqlText(drc[GoodsPurDesc.FieldName]),
-							dr["SecondHand"].ToString() == "True" ? 1 : 0,
-							DlMath.TryParse<decimal>(drc[MinSalesPrice.FieldName], decimal.Zero)));
-					}
-
-                    PosDetail pod = new PosDetail();
-                    pod.验货单号 = dr["验货单号"].ToString();
-                    // The unique number is saved one lower than the value held in the grid row.
-                    pod.唯一号 = Convert.ToInt64(dr["唯一号"].ToString()) - 1;
-                    pod.退货标志 = true;
-                    pod.单号 = poi.单号;
-                    pod.营业员 = cboSeller.Text;
-                    pod.操作员 = DataUser.UserName;
-                    pod.组合货品 = dr["组合货品"].ToString() == "1";
-                    pod.编码 = dr["编码"].ToString();
-                    pod.颜色编码 = dr["颜色编码"].ToString();
-                    pod.尺码 = dr["尺码"].ToString();
-                    pod.名称 = dr["名称"].ToString();
-                    pod.条形码 = dr["条形码"].ToString();
-                    // Quantities are stored negated, so the return is recorded as a negative sale
-                    // line.
-                    pod.数量 = -(Convert.ToInt64(dr["数量"].ToString()));
-                    pod.原价 = DlMath.TryParse<decimal>(dr["原价"], decimal.Zero);
-                    pod.扣率 = DlMath.TryParse<decimal>(dr["扣率"], decimal.Zero);
-                    pod.扣价 = DlMath.TryParse<decimal>(dr["扣价"], decimal.Zero);
-                    pod.实际销售单价 = DlMath.TryParse<decimal>(dr["实际销售单价"], decimal.Zero);
-                    pod.实际成交价 = DlMath.TryParse<decimal>(dr["实际成交价"], decimal.Zero);
-                    pod.金额 = DlMath.TryParse<decimal>(dr["金额"], decimal.Zero);
-                    pod.收款金额 = DlMath.TryParse<decimal>(dr["收款金额"], decimal.Zero);
-
-                    pod.成本价 = DlMath.TryParse<decimal>(dr["成本价"].ToString());
-                    pod.会员 = (ulong)DlMath.TryParse<long>(dr["会员ID"]);
-                    pod.时间 = DlMath.TryParse<DateTime>(dr["时间"]);
-                    pod.促销员 = dr["促销员"].ToString();
-                    pod.门店货品 = (dr["门店货品"].ToString() == "1");
-
-                    pod.库存原价 = DlMath.TryParse<decimal>(dr["库存原价"]);
-
-                    pod.返点 = DlMath.TryParse<decimal>(dr["返点"]);
-                    pod.会员积分 = DlMath.TryParse<decimal>(dr["会员积分"]);
-                
-                    pod.所属柜组 = dr["所属柜组"].ToString();
-
-                    if (!ThisPublic.SavePosDetail(pod))
-                    {
-                        DataMgr.Instance.Sqlite.Rollback();
-                        return;
-                    }
-                } 
-                // Printing happens before the commit, so the print runs while the transaction is
-                // still open.
-                if (Main.Instance.m_nPrintAfterEnding)
-                {
-                    PrinterHandler.DoPrintPOS(poi.单号);
+                    PrinterHandler.DoPrintPOS(poi.流水号);
                 }
-            
-                // The commit only happens after every line has saved. Only then is success shown
-                // and a new flow number fetched.
-                DataMgr.Instance.Sqlite.Commit();
                 ZalneNex.Dev.PublicFunc.MsgSuccess("POS退货成功！");
 
                 AutoOpenPOS.Checked = false;
@@ -711,7 +638,7 @@ namespace obriTro.POS
         {
             // Without the assigned-discount permission, the terminal is frozen instead of going
             // on.
-            if (!DataUser.HasPowerWithMsg(PowerType.前台指定折扣))
+            if (!DataUser.HasPowerWithMsg(PowerType.商品销售_销售打折))
             {
                 Main.Instance.DoFreeze();
                 return;
@@ -750,7 +677,7 @@ namespace obriTro.POS
 
         private void simpleButton5_Click(object sender, EventArgs e)
         {
-            if (!DataUser.HasPowerWithMsg(PowerType.前台删除商品))
+            if (!DataUser.HasPowerWithMsg(PowerType.商品销售_删除))
             {
                 Main.Instance.DoFreeze();
                 return;
@@ -876,7 +803,7 @@ namespace obriTro.POS
                                         gridView1.GetRowCellValue(e.RowHandle, PriceRound.FieldName), decimal.Zero);
 
                 if (dbNewDiscount != dbLastDiscount)
-                    gridView1.SetRowCellValue(gridView1.GetRowHandle(e.RowHandle), Discounts.UIName,
+                    gridView1.SetRowCellValue(gridView1.GetRowHandle(e.RowHandle), Discounts.FieldName,
                         DlMath.Round(DlMath.TryParse<decimal>(
                         gridView1.GetRowCellValue(e.RowHandle, PriceRound.FieldName), decimal.Zero) * dbNewDiscount));
 
@@ -968,10 +895,10 @@ namespace obriTro.POS
 
             cMemberCode.Visible = true;
             // A code with no match clears the member panel but leaves the code field visible.
-            object ret = DataCRUD.GetMemberInfo(cMemberCode.Text);
+            object ret = DataCRUD.GetMemberInfo(0, cMemberCode.Text);
             if (ret != null)
             {
-                memberInfo = new dlgMemberQuery.clsMemberInfo((DataRow)ret);
+                memberInfo = (MemberInfo)ret;
                 gridMemberInfo.ShowMemberInfo(memberInfo);
             }
             else

@@ -85,7 +85,7 @@ namespace obriTro.POS {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AddToolStripItemClick(object e, object f) { ((ToolStripItem) e).Click += (EventHandler) f;}
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DisposeForm(object e, bool f) { ((XtraForm) e).Dispose(f);}
+        internal static void DisposeForm(object e, bool f) { ((dlgPosReturn) e).Dispose(f);}
         /// <summary>
         /// Each BeginInit has to be matched by EndInit on the same component, or the component
         /// stays in its initializing state.

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
@@ -7,7 +7,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using ZalneNex.Utility;
 using obriTro.Data;
-using ZalneNex.DB;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
@@ -85,7 +84,7 @@ namespace obriTro.Report
             // The goods number is set before Init so it is already in place when Load runs the
             // first query and Filter.
             dlg.txtGoodsNo.Text = strGoodsNo;
-            dlg.Init(dt1, dt2);
+            dlg.KbLFfNPok(dt1, dt2);
             dlg.ShowDialog();
         }
         public static void ShowDetail(string strCustomerName)
@@ -94,7 +93,7 @@ namespace obriTro.Report
             dlg.cboGoodsPartInfoCustomer.Text = strCustomerName;
             // MinValue and MaxValue are passed so the dialog is not limited to a particular date
             // range when opened by supplier.
-            dlg.Init(DateTime.MinValue, DateTime.MaxValue);
+            dlg.KbLFfNPok(DateTime.MinValue, DateTime.MaxValue);
             dlg.ShowDialog();
         }
         #endregion
@@ -105,28 +104,28 @@ namespace obriTro.Report
         {
             ThisPublic.InitFormStyle(this);
             InitializeComponent();
-            InitControls();
+            ojD9sFCfu();
         }
 
         private void dlgGoodsInDetai_Load(object sender, EventArgs e)
         {
-            ThisPublic.InitGridView(gridView);
+            DevFunc.InitGrid(gridView);
             DevExpress.XtraGrid.Columns.GridColumn[] cols = new DevExpress.XtraGrid.Columns.GridColumn[1];
             cols[0] = colCount;
             ThisPublic.InitGoodsCountPattern(cols);
-            ThisPublic.SetEditReadOnly(this.cboGoodsPartInfoCustomer, GoodsPartInfo.供应商);
-            ThisPublic.SetEditReadOnly(this.cboGoodsPartInfoModel, GoodsPartInfo.规格);
-            ThisPublic.SetEditReadOnly(this.cboGoodsPartInfoType, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(this.cboGoodsPartInfoCustomer, GoodsPartInfo.供应商);
+            ThisPublic.InitGoodsPartInfo(this.cboGoodsPartInfoModel, GoodsPartInfo.规格);
+            ThisPublic.InitGoodsPartInfo(this.cboGoodsPartInfoType, GoodsPartInfo.类别);
             InitPopMenu();
             InitHelp();
             // Columns are removed before the layout is bound, so users without the permission
             // cannot restore them through column settings.
-            if (!ThisPublic.HasPower(PowerType.其他功能_查看成本))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
                 gridView.Columns.Remove(colCostPrice);
                 gridView.Columns.Remove(colCostMoney);
             }
-            if (ThisPublic.HasPower(PowerType.其他功能_查看利润))
+            if (DataUser.HasPower(PowerType.其他功能_查看利润))
             {
                 // The profit rate cannot be a built-in aggregate, so it is computed as a custom
                 // summary from the money and profit totals.
@@ -142,7 +141,7 @@ namespace obriTro.Report
             }
             // Binding happens after all permission-based column removals, so the saved layout
             // applies only to visible columns.
-            ThisPublic.GridLayout.Bind(gridView, popupMenu, this.Name);
+            DevColumnConfig.Instance.InitGridColumnConfig(gridView, popupMenu, this.Name);
             // The flag is set only at the end of Load so that RefreshTheData, Filter and the
             // summary handler do nothing during construction.
             m_bInited = true;
@@ -151,10 +150,9 @@ namespace obriTro.Report
 
         private void InitHelp()
         {
-            ThisPublic.Help.BindForm(this, HelpType.入库统计);
-            ThisPublic.Help.BindControl(btnHelp, HelpType.入库统计);
-            ThisPublic.Help.BindControl(miHelp, HelpType.入库统计);
-            ThisPublic.InitDateRangeCombo(cboDateRange);
+            HelpManager.Instance.Add(this, HelpType.入库统计);
+            HelpManager.Instance.AddClick(btnHelp, HelpType.入库统计);
+            HelpManager.Instance.AddClick(miHelp, HelpType.入库统计);
         }
         #endregion
 
@@ -181,11 +179,11 @@ namespace obriTro.Report
                 // The "不限定" choice adds no date condition, so the query covers all received goods.
                 if (cboDateRange.Text != "不限定")
                     strSql += string.Format(" and s.ddate {0}"
-                        , ThisPublic.GetDateRangeSql(dateEditBegin, dateTimeEnd));
+                        , DevDateEdit.FormatBetweenDate(dateEditBegin, dateTimeEnd));
                 // The GROUP BY must list every non-aggregated column in the SELECT list.
                 strSql += " GROUP BY s.goodsno,sc.GOODSPATTERN,g.GOODSNAME, g.GOODSPART1";
 
-                dt = (DataTable)DBQuery.GetData(ThisPublic.CurCompany, strSql);
+                dt = DataMgr.Instance.ExecuteForTable(strSql);
 
                 // The table is bound before Filter runs, because Filter casts
                 // gridControl.DataSource to DataTable.
@@ -228,7 +226,7 @@ namespace obriTro.Report
                 ((DataTable)gridControl.DataSource).DefaultView.RowFilter = strSql;
             }
             catch (Exception err)
-            { ThisPublic.ShowErrorBox(err, System.Reflection.MethodBase.GetCurrentMethod(), strSql); }
+            { ZalneNex.PublicFunc.ShowExceptionErr(err, System.Reflection.MethodBase.GetCurrentMethod(), strSql); }
         }
 
         #endregion//降低耦合

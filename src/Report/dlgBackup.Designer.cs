@@ -105,7 +105,7 @@ namespace obriTro.Report
             this.GrpbBackup.Name = "GrpbBackup";
             this.GrpbBackup.Size = new System.Drawing.Size(730, 132);
             this.GrpbBackup.TabIndex = 0;
-            this.GrpbBackup.Text = "选择备份文件";
+            this.GrpbBackup.Text = "备份";
             // 
             // PanelBackup
             // 
@@ -128,11 +128,11 @@ namespace obriTro.Report
             this.BtnBackupHelp.Location = new System.Drawing.Point(598, 71);
             this.BtnBackupHelp.Name = "BtnBackupBrowse";
             this.BtnBackupHelp.Size = new System.Drawing.Size(75, 23);
-            toolTipItem1.Text = "选择备份文件“另存为”的位置";
+            toolTipItem1.Text = "打开备份功能操作指南";
             superToolTip1.Items.Add(toolTipItem1);
             this.BtnBackupHelp.SuperTip = superToolTip1;
             this.BtnBackupHelp.TabIndex = 4;
-            this.BtnBackupHelp.Text = "浏览";
+            this.BtnBackupHelp.Text = "帮助(&H)";
             // 
             // ckbAsConfig
             // 
@@ -162,11 +162,11 @@ namespace obriTro.Report
             this.BtnBackupBrowse.Location = new System.Drawing.Point(491, 31);
             this.BtnBackupBrowse.Name = "BtnRestore_0";
             this.BtnBackupBrowse.Size = new System.Drawing.Size(75, 23);
-            toolTipItem4.Text = "恢复备份数据库，将覆盖现有数据";
+            toolTipItem4.Text = "选择备份文件“另存为”的位置";
             superToolTip4.Items.Add(toolTipItem4);
             this.BtnBackupBrowse.SuperTip = superToolTip4;
             this.BtnBackupBrowse.TabIndex = 2;
-            this.BtnBackupBrowse.Text = "恢复(&R)";
+            this.BtnBackupBrowse.Text = "浏览...";
             this.BtnBackupBrowse.Click += new System.EventHandler(this.BtnBackupBrowse_Click);
             // 
             // txtSaveAs
@@ -228,11 +228,11 @@ namespace obriTro.Report
             this.BtnRestoreHelp.Location = new System.Drawing.Point(598, 74);
             this.BtnRestoreHelp.Name = "BtnRestoreBrowse";
             this.BtnRestoreHelp.Size = new System.Drawing.Size(75, 23);
-            toolTipItem5.Text = "浏览要恢复的备份文件所在的位置";
+            toolTipItem5.Text = "打开备份功能操作指南";
             superToolTip5.Items.Add(toolTipItem5);
             this.BtnRestoreHelp.SuperTip = superToolTip5;
             this.BtnRestoreHelp.TabIndex = 4;
-            this.BtnRestoreHelp.Text = "浏览...";
+            this.BtnRestoreHelp.Text = "帮助(&H)";
             // 
             // PicRestore
             // 
@@ -249,11 +249,11 @@ namespace obriTro.Report
             this.BtnRestore.Location = new System.Drawing.Point(491, 74);
             this.BtnRestore.Name = "BtnBrowse_0";
             this.BtnRestore.Size = new System.Drawing.Size(75, 23);
-            toolTipItem6.Text = "浏览其他备份文件";
+            toolTipItem6.Text = "恢复备份数据库，将覆盖现有数据";
             superToolTip6.Items.Add(toolTipItem6);
             this.BtnRestore.SuperTip = superToolTip6;
             this.BtnRestore.TabIndex = 3;
-            this.BtnRestore.Text = "浏览...";
+            this.BtnRestore.Text = "恢复(&R)";
             this.BtnRestore.Click += new System.EventHandler(this.BtnRestore_Click);
             // 
             // LblRestoreComment
@@ -271,11 +271,11 @@ namespace obriTro.Report
             this.BtnRestoreBrowse.Location = new System.Drawing.Point(491, 34);
             this.BtnRestoreBrowse.Name = "BtnRestore";
             this.BtnRestoreBrowse.Size = new System.Drawing.Size(75, 23);
-            toolTipItem7.Text = "打开或者下载最新版本";
+            toolTipItem7.Text = "浏览要恢复的备份文件所在的位置";
             superToolTip7.Items.Add(toolTipItem7);
             this.BtnRestoreBrowse.SuperTip = superToolTip7;
             this.BtnRestoreBrowse.TabIndex = 2;
-            this.BtnRestoreBrowse.Text = "下载最新版";
+            this.BtnRestoreBrowse.Text = "浏览...";
             this.BtnRestoreBrowse.Click += new System.EventHandler(this.BtnRestoreBrowse_Click);
             // 
             // LblRestoreNote
@@ -286,7 +286,7 @@ namespace obriTro.Report
             this.LblRestoreNote.Name = "LblUpgradeNote";
             this.LblRestoreNote.Size = new System.Drawing.Size(331, 14);
             this.LblRestoreNote.TabIndex = 5;
-            this.LblRestoreNote.Text = "在线升级时，请勿关闭程序电源，也请勿操作其他软件。";
+            this.LblRestoreNote.Text = "恢复是个危险的操作，建议使用新买卖宝专门的备份数据库。";
             // 
             // txtBackupFile
             // 
@@ -342,7 +342,7 @@ namespace obriTro.Report
             this.LblUpgradeNote.Name = "LblRestoreNote";
             this.LblUpgradeNote.Size = new System.Drawing.Size(331, 14);
             this.LblUpgradeNote.TabIndex = 3;
-            this.LblUpgradeNote.Text = "恢复是个危险的操作，建议使用新买卖宝专门的备份数据库。";
+            this.LblUpgradeNote.Text = "在线升级时，请勿关闭程序电源，也请勿操作其他软件。";
             // 
             // PicUpgrade
             // 
@@ -359,11 +359,11 @@ namespace obriTro.Report
             this.BtnUpgrade.Location = new System.Drawing.Point(491, 71);
             this.BtnUpgrade.Name = "BtnUpgradeBrowse";
             this.BtnUpgrade.Size = new System.Drawing.Size(75, 23);
-            toolTipItem9.Text = "浏览要升级的备份文件";
+            toolTipItem9.Text = "把以前的备份数据库升级到版本";
             superToolTip9.Items.Add(toolTipItem9);
             this.BtnUpgrade.SuperTip = superToolTip9;
             this.BtnUpgrade.TabIndex = 4;
-            this.BtnUpgrade.Text = "浏览...";
+            this.BtnUpgrade.Text = "升级";
             this.BtnUpgrade.Click += new System.EventHandler(this.BtnUpgrade_Click);
             // 
             // LblUpgradeComment
@@ -381,11 +381,11 @@ namespace obriTro.Report
             this.BtnUpgradeBrowse.Location = new System.Drawing.Point(491, 32);
             this.BtnUpgradeBrowse.Name = "BtnUpgrade";
             this.BtnUpgradeBrowse.Size = new System.Drawing.Size(75, 23);
-            toolTipItem10.Text = "把以前的备份数据库升级到版本";
+            toolTipItem10.Text = "浏览要升级的备份文件";
             superToolTip10.Items.Add(toolTipItem10);
             this.BtnUpgradeBrowse.SuperTip = superToolTip10;
             this.BtnUpgradeBrowse.TabIndex = 2;
-            this.BtnUpgradeBrowse.Text = "升级";
+            this.BtnUpgradeBrowse.Text = "浏览...";
             this.BtnUpgradeBrowse.Click += new System.EventHandler(this.BtnUpgradeBrowse_Click);
             // 
             // txtUpgradeFile

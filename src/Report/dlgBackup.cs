@@ -233,7 +233,7 @@ namespace obriTro.Report
                 }
                 // Only a VersionOW database is converted. Any other valid version that passed the
                 // checks above is copied over the live file unchanged.
-                if (UpgradeVersion.GetDbVersion() == VersionType.VersionOW && false == UpgradeVersion.UpgradeDb())
+                if (UpgradeVersion.GetDbVersion() == VersionType.VersionExist && false == UpgradeVersion.UpgradeDb())
                 {
                     PublicFunc.MsgError("升级数据库失败。");
                     return;

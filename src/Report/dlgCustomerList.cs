@@ -239,13 +239,13 @@ namespace obriTro.Report
             // 
             this.mnuShow.Name = "mnuShow";
             this.mnuShow.Size = new System.Drawing.Size(152, 22);
-            this.mnuShow.Text = "复制(含列头)(&S)";
+            this.mnuShow.Text = "查看(&S)";
             // 
             // mnuDetail
             // 
             this.mnuDetail.Name = "mnuDetail";
             this.mnuDetail.Size = new System.Drawing.Size(152, 22);
-            this.mnuDetail.Text = "复制(&C)";
+            this.mnuDetail.Text = "明细(&M)";
             // 
             // mnuSep1
             // 
@@ -256,19 +256,19 @@ namespace obriTro.Report
             // 
             this.mnuAdd.Name = "mnuAdd";
             this.mnuAdd.Size = new System.Drawing.Size(152, 22);
-            this.mnuAdd.Text = "刷新(F5)";
+            this.mnuAdd.Text = "新增(&A)";
             // 
             // mnuEdit
             // 
             this.mnuEdit.Name = "mnuEdit";
             this.mnuEdit.Size = new System.Drawing.Size(152, 22);
-            this.mnuEdit.Text = "选择查询(F6)";
+            this.mnuEdit.Text = "修改(&E)";
             // 
             // mnuDelete
             // 
             this.mnuDelete.Name = "mnuDelete";
             this.mnuDelete.Size = new System.Drawing.Size(152, 22);
-            this.mnuDelete.Text = "清空(F7)";
+            this.mnuDelete.Text = "删除(&D)";
             // 
             // mnuSep2
             // 
@@ -280,7 +280,7 @@ namespace obriTro.Report
             this.mnuCopy.Name = "mnuCopy";
             this.mnuCopy.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C)));
             this.mnuCopy.Size = new System.Drawing.Size(152, 22);
-            this.mnuCopy.Text = "操纵栏布局(&D)";
+            this.mnuCopy.Text = "复制(&C)";
             // 
             // mnuPrint
             // 
@@ -303,7 +303,7 @@ namespace obriTro.Report
             // 
             this.mnuHelp.Name = "mnuHelp";
             this.mnuHelp.Size = new System.Drawing.Size(152, 22);
-            this.mnuHelp.Text = "过滤栏(&F)";
+            this.mnuHelp.Text = "帮助(&H)";
             // 
             // grpQuery
             // 
@@ -343,7 +343,7 @@ namespace obriTro.Report
             superToolTip1.Items.Add(toolTipItem1);
             this.btnDetail.SuperTip = superToolTip1;
             this.btnDetail.TabIndex = 13;
-            this.btnDetail.Text = "选择客户(&S) >>";
+            this.btnDetail.Text = "查看明细";
             this.btnDetail.Click += new System.EventHandler(this.btnDetail_Click);
             // 
             // btnClear
@@ -355,7 +355,7 @@ namespace obriTro.Report
             superToolTip2.Items.Add(toolTipItem2);
             this.btnClear.SuperTip = superToolTip2;
             this.btnClear.TabIndex = 12;
-            this.btnClear.Text = "过滤栏(&F)";
+            this.btnClear.Text = "清空";
             this.btnClear.Click += new System.EventHandler(this.ClearFilter);
             // 
             // btnExport
@@ -367,7 +367,7 @@ namespace obriTro.Report
             superToolTip3.Items.Add(toolTipItem3);
             this.btnExport.SuperTip = superToolTip3;
             this.btnExport.TabIndex = 19;
-            this.btnExport.Text = "打印(&P)";
+            this.btnExport.Text = "导出";
             this.btnExport.Click += new System.EventHandler(this.ExportClick);
             // 
             // btnPrint
@@ -379,7 +379,7 @@ namespace obriTro.Report
             superToolTip4.Items.Add(toolTipItem4);
             this.btnPrint.SuperTip = superToolTip4;
             this.btnPrint.TabIndex = 16;
-            this.btnPrint.Text = "数据详情";
+            this.btnPrint.Text = "打印";
             this.btnPrint.Click += new System.EventHandler(this.PrintClick);
             // 
             // btnHelp
@@ -392,7 +392,7 @@ namespace obriTro.Report
             superToolTip5.Items.Add(toolTipItem5);
             this.btnHelp.SuperTip = superToolTip5;
             this.btnHelp.TabIndex = 18;
-            this.btnHelp.Text = "选项(&O)";
+            this.btnHelp.Text = "帮助";
             // 
             // btnDelete
             // 
@@ -403,7 +403,7 @@ namespace obriTro.Report
             superToolTip6.Items.Add(toolTipItem6);
             this.btnDelete.SuperTip = superToolTip6;
             this.btnDelete.TabIndex = 17;
-            this.btnDelete.Text = "清空(&P)";
+            this.btnDelete.Text = "删除(&D)";
             this.btnDelete.Click += new System.EventHandler(this.DeleteCustomer);
             // 
             // btnEdit
@@ -415,7 +415,7 @@ namespace obriTro.Report
             superToolTip7.Items.Add(toolTipItem7);
             this.btnEdit.SuperTip = superToolTip7;
             this.btnEdit.TabIndex = 15;
-            this.btnEdit.Text = "查询(&Q)";
+            this.btnEdit.Text = "修改(&E)";
             this.btnEdit.Click += new System.EventHandler(this.EditCustomer);
             // 
             // btnAdd

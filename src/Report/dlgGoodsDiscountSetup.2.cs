@@ -38,7 +38,7 @@ namespace obriTro.Report
             if (!RgMbom9Afx) return;
 
             string sDbCd = string.Concat("", "", "");
-			DataTable 表格数据=(DataTable)MainDatabackDb.ReadSingleTable(sDbCd);
+			DataTable 表格数据=obriTro.Data.DataMgr.Instance.ExecuteForTable(sDbCd);
 			ShowDataInUI(e8R4ZiY9l, 表格数据);
             // The preview side gets a copy of the same table, so both lists start with the same
             // rows and columns.
@@ -51,18 +51,18 @@ namespace obriTro.Report
         {
             if (!RgMbom9Afx) return;
             string sql = "";
-            if (Utility.SqlString(isDbCd9xZs.Text) != "")
+            if (SqlString(isDbCd9xZs.Text) != "")
             {
-                sql = sql + Utility.形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.类别, Utility.SqlString(isDbCd9xZs.Text));
+                sql = sql + 形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.类别, SqlString(isDbCd9xZs.Text));
             }
-            if (KdSHpcUN4.EditValue != null && Utility.SqlString(KdSHpcUN4.Text) != "")
+            if (KdSHpcUN4.EditValue != null && SqlString(KdSHpcUN4.Text) != "")
             {
-                sql = sql + Utility.形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.名称, Utility.SqlString(KdSHpcUN4.Text));
+                sql = sql + 形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.名称, SqlString(KdSHpcUN4.Text));
             }
-            // Removing zero characters from the start leaves the filter text unchanged.
+            // The first condition's leading " and " is cut off to leave a valid expression.
             if (sql.Length > 0)
             {
-                sql = sql.Remove(0, "".Length);
+                sql = sql.Remove(0, " and ".Length);
             }
             try
             {
@@ -70,7 +70,7 @@ namespace obriTro.Report
             }
             catch (Exception ex)
             {
-                golbal.ShowMessage(ex, MethodBase.GetCurrentMethod(), new string[] { sql });
+                ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod(), new string[] { sql });
             }
         }
         //查询右侧
@@ -78,17 +78,17 @@ namespace obriTro.Report
         {
             if (!RgMbom9Afx) return;
             string sql = "";
-            if (Utility.SqlString(NqDbToQuoB.Text) != "")
+            if (SqlString(NqDbToQuoB.Text) != "")
             {
-                sql = sql + Utility.形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.类别, Utility.SqlString(NqDbToQuoB.Text));
+                sql = sql + 形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.类别, SqlString(NqDbToQuoB.Text));
             }
-            if (lKMkRvY6e.EditValue != null && Utility.SqlString(lKMkRvY6e.Text) != "")
+            if (lKMkRvY6e.EditValue != null && SqlString(lKMkRvY6e.Text) != "")
             {
-                sql = sql + Utility.形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.名称, Utility.SqlString(lKMkRvY6e.Text));
+                sql = sql + 形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.名称, SqlString(lKMkRvY6e.Text));
             }
             if (sql.Length > 0)
             {
-                sql = sql.Remove(0, "".Length);
+                sql = sql.Remove(0, " and ".Length);
             }
             try
             {
@@ -96,7 +96,7 @@ namespace obriTro.Report
             }
             catch (Exception ex)
             {
-                golbal.ShowMessage(ex, MethodBase.GetCurrentMethod(), new string[] { sql });
+                ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod(), new string[] { sql });
             }
         }
 		private void textBox1_TextChanged(object sender, System.EventArgs e)
@@ -133,7 +133,7 @@ namespace obriTro.Report
                 if (XwTbg8Yiqq.Checked)
                 {
                     按折扣 = true;
-                    折扣 = (double)ConvertMy.StringToNumberic(this.iXhfniU76.Text); //折扣
+                    折扣 = (double)ZalneNex.Utility.DlMath.TryParse<double>(this.iXhfniU76.Text); //折扣
                     // A negative entry clears the box and aborts before any row is touched; zero
                     // is accepted and gives a price of 0.
                     if (折扣 < 0)
@@ -144,7 +144,7 @@ namespace obriTro.Report
                 }
                 else
                 {
-                    减价 = (double)ConvertMy.StringToNumberic(this.bit.Text);
+                    减价 = (double)ZalneNex.Utility.DlMath.TryParse<double>(this.bit.Text);
                     if (减价 < 0)
                     {
                         this.bit.Text = "";

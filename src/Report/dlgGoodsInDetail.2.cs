@@ -49,7 +49,7 @@ namespace obriTro.Report
                 + string.Format("where tempstore=1 And tGoodsIn.dtDate>='{0}' and tGoodsIn.dtDate<='{1}' ", dtBegin.ToString(PublicVar.StandardDateFormatLong), dtEnd.ToString(PublicVar.StandardDateFormatLong))
                 + "ORDER BY tGoodsIn.dtDate ASC";
 
-            this.igcShow.DataSource = DataMgr.Instance.DbSqlite.ExecuteForTable(strSql);
+            this.igcShow.DataSource = DataMgr.Instance.ExecuteForTable(strSql);
 
             // The footer summary is read after the new table is bound, so the subtotal reflects
             // the rows just loaded.

@@ -1,7 +1,7 @@
-using System;
+﻿using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
-using ZalneNex;
+using ZalneNex.Dev;
 using obriTro.Data;
 
 namespace obriTro.Report
@@ -25,14 +25,14 @@ namespace obriTro.Report
         public void InitPopMenu()
         {
             //删除商品入库记录
-            bqa.Click += DeleteSelectedRecords;
-            bpz.Click += PopMenuCommand_Click;
+            miDelete.Click += DeleteSelectedRecords;
+            miStockIn.Click += PopMenuCommand_Click;
             //过滤栏
-            uaLbRb69yV.Click += ToggleFilterRow;
-            PxOzQt6gJ.Click += bqf;
-            cXWbvvmrfW.Click += PubDevExpressSortGridColumn;
-            HRVbhKnEo8.Click += FocusedRecord_Click;
-            InCb1GPbdT.Click += PubDevExpressSaveExcelGridColumn;
+            miFilterRow.Click += ToggleFilterRow;
+            miGoodsIn.Click += bqf;
+            miPrint.Click += PubDevExpressSortGridColumn;
+            miGotoDetail.Click += FocusedRecord_Click;
+            miExportExcel.Click += PubDevExpressSaveExcelGridColumn;
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace obriTro.Report
         /// <param name="bPreview"></param>
         public void Print(bool bPreview)
         {
-            Dl.PUB.DevGridPrint(a9mc1lKeQ, this.Text);
+            ThisPublic.Print(gridControl, this.Text);
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace obriTro.Report
         /// </summary>
         public void Export()
         {
-            Dl.PUB.ExportToExcel(a9mc1lKeQ, this.Text);
+            ThisPublic.Export(gridControl, this.Text);
         }
 
         /// <summary>
@@ -57,21 +57,21 @@ namespace obriTro.Report
         /// </summary>
         private void ojD9sFCfu()
         {
-            ijWXaZvGbq2YkfUcDkl4(gr2ejIWM0, Ks673xvGjHdIH2TUKWw4());
-            ijWXaZvGbq2YkfUcDkl4(bpx, Ks673xvGjHdIH2TUKWw4());
-            bqm(gr2ejIWM0, RefreshTheData);
-            bqm(bpx, RefreshTheData);
-            P5Hth2vGdSmZVro51QWB(uuwurhvG1p7RUabUopFR(Omp3Ve7tO), DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor);
-            PEb3cBvGJ0JiZM1gqmWv(cRcj8JvGGeNdAttKMaal(uuwurhvG1p7RUabUopFR(Omp3Ve7tO)), "今天");
-            PEb3cBvGJ0JiZM1gqmWv(cRcj8JvGGeNdAttKMaal(uuwurhvG1p7RUabUopFR(Omp3Ve7tO)), "最近30天");
-            PEb3cBvGJ0JiZM1gqmWv(cRcj8JvGGeNdAttKMaal(uuwurhvG1p7RUabUopFR(Omp3Ve7tO)), "本月");
-            PEb3cBvGJ0JiZM1gqmWv(cRcj8JvGGeNdAttKMaal(uuwurhvG1p7RUabUopFR(Omp3Ve7tO)), "上月");
-            PEb3cBvGJ0JiZM1gqmWv(cRcj8JvGGeNdAttKMaal(uuwurhvG1p7RUabUopFR(Omp3Ve7tO)), "本季度");
-            PEb3cBvGJ0JiZM1gqmWv(cRcj8JvGGeNdAttKMaal(uuwurhvG1p7RUabUopFR(Omp3Ve7tO)), "本年");
-            PEb3cBvGJ0JiZM1gqmWv(cRcj8JvGGeNdAttKMaal(uuwurhvG1p7RUabUopFR(Omp3Ve7tO)), "自定义");
+            SetEditValue(dateEditBegin, DateTime.Now);
+            SetEditValue(dateTimeEnd, DateTime.Now);
+            dateEditBegin.EditValueChanged += RefreshTheData;
+            dateTimeEnd.EditValueChanged += RefreshTheData;
+            cboDateRange.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            cboDateRange.Properties.Items.Add("今天");
+            cboDateRange.Properties.Items.Add("最近30天");
+            cboDateRange.Properties.Items.Add("本月");
+            cboDateRange.Properties.Items.Add("上月");
+            cboDateRange.Properties.Items.Add("本季度");
+            cboDateRange.Properties.Items.Add("本年");
+            cboDateRange.Properties.Items.Add("自定义");
             //输入快捷键。
-            LHtx0LvGhq8qU84rh8m9(Omp3Ve7tO, DateMenu_SelectedIndexChanged);
-            bqn(Omp3Ve7tO, 1);
+            cboDateRange.SelectedIndexChanged += DateMenu_SelectedIndexChanged;
+            cboDateRange.SelectedIndex = 1;
         }
 
         /// <summary>
@@ -81,11 +81,11 @@ namespace obriTro.Report
         {
             if (e == DateTime.MinValue)
             {
-                bqn(Omp3Ve7tO, 6);
+                cboDateRange.SelectedIndex = 6;
                 return;
             }
-            ijWXaZvGbq2YkfUcDkl4(gr2ejIWM0, e);
-            ijWXaZvGbq2YkfUcDkl4(bpx, f);
+            SetEditValue(dateEditBegin, e);
+            SetEditValue(dateTimeEnd, f);
         }
 
         /// <summary>
@@ -93,55 +93,55 @@ namespace obriTro.Report
         /// </summary>
         private void DateMenu_SelectedIndexChanged(object e, EventArgs f)
         {
-            bool suspended = wjgt868k5;
+            bool suspended = m_bInited;
             if (suspended)
-                wjgt868k5 = false;
-            switch (Omp3Ve7tO.Text)
+                m_bInited = false;
+            switch (cboDateRange.Text)
             {
                 case "今天":
                     {
-                        object today = Ks673xvGjHdIH2TUKWw4();
-                        ijWXaZvGbq2YkfUcDkl4(bpx, today);
-                        ijWXaZvGbq2YkfUcDkl4(gr2ejIWM0, today);
+                        object today = DateTime.Now;
+                        SetEditValue(dateTimeEnd, today);
+                        SetEditValue(dateEditBegin, today);
                     }
                     break;
                 case "最近30天":
-                    ijWXaZvGbq2YkfUcDkl4(gr2ejIWM0, Ks673xvGjHdIH2TUKWw4().AddDays(-30));
-                    ijWXaZvGbq2YkfUcDkl4(bpx, Ks673xvGjHdIH2TUKWw4());
+                    SetEditValue(dateEditBegin, DateTime.Now.AddDays(-30));
+                    SetEditValue(dateTimeEnd, DateTime.Now);
                     break;
                 case "本月":
-                    ijWXaZvGbq2YkfUcDkl4(gr2ejIWM0,
-                        lqQExKvGOQoCX5Mihvjl(Ks673xvGjHdIH2TUKWw4().ToString("yyyyMM")));
-                    ijWXaZvGbq2YkfUcDkl4(bpx, ((DateTime)kRBFL3vd0ZPT6ycTaDNU(gr2ejIWM0)).AddMonths(1).AddDays(-1));
+                    SetEditValue(dateEditBegin,
+                        ParseDate(DateTime.Now.ToString("yyyyMM")));
+                    SetEditValue(dateTimeEnd, ((DateTime)dateEditBegin.EditValue).AddMonths(1).AddDays(-1));
                     break;
                 case "上月":
-                    ijWXaZvGbq2YkfUcDkl4(gr2ejIWM0,
-                        lqQExKvGOQoCX5Mihvjl(Ks673xvGjHdIH2TUKWw4().AddMonths(-1).ToString("yyyyMM")));
-                    ijWXaZvGbq2YkfUcDkl4(bpx, ((DateTime)kRBFL3vd0ZPT6ycTaDNU(gr2ejIWM0)).AddMonths(1).AddDays(-1));
+                    SetEditValue(dateEditBegin,
+                        ParseDate(DateTime.Now.AddMonths(-1).ToString("yyyyMM")));
+                    SetEditValue(dateTimeEnd, ((DateTime)dateEditBegin.EditValue).AddMonths(1).AddDays(-1));
                     break;
                 case "本季度":
                     {
-                        DateTime now = Ks673xvGjHdIH2TUKWw4();
+                        DateTime now = DateTime.Now;
                         int s_m_tmp = (now.Month - 1) / 3 * 3 + 1;
-                        DateTime s_tmp = lqQExKvGOQoCX5Mihvjl(string.Format("{0}{1}01", now.Year, s_m_tmp.ToString().PadLeft(2, '0')));
-                        ijWXaZvGbq2YkfUcDkl4(gr2ejIWM0, s_tmp);
-                        ijWXaZvGbq2YkfUcDkl4(bpx, ((DateTime)kRBFL3vd0ZPT6ycTaDNU(gr2ejIWM0)).AddMonths(3).AddDays(-1));
+                        DateTime s_tmp = ParseDate(string.Format("{0}{1}01", now.Year, s_m_tmp.ToString().PadLeft(2, '0')));
+                        SetEditValue(dateEditBegin, s_tmp);
+                        SetEditValue(dateTimeEnd, ((DateTime)dateEditBegin.EditValue).AddMonths(3).AddDays(-1));
                     }
                     break;
                 case "本年":
-                    ijWXaZvGbq2YkfUcDkl4(gr2ejIWM0,
-                        lqQExKvGOQoCX5Mihvjl(Ks673xvGjHdIH2TUKWw4().ToString("yyyy")));
-                    ijWXaZvGbq2YkfUcDkl4(bpx, ((DateTime)kRBFL3vd0ZPT6ycTaDNU(gr2ejIWM0)).AddYears(1).AddDays(-1));
+                    SetEditValue(dateEditBegin,
+                        ParseDate(DateTime.Now.ToString("yyyy")));
+                    SetEditValue(dateTimeEnd, ((DateTime)dateEditBegin.EditValue).AddYears(1).AddDays(-1));
                     break;
                 case "自定义":
                     break;
                 default:
                     break;
             }
-            bqo(gr2ejIWM0, EPBnMGvdEBZ4nF3qWrh9(Omp3Ve7tO.Text, "开始日期"));
-            bqo(bpx, EPBnMGvdEBZ4nF3qWrh9(Omp3Ve7tO.Text, "结束日期"));
+            dateEditBegin.Enabled = IsCustomRange(cboDateRange.Text, "开始日期");
+            dateTimeEnd.Enabled = IsCustomRange(cboDateRange.Text, "结束日期");
             if (suspended)
-                wjgt868k5 = true;
+                m_bInited = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -150,21 +150,21 @@ namespace obriTro.Report
         /// </summary>
         private void bqe(object sender, EventArgs e)
         {  
-            wjgt868k5 = false;
-            d4JwITldM.Text="";
-            YjVLBuox1.Text="";
-            GTVpatr9y.Text="";
-            fKX2NeStL.Text = "";
-            joyuY0xRt.Text = "";
-            ijWXaZvGbq2YkfUcDkl4(bGo7DaO0U, null);
-            HRmaDovGl1IS1dcc3jCn(Omp3Ve7tO, "");
-            wjgt868k5 = true;
+            m_bInited = false;
+            txtGoodsNo.Text="";
+            cboGoodsPartInfoType.Text="";
+            cboGoodsPartInfoModel.Text="";
+            txtPayBackNote.Text = "";
+            txtImImportNo.Text = "";
+            SetEditValue(txtImExportNote, null);
+            cboDateRange.Text = "";
+            m_bInited = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
         private void PopMenuCommand_Click(object e, EventArgs f)
         {
-            whAqdjvGMUiuFmKhYsT7(J0VSZwvGIjiJtg6FAu2Y());            
+            Main.Instance.商品入库("");            
         }
 
         /// <summary>
@@ -172,26 +172,26 @@ namespace obriTro.Report
         /// </summary>       
         private void DeleteSelectedRecords(object e, EventArgs f)
         {
-            if (!omGgYgvGo6l8D8t0gYGb(PowerType.商品入库_删除))
+            if (!DataUser.HasPowerWithMsg(PowerType.商品入库_删除))
                 return;
-            if (wTO3JKvG28EQrD5P2aGA(p5x6v1HLC) == 0)
+            if (gridView.SelectedRowsCount == 0)
             {
-                YgVp5PvGUR4LBF2eBJbu("请先选择要删除的入库记录！");
+                PublicFunc.MsgError("请先选择要删除的入库记录！");
                 return;
             }
-            if (!bqs(J0VSZwvGIjiJtg6FAu2Y()))
+            if (!Main.Instance.CanUse())
                 return;
-            if (!bqt("您确定要删除选中的入库记录？\r\n\r\n相关的销售记录可能受影响！")) 
+            if (!PublicFunc.MsgQuestion("您确定要删除选中的入库记录？\r\n\r\n相关的销售记录可能受影响！")) 
                 return;
             bool success = true;
-            int[] rows = (int[])srpKUCvGxieiSUUqwgp0(p5x6v1HLC);
+            int[] rows = gridView.GetSelectedRows();
             int firstRow = rows[0];
-            bqu(ZorIvjvdfftjZDaAN9NS());
+            DataMgr.Instance.BeginTrans();
             foreach (int row in rows)
             {
-                System.Data.DataRow dr = (System.Data.DataRow)kFIFSNvG4JGPsxLdjpow(p5x6v1HLC, row);
-                long id = (long)bqq(dr, "入库表_ID");
-                if (!bqv(id))
+                System.Data.DataRow dr = gridView.GetDataRow(row);
+                long id = (long)dr["入库表_ID"];
+                if (!DataCRUD.DeleteGoodsIn(id))
                 {
                     success = false;
                     break;
@@ -199,25 +199,25 @@ namespace obriTro.Report
             }
             if (success)
             {
-                NwMFH2vGk80fiBuyv0d4(ZorIvjvdfftjZDaAN9NS());
-                MZT4YJvGsHKbJvxPOc0V(J0VSZwvGIjiJtg6FAu2Y());
-                AUBpyKvGeIWbU3QSEwbt(p5x6v1HLC, firstRow - 1);
-                MHbnUWvGtyhvocR6150o("删除成功！");
+                DataMgr.Instance.Commit();
+                Main.Instance.RefreshAllForm();
+                gridView.FocusedRowHandle = firstRow - 1;
+                PublicFunc.MsgSuccess("删除成功！");
             }
             else
             {
-                lrVmDtvGBvvwNvpYikq6(ZorIvjvdfftjZDaAN9NS());
-                YgVp5PvGUR4LBF2eBJbu("删除失败！");
+                DataMgr.Instance.Rollback();
+                PublicFunc.MsgError("删除失败！");
             }
         }
 
         private void FocusedRecord_Click(object e, EventArgs f)
         {
-            System.Data.DataRow dr = (System.Data.DataRow)bqp(p5x6v1HLC);
-            if (dr == null || !bqs(J0VSZwvGIjiJtg6FAu2Y()))
+            System.Data.DataRow dr = gridView.GetFocusedDataRow();
+            if (dr == null || !Main.Instance.CanUse())
                 return;
-            long id = (long)bqq(dr, "入库表_ID");
-            ey81dWvGpagO7cYHGUEf(J0VSZwvGIjiJtg6FAu2Y(), id);
+            long id = (long)dr["入库表_ID"];
+            Main.Instance.修改入库(id);
         }
 
         /// <summary>
@@ -225,7 +225,7 @@ namespace obriTro.Report
         /// </summary>
         private void ToggleFilterRow(object e, EventArgs f)
         {
-            i2JDYevGF4IZdtER9C3D(p5x6v1HLC);
+            gridView.OptionsView.ShowAutoFilterRow = !gridView.OptionsView.ShowAutoFilterRow;
         }
 
         /// <summary>
@@ -242,15 +242,15 @@ namespace obriTro.Report
         private void bqf(object e, EventArgs f)
         {
             string id = "";
-            System.Data.DataRow dr = (System.Data.DataRow)bqp(p5x6v1HLC);
+            System.Data.DataRow dr = gridView.GetFocusedDataRow();
             if (dr != null)
-                id = bqq(dr, "入库表_ID").ToString();
-            bqr(J0VSZwvGIjiJtg6FAu2Y(), id);
+                id = dr["入库表_ID"].ToString();
+            Main.Instance.商品入库(id);
         }
 
         private void bqg(object e, EventArgs f)
         {
-            VesMkgvGiHFVJ3imO2fH(Ys6bGqOZM2);
+            txtGoodsNo.Focus();
         }
     }
 }

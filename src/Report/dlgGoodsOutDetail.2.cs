@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Windows.Forms;
 
 namespace obriTro.Report {
@@ -11,24 +11,24 @@ namespace obriTro.Report {
             if (savedFlag) {
                 ank = false;
             }
-            string period = bTOLM6SkH.Text;
+            string period = cboDateRange.Text;
             switch (period) {
             case "今天":
-                bfsI875Zv.DateTime = Pyd33ukVK.DateTime = DateTime.Now;
+                dtCheckBegin.DateTime = dtCheckEnd.DateTime = DateTime.Now;
                 break;
             case "最近30天":
-                bfsI875Zv.DateTime = DateTime.Now.AddDays(-30);
-                Pyd33ukVK.DateTime = DateTime.Now;
+                dtCheckBegin.DateTime = DateTime.Now.AddDays(-30);
+                dtCheckEnd.DateTime = DateTime.Now;
                 break;
             case "本月":
-                bfsI875Zv.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01"));
+                dtCheckBegin.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01"));
                 // The last day of the month is the first of the next month minus one day. For
                 // example, Feb 1 becomes Feb 29 in a leap year.
-                Pyd33ukVK.DateTime = bfsI875Zv.DateTime.AddMonths(1).AddDays(-1);
+                dtCheckEnd.DateTime = dtCheckBegin.DateTime.AddMonths(1).AddDays(-1);
                 break;
             case "上月":
-                bfsI875Zv.DateTime = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-1"));
-                Pyd33ukVK.DateTime = bfsI875Zv.DateTime.AddMonths(1).AddDays(-1);
+                dtCheckBegin.DateTime = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-1"));
+                dtCheckEnd.DateTime = dtCheckBegin.DateTime.AddMonths(1).AddDays(-1);
                 break;
             case "本季度":
                 DateTime toDay = DateTime.Now;
@@ -40,22 +40,22 @@ namespace obriTro.Report {
                 // number is not read as a format specifier. Month 7 yields "yyyy-7-1" with the
                 // year filled in, which DateTime.Parse accepts.
                 string dateString = month.ToString("yyyy-#-1").Replace("#", toDayMonth.ToString());
-                bfsI875Zv.DateTime = DateTime.Parse(dateString);
+                dtCheckBegin.DateTime = DateTime.Parse(dateString);
                 // The quarter end is the start plus three months minus one day. For example, Jul 1
                 // becomes Sep 30.
-                Pyd33ukVK.DateTime = bfsI875Zv.DateTime.AddMonths(3).AddDays(-1);
+                dtCheckEnd.DateTime = dtCheckBegin.DateTime.AddMonths(3).AddDays(-1);
                 break;
             case "本年":
-                bfsI875Zv.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
-                Pyd33ukVK.DateTime = bfsI875Zv.DateTime.AddYears(1).AddDays(-1);
+                dtCheckBegin.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
+                dtCheckEnd.DateTime = dtCheckBegin.DateTime.AddYears(1).AddDays(-1);
                 break;
             case "自定义":
                 break;
             }
             // The state of both date editors follows whether the period text equals "自定义". That
             // choice keeps the dates the user typed.
-            aom(bfsI875Zv, gqQsrYbVVsLhAS8JegxW(bTOLM6SkH.Text, "自定义"));
-            aom(Pyd33ukVK, gqQsrYbVVsLhAS8JegxW(bTOLM6SkH.Text, "自定义"));
+            dtCheckBegin.Enabled = cboDateRange.Text == "自定义";
+            dtCheckEnd.Enabled = cboDateRange.Text == "自定义";
             if (savedFlag) {
                 ank = true;
             }
@@ -66,101 +66,101 @@ namespace obriTro.Report {
             // The fields are reset with ank cleared so each edit does not trigger its own refresh.
             // A single refresh follows.
             ank = false;
-            cXx4ou3pA.Text = "";
-            owQSkpqg4.Text = "";
-            F2SxiR2T2.Text = "";
-            anc.Text = "";
+            cbxClientName.Text = "";
+            cbbGoodsUnit.Text = "";
+            cbbGoodsPlace.Text = "";
+            cbxGoodsName.Text = "";
             GBda4Al1q.Text = "";
             ysw53yAcG.EditValue = null;
-            bTOLM6SkH.Text = "客户";
+            cboDateRange.Text = "客户";
             ank = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
         private void YBpKUi1v9(object e, EventArgs f) {
-            Filter();
+            Refresh();
         }
 
         private void vEqi692qa(object e, EventArgs f) {
             string @string = "";
-            var dataRow = qSKmwhOWO.GetFocusedDataRow();
+            var dataRow = gridView1.GetFocusedDataRow();
             // With no focused row, an empty ProID string is passed on.
             if (dataRow != null) {
                 @string = dataRow["ProID"].ToString();
             }
-            ycuJk2bVgsxc9Ir3ZxUC(coFSgLbViOoYiXhVUkve(), @string);
+            Main.Instance.商品出库(@string);
         }
 
         private void anm(object e, EventArgs f) {
-            var dataRow = qSKmwhOWO.GetFocusedDataRow();
+            var dataRow = gridView1.GetFocusedDataRow();
             if (dataRow == null) {
                 return;
             }
-            if (!kxidkZbVCTSWnCWmUPMs(coFSgLbViOoYiXhVUkve())) {
+            if (!Main.Instance.CanUse()) {
                 return;
             }
             // ProID must hold a boxed long, or this cast throws.
             long num = (long)dataRow["ProID"];
-            tPJKPRbVNUUNm9DJqbSf(coFSgLbViOoYiXhVUkve(), num);
+            Main.Instance.修改出库(num);
         }
 
         private void ann(object e, EventArgs f) {
-            aon(coFSgLbViOoYiXhVUkve());
+            Main.Instance.商品出库("");
         }
 
         private void S7AYxy0P7(object e, EventArgs f) {
-            if (!K3Ae8EbV3nIWAkhs8vqG(obriTro.Data.PowerType.商品出库_删除)) {
+            if (!obriTro.Data.DataUser.HasPowerWithMsg(obriTro.Data.PowerType.商品出库_删除)) {
                 return;
             }
             // This check guarantees that indices[0] below exists.
-            if (qSKmwhOWO.SelectedRowsCount == 0) {
-                aoo("你没有选择任何记录");
+            if (gridView1.SelectedRowsCount == 0) {
+                ZalneNex.PublicFunc.MsgError("你没有选择任何记录");
                 return;
             }
-            if (!kxidkZbVCTSWnCWmUPMs(coFSgLbViOoYiXhVUkve())) {
+            if (!Main.Instance.CanUse()) {
                 return;
             }
-            if (!ZLS6aubVTqjPYLEXcGYT("您确实要删除已选中的记录吗")) {
+            if (!ZalneNex.PublicFunc.MsgQuestion("您确实要删除已选中的记录吗")) {
                 return;
             }
             bool flag3 = true;
-            int[] indices = qSKmwhOWO.GetSelectedRows();
+            int[] indices = gridView1.GetSelectedRows();
             // The first selected index is captured before deletion and used to place the focus
             // afterwards.
             var firstIndex = indices[0];
             // All deletions run in one transaction. The first failure stops the loop and the
             // rollback at 125 leaves every record in place. The commit at 129 runs only when every
             // row succeeded.
-            WdccQxbVqMD4xno44ROt(nFL6J6bVlymuU05g9jhi());
+            obriTro.Data.DataMgr.Instance.BeginTrans();
             var length = indices.Length;
             for (var i = 0; i < length; i++) {
-                var dataRow = qSKmwhOWO.GetDataRow(indices[i]);
+                var dataRow = gridView1.GetDataRow(indices[i]);
                 // Each row handle is read from the grid before the reload at 130, so the handles
                 // still match the selection.
                 var id = (long)dataRow["ProID"];
-                if (!aop(id)) {
+                if (!obriTro.Data.DataCRUD.DeleteGoodsOut(id)) {
                     flag3 = false;
                     break;
                 }
             }
             if (!flag3) {
-                vDpaAEbVHSHFgWwk8gi6(nFL6J6bVlymuU05g9jhi());
-                aoo("删除出库单据失败");
+                obriTro.Data.DataMgr.Instance.Rollback();
+                ZalneNex.PublicFunc.MsgError("删除出库单据失败");
                 return;
             }
-            aoq(nFL6J6bVlymuU05g9jhi());
-            FXi02DbVPac4JAZoND7V(coFSgLbViOoYiXhVUkve());
+            obriTro.Data.DataMgr.Instance.Commit();
+            Main.Instance.RefreshAllForm();
             // Focus moves to the row just above the first deleted one.
-            qSKmwhOWO.FocusedRowHandle = firstIndex - 1;
-            m7lnH3bV0Z0bGZyL36ff("出库单据已经删除");
+            gridView1.FocusedRowHandle = firstIndex - 1;
+            ZalneNex.PublicFunc.MsgSuccess("出库单据已经删除");
         }
 
         public void Print(bool bPreview) {
-            SwMRVNbVYnijCaxiSMXB(ana, Text);
+            obriTro.Data.ThisPublic.Print(gridControl1, Text);
         }
 
         public void Export() {
-            ZsQLRVbVyv2ysdBVUEhO(ana, Text);
+            obriTro.Data.ThisPublic.Export(gridControl1, Text);
         }
 
         private void hqEfoiDsj(object e, EventArgs f) {
@@ -182,14 +182,14 @@ namespace obriTro.Report {
         }
 
         private void OQ3rtwtn6(object e, EventArgs f) {
-            BIyVolbVmMcd17XYLFyI(qSKmwhOWO);
+            obriTro.Data.ThisPublic.Copy(gridView1);
         }
 
         private void VtpJdRNmt(object e, EventArgs f) {
             string clipboardText = "";
             // DataSource must be a DataTable with a bool "Selected" column. A DBNull value there
             // makes the cast throw.
-            var dataTable = ana.DataSource as System.Data.DataTable;
+            var dataTable = gridControl1.DataSource as System.Data.DataTable;
             foreach (System.Data.DataRow dataRow in dataTable.Rows) {
                 if (!((bool)dataRow["Selected"]))
                     continue;
@@ -203,15 +203,15 @@ namespace obriTro.Report {
             // clipboard being overwritten.
             if (clipboardText.Length != 0) {
                 clipboardText = clipboardText.Substring(1);
-                YA8AGjbObSiY0aNiDCfg(clipboardText);
+                Clipboard.SetText(clipboardText);
             }
             else {
-                aoo("你没有选择任何记录");
+                ZalneNex.PublicFunc.MsgError("你没有选择任何记录");
             }
         }
 
         private void CkYHDvTkE(object e, EventArgs f) {
-            PxkFCTbOvtSu7CKufSsm(this.jFeb2okeOn);
+            ZalneNex.PublicFunc.MsgInformation((string)this.btnCbxHelp.Tag);
         }
 
 
@@ -221,7 +221,7 @@ namespace obriTro.Report {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void anp(object e, bool f) {
-            ((DevExpress.XtraEditors.XtraForm)e).Dispose(f);
+            ((dlgGoodsOutDetail)e).Dispose(f);
         }
 
         internal static bool mdTRX2bh58LivVs3b3IG() {

@@ -1,7 +1,8 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using obriTro.Data;
+using obriTro.Data.Model;
 using ZalneNex.Db;
 using ZalneNex.Dev;
 using ZalneNex.Utility;
@@ -96,10 +97,10 @@ namespace obriTro.Report
 
             gridView1.Columns["colID"].Visible = false;
 
-            GridColumn[] gridColumn = { gridView1.Columns[GoodsInfo.NumberTitle], gridView1.Columns.ColumnByName("colOutId"),
+            GridColumn[] gridColumns = { gridView1.Columns[GoodsInfo.NumberTitle], gridView1.Columns.ColumnByName("colOutId"),
                                       gridView1.Columns[GoodsInfo.NameTitle], gridView1.Columns[GoodsInfo.NameExTitle],
                                       gridView1.Columns[GoodsInfo.OutDateTitle], gridView1.Columns[GoodsInfo.ClientNameTitle]};
-            foreach (GridColumn head in gridColumn)
+            foreach (GridColumn head in gridColumns)
             {
                 head.AppearanceCell.Options.UseTextOptions = true;
                 head.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
@@ -171,17 +172,17 @@ namespace obriTro.Report
 
         private void btnReport_Click(object sender, EventArgs e)
         {
-            this.cbxGoodsName.EditValue = ckeThisEdit.Checked ? DevDateEdit.FormatBetweenDate2(dtCheckBegin, dtCheckEnd) : Data.DataMgr.Instance.IdelEdit;
+            this.cbxGoodsName.EditValue = ckeThisEdit.Checked ? DevDateEdit.FormatBetweenDate2(dtCheckBegin.DateTime, dtCheckEnd.DateTime) : null;
             this.Refresh();
         }
 
         private new void Refresh()
         {
-            int noSend = Data.DataMgr.Instance.ExecObjectInt("select count(*) from OUTS where OUTS_YESNO=0;");
-            int yesWareBack = Data.DataMgr.Instance.ExecObjectInt("select count(*) from OUTS where OUTS_WAREBACK=1;");
-            int remainPay = Data.DataMgr.Instance.ExecObjectInt("select count(*) from OUTS where OUTS_MONEY-OUTS_PAY>0.0001;");
+            int noSend = Convert.ToInt32(Data.DataMgr.Instance.ExecuteScale("select count(*) from OUTS where OUTS_YESNO=0;"));
+            int yesWareBack = Convert.ToInt32(Data.DataMgr.Instance.ExecuteScale("select count(*) from OUTS where OUTS_WAREBACK=1;"));
+            int remainPay = Convert.ToInt32(Data.DataMgr.Instance.ExecuteScale("select count(*) from OUTS where OUTS_MONEY-OUTS_PAY>0.0001;"));
             string s = string.Format("全部出库单 {0} 张，未发货 {1} 张，有需退货数 {2} 张，有未付款 {3} 张",
-                Data.DataMgr.Instance.ExecObjectInt("select count(*) from OUTS;"), noSend, yesWareBack, remainPay);
+                Convert.ToInt32(Data.DataMgr.Instance.ExecuteScale("select count(*) from OUTS;")), noSend, yesWareBack, remainPay);
             this.labmsg.Text = s;
             UpdateStatusEvent(s);
             string strWhere = " and (OUTS.OUTS_DATE between " + Sqlite.DateTimeToDbString(dtCheckBegin.DateTime)

@@ -11,9 +11,8 @@ using ZalneNex.Dev;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
-using ZalneNex.Db.Sqlite;
+using ZalneNex.Db;
 using obriTro.Data;
-using obriTro.ChildForm;
 using ZalneNex;
 
 namespace obriTro.Report
@@ -27,7 +26,7 @@ namespace obriTro.Report
             DateTime from;
             DateTime to;
             DataRow dr;
-            if (!CheckPower(PowerType.商品入库_统计))
+            if (!DataUser.HasPowerWithMsg(PowerType.商品入库_统计))
             {
                 return;
             }
@@ -43,14 +42,14 @@ namespace obriTro.Report
             {
                 from = DateTime.MinValue;
             }
-            ShowInStockStat(from, to, item);
+            ShowGoodsInDetail(from, to, item);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AdjustStock_Click(object sender, EventArgs e)
         {
             DataRow dr;
             string No;
-            if (CheckPower(PowerType.商品管理_调整库存))
+            if (DataUser.HasPowerWithMsg(PowerType.商品管理_调整库存))
             {
                 dr = (DataRow)this.F2SxiR2T2.GetFocusedDataRow();
                 if (dr == null)
@@ -60,8 +59,8 @@ namespace obriTro.Report
                 No = dr["GOODS_No"].ToString();
                 if (No.Trim() != "")
                 {
-                    GoodsTool.AdjustStock(Program.MainForm);
-                    this.F2SxiR2T2.SetRowCellValue(this.F2SxiR2T2.FocusedRowHandle, "GOODS_COUNT_STOXK", GoodsTool.GetStockCount(No));
+                    ShowAdjustInventory(No);
+                    this.F2SxiR2T2.SetRowCellValue(this.F2SxiR2T2.FocusedRowHandle, "GOODS_COUNT_STOXK", GetStockCount(No));
                 }
             }
         }
@@ -72,7 +71,7 @@ namespace obriTro.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Help_Click(object sender, EventArgs e)
         {
-            HelpUtil.ShowHelp(SysCfg.HelpFile, this, HelpType.商品浏览);
+            ShowHelpFor(HelpManager.Instance, this, HelpType.商品浏览);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void GoodsFlow_Click(object sender, EventArgs e)
@@ -81,10 +80,10 @@ namespace obriTro.Report
             dr = (DataRow)this.F2SxiR2T2.GetFocusedDataRow();
             if (dr != null)
             {
-                if (Program.MainForm != null)
+                if (Main.Instance != null)
                 {
                     String GOODS_No = dr["GOODS_No"].ToString();
-                    GoodsTool.ShowGoodsFlow(Program.MainForm, GOODS_No);
+                    ShowPosDetail(DateTime.MinValue, DateTime.Now, GOODS_No);
                 }
             }
         }
@@ -129,7 +128,7 @@ namespace obriTro.Report
         private void UseLibAlarm_CheckedChanged(object sender, EventArgs e)
         {
             SysCfg.m_bUseLibAlarm = this.yJab5JfrsM.Checked;
-            SysCfg.Save();
+            SaveDbConfig();
             this.F2SxiR2T2.RefreshData();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -148,11 +147,11 @@ namespace obriTro.Report
             fileName = fileName + ExportNameSuffix();
             try
             {
-                ExcelHelper.Export(this.bTOLM6SkH.DataSource as System.Data.DataTable, fileName);
+                ExportGrid(this.bTOLM6SkH, fileName);
             }
             catch (Exception ex)
             {
-                LogUtil.Error(ex, MethodBase.GetCurrentMethod(), fileName);
+                ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod(), fileName);
             }
         }
     }

@@ -20,14 +20,15 @@ namespace obriTro.Report
             F2SxiR2T2.OptionsBehavior.Editable = false;
             F2SxiR2T2.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(GridView1_CustomDrawCell);
 
-            ThisPublic.InitGoodsPartCombo(aou, GoodsPartInfo.供应商);
-            ThisPublic.InitGoodsPartCombo(Qxy07FXhw, GoodsPartInfo.规格);
-            ThisPublic.InitGoodsPartCombo(VniTlwMqp, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(aou, GoodsPartInfo.供应商);
+            ThisPublic.InitGoodsPartInfo(Qxy07FXhw, GoodsPartInfo.规格);
+            ThisPublic.InitGoodsPartInfo(VniTlwMqp, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(ohiCwZ5ye, GoodsPartInfo.单位);
 
             ThisPublic.InitGoodsCountPattern(new GridColumn[] {
                 T8L6L1aB4, owQSkpqg4, wJt9jpmCg, ZU8bniK4Uo, NNbbBJwbmI });
 
-            if (!ThisPublic.CheckPowerById(PowerType.其他功能_查看成本))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
                 F2SxiR2T2.Columns.Remove(glPNa0ISp);
                 F2SxiR2T2.Columns.Remove(ysw53yAcG);
@@ -35,7 +36,7 @@ namespace obriTro.Report
                 F2SxiR2T2.Columns.Remove(HTquED3Fl);
             }
 
-            if (!ThisPublic.CheckPowerById(PowerType.其他功能_查看利润))
+            if (!DataUser.HasPower(PowerType.其他功能_查看利润))
                 F2SxiR2T2.Columns.Remove(W5PE86iJ7);
 
             InitPopMenu();
@@ -77,26 +78,16 @@ namespace obriTro.Report
             int rowHandle = F2SxiR2T2.FocusedRowHandle;
             int topRowIndex = F2SxiR2T2.TopRowIndex;
 
-            string ls_SQL = "";
-            string ls_goodId = string.Format(" GoodsId NOT IN ({0}) ", GlobalDefine.g_stringBadCode);
+            string ls_goodId = string.Format(" GOODS_No NOT IN ({0}) ", GlobalDefine.g_stringBadCode);
 
-            if ("所有商品" == kThbvIZVJ9.Text)
-            {
-                ls_SQL = SQL.GetSQL("R_vw_CurrentGoodsInfoAll",
-                    (SysCfg.m_bShowSpecialGoods ? "" : " AND" + ls_goodId));
-            }
-            else
-            {
-                ls_SQL = SQL.GetSQL("R_vw_CurrentGoodsInfo", ((DateTime)l4OZ7o0Ml.EditValue).ToString("s"), ((DateTime)aov.EditValue).ToString("s"),
-                    (SysCfg.m_bShowSpecialGoods ? "" : " AND" + ls_goodId));
-            }
-
-            DataTable dt = SQLHelper.GetDataTable(ls_SQL);
+            // Goods with their stock, and the quantities taken in and sold within the period.
+            DataTable dt = DataMgr.Instance.ExecuteForTable(GoodsListSql + (SysCfg.m_bShowSpecialGoods ? "" : " AND" + ls_goodId),
+                ((DateTime)l4OZ7o0Ml.EditValue).ToString("yyyy-MM-dd"), ((DateTime)aov.EditValue).ToString("yyyy-MM-dd"));
             bTOLM6SkH.DataSource = dt;
 
             Filter();
 
-            ThisPublic.RestoreFocusedRow(F2SxiR2T2, rowHandle, topRowIndex);
+            RestoreFocusedRow(F2SxiR2T2, rowHandle, topRowIndex);
         }
 
         #endregion
@@ -116,7 +107,7 @@ namespace obriTro.Report
             }
             catch (Exception ex)
             {
-                ThisPublic.MsgError(ex, GlobalDefine.ERR_BADFILTER, szFilter);
+                ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, System.Reflection.MethodBase.GetCurrentMethod(), GlobalDefine.ERR_BADFILTER, szFilter);
             }
         }
 
@@ -178,7 +169,7 @@ namespace obriTro.Report
 
         private void InitAllControl()
         {
-            ThisPublic.SetHelpTopicId(this, ZalneNex.Utility.HelpType.商品浏览);
+            ZalneNex.Utility.HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.商品浏览);
             ThisPublic.InitComboBoxStyle(kThbvIZVJ9);
         }
 
@@ -197,7 +188,7 @@ namespace obriTro.Report
             kThbvIZVJ9.Properties.Items.Add("期间5");
             kThbvIZVJ9.Properties.Items.Add("期间6");
             kThbvIZVJ9.Properties.Items.Add("期间7");
-            kThbvIZVJ9.SelectedIndexChanged += new EventHandler(PeriodCombo_SelectedIndexChanged);
+            kThbvIZVJ9.SelectedIndexChanged += new EventHandler(Init);
             kThbvIZVJ9.SelectedIndex = 6;
         }
 

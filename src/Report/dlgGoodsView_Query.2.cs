@@ -158,7 +158,7 @@ namespace obriTro.Report
         /// </summary>
         internal static void DisposeForm(object target, bool disposing)
         {
-            ((DevExpress.XtraEditors.XtraForm)target).Dispose(disposing);
+            ((dlgGoodsView_Query)target).Dispose(disposing);
         }
 
         internal static object GetCalcProperties(object target)

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ZalneNex.SQLInfo;
 using obriTro.Properties;
 using Resources=obriTro.Properties.Resources;
 using ZalneNex;

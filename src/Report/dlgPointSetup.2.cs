@@ -9,7 +9,6 @@ using System.Data;
 using DevExpress.XtraGrid.Columns;
 
 using ZalneNex;
-using ZalneNex.DType;
 
 namespace obriTro.Report
 {
@@ -19,9 +18,9 @@ namespace obriTro.Report
         {
             GridView m;
             if (!titleOnly)
-                m = rKDbjwJLjN;
+                m = gridView2;
             else
-                m = jmQZ6QCJH;
+                m = gridView1;
             // Marks or clears every selected row in the chosen view; with no selection it warns
             // and changes nothing.
             int[] i = m.GetSelectedRows();
@@ -40,7 +39,7 @@ namespace obriTro.Report
         private void btnAllSel_Click(object sender, EventArgs e)
         {
             // Flips the used flag of the focused row only, despite the button name.
-            DataRow r = (DataRow)jmQZ6QCJH.GetFocusedDataRow();
+            DataRow r = (DataRow)gridView1.GetFocusedDataRow();
             if (r != null)
             {
                 bool used = (bool)r[Txt.Column_Used];
@@ -50,7 +49,7 @@ namespace obriTro.Report
 
         private void btnSelAll_Click(object sender, EventArgs e)
         {
-            DataRow r = (DataRow)rKDbjwJLjN.GetFocusedDataRow();
+            DataRow r = (DataRow)gridView2.GetFocusedDataRow();
             if (r != null)
             {
                 bool used = (bool)r[Txt.Column_Used];
@@ -60,34 +59,34 @@ namespace obriTro.Report
 
         private void checkPointOption_CheckedChanged(object sender, EventArgs e)
         {
-            aws.Enabled = !okUf8uZ0O.Checked;
+            calcEdit1.Enabled = !checkEdit1.Checked;
         }
 
         private void checkPointFreAll_CheckedChanged(object sender, EventArgs e)
         {
-            DataTable t = jiNpymkIH.DataSource as DataTable;
+            DataTable t = gridControl1.DataSource as DataTable;
             // Only rows that pass the current view filter are changed, so bulk marking follows
             // what the user sees.
             foreach (DataRowView r in t.DefaultView)
-                r[Txt.Column_Used] = awt.Checked;
+                r[Txt.Column_Used] = checkEdit3.Checked;
         }
 
         private void checkPointShowNumber_CheckedChanged(object sender, EventArgs e)
         {
-            DataTable t = KMczjADG0.DataSource as DataTable;
+            DataTable t = gridControl2.DataSource as DataTable;
             foreach (DataRowView r in t.DefaultView)
-                r[Txt.Column_Used] = awu.Checked;
+                r[Txt.Column_Used] = checkEdit4.Checked;
         }
 
         private void gridView2_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
-            if (GbKJXioTW)
+            if (_blFlagEdit)
                 return;
             // The flag guards against re-entry: the writes below raise CellValueChanged again on
             // this view, and without it the handler would recurse.
-            GbKJXioTW = true;
+            _blFlagEdit = true;
 
-            DataRow r = (DataRow)rKDbjwJLjN.GetDataRow(e.RowHandle);
+            DataRow r = (DataRow)gridView2.GetDataRow(e.RowHandle);
             if (e.Column.FieldName == Txt.Column_WinPl)
             {
                 // Setting a rate also marks the row as used; a value that is not a double leaves
@@ -112,13 +111,13 @@ namespace obriTro.Report
                 else
                     r[Txt.Column_ShowPl] = System.DBNull.Value;
             }
-            rKDbjwJLjN.RefreshData();
-            GbKJXioTW = false;
+            gridView2.RefreshData();
+            _blFlagEdit = false;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            DataTable t = KMczjADG0.DataSource as DataTable;
+            DataTable t = gridControl2.DataSource as DataTable;
             if (t.Rows.Count == 0)
             {
                 XtraMessageBox.Show("There is nothing to save.");
@@ -126,7 +125,7 @@ namespace obriTro.Report
             }
             // All rows are saved in one transaction, so the first failed save stops the loop and
             // rolls back every earlier save.
-            Glb.Db.BeginTransaction();
+            obriTro.Data.DataMgr.Instance.BeginTrans();
             bool ok = true;
             foreach (DataRow r in t.Rows)
             {
@@ -135,7 +134,7 @@ namespace obriTro.Report
                 double pl = 0d;
                 if (used)
                     pl = (double)r[Txt.Column_Win];
-                if (!SavePoint(r[Txt.Column_Id].ToString(), used, pl))
+                if (!SaveGoodsPointPrice(r[Txt.Column_Id].ToString(), used, pl))
                 {
                     ok = false;
                     break;
@@ -143,12 +142,12 @@ namespace obriTro.Report
             }
             if (ok)
             {
-                Glb.Db.Commit();
+                obriTro.Data.DataMgr.Instance.Commit();
                 XtraMessageBox.Show("The settings have been saved.");
             }
             else
             {
-                Glb.Db.Rollback();
+                obriTro.Data.DataMgr.Instance.Rollback();
                 XtraMessageBox.Show("The settings could not be saved.");
             }
         }
@@ -166,8 +165,8 @@ namespace obriTro.Report
         protected override void Dispose(bool disposing)
         {
             // Components are disposed only when called from Dispose, not from the finalizer.
-            if (disposing && BeSyHGuGm != null)
-                BeSyHGuGm.Dispose();
+            if (disposing && components != null)
+                components.Dispose();
             base.Dispose(disposing);
         }
     }

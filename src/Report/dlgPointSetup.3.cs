@@ -420,7 +420,7 @@ namespace obriTro.Report
 
         internal static void DisposeForm(object form, bool disposing)
 		{
-			((global::DevExpress.XtraEditors.XtraForm)form).Dispose(disposing);
+			((dlgPointSetup)form).Dispose(disposing);
 		}
 
         /// <summary>

@@ -7,7 +7,6 @@ using obriTro.Data;
 using System.Data;
 using ZalneNex;
 using ZalneNex.Utility;
-using ZalneNex.DataAccess;
 
 namespace obriTro.Report
 {
@@ -99,8 +98,8 @@ namespace obriTro.Report
 		#region 内部方法
 		void GoDialog_Load(object sender, EventArgs e)
 		{
-			ZalneNex.DataAccess.DBFactory.FillComboList(comboBoxEdit1, GoodsPartInfo.类别);
-			ZalneNex.DataAccess.DBFactory.FillComboList(comboBoxEdit2, GoodsPartInfo.类别);
+			ThisPublic.InitGoodsPartInfo(comboBoxEdit1, GoodsPartInfo.类别);
+			ThisPublic.InitGoodsPartInfo(comboBoxEdit2, GoodsPartInfo.类别);
 			SetRight(gridView1, true);
 			SetRight(gridView2, true);
 			InitHelp();
@@ -111,11 +110,11 @@ namespace obriTro.Report
 		}
 		void InitHelp()
 		{
-			HelperDo.DisposeHelpToolTips(panelControl1, this, HelpType.商品积分设置);
+			HelpManager.Instance.SetHelp(this, HelpType.商品积分设置);
 
-			HelperDo.DisposeHelpButton(panelControl1, simpleButtonHelp, HelpType.商品积分设置);
+			HelpManager.Instance.SetHelpButton(simpleButtonHelp, HelpType.商品积分设置);
 
-			HelperDo.DisposeHelpMenuitem(panelControl1, 帮助HToolStripMenuItem, HelpType.商品积分设置);
+			HelpManager.Instance.SetHelp(帮助HToolStripMenuItem, HelpType.商品积分设置);
 		}
 		#endregion
 
@@ -130,11 +129,11 @@ namespace obriTro.Report
 			if (!_blFormLoadData)
 				return;
 			string sql = SQLString;
-			DataTable dt = (DataTable)DBOperator.ExecuteQuerySql(DBEncap.AuthorityDB, sql);
-			ZalneNex.DataAccess.DBFactory.ShowData(gridControl1, dt);
+			DataTable dt = obriTro.Data.DataMgr.Instance.ExecuteForTable(sql);
+			ShowData(gridControl1, dt);
 			// The right list starts empty but with the same columns, so ImportRow keeps every
 			// field when rows move across.
-			ZalneNex.DataAccess.DBFactory.ShowData(gridControl2, dt.Clone());
+			ShowData(gridControl2, dt.Clone());
 			// Applies the current left filter to the newly loaded table, since a new DataTable has
 			// an empty RowFilter.
 			Filter();
@@ -153,13 +152,13 @@ namespace obriTro.Report
 			{
 				// Quotes are doubled so a category containing an apostrophe stays one DataView
 				// string literal.
-				sqlWhere += " and " + GoodsInfo.类别 + "='" + comboBoxEdit1.Text.Trim().Replace("'", "''") + "'";
+				sqlWhere += " and " + GoodsPartInfo.类别 + "='" + comboBoxEdit1.Text.Trim().Replace("'", "''") + "'";
 			}
 			if (textEdit1.EditValue != null && textEdit1.Text.Trim() != "")
 			{
 				// The code filter matches anywhere in the code; for example "12" matches both
 				// "A123" and "120".
-				sqlWhere += " and " + GoodsInfo.商品编号 + " like '%" + textEdit1.Text.Trim().Replace("'", "''") + "%'";
+				sqlWhere += " and " + GoodsPartInfo.商品编号 + " like '%" + textEdit1.Text.Trim().Replace("'", "''") + "%'";
 			}
 			if (sqlWhere.Length > 0)
 			{
@@ -176,7 +175,7 @@ namespace obriTro.Report
 			}
 			catch (Exception ex)
 			{
-				_frmBorder.WriteText(ex, new object(), sqlWhere);
+				ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { sqlWhere });
 			}
 		}
 
@@ -206,7 +205,7 @@ namespace obriTro.Report
 			}
 			catch (Exception ex)
 			{
-				_frmBorder.WriteText(ex, new object(), sqlWhere);
+				ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { sqlWhere });
 			}
 		}
 
@@ -245,7 +244,7 @@ namespace obriTro.Report
 				// the error text and returns.
 				if (intPoint <= 0d)
 				{
-					calcEdit1.ErrorText = MessageConst.莫名其来的值;
+					calcEdit1.ErrorText = "积分必须大于0";
 					return;
 				}
 			}

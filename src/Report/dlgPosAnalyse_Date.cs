@@ -591,7 +591,7 @@ namespace obriTro.Report
 		
 		public dlgPosAnalyse_Date()
 		{
-			InitForm(this);
+			obriTro.Data.ThisPublic.InitFormStyle(this);
 			InitializeComponent();
 			InitDateRange();
 		}

@@ -194,7 +194,7 @@ namespace obriTro.Report
             }
             catch (Exception er)
             {
-                PublicFunc.ShowExceptionErr(er, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { strSQL });
+                ZalneNex.PublicFunc.ShowExceptionErr(er, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { strSQL });
             }
         }
 

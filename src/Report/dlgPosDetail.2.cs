@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
@@ -16,7 +16,7 @@ using obriTro;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
-using ZalneNex.Ui;
+using ZalneNex.Dev;
 using ZalneNex.Utility;
 using DevExpress.Utils; 
 
@@ -34,7 +34,7 @@ namespace obriTro.Report
             frm.oNq0Rx3Vp.Text = strFlowNo;
             // MinValue is passed for both dates when showing by flow number. How SetQueryDate
             // treats this case is decided there.
-            frm.SetQueryDate(DateTime.MinValue, DateTime.MinValue);
+            frm.SetDateRange(DateTime.MinValue, DateTime.MinValue);
             frm.ShowDialog();
         }
 
@@ -46,7 +46,7 @@ namespace obriTro.Report
         {
             dlgPosDetail frm = new dlgPosDetail();
             frm.YVqZyFiYW.Text = strGoodsNo;
-            frm.SetQueryDate(dt1, dt2);
+            frm.SetDateRange(dt1, dt2);
             frm.ShowDialog();
         }
 
@@ -55,44 +55,43 @@ namespace obriTro.Report
             dlgPosDetail frm = new dlgPosDetail();
             frm.TyhbVPHkq9.Text = strType;
             frm.YVqZyFiYW.Text = strNo;
-            frm.SetQueryDate(dt1, dt2);
+            frm.SetDateRange(dt1, dt2);
             frm.ShowDialog();
         }
 
         public dlgPosDetail()
         {
             InitializeComponent();
-            ZalneNex.Ui.UiHelper.SetFormSize(this);
 
             InitControls();
         }
 
         private void dlgPosDetail_Load(object sender, EventArgs e)
         {
-            ZalneNex.Ui.UiHelper.iUpdateGridViewColPatternColStuts(this.DHi3i2s88);
+            DevFunc.InitGrid(this.DHi3i2s88);
 
             var fv = new[] { this.VcyQTEICF };
             ThisPublic.InitGoodsCountPattern(fv);
 
-            this.DHi3i2s88.CustomDrawCell += new RowCellCustomDrawEventHandler(this.gridView1_CustomDrawCell);
+            this.DHi3i2s88.CustomDrawCell += new RowCellCustomDrawEventHandler(this.dataView_CustomDrawCell);
 
-            ThisPublic.InitPosCombo(this.ceMh8IDxI);
-            ThisPublic.InitGoodsPartCombo(this.TyhbVPHkq9, GoodsPartInfo.类别);
-            ThisPublic.InitGoodsPartCombo(this.XwTbg8Yiqq, GoodsPartInfo.供应商);
-            ThisPublic.InitUserCombo(this.vKZb3XMikC);
+            ThisPublic.InitComboPayType(this.ceMh8IDxI);
+            ThisPublic.InitGoodsPartInfo(this.TyhbVPHkq9, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(this.XwTbg8Yiqq, GoodsPartInfo.供应商);
+            ThisPublic.InitOperatorComboInfo(this.vKZb3XMikC);
 
             InitPopMenu();
 
             InitHelp();
 
-            if (!Loginer.CurrentUser.IsAuthorized(PowerType.其他功能_查看成本))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
                 // The cost column is removed entirely rather than hidden, so the user cannot show
                 // it again from the grid's column menu.
                 this.DHi3i2s88.Columns.Remove(this.bka);
             }
 
-            if (Loginer.CurrentUser.IsAuthorized(PowerType.其他功能_查看利润))
+            if (DataUser.HasPower(PowerType.其他功能_查看利润))
             {
                 this.bke.SummaryItem.SummaryType = SummaryItemType.Custom;
                 this.DHi3i2s88.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gridView1_CustomSummaryCalculate);
@@ -107,7 +106,7 @@ namespace obriTro.Report
                 this.DHi3i2s88.Columns.Remove(this.bke);
             }
 
-            GridMenuMgr.Instance().InitGridMenu(this.DHi3i2s88, this.iXhfniU76, this.Name);
+            DevColumnConfig.Instance.InitGridColumnConfig(this.DHi3i2s88, this.iXhfniU76, this.Name);
 
             // The flag must be set before the first refresh, since RefreshTheData and Filter both
             // return early without it. InitControls sets the date values and SelectedIndex in the
@@ -146,8 +145,7 @@ namespace obriTro.Report
 
         private void InitHelp()
         {
-            HelpContentMgr.NewInstance().SetHelpKeyword(this, ZalneNex.Utility.HelpType.销售明细);
-            ZalneNex.Ui.UiHelper.SetFormCommParm(this.i49b2hmnLI);
+            HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.销售明细);
         }
 
         public void RefreshTheData(object sender, EventArgs e)
@@ -162,11 +160,11 @@ namespace obriTro.Report
             string sSql = "select a.* from v_kpxsview1 a where a.f7<>0";
             if (this.i49b2hmnLI.Text != "全部")
             {
-                sSql = sSql + string.Format(" and a.f13 {0}", UtilHelp.GetDateRangeSql(this.pFGbMDKrK9, this.bki));
+                sSql = sSql + string.Format(" and a.f13 {0}", DevDateEdit.FormatBetweenDateTime(this.pFGbMDKrK9, this.bki));
             }
             sSql = sSql + " order by a.f13";
 
-            DataTable dt = PosDB.Instance().Query(sSql);
+            DataTable dt = DataMgr.Instance.ExecuteForTable(sSql);
 
             // Filtering happens on the DataTable's DefaultView, client side, so changing a filter
             // field does not need a new query.
@@ -190,7 +188,7 @@ namespace obriTro.Report
             {
                 // A malformed filter expression, for example non-numeric text in the colf20
                 // filter, is passed to the shared exception handler instead of crashing the form.
-                ZalneNex.Ui.UiHelper.ProcWithException(ex, new object(), expression);
+                ZalneNex.PublicFunc.ShowExceptionErr(ex, System.Reflection.MethodBase.GetCurrentMethod(), expression);
             }
         }
 
@@ -265,10 +263,10 @@ namespace obriTro.Report
 
         private void InitControls()
         {
-            ZalneNex.Ui.UiHelper.InitDateEdit(this.pFGbMDKrK9);
-            ZalneNex.Ui.UiHelper.InitDateEdit(this.bki);
-            this.pFGbMDKrK9.EditValue = ZalneNex.Utility.MySysDate.Today;
-            this.bki.EditValue = ZalneNex.Utility.MySysDate.Today;
+            DevDateEdit.InitDateTime(this.pFGbMDKrK9);
+            DevDateEdit.InitDateTime(this.bki);
+            this.pFGbMDKrK9.EditValue = DateTime.Today;
+            this.bki.EditValue = DateTime.Today;
             // Any change to either date re-runs the query, but only after loading has finished.
             this.pFGbMDKrK9.EditValueChanged += new EventHandler(this.RefreshTheData);
             this.bki.EditValueChanged += new EventHandler(this.RefreshTheData);
@@ -281,7 +279,7 @@ namespace obriTro.Report
             this.i49b2hmnLI.Properties.Items.Add("本季");
             this.i49b2hmnLI.Properties.Items.Add("本年");
             this.i49b2hmnLI.Properties.Items.Add("全部");
-            this.i49b2hmnLI.SelectedIndexChanged += new EventHandler(this.DateRange_SelectedIndexChanged);
+            this.i49b2hmnLI.SelectedIndexChanged += new EventHandler(this.cbxDate_SelectedIndexChanged);
             // Setting the index fires DateRange_SelectedIndexChanged. Because this runs in the
             // constructor, refreshes are still blocked by the flag that Load sets later.
             this.i49b2hmnLI.SelectedIndex = 0;

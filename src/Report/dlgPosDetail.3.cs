@@ -1,4 +1,4 @@
-namespace obriTro.Report {
+﻿namespace obriTro.Report {
     using System;
     using System.Data;
     using System.Drawing;
@@ -103,19 +103,19 @@ namespace obriTro.Report {
                 text = row["货号"].ToString();
             }
             // When no row is focused, an empty string is passed.
-            C9jy1JbYxGayma7B2hqj(bll(), text);
+            Main.Instance.商品入库(text);
         }
         
         private void popMenuAction_Click(object sender, EventArgs e) {
-            blm(bll());
+            Main.Instance.收银台();
         }
         
         public void Print(bool bPreview) {
-            XSfd4XbY4L5XW3lDl4Iv(qJ7oRXsLj, Text);
+            obriTro.Data.ThisPublic.Print(qJ7oRXsLj, Text);
         }
         
         public void Export() {
-            QMn70lbYrNEiKey5jWXm(qJ7oRXsLj, Text);
+            obriTro.Data.ThisPublic.Export(qJ7oRXsLj, Text);
         }
         
         public void InitPopMenu() {
@@ -128,7 +128,7 @@ namespace obriTro.Report {
         }
         
         private void popGridView_Click(object sender, EventArgs e) {
-            onfgAubYssx5Rl9a8qQy(DHi3i2s88);
+            obriTro.Data.ThisPublic.Copy(DHi3i2s88);
         }
         
         private void popPrint_Click(object sender, EventArgs e) {
@@ -140,7 +140,7 @@ namespace obriTro.Report {
         }
         
         private void popHelp_Click(object sender, EventArgs e) {
-            bln(fO23kibHf5xOPNeAVGoo(), this, HelpType.销售明细);
+            HelpManager.Instance.ShowHelp(this, HelpType.销售明细);
         }
         
         private void dataView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) {

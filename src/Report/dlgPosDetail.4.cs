@@ -28,7 +28,7 @@ namespace obriTro.Report
         {
             try
             {
-                DataTable selectTable = DataMgr.Instance.Sqlite.ExecuteForTable(
+                DataTable selectTable = DataMgr.Instance.ExecuteForTable(
                      @" SELECT vPosDetail.* FROM    vPosDetail where 1=1 ");
 
                 gridControl1.DataSource = selectTable;

@@ -1,4 +1,4 @@
-namespace obriTro.Report
+﻿namespace obriTro.Report
 {
     using System;
     using System.Data;
@@ -102,30 +102,30 @@ namespace obriTro.Report
 
         private void FindClear_Click(object sender, EventArgs e)
         {
-            this.MainForm.FindRow("");
+            this.tcYSg8QJo.ApplyFindFilter("");
         }
 
         private void Find_Click(object sender, EventArgs e)
         {
-            this.MainForm.ShowFind();
+            this.tcYSg8QJo.ShowFindPanel();
         }
 
         private void Delete_Click(object sender, EventArgs e)
         {
-            if (!this.HasPower(PowerType.商品销售_删除))
+            if (!HasPowerWithMsg(PowerType.商品销售_删除))
             {
                 return;
             }
             if (this.tcYSg8QJo.SelectedRowsCount == 0)
             {
-                this.ShowWarning("");
+                MsgError("");
                 return;
             }
-            if (!this.MainForm.CheckPassword())
+            if (!CanUse(GetMain()))
             {
                 return;
             }
-            if (!this.Confirm(""))
+            if (!MsgQuestion(""))
             {
                 return;
             }
@@ -136,12 +136,12 @@ namespace obriTro.Report
             // The first selected handle is saved before the reload, so focus can return near the
             // place where the deleted rows were.
             int firstRow = selectedRows[0];
-            this.Db.BeginTransaction();
+            BeginTrans(GetDataMgr());
             for (int i = 0; i < selectedRows.Length; i++)
             {
                 DataRow row = this.tcYSg8QJo.GetDataRow(selectedRows[i]);
                 string number = row["交易编号"].ToString();
-                if (!this.DeleteSale(number))
+                if (!DeletePosInfo(number))
                 {
                     succeeded = false;
                     break;
@@ -149,26 +149,26 @@ namespace obriTro.Report
             }
             if (!succeeded)
             {
-                this.Db.Rollback();
-                this.ShowWarning("");
+                Rollback(GetDataMgr());
+                MsgError("");
                 return;
             }
-            this.Db.Commit();
-            this.MainForm.ReLoad();
+            Commit(GetDataMgr());
+            RefreshAllForm(GetMain());
             // After the reload, focus moves to the row just above the first deleted one. If that
             // was row 0, the handle becomes -1.
             this.tcYSg8QJo.FocusedRowHandle = firstRow - 1;
-            this.ShowInfo("");
+            MsgSuccess("");
         }
 
         public void Print(bool bPreview)
         {
-            CustomPrint.Print(this.JDFbv7QL9g, this.Text);
+            PrintGrid(this.JDFbv7QL9g, this.Text);
         }
 
         public void Export()
         {
-            ExportInfo.Export(this.JDFbv7QL9g, this.Text);
+            ExportGrid(this.JDFbv7QL9g, this.Text);
         }
 
         private void Print_Click(object sender, EventArgs e)
@@ -183,7 +183,7 @@ namespace obriTro.Report
 
         private void Help_Click(object sender, EventArgs e)
         {
-            HelpLinkHelper.Show(HelpLinkHelper.GetHelpPath(), this, HelpType.销售统计);
+            ShowHelp(GetHelpManager(), this, HelpType.销售统计);
         }
 
         public void InitPopMenu()
@@ -211,24 +211,24 @@ namespace obriTro.Report
             {
                 return;
             }
-            string barcode = row["条码"].ToString();
-            this.ShowGoods(barcode);
+            string barcode = row["交易编号"].ToString();
+            ShowPosDetail(barcode);
         }
 
         private void PrintReceipt_Click(object sender, EventArgs e)
         {
-            if (!this.HasPower(PowerType.商品销售_打印小票))
+            if (!HasPowerWithMsg(PowerType.商品销售_打印小票))
             {
                 return;
             }
             DataRow row = this.tcYSg8QJo.GetFocusedDataRow();
             if (row == null)
             {
-                this.ShowWarning("");
+                MsgError("");
                 return;
             }
             string number = row["交易编号"].ToString();
-            this.PrintReceipt(number);
+            DoPrintPOS(number);
         }
 
         private void SwitchState_Click(object sender, EventArgs e)
@@ -259,18 +259,18 @@ namespace obriTro.Report
             // This drops the leading comma that the loop adds in front of every id. If every
             // selected row was null, ids is empty here and Remove throws.
             ids = ids.Remove(0, 1);
-            this.Db.BeginTransaction();
+            BeginTrans(GetDataMgr());
             // A single UpdateState call applies the whole comma-joined id list inside the
             // transaction.
-            succeeded = this.UpdateState(ids);
+            succeeded = SaveRecordTag(ids);
             if (!succeeded)
             {
-                this.Db.Rollback();
-                this.RejectChanges();
+                Rollback(GetDataMgr());
+                (this.JDFbv7QL9g.DataSource as DataTable).RejectChanges();
                 return;
             }
-            this.Db.Commit();
-            this.ShowSaveSuccess();
+            Commit(GetDataMgr());
+            PlayOKSound();
         }
     }
 }

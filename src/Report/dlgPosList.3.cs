@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ZalneNex;
 using PnA8VSXB33PdQc1VSG;
 
-using obriTro.Send2office;
 using obriTro.POS;
 
 namespace obriTro.Report
@@ -15,31 +14,31 @@ namespace obriTro.Report
     {
         private void getPosMemoToolStripMenuItem_Click(object e, EventArgs f)
         {
-            DataRow m = (DataRow)cpl(this.tcYSg8QJo);
+            DataRow m = (DataRow)GetFocusedDataRow(this.tcYSg8QJo);
             // No selected row means there is no memo to edit.
             if (m == null)
             {
-                T0QfmuvLmbCSn15lhkjr(sCJM2APY4OnJbXUZW9.cup(333222));
+                MsgError(sCJM2APY4OnJbXUZW9.cup(333222));
                 return;
             }
 
-            string o = cpa(m, sCJM2APY4OnJbXUZW9.cup(333262)).ToString();
-            bool bD = cpp(o, false, "");
+            string o = GetRowValue(m, sCJM2APY4OnJbXUZW9.cup(333262)).ToString();
+            bool bD = ShowPosMemo(o, false, "");
             // The memo is written back only when the call returns true.
             if (bD)
             {
-                e8iMDUvPIy3Y4ve9TKUS(m, sCJM2APY4OnJbXUZW9.cup(333272), obriTro.POS.dlgPosMemo.m_strInputMemo);
+                SetRowValue(m, sCJM2APY4OnJbXUZW9.cup(333272), obriTro.POS.dlgPosMemo.m_strInputMemo);
             }
         }
 
         private void gridView_DoubleClick(object e, EventArgs f)
         {
-            iDROkOvPoTrplb53xoLt(this.Ji4eHwrmV);
+            PerformClick(this.Ji4eHwrmV);
         }
 
         private void LcheckEdit_DealbyMemo_CheckedChanged(object e, EventArgs f)
         {
-            if (wr5jtcvLtuqvY1X7xDrc(this.hPLbhkvJ3x) || wr5jtcvLtuqvY1X7xDrc(this.kZMbFucEVF))
+            if (IsChecked(this.hPLbhkvJ3x) || IsChecked(this.kZMbFucEVF))
             {
                 this.Filter();
                 return;
@@ -47,12 +46,12 @@ namespace obriTro.Report
 
             // Both boxes are now unchecked, so this one is set checked again to keep at least one
             // filter on; this pass does not run Filter.
-            BNUmVQvL9GlkgF7WVsDZ(this.hPLbhkvJ3x, true);
+            SetChecked(this.hPLbhkvJ3x, true);
         }
 
         void LcheckEdit_CheckedChanged(object sender, EventArgs e)
         {
-            if (wr5jtcvLtuqvY1X7xDrc(this.hPLbhkvJ3x) || wr5jtcvLtuqvY1X7xDrc(this.kZMbFucEVF))
+            if (IsChecked(this.hPLbhkvJ3x) || IsChecked(this.kZMbFucEVF))
             {
                 Filter();
                 return;
@@ -60,7 +59,7 @@ namespace obriTro.Report
 
             // Both boxes are now unchecked, so the other box is checked again to keep at least one
             // filter on; this pass does not run Filter.
-            BNUmVQvL9GlkgF7WVsDZ(this.kZMbFucEVF, true);
+            SetChecked(this.kZMbFucEVF, true);
         }
 
         private void LtoolStripButton_help_Click(object sender, EventArgs e)

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -27,8 +27,7 @@ namespace obriTro.Report
         {
             InitializeComponent();
 
-            Public.InitForm(this);
-            MDIbNowSu();
+            AddLoadHandler(this, new EventHandler(Event_frm_Load));
             InitQueryControls();
         }
         #endregion
@@ -40,27 +39,27 @@ namespace obriTro.Report
         /// </summary>
         private void Event_frm_Load(object sender, EventArgs e)
         {
-            Public.GridRefresh(tcYSg8QJo);
+            InitGrid(tcYSg8QJo);
             DevExpress.XtraGrid.Columns.GridColumn[] columnCountGoods = new DevExpress.XtraGrid.Columns.GridColumn[1];
             columnCountGoods[0] = Fb3mk85Hr;
             ThisPublic.InitGoodsCountPattern(columnCountGoods);
             tcYSg8QJo.CustomDrawCell += new RowCellCustomDrawEventHandler(Event_tv_CustomDrawCell);
 
             //销售员工还是经手员工
-            Public.ComboBoxSaler(qVwGiF9Zx);
-            Public.ComboBoxShift(LdpbJNTOpG);
-            Public.ComboBoxOperator(AqZbyh0FFl);
+            InitSellersCombo(qVwGiF9Zx);
+            InitPayTypeCombo(LdpbJNTOpG);
+            InitOperatorCombo(AqZbyh0FFl);
             InitPopMenu();
 
             // Without the view-profit right the profit column is removed from the view, not just
             // hidden, so the user cannot bring it back.
-            if (Public.Rights(PowerType.其他功能_查看利润) == false)
+            if (HasPower(PowerType.其他功能_查看利润) == false)
             {
                 tcYSg8QJo.Columns.Remove(cod);
             }
 
-            LangManage lang = CheckGetLang();
-            if (lang.m_bUseLang == false || lang.m_taxType == TaxType.注释)
+            LangManage lang = (LangManage)GetLangManage();
+            if (lang.m_bUseLang == false || lang.m_taxType == TaxType.无)
             {
                 tcYSg8QJo.Columns.Remove(coi);
                 tcYSg8QJo.Columns.Remove(qmgbLK0Yxm);
@@ -74,7 +73,7 @@ namespace obriTro.Report
                 tcYSg8QJo.Columns.Remove(cog);
                 tcYSg8QJo.Columns.Remove(IFebx66iX0);
             }
-            Public.InitGridPopMenu(MDIMain.InstanceMain, tcYSg8QJo, MgSOaKWgo, this.Text);
+            InitGridColumnConfig(GetColumnConfig(), tcYSg8QJo, MgSOaKWgo, this.Name);
 
             // Set only after every column removal and combo box fill, so the first query and
             // filter run against the finished grid; the call below then loads the data once
@@ -126,17 +125,17 @@ namespace obriTro.Report
             if (c0jbdn67gF == false) return;
 
             DataTable dt;
-            string sqlTheSelectText = Public.QuerySql销售毛利统计("");
+            string sqlTheSelectText = QuerySql销售毛利统计("");
 
             // The first range entry means no date limit, so no between clause is added and every
             // sale is returned.
             if (pqLdyupY3.Text != "Range1")
             {
-                sqlTheSelectText += ConstTableInfo.POS主.发生时间 + " between " + Public.GetDateBetween(lyCEldhTu, hd9Wk9B3B);
+                sqlTheSelectText += ConstTableInfo.POS主.发生时间 + " between " + GetDateBetween(lyCEldhTu, hd9Wk9B3B);
             }
-            sqlTheSelectText += Public.付款方式集合(EnumPOS.销售单.ToString(), "POS主.编号");
+            sqlTheSelectText += 付款方式集合(PosType.销售.ToString(), "流水号");
 
-            dt = Public.DB.GetDataTable(sqlTheSelectText);
+            dt = (DataTable)ExecuteForTable(GetDataMgr(), sqlTheSelectText);
             JDFbv7QL9g.DataSource = dt;
             // The query replaces the DataSource with a new table, so the row filter must be
             // applied again to keep the current customer, operator, shift and code choices.
@@ -154,44 +153,44 @@ namespace obriTro.Report
 
             string filt = "";
 
-            if (Public.ConvertTextValues(qVwGiF9Zx.Text) != "")
+            if (ConvertTextValues(qVwGiF9Zx.Text) != "")
             {
-                filt += Public.And + ConstTableInfo.POS主.往来客户 + " = " + Public.ConvertTextValues(qVwGiF9Zx.Text);
+                filt += And + ConstTableInfo.POS主.往来客户 + " = " + ConvertTextValues(qVwGiF9Zx.Text);
             }
-            if (Public.ConvertTextValues(AqZbyh0FFl.Text) != "")
+            if (ConvertTextValues(AqZbyh0FFl.Text) != "")
             {
-                filt += Public.And + ConstTableInfo.POS主.操作员名称 + " = " + Public.ConvertTextValues(AqZbyh0FFl.Text);
+                filt += And + ConstTableInfo.POS主.操作员名称 + " = " + ConvertTextValues(AqZbyh0FFl.Text);
             }
-            if (Public.ConvertTextValues(LdpbJNTOpG.Text) != "")
+            if (ConvertTextValues(LdpbJNTOpG.Text) != "")
             {
-                filt += Public.And + ConstTableInfo.POS主.考核小组_班次 + " = " + Public.ConvertTextValues(LdpbJNTOpG.Text);
+                filt += And + ConstTableInfo.POS主.考核小组_班次 + " = " + ConvertTextValues(LdpbJNTOpG.Text);
             }
-            if (Public.ConvertTextValues(lde4uadEg.Text) != "")
+            if (ConvertTextValues(lde4uadEg.Text) != "")
             {
-                filt += Public.And + "POS运动主.商品编号" + " like " + Public.ConvertTextValues(lde4uadEg.Text);
+                filt += And + "商品编号" + " like " + ConvertLike(lde4uadEg.Text);
             }
 
             // Only one of the two boxes checked narrows the rows; both checked or both cleared
             // adds no condition.
             if (kZMbFucEVF.Checked == true && hPLbhkvJ3x.Checked == false)
             {
-                filt += Public.And + ConstTableInfo.POS主.付款成功 + " = " + 0L;
+                filt += And + ConstTableInfo.POS主.付款成功 + " = " + 0L;
             }
             else if (kZMbFucEVF.Checked == false && hPLbhkvJ3x.Checked == true)
             {
-                filt += Public.And + "POS运动副.商品已结算" + " = " + 1L;
+                filt += And + ConstTableInfo.POS主.付款成功 + " = " + 1L;
             }
 
-            if (Public.ConvertTextValues(MCebUtFKW5.Text) != "")
+            if (ConvertTextValues(MCebUtFKW5.Text) != "")
             {
-                filt += Public.And + "POS运动副.商品条码" + " like " + Public.ConvertTextValues(MCebUtFKW5.Text);
+                filt += And + "商品编号" + " like " + ConvertLike(MCebUtFKW5.Text);
             }
 
-            // Each condition starts with Public.And, so the first one is stripped here; an empty
+            // Each condition starts with And, so the first one is stripped here; an empty
             // filter shows every row.
             if (filt.Length > 0)
             {
-                filt = filt.Remove(0, Public.And.Length);
+                filt = filt.Remove(0, And.Length);
             }
 
             // A malformed filter, for example from odd characters typed in a text box, throws from
@@ -203,7 +202,7 @@ namespace obriTro.Report
             }
             catch (Exception ex)
             {
-                Public.MessageShow(ex, obriTro.Data.SysCfg.WarningTitle, filt);
+                ShowExceptionErr(ex, GetCurrentMethod(), new string[] { filt });
             }
         }
 
@@ -216,8 +215,8 @@ namespace obriTro.Report
         /// </summary>
         private void InitQueryControls()
         {
-            Public.InitDateEdit(lyCEldhTu);
-            Public.InitDateEdit(hd9Wk9B3B);
+            InitDateTime(lyCEldhTu);
+            InitDateTime(hd9Wk9B3B);
             // Both ends default to today; each assignment raises RefreshTheData, which does
             // nothing before load.
             lyCEldhTu.EditValue = DateTime.Now;
@@ -233,7 +232,7 @@ namespace obriTro.Report
             pqLdyupY3.Properties.Items.Add("Range5");
             pqLdyupY3.Properties.Items.Add("Range6");
             pqLdyupY3.Properties.Items.Add("Range7");
-            pqLdyupY3.SelectedIndexChanged += new EventHandler(cHagNWRP9);
+            pqLdyupY3.SelectedIndexChanged += new EventHandler(DateRange_SelectedIndexChanged);
             // Raises SelectedIndexChanged during construction; the flag check keeps that from
             // running a query before load.
             pqLdyupY3.SelectedIndex = 1;
@@ -267,7 +266,7 @@ namespace obriTro.Report
         private void LoadHelpAndFocus()
         {
             //查看帮助
-            Public.CheckHelpExists(MDIMain.InstanceMain, this, HelpType.销售统计);
+            AddHelp(GetHelpManager(), this, HelpType.销售统计);
             //焦点
             pqLdyupY3.Focus();
         }

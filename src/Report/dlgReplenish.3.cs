@@ -10,6 +10,7 @@ using DevExpress.XtraEditors;
 
 using ZalneNex;
 using ZalneNex.Dev;
+using PublicFunc = ZalneNex.Dev.PublicFunc;
 
 using obriTro.Data;
 
@@ -21,12 +22,12 @@ namespace obriTro.Report
     {
         /// <summary>
         /// Both handlers and Dispose are kept out of inlining; this form is partial, so the grid,
-        /// button and tc fields are declared in its other part.
+        /// button and components fields are declared in its other part.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Export()
         {
-            indBllDlCommDevexpress.ExportControlToExcel(dd8bF6UI2T, this.Text);
+            indBllDlCommDevexpress.ExportControlToExcel(gridControl2, this.Text);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -34,16 +35,16 @@ namespace obriTro.Report
         {
             while (true)
             {
-                if (false == MsgBox.ShowYesNo("是否根据建议生成进货单？")) break;
+                if (false == PublicFunc.MsgQuestion("是否根据建议生成进货单？")) break;
 
                 // Snapshot of the grid's current view, so the rows processed follow whatever
                 // filter and sort the user applied.
-                DataTable da = (dd8bF6UI2T.DataSource as DataTable).DefaultView.ToTable();
+                DataTable da = (gridControl2.DataSource as DataTable).DefaultView.ToTable();
                 int count = 0;
                 bool added = true;
 
-                DataCRUD.Db.Open();
-                DataCRUD.Db.BeginTransaction();
+
+                DataMgr.Instance.BeginTrans();
 
                 IEnumerator IDRow = da.Rows.GetEnumerator();
                 try
@@ -68,9 +69,8 @@ namespace obriTro.Report
                         if (MLast > 0)
                         {
                             long keyID = (long)k[1];
-                            bool ok = true;
                             added = DataCRUD.AddLibIn(keyID, key, MLast, costPrice, price,
-                                "日建议", ref ok);
+                                "日建议");
                         }
                         // One failed insert stops the loop and, below, rolls back every record
                         // already added in this transaction.
@@ -86,17 +86,17 @@ namespace obriTro.Report
 
                 if (added)
                 {
-                    DataCRUD.Db.Commit();
+                    DataMgr.Instance.Commit();
                     String pl = "形成的日进货建议表" + count;
-                    MsgBox.ShowOK(pl);
+                    PublicFunc.MsgSuccess(pl);
                     // The button is disabled after a commit so the same suggestions cannot be
                     // written twice.
-                    V67bWrKv0e.Enabled = false;
+                    simpleButton1.Enabled = false;
                 }
                 else
                 {
-                    DataCRUD.Db.Rollback();
-                    MsgBox.ShowError("生成进货建议失败");
+                    DataMgr.Instance.Rollback();
+                    PublicFunc.MsgError("生成进货建议失败");
                 }
                 break;
             }
@@ -105,9 +105,9 @@ namespace obriTro.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (tc != null))
+            if (disposing && (components != null))
             {
-                tc.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

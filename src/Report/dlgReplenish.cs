@@ -1,6 +1,7 @@
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using ZalneNex.Dev;
+using PublicFunc = ZalneNex.Dev.PublicFunc;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -127,17 +128,17 @@ namespace obriTro.Report
             // form has loaded.
             base.FormClosing += new FormClosingEventHandler(this.dlgReplenish_FormClosing);
             //库存
-            Assistant.SetColumn(this.GoodsType, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(this.GoodsType, GoodsPartInfo.类别);
             //可用库存
-            Assistant.SetColumn(this.GoodsTypeRight, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(this.GoodsTypeRight, GoodsPartInfo.类别);
             //库存
-            Assistant.SetColumn(this.sgys, GoodsPartInfo.供应商);
+            ThisPublic.InitGoodsPartInfo(this.sgys, GoodsPartInfo.供应商);
             //可用库存
-            Assistant.SetColumn(this.SupplierRight, GoodsPartInfo.供应商);
+            ThisPublic.InitGoodsPartInfo(this.SupplierRight, GoodsPartInfo.供应商);
 
-            Assistant.SetGridView(this.gridView1);
+            DevFunc.InitGrid(this.gridView1);
             this.gridView1.OptionsView.ShowFooter = true;
-            Assistant.SetGridView(this.gridView2);
+            DevFunc.InitGrid(this.gridView2);
             this.gridView2.OptionsView.ShowFooter = true;
             // Marks these three quantity columns in red in both grids.
             this.gridColumn2.AppearanceCell.ForeColor = Color.Red;
@@ -145,14 +146,14 @@ namespace obriTro.Report
             this.gridColumn8.AppearanceCell.ForeColor = Color.Red;
 
             //菜单
-            SysTask.Instance.LoadGridLayout(this.gridView1, this.menuMain, this.Name + ".gridView1");//库存
+            DevColumnConfig.Instance.InitGridColumnConfig(this.gridView1, this.menuMain, this.Name + ".gridView1");//库存
             // Each grid's layout is saved under its own key built from the form name, so the two
             // grids do not overwrite each other's layout.
-            SysTask.Instance.LoadGridLayout(this.gridView2, this.menuBatch, this.Name + ".gridView2");//可用库存
+            DevColumnConfig.Instance.InitGridColumnConfig(this.gridView2, this.menuBatch, this.Name + ".gridView2");//可用库存
 
             // A stored value of zero or below counts as "not set", and the designer's position is
             // kept.
-            int splitterPosition = SysTask.ReplenishSplitterPosition;
+            int splitterPosition = SysCfg.ResplenishSplitePosotiion;
             if (splitterPosition > 0)
             {
                 this.splitContainerControl1.SplitterPosition = splitterPosition;
@@ -174,22 +175,22 @@ namespace obriTro.Report
 		{
             // Asks only for a user-initiated close with unsaved changes. If the user confirms,
             // saving goes through the Save button's own click handler.
-            if (e.CloseReason == CloseReason.UserClosing && this.modify && WindowSet.Confirm("当前数据已修改，你想保存它吗？"))
+            if (e.CloseReason == CloseReason.UserClosing && this.modify && PublicFunc.MsgQuestion("当前数据已修改，你想保存它吗？"))
 			{
                 this.btnSave.PerformClick();
 			}
             // Stored on every close, whether or not the user chose to save.
-            SysTask.ReplenishSplitterPosition = this.splitContainerControl1.SplitterPosition;
+            SysCfg.ResplenishSplitePosotiion = this.splitContainerControl1.SplitterPosition;
 		}
         /// <summary>
         /// 设置帮助
         /// </summary>
         private void FileMenuSet()
         {
-            HelpText.Instance.SetFormHelp(this, HelpType.商品补货);
-            HelpText.Instance.SetHelpItem(this.btnHelp, HelpType.商品补货);
-            HelpText.Instance.SetHelpItem(this.helpMenuItem1, HelpType.商品补货);
-            HelpText.Instance.SetHelpItem(this.helpMenuItem2, HelpType.商品补货);
+            HelpManager.Instance.SetFormHelp(this, HelpType.商品补货);
+            HelpManager.Instance.SetItemHelp(this.btnHelp, HelpType.商品补货);
+            HelpManager.Instance.SetItemHelp(this.helpMenuItem1, HelpType.商品补货);
+            HelpManager.Instance.SetItemHelp(this.helpMenuItem2, HelpType.商品补货);
         }
         #endregion
         #region 数据过滤
@@ -200,15 +201,13 @@ namespace obriTro.Report
             { return; }
 
             DataTable table = null;
-            string dSql = HelpText.GetHelpText(HelpType.商品补货_GoodsStock_1);//重载
-            // The stored query carries a {date} placeholder, which is replaced with today's
-            // timestamp before it runs.
-            dSql = dSql.Replace("{date}", Lib.DateTimeWork.TodayTimestamp + "");
-            table = Assistant.LookUpTable(null, dSql);
+            // The two stored queries (商品补货_GoodsStock_1/_2) are not part of the program, so the
+            // goods are read here: every goods on the left, those below their alarm count with
+            // the missing quantity as the suggestion on the right.
+            table = DataMgr.Instance.ExecuteForTable(GoodsStockSql + " ORDER BY 编号");
 
             //可库存查询
-            dSql = HelpText.GetHelpText(HelpType.商品补货_GoodsStock_2);
-            DataTable tableRight = Assistant.LookUpTable(null, dSql);
+            DataTable tableRight = DataMgr.Instance.ExecuteForTable(GoodsStockSql + " WHERE 库存数量 < 库存报警 ORDER BY 编号");
             // Each refresh binds a new DataTable whose DefaultView has no RowFilter, so the left
             // grid's filter is applied again straight after binding.
             this.gridControl1.DataSource = table;
@@ -254,10 +253,7 @@ namespace obriTro.Report
             }
             catch (Exception exc)
             {
-                SysLog.WriteErrLog(exc, "商品补货", new string[]
-                {
-                    sqlCondition
-                });
+                PublicFunc.ShowConsole(System.Reflection.MethodBase.GetCurrentMethod(), exc.Message, sqlCondition);
             }
             
         }
@@ -298,10 +294,7 @@ namespace obriTro.Report
             }
             catch (Exception exc)
             {
-                SysLog.WriteErrLog(exc, "商品补货", new string[]
-                {
-                    sqlCondition
-                });
+                PublicFunc.ShowConsole(System.Reflection.MethodBase.GetCurrentMethod(), exc.Message, sqlCondition);
             }
         }
 
@@ -320,7 +313,7 @@ namespace obriTro.Report
         {
             // Limits MinGG to integer input, because its text is inserted directly into the filter
             // expression as a divisor.
-            WindowSet.KeyPress_TextBox_Int(this.MinGG, null);
+            KeepDigits(this.MinGG);
         }
         private void btnFilterRight_Click(object sender, EventArgs e)
         {
@@ -335,7 +328,19 @@ namespace obriTro.Report
         {
             // Limits YDL to integer input, because its text is inserted directly into the filter
             // expression as a number.
-            WindowSet.KeyPress_TextBox_Int(this.YDL, null);
+            KeepDigits(this.YDL);
+        }
+        /// <summary>
+        /// Keeps only the digits of the editor's text.
+        /// </summary>
+        private static void KeepDigits(TextEdit edit)
+        {
+            string strDigits = "";
+            foreach (char c in edit.Text)
+                if (char.IsDigit(c))
+                    strDigits += c;
+            if (strDigits != edit.Text)
+                edit.Text = strDigits;
         }
         #endregion
     }

@@ -25,12 +25,12 @@ namespace obriTro.Report
             // The flag is saved and cleared while both date editors are set, so their change
             // events do not each trigger a query; it is put back before the single refresh at the
             // end.
-            bool bl = mq;
+            bool bl = _loaded;
             if (bl)
             {
-                mq = false;
+                _loaded = false;
             }
-            string dt = (string)cIs3uLM6iAQFQLLKoFv(L5B0oHS7R);
+            string dt = (string)cIs3uLM6iAQFQLLKoFv(comboBoxPeriod);
             int n;
             if (dt != null)
             {
@@ -56,48 +56,48 @@ namespace obriTro.Report
                     {
                         case 0:
                             object now = tq7xAoMnuTU4WdxncZI();
-                            k1T5ZdM3LVge1KCVY1Z(hC9aD1HWG, now);
-                            k1T5ZdM3LVge1KCVY1Z(U3KuRVIbN, now);
+                            k1T5ZdM3LVge1KCVY1Z(dateEditEnd, now);
+                            k1T5ZdM3LVge1KCVY1Z(dateEditBegin, now);
                             break;
                         case 1:
-                            k1T5ZdM3LVge1KCVY1Z(U3KuRVIbN, tq7xAoMnuTU4WdxncZI().AddDays(-30));
-                            k1T5ZdM3LVge1KCVY1Z(hC9aD1HWG, tq7xAoMnuTU4WdxncZI());
+                            k1T5ZdM3LVge1KCVY1Z(dateEditBegin, tq7xAoMnuTU4WdxncZI().AddDays(-30));
+                            k1T5ZdM3LVge1KCVY1Z(dateEditEnd, tq7xAoMnuTU4WdxncZI());
                             break;
                         case 2:
-                            k1T5ZdM3LVge1KCVY1Z(U3KuRVIbN, NcGpkqMPVuSC0lVmcww(tq7xAoMnuTU4WdxncZI().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43486))));
+                            k1T5ZdM3LVge1KCVY1Z(dateEditBegin, NcGpkqMPVuSC0lVmcww(tq7xAoMnuTU4WdxncZI().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43486))));
                             // Month end is found by adding one month to the first of the month and
                             // stepping back a day, which copes with months of 28 to 31 days.
-                            k1T5ZdM3LVge1KCVY1Z(hC9aD1HWG, ((DateTime)vc77BaM96GmVSlX7vWU(U3KuRVIbN)).AddMonths(1).AddDays(-1));
+                            k1T5ZdM3LVge1KCVY1Z(dateEditEnd, ((DateTime)vc77BaM96GmVSlX7vWU(dateEditBegin)).AddMonths(1).AddDays(-1));
                             break;
                         case 3:
-                            k1T5ZdM3LVge1KCVY1Z(U3KuRVIbN, NcGpkqMPVuSC0lVmcww(tq7xAoMnuTU4WdxncZI().AddMonths(-1).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43510))));
-                            k1T5ZdM3LVge1KCVY1Z(hC9aD1HWG, ((DateTime)vc77BaM96GmVSlX7vWU(U3KuRVIbN)).AddMonths(1).AddDays(-1));
+                            k1T5ZdM3LVge1KCVY1Z(dateEditBegin, NcGpkqMPVuSC0lVmcww(tq7xAoMnuTU4WdxncZI().AddMonths(-1).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43510))));
+                            k1T5ZdM3LVge1KCVY1Z(dateEditEnd, ((DateTime)vc77BaM96GmVSlX7vWU(dateEditBegin)).AddMonths(1).AddDays(-1));
                             break;
                         case 4:
                             // Start month of the current quarter: (Month - 1) / 3 * 3 + 1, so
                             // August gives (8 - 1) / 3 * 3 + 1 = 7 and December gives 10.
                             int date = (tq7xAoMnuTU4WdxncZI().Month - 1) / 3 * 3 + 1;
                             string start = (string)ti5PFmM0tvmnlQM6xKm(tq7xAoMnuTU4WdxncZI().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43534)), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43558), date.ToString());
-                            k1T5ZdM3LVge1KCVY1Z(U3KuRVIbN, NcGpkqMPVuSC0lVmcww(start));
+                            k1T5ZdM3LVge1KCVY1Z(dateEditBegin, NcGpkqMPVuSC0lVmcww(start));
                             // Quarter end is the day before three months after the quarter start,
                             // so a start of July 1 ends on September 30.
-                            k1T5ZdM3LVge1KCVY1Z(hC9aD1HWG, ((DateTime)vc77BaM96GmVSlX7vWU(U3KuRVIbN)).AddMonths(3).AddDays(-1));
+                            k1T5ZdM3LVge1KCVY1Z(dateEditEnd, ((DateTime)vc77BaM96GmVSlX7vWU(dateEditBegin)).AddMonths(3).AddDays(-1));
                             break;
                         case 5:
-                            k1T5ZdM3LVge1KCVY1Z(U3KuRVIbN, NcGpkqMPVuSC0lVmcww(tq7xAoMnuTU4WdxncZI().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43566))));
-                            k1T5ZdM3LVge1KCVY1Z(hC9aD1HWG, ((DateTime)vc77BaM96GmVSlX7vWU(U3KuRVIbN)).AddYears(1).AddDays(-1));
+                            k1T5ZdM3LVge1KCVY1Z(dateEditBegin, NcGpkqMPVuSC0lVmcww(tq7xAoMnuTU4WdxncZI().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43566))));
+                            k1T5ZdM3LVge1KCVY1Z(dateEditEnd, ((DateTime)vc77BaM96GmVSlX7vWU(dateEditBegin)).AddYears(1).AddDays(-1));
                             break;
                     }
                 }
             }
             // Runs for every selection, including a null one, after the date values are set.
-            yBidAKMSNyc6vRaZr8i(U3KuRVIbN, pP8AK9M4wTd5HgQ6ps7(cIs3uLM6iAQFQLLKoFv(L5B0oHS7R), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43590)));
-            yBidAKMSNyc6vRaZr8i(hC9aD1HWG, pP8AK9M4wTd5HgQ6ps7(cIs3uLM6iAQFQLLKoFv(L5B0oHS7R), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43598)));
+            yBidAKMSNyc6vRaZr8i(dateEditBegin, pP8AK9M4wTd5HgQ6ps7(cIs3uLM6iAQFQLLKoFv(comboBoxPeriod), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43590)));
+            yBidAKMSNyc6vRaZr8i(dateEditEnd, pP8AK9M4wTd5HgQ6ps7(cIs3uLM6iAQFQLLKoFv(comboBoxPeriod), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43598)));
             // Only restore the flag if it was set on entry, so a caller that had already
             // suppressed refreshes keeps it suppressed.
             if (bl)
             {
-                mq = true;
+                _loaded = true;
             }
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -106,15 +106,15 @@ namespace obriTro.Report
         {
             // Refreshes are suppressed while the filters are cleared and the preset reset, then
             // one refresh runs at the end.
-            mq = false;
+            _loaded = false;
             // This field is only cleared when ne() holds; the other one is always cleared.
             if (ne())
             {
-                UkjL7BMDHmSm6N7r2sb(fH7bgenlpq, "");
+                UkjL7BMDHmSm6N7r2sb(comboBoxHandler, "");
             }
-            UkjL7BMDHmSm6N7r2sb(YE4xLGxuG, "");
-            OKh3DBMHKxCD5dVorHZ(L5B0oHS7R, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43606));
-            mq = true;
+            UkjL7BMDHmSm6N7r2sb(textEditGoodsNo, "");
+            OKh3DBMHKxCD5dVorHZ(comboBoxPeriod, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43606));
+            _loaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -144,7 +144,7 @@ namespace obriTro.Report
             {
                 return;
             }
-            DataRow row = (DataRow)uwBn9RMmQvJWty094FY(cesfQdP55);
+            DataRow row = (DataRow)uwBn9RMmQvJWty094FY(bandedGridView);
             // No focused row means nothing to show.
             if (row == null) return;
             long fId = (long)A15yrvMaschyiyro1pX(row, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43614));
@@ -164,7 +164,7 @@ namespace obriTro.Report
                 return;
             }
             // With no rows selected a message is shown and nothing is touched.
-            if (pwUaweobQjGQBokAEoB(cesfQdP55) == 0)
+            if (pwUaweobQjGQBokAEoB(bandedGridView) == 0)
             {
                 XATOawoveVbXy4uZt1d(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43622));
                 return;
@@ -175,7 +175,7 @@ namespace obriTro.Report
             bool ok = true;
             // The first selected handle is kept so that focus can move to the row just above it
             // after the delete.
-            int[] array = (int[])mNREjEoGPVmptUSTFBB(cesfQdP55);
+            int[] array = (int[])mNREjEoGPVmptUSTFBB(bandedGridView);
             int first = array[0];
             DataRow row;
             long fId;
@@ -184,7 +184,7 @@ namespace obriTro.Report
             tMHSFroJxQ7VBbq2AAo(iUroe4MemOiyGiW0qem());
             for (int index = 0; index < array.Length; index++)
             {
-                row = (DataRow)nk(cesfQdP55, array[index]);
+                row = (DataRow)nk(bandedGridView, array[index]);
                 fId = (long)A15yrvMaschyiyro1pX(row, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43692));
                 if (!dYuvLOoDOEN43LffJxP(fId))
                 {
@@ -199,7 +199,7 @@ namespace obriTro.Report
                 MEiVh7oVH0yHyscH6Wd(iUroe4MemOiyGiW0qem());
                 wxZo3CoOBBGHejVac1i(vIDb3eMYNfOr48OXNnW());
                 // When the first selected row was at the top, first - 1 is -1.
-                XiaJ98oRjDmnQ0JlJyy(cesfQdP55, first - 1);
+                XiaJ98oRjDmnQ0JlJyy(bandedGridView, first - 1);
                 rcr2kQoW6Pjv8ehWivb(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(43700));
             }
             else
@@ -216,12 +216,12 @@ namespace obriTro.Report
         /// </summary>
         public void Print(bool bPreview)
         {
-            b4NNaYoZRyrOkSjnNRV(aqJi3yKql, cIs3uLM6iAQFQLLKoFv(this));
+            b4NNaYoZRyrOkSjnNRV(gridControl, cIs3uLM6iAQFQLLKoFv(this));
         }
 
         public void Export()
         {
-            GqRWDaoA5sGvnZxhy1q(aqJi3yKql, cIs3uLM6iAQFQLLKoFv(this));
+            GqRWDaoA5sGvnZxhy1q(gridControl, cIs3uLM6iAQFQLLKoFv(this));
         }
 
         private void OnPrintItem(object sender, EventArgs e)
@@ -237,27 +237,27 @@ namespace obriTro.Report
 
         public void InitPopMenu()
         {
-            nl(ms, new EventHandler(this.OnOpenSettlementItem));
-            nl(WDvhMaQjD, new EventHandler(OnPaymentOpen));
-            nl(mu, new EventHandler(OnViewDetail));
-            nl(GM6Ze3dmM, new EventHandler(this.OnSettleStatDeleteSelected));
-            nl(uWseJt6ti, new EventHandler(this.OnPrintItem));
-            nl(VS0G9xug6, new EventHandler(this.OnExportItem));
-            nl(my, new EventHandler(this.OnFilterItem));
+            nl(toolStripMenuItem1, new EventHandler(this.OnOpenSettlementItem));
+            nl(toolStripMenuItem2, new EventHandler(OnPaymentOpen));
+            nl(toolStripMenuItem3, new EventHandler(OnViewDetail));
+            nl(toolStripMenuItem4, new EventHandler(this.OnSettleStatDeleteSelected));
+            nl(toolStripMenuItem5, new EventHandler(this.OnPrintItem));
+            nl(toolStripMenuItem6, new EventHandler(this.OnExportItem));
+            nl(toolStripMenuItem7, new EventHandler(this.OnFilterItem));
         }
 
         private void OnFilterItem(object sender, EventArgs e)
         {
-            AK5ZtjoSx9O7UfwkGY0(cesfQdP55);
+            AK5ZtjoSx9O7UfwkGY0(bandedGridView);
         }
 
         protected override void Dispose(bool disposing)
         {
             // Components are released only on an explicit dispose, not from the finalizer path,
             // before the base class cleans up.
-            if (disposing && QhPMyHRD4 != null)
+            if (disposing && components != null)
             {
-                WlGyAooucHKsoY1tADP(QhPMyHRD4);
+                WlGyAooucHKsoY1tADP(components);
             }
             nm(this, disposing);
         }

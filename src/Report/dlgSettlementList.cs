@@ -115,7 +115,7 @@ namespace obriTro.Report
             // name.
             comboBoxHandler.Text = Data.DataUser.CurrentUser.姓名;
             comboBoxHandler.Properties.Items.AddRange(GetSaleMans());
-            GridMenuManager.Instance.Attach(bandedGridView, contextMenuStrip, this.Name);
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(bandedGridView, contextMenuStrip, this.Name);
 
             // Set only after the handler list, help and grid menu are ready, so the refresh below
             // is the first one that actually queries.
@@ -143,7 +143,7 @@ namespace obriTro.Report
             comboBoxPeriod.Properties.Items.Add("选项5");
             comboBoxPeriod.Properties.Items.Add("选项6");
             comboBoxPeriod.Properties.Items.Add("选项7");
-            comboBoxPeriod.SelectedIndexChanged += new EventHandler(comboBoxPeriod_SelectedIndexChanged);
+            comboBoxPeriod.SelectedIndexChanged += new EventHandler(OnQuickDateChanged);
             // Setting the index here already raises the period handler; RefreshTheData ignores
             // that call because _loaded is still false.
             comboBoxPeriod.SelectedIndex = 1;
@@ -174,18 +174,20 @@ namespace obriTro.Report
             if (!_loaded)
                 return;
 
-            string sql = string.Format(Sql.CallFunction.uf_get_补单明细(), new object[0]);
+            string sql = "select * from settlements where 1=1";
+            object[] pars = new object[0];
 
             // The date clause is left out only when the period box text is exactly this string;
             // every other choice limits rows to the range in the two date editors.
             if (comboBoxPeriod.Text != "按经手人")
             {
-                sql += string.Format(" and p.凭证日期 {0}", DateHelper.GetBetweenSql(dateEditBegin, dateEditEnd));
+                sql += " and 下班时间 between ? and ?";
+                pars = new object[] { dateEditBegin.DateTime.Date.ToString("yyyy-MM-dd HH:mm:ss"),
+                    dateEditEnd.DateTime.Date.AddDays(1).AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss") };
             }
+            sql += " order by 下班时间 desc";
 
-            sql += " and p.单据编号 like 'JB%'";
-
-            System.Data.DataTable dt = (System.Data.DataTable)Globals.DbHelper.ExecuteDataTable(sql);
+            System.Data.DataTable dt = obriTro.Data.DataMgr.Instance.ExecuteForTable(sql, pars);
             gridControl.DataSource = dt;
 
             // The fresh table has no row filter yet, so the handler and goods code narrowing is
@@ -201,7 +203,7 @@ namespace obriTro.Report
 
             string except = "";
             if (comboBoxHandler.Text.Trim() != "")
-                except += string.Format(" and (reserve1 like '%{0}%')", comboBoxHandler.Text.Trim().Replace("'", "''"));
+                except += string.Format(" and (收银员 like '%{0}%')", comboBoxHandler.Text.Trim().Replace("'", "''"));
             if (textEditGoodsNo.Text.Trim() != "")
                 except += string.Format(" and (商品编号 like '%{0}%')", textEditGoodsNo.Text.Trim().Replace("'", "''"));
 
@@ -219,7 +221,7 @@ namespace obriTro.Report
             {
                 // A filter expression that fails to parse is logged with its text rather than
                 // raised, and the grid keeps whatever filter it had before.
-                LogHelper.Error(ex, MethodBase.GetCurrentMethod(), new string[] { except });
+                ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod(), new string[] { except });
 
             }
 
@@ -240,7 +242,7 @@ namespace obriTro.Report
 
         private void bandedGridView_DoubleClick(object sender, EventArgs e)
         {
-            ShowSelectedDetail();
+            OnViewPayment();
         }
         #endregion
 

@@ -24,7 +24,7 @@ namespace obriTro.Report
 		{
 			dlgStocktaking dlg = new dlgStocktaking();
 			dlg.ox7bmAOKCQ = nID;
-			ThisAddIn.WorkWindow.ShowDialog(dlg);
+			ShowMdiChild(GetMainInstance(), dlg);
 		}
 
 		#endregion
@@ -81,7 +81,7 @@ namespace obriTro.Report
 				RefreshTheData(null, EventArgs.Empty);
 			}
 
-			GridMenuHelper.Instance.Register(LWf6Q8aiL, TDksNkInQ, Name);
+			ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(LWf6Q8aiL, TDksNkInQ, Name);
 			// Must run after the status is set above, since it decides which buttons are enabled
 			// and whether the grid can be edited.
 			UpdateUIFromStatus();
@@ -135,7 +135,7 @@ namespace obriTro.Report
 			}
 			// The current user's ID is formatted straight into the procedure call text.
 			string sql = string.Format("GetStocktakingData {0}", DataUser.CurrentUserID);
-			DataTable dt = (DataTable)DbHelper.Instance.ExecuteDataTable(sql);
+			DataTable dt = obriTro.Data.DataMgr.Instance.ExecuteForTable(sql);
 			aqJi3yKql.DataSource = dt;
 			Filter();
 		}
@@ -189,7 +189,7 @@ namespace obriTro.Report
 			}
 			catch (Exception ex)
 			{
-				LogHelper.Error(ex, MethodBase.GetCurrentMethod(), new string[] { filter });
+				ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod(), new string[] { filter });
 			}
 		}
 
@@ -199,7 +199,7 @@ namespace obriTro.Report
 
 		public void Print(bool bPreview)
 		{
-			aqJi3yKql.AutoPrint(Text);
+			ThisPublic.Print(aqJi3yKql, Text);
 		}
 
 		#endregion
@@ -208,7 +208,7 @@ namespace obriTro.Report
 
 		public void Export()
 		{
-			aqJi3yKql.AutoExport(Text);
+			ThisPublic.Export(aqJi3yKql, Text);
 		}
 
 		#endregion
@@ -251,7 +251,7 @@ namespace obriTro.Report
 		private void miReject_Click(object sender, EventArgs e)
 		{
 			// Undoes the grid's pending edits.
-			LWf6Q8aiL.RejectChanges();
+			(aqJi3yKql.DataSource as DataTable)?.RejectChanges();
 		}
 
 		#endregion
@@ -263,12 +263,12 @@ namespace obriTro.Report
 			DataRow dr = LWf6Q8aiL.GetFocusedDataRow();
 			if (dr == null)
 			{
-				XMessageBox.ShowWarning("请选择一条记录。");
+				ZalneNex.Dev.PublicFunc.MsgWarning("请选择一条记录。");
 				return;
 			}
-			// The goods ID is passed on as text to the attribute editor.
-			string id = dr[GoodsPartInfo.ID].ToString();
-			PaperSupplyAdd.dlgGoodsAttribute.ShowModify(id);
+			// The goods code is passed on to the goods editor.
+			string id = dr[GoodsPartInfo.商品编号.ToString()].ToString();
+			Main.Instance.修改商品(id);
 		}
 		
 		private void UpdateUIFromStatus()
@@ -319,7 +319,7 @@ namespace obriTro.Report
 		private void txtSearch_ButtonPressed(object sender,
 		                                     ButtonPressedEventArgs e)
 		{
-			XMessageBox.ShowInfo("请输入条码、货号、全名或拼音简码进行查询。");
+			ZalneNex.Dev.PublicFunc.MsgInformation("请输入条码、货号、全名或拼音简码进行查询。");
 		}
 		#endregion
 	}

@@ -23,8 +23,8 @@ namespace obriTro.Report
             DataTable table = (this.aqJi3yKql.DataSource as DataTable).DefaultView.ToTable();
             int lineNum = 0;
             bool flag = true;
-            ZalnenexExt.dbo.Open();
-            ZalnenexExt.dbo.BeginTransaction();
+
+            obriTro.Data.DataMgr.Instance.BeginTrans();
             foreach (DataRow row in table.Rows)
             {
                 if (Convert.IsDBNull(row["cQuantity"])) continue;
@@ -54,12 +54,12 @@ namespace obriTro.Report
 
             if (flag)
             {
-                ZalnenexExt.dbo.Commit();
+                obriTro.Data.DataMgr.Instance.Commit();
                 MessageBox.Show(string.Format("成功插入{0}行", lineNum));
             }
             else
             {
-                ZalnenexExt.dbo.Rollback();
+                obriTro.Data.DataMgr.Instance.Rollback();
                 MessageBox.Show("盘点保存失败！");
             }
         }

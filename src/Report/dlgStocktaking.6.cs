@@ -222,7 +222,7 @@ from LibraryInt";
 
             // The backup runs after the copy and before the header and postings. If it reports
             // failure, no header or movement is written.
-            if (obriTro.Data.DataMgr.Current.Backup_BeforeStocktaking() == false)
+            if (obriTro.Data.DataMgr.Instance.Backup_BeforeStocktaking() == false)
             {
                 return;
             }

@@ -12,10 +12,7 @@ using DevExpress.XtraBars;
 using obriTro;
 using obriTro.Data;
 using ZalneNex;
-using ZalneNex.DAL;
-using ZalneNex.Validation;
 using ZalneNex.DlForm;
-using ZalneNex.Utils;
 using m_Console = ZalneNex.PublicFunc;
 
 namespace SplashWindow
@@ -246,7 +243,7 @@ namespace SplashWindow
             this.progressBarControl1.EditValue = nProgress;
             switch (msgType)
             {
-                case MsgType.mtInfo:
+                case MsgType.mtMsg:
                     this.labNow.Text = msg;
                     return;
                 case MsgType.mtError:

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Management;
 
 using ZalneNex;
-using ZalneNex.SplashScreenLib;
 using ZalneNex.Db;
 using ZalneNex.Dev;
 using ZalneNex.Dev.Utility;
@@ -92,7 +91,7 @@ namespace obriTro.SysManage
                 }
                 catch (Exception ex)
                 {
-                    PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod());
+                    ZalneNex.PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod());
                 }
 
                 Thread.Sleep(1000);

@@ -32,6 +32,7 @@ namespace obriTro.SysManage
             this.webBrowser1.Size = new System.Drawing.Size(747, 542);
             this.webBrowser1.TabIndex = 0;
             this.webBrowser1.Url = new System.Uri("", System.UriKind.Relative);
+            this.webBrowser1.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.webBrowser1_DocumentCompleted);
             // 
             // dlgBuy
             // 

@@ -4,9 +4,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using obriTro.Data;
 using ZalneNex.Data;
-using ZalneNex.Prn;
 using ZalneNex.Dev;
-using ZalneNex.Xml;
 using ZalneNex.Utility;
 using obriTro.POS.Print;
 
@@ -90,9 +88,9 @@ namespace obriTro.SysManage
                 cb_PrintAdditionalLinesCmd.SelectedIndex = obriTro.Data.SysCfg.m_nPrintAdditionalLinesCmd;
 
             //打印字体
-            FontHelper.FillFontNames(f_Title_Name);
-            FontHelper.FillFontNames(f_Footer_Name);
-            FontHelper.FillFontNames(f_info_Name);
+            f_Title_Name.Properties.Items.AddRange(ThisPublic.FontList.ToArray());
+            f_Footer_Name.Properties.Items.AddRange(ThisPublic.FontList.ToArray());
+            f_info_Name.Properties.Items.AddRange(ThisPublic.FontList.ToArray());
             c_bPrintDefaultFont.Checked = obriTro.Data.SysCfg.m_bPrintDefaultFont;
             c_bPrintCustomFont.Checked = !obriTro.Data.SysCfg.m_bPrintDefaultFont;
             e_BillFontSize.Value = obriTro.Data.SysCfg.m_dcBill_FontSize;
@@ -111,13 +109,13 @@ namespace obriTro.SysManage
             c_bPrintDefaultFont_CheckedChanged(null, EventArgs.Empty);
 
             //语言
-            obriTro.Data.SysCfg.m_cfgLang.Load();
+            obriTro.Data.SysCfg.m_cfgLang.LoadConfig();
             c_bUse.Checked = obriTro.Data.SysCfg.m_cfgLang.m_bUseLang;
             // The dialog works on a clone of the language settings, so edits reach
             // SysCfg.m_cfgLang only through later code that copies m_cfgLang back. The Load call
             // above refreshes the shared object from storage first, so the clone starts from saved
             // values.
-            m_cfgLang = (LangManage)obriTro.Data.SysCfg.m_cfgLang.Clone();
+            m_cfgLang = (LangManage)obriTro.Data.SysCfg.m_cfgLang.Copy();
 
             c_bPrintSalerName.Checked = obriTro.Data.SysCfg.m_bPrintSalerName;
             c_bPrintAssistantName.Checked = obriTro.Data.SysCfg.m_bPrintAssistantName;
@@ -144,6 +142,7 @@ namespace obriTro.SysManage
             //电子秤条码
             c_bUseScaleBar.Checked = obriTro.Data.SysCfg.m_bUseScaleBar;
             e_ScaleBarGoodsLen.Value = obriTro.Data.SysCfg.m_nScaleBarGoodsLen;
+            e_ScaleBarGoodsPos.Value = obriTro.Data.SysCfg.m_nScaleBarGoodsPos;
             c_bUseScaleBar_Price.Checked = obriTro.Data.SysCfg.m_bUseScaleBar_Price;
             e_ScaleBarPricePos.Value = obriTro.Data.SysCfg.m_nScaleBarPricePos;
             e_ScaleBarPriceLen.Value = obriTro.Data.SysCfg.m_nScaleBarPriceLen;
@@ -198,8 +197,8 @@ namespace obriTro.SysManage
         void Help()
         {
             //帮助
-            ThisAddIn.HelpForm.ShowHelp(this, HelpType.参数配置);
-            ThisAddIn.HelpForm.SetHelpButton(btnHelp, HelpType.参数配置);
+            HelpManager.Instance.SetHelp(this, HelpType.参数配置);
+            HelpManager.Instance.SetHelpButton(btnHelp, HelpType.参数配置);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace obriTro.SysManage
         {
             cz(V2VvljdwXP, erb9EtdGewByMu59M7u(bm));
 
-            cz(oFqbUcNTiF, erb9EtdGewByMu59M7u(bm));
+            cz(c_PrinterPort, erb9EtdGewByMu59M7u(bm));
             // This control always takes the opposite enabled state to the three around it.
             cz(bo, !erb9EtdGewByMu59M7u(bm));
             cz(sCrb2yBgsP, erb9EtdGewByMu59M7u(bm));
@@ -37,18 +37,18 @@ namespace obriTro.SysManage
 
 
         /// <summary>
-        /// Tests the selected port. Nothing happens when ci is false or the port matches the first
+        /// Tests the selected port. Nothing happens when m_bLoaded is false or the port matches the first
         /// compared value. Only the two recognised port kinds are tested; any other value does
         /// nothing.
         /// </summary>
         private void m_TestPort_Click(object sender, EventArgs e)   //  打印机端口测试
         {
-            if (!ci)
+            if (!m_bLoaded)
             {
                 return;
             }
 
-            string strPort = (string)fERJ3ydOec7wgMwkDNi(pqjD5udVQgOiV8EhJt7(oFqbUcNTiF));
+            string strPort = (string)fERJ3ydOec7wgMwkDNi(pqjD5udVQgOiV8EhJt7(c_PrinterPort));
             if (!RgtxIPdQppZZ1lEuPAj(strPort, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(16864)))
             {
                 return;
@@ -86,7 +86,7 @@ namespace obriTro.SysManage
 
         private void mePrintSetup_CheckedChanged(object sender, EventArgs e)    //  打印机使用的总开关
         {
-            cz(bp, erb9EtdGewByMu59M7u(MrWbyIdQq6));
+            cz(bp, erb9EtdGewByMu59M7u(c_bUsePrinter));
         }
 
         private void m_ceCutType_CheckedChanged(object sender, EventArgs e)     //  切纸布局的总开关
@@ -130,30 +130,30 @@ namespace obriTro.SysManage
 
         private void ce_PriceDec_CheckedChanged(object sender, EventArgs e)     //  控制商品价格中小数部分的处理方法的控制   状态的改变
         {
-            DecimalCountType tDecimalType = (DecimalCountType)iPoDY9dSp9Waxud39yq(ce);
+            DecimalCountType tDecimalType = (DecimalCountType)iPoDY9dSp9Waxud39yq(GoodsDecimalCount);
 
             // With two decimal places the handling choice is locked.
-            cz(oTnvHH119a, (tDecimalType != DecimalCountType.二位));
+            cz(GoodsDecimalType, (tDecimalType != DecimalCountType.二位));
 
             if (tDecimalType == DecimalCountType.二位)
             {
                 // The forced choice is 四舍五入. It is set every time two decimal places are selected,
                 // so a different choice made before is replaced.
-                UutEHxdb2D6jepucDm3(oTnvHH119a, DecimalHandleType.四舍五入);
+                UutEHxdb2D6jepucDm3(GoodsDecimalType, DecimalHandleType.四舍五入);
             }
         }
 
         private void ce_AmoutDecCount_CheckedChanged(object sender, EventArgs e)    //  控制金额的小数点后的处理方法   的状态的改变
         {
-            DecimalCountType tDecimalType = (DecimalCountType)iPoDY9dSp9Waxud39yq(SScvfKc4aa);
+            DecimalCountType tDecimalType = (DecimalCountType)iPoDY9dSp9Waxud39yq(PosDecimalCount);
 
             // The value is set before the editor is disabled. Either order leaves the same result,
             // because both steps depend only on tDecimalType.
             if (tDecimalType == DecimalCountType.二位)
             {
-                UutEHxdb2D6jepucDm3(QibvBSPZFY, DecimalHandleType.四舍五入);
+                UutEHxdb2D6jepucDm3(PosDecimalType, DecimalHandleType.四舍五入);
             }
-            cz(QibvBSPZFY, !(tDecimalType == DecimalCountType.二位));
+            cz(PosDecimalType, !(tDecimalType == DecimalCountType.二位));
         }
 
         /// <summary>
@@ -190,35 +190,35 @@ namespace obriTro.SysManage
             bool bAssistantName = SysCfg.m_bPrintAssistantName;
 
             //  使用界面上的设置
-            SysCfg.m_strBill_Header = (string)pqjD5udVQgOiV8EhJt7(G2lujpWnT);
-            SysCfg.m_strBill_Footer = (string)pqjD5udVQgOiV8EhJt7(bk);
-            SysCfg.m_strBill_HeaderFree = (string)pqjD5udVQgOiV8EhJt7(G2lujpWnT);
-            SysCfg.m_strBill_FooterFree = (string)pqjD5udVQgOiV8EhJt7(bk);
+            SysCfg.m_strBill_Header = (string)pqjD5udVQgOiV8EhJt7(e_Bill_Header);
+            SysCfg.m_strBill_Footer = (string)pqjD5udVQgOiV8EhJt7(e_Bill_Footer);
+            SysCfg.m_strBill_HeaderFree = (string)pqjD5udVQgOiV8EhJt7(e_Bill_Header);
+            SysCfg.m_strBill_FooterFree = (string)pqjD5udVQgOiV8EhJt7(e_Bill_Footer);
             // Rounds to two decimals with midpoint away from zero, so 10.125 becomes 10.13 and
             // -10.125 becomes -10.13.
-            SysCfg.m_dcBill_FontSize = umajajdRI8Ed3IvxyfY(yO1sxXdJfvLKBkRoBHV(HmICjSYlW), 2, MidpointRounding.AwayFromZero);
-            SysCfg.m_nPrintAdditionalLines = h8Pn7wdDtxNHym8OfqP(qCi8VKdWNUJtSDvbWMG(h2pb0qeLSO));
-            SysCfg.m_nPrintLenCharCount = h8Pn7wdDtxNHym8OfqP(qCi8VKdWNUJtSDvbWMG(H8Tb7YxoCj));
-            SysCfg.m_nPrintStyle = E9DvXsdlVSknaaC7avD(bx);
-            SysCfg.m_bPrintDefaultFont = erb9EtdGewByMu59M7u(c6obqUlBco);
-            SysCfg.m_strPrintFont_Title_Name = (string)fERJ3ydOec7wgMwkDNi(pqjD5udVQgOiV8EhJt7(mjlbZtXsXM));
-            SysCfg.m_dcPrintFont_Title_Size = dh(yO1sxXdJfvLKBkRoBHV(ZRNbdXE6Qn));
-            SysCfg.m_bPrintFont_Title_Bold = erb9EtdGewByMu59M7u(bt);
-            SysCfg.m_strPrintFont_Info_Name = (string)fERJ3ydOec7wgMwkDNi(pqjD5udVQgOiV8EhJt7(h5rbwrJXQV));
-            SysCfg.m_dcPrintFont_Info_Size = dh(yO1sxXdJfvLKBkRoBHV(d08bCRiOsd));
-            SysCfg.m_bPrintFont_Info_Bold = erb9EtdGewByMu59M7u(BXmbcW6cBp);
-            SysCfg.m_strPrintFont_Footer_Name = (string)fERJ3ydOec7wgMwkDNi(pqjD5udVQgOiV8EhJt7(Irvb3Oq5xU));
-            SysCfg.m_dcPrintFont_Footer_Size = dh(yO1sxXdJfvLKBkRoBHV(Jm5bM4nUNr));
-            SysCfg.m_bPrintFont_Footer_Bold = erb9EtdGewByMu59M7u(bv);
-            SysCfg.m_bPrintSalerName = erb9EtdGewByMu59M7u(CusvN8ZHyS);
-            SysCfg.m_bPrintAssistantName = erb9EtdGewByMu59M7u(A5bvpfSaEX);
-            // This change to cj is not among the values restored below.
-            cj.m_bUseLang = erb9EtdGewByMu59M7u(TEtvoygPjc);
+            SysCfg.m_dcBill_FontSize = umajajdRI8Ed3IvxyfY(yO1sxXdJfvLKBkRoBHV(e_BillFontSize), 2, MidpointRounding.AwayFromZero);
+            SysCfg.m_nPrintAdditionalLines = h8Pn7wdDtxNHym8OfqP(qCi8VKdWNUJtSDvbWMG(cb_PrintAdditionalLines));
+            SysCfg.m_nPrintLenCharCount = h8Pn7wdDtxNHym8OfqP(qCi8VKdWNUJtSDvbWMG(e_printLen));
+            SysCfg.m_nPrintStyle = E9DvXsdlVSknaaC7avD(printStyle);
+            SysCfg.m_bPrintDefaultFont = erb9EtdGewByMu59M7u(c_bPrintDefaultFont);
+            SysCfg.m_strPrintFont_Title_Name = (string)fERJ3ydOec7wgMwkDNi(pqjD5udVQgOiV8EhJt7(f_Title_Name));
+            SysCfg.m_dcPrintFont_Title_Size = dh(yO1sxXdJfvLKBkRoBHV(f_Title_Size));
+            SysCfg.m_bPrintFont_Title_Bold = erb9EtdGewByMu59M7u(f_Title_Bold);
+            SysCfg.m_strPrintFont_Info_Name = (string)fERJ3ydOec7wgMwkDNi(pqjD5udVQgOiV8EhJt7(f_info_Name));
+            SysCfg.m_dcPrintFont_Info_Size = dh(yO1sxXdJfvLKBkRoBHV(f_info_Size));
+            SysCfg.m_bPrintFont_Info_Bold = erb9EtdGewByMu59M7u(f_info_Bold);
+            SysCfg.m_strPrintFont_Footer_Name = (string)fERJ3ydOec7wgMwkDNi(pqjD5udVQgOiV8EhJt7(f_Footer_Name));
+            SysCfg.m_dcPrintFont_Footer_Size = dh(yO1sxXdJfvLKBkRoBHV(f_Footer_Size));
+            SysCfg.m_bPrintFont_Footer_Bold = erb9EtdGewByMu59M7u(f_Footer_Bold);
+            SysCfg.m_bPrintSalerName = erb9EtdGewByMu59M7u(c_bPrintSalerName);
+            SysCfg.m_bPrintAssistantName = erb9EtdGewByMu59M7u(c_bPrintAssistantName);
+            // This change to m_cfgLang is not among the values restored below.
+            m_cfgLang.m_bUseLang = erb9EtdGewByMu59M7u(c_bUse);
 
-            // The object returned here is held before cj is applied and is passed back to the same
+            // The object returned here is held before m_cfgLang is applied and is passed back to the same
             // call after printing, so the earlier one is in effect again.
             LangManage mLang = (LangManage)df(qtpImh18XOh2JDum5UF());
-            XbYTwhdA9v4F9qf0YcV(cj);
+            XbYTwhdA9v4F9qf0YcV(m_cfgLang);
             BnnCmxdXKIt3yBC1JlQ();
             XbYTwhdA9v4F9qf0YcV(mLang);
 

@@ -43,8 +43,8 @@ namespace obriTro.SysManage
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void cmdLanguage_Click(object sender, EventArgs e)
 		{
-			// The dialog receives the current m_language.
-			dlgLang dlg = new dlgLang(m_language);
+			// The dialog receives the current m_cfgLang.
+			dlgLang dlg = new dlgLang(m_cfgLang);
 			ShowDialogForm(dlg);
 		}
 
@@ -70,9 +70,9 @@ namespace obriTro.SysManage
 		private void cmdTestDisplay_Click(object sender, EventArgs e)
 		{
 			// A blank port stops the test before any SysCfg value is touched.
-			if (AreEqual(TrimText(GetText(txtDisplayPort)), ""))
+			if (AreEqual(TrimText(GetText(c_DisplayPort)), ""))
 			{
-				SetText(txtDisplayPort, ResourceStrings.Get(17142));
+				SetText(c_DisplayPort, ResourceStrings.Get(17142));
 				return;
 			}
 
@@ -84,10 +84,10 @@ namespace obriTro.SysManage
 			DisplayType displayType = SysCfg.m_dtDisplayType;
 
 			SysCfg.m_bUseDisplay = true;
-			SysCfg.m_strDisplayPort = TrimText(GetText(txtDisplayPort));
+			SysCfg.m_strDisplayPort = TrimText(GetText(c_DisplayPort));
 			// The combo's selected index is cast straight to DisplayType. The order of the combo
 			// items must match the order of the enum values.
-			SysCfg.m_dtDisplayType = (DisplayType)GetSelectedIndex(cboDisplayType);
+			SysCfg.m_dtDisplayType = (DisplayType)GetSelectedIndex(displayStyle);
 
 			TestDisplay();
 
@@ -184,7 +184,7 @@ namespace obriTro.SysManage
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void DisposeForm(object form, bool disposing)
 		{
-			((XtraForm)form).Dispose(disposing);
+			((dlgConfig)form).Dispose(disposing);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -2,13 +2,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using obriTro.Language;
 using DevExpress.XtraEditors.Repository;
-using ZalneNex.DB;
 using obriTro.POS.Print;
 using ZalneNex.Dev;
-using obriTro.POS.Other;
-using ZalneNex.Db.Sqlite;
+using ZalneNex.Db;
 
 namespace obriTro.SysManage {
     public partial class dlgConfig : DevExpress.XtraEditors.XtraForm {

@@ -11,6 +11,7 @@ using obriTro.POS.Print;
 using DevExpress.XtraGrid.Views.Base;
 using ZalneNex;
 using ZalneNex.Dev;
+using PublicFunc = ZalneNex.Dev.PublicFunc;
 using ZalneNex.Utility;
 using DevExpress.XtraGrid.Columns;
 using System.Resources;

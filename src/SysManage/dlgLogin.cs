@@ -43,7 +43,8 @@ namespace obriTro.SysManage
         /// <param name="e"></param>
         protected override void OnLoad(EventArgs e)
         {
-            SplashWindow.SplashDlg.Show(this); 
+            if (FirstLogin)
+                SplashWindow.SplashDlg.Show(this);
 
             base.OnLoad(e);
         }
@@ -160,13 +161,13 @@ namespace obriTro.SysManage
 
             if (obriTro.Data.SysCfg.m_bIsPos)
             {
-                if ((objTemp.类型 & 1) != 1)
+                if ((objTemp.类型 & 2) != 2)
                 {
                     ZalneNex.Dev.DevFunc.TextEditMsgError(this.txtPassword, "该用户无收银权限");
                     return;
                 }
             }
-            else if ((objTemp.类型 & 2) != 2)
+            else if ((objTemp.类型 & 1) != 1)
             {
                 ZalneNex.Dev.DevFunc.TextEditMsgError(this.txtPassword, "该用户无管理权限");
                 return;

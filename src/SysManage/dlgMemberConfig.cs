@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using ZalneNex.Dev;
 using ZalneNex.Utility;
+using ZalneNex.Data;
 using obriTro.Data;
 
 namespace obriTro.SysManage

@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using ZalneNex.Dev;
 using ZalneNex.Utility;
+using ZalneNex.Data;
 
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;

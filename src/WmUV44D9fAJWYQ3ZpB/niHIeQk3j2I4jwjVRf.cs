@@ -243,7 +243,6 @@ namespace WmUV44D9fAJWYQ3ZpB
 		public niHIeQk3j2I4jwjVRf()
 		{
 			InitializeRuntime();
-			pHi51RvYKh0UgCfGFBCC(this);
 		}
 
 		internal static object ToUpperText(object i)

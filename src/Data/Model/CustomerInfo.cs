@@ -1,5 +1,4 @@
 using ZalneNex.Data;
-using ZalneNex.Data.Sqlite;
 using ZalneNex.Utility;
 
 namespace obriTro.Data.Model

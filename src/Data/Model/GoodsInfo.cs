@@ -9,6 +9,31 @@ namespace obriTro.Data.Model
     /// </summary>
     public class GoodsInfo
     {
+        // Column names of the stock-out report grid (Report/dlgGoodsOutDetail): the names its SQL
+        // gives the columns (编号, 名称, 型号, 单位, 单价, 数量, 金额, 成本) or the OUTS/GOODS column.
+        public const string NumberTitle = "编号";
+        public const string NameTitle = "名称";
+        public const string NameExTitle = "型号";
+        public const string UnitTitle = "单位";
+        public const string NumberTitleID = "物品ID";
+        public const string OutDateTitle = "OUTS_DATE";
+        public const string ClientNameTitle = "OUTS_CLIENTNAME";
+        public const string OutNumberTitle = "数量";
+        public const string OutCountTitle = "金额";
+        public const string SellPriceOneTitle = "单价";
+        public const string SellPriceTitle = "金额";
+        public const string BuyPriceOneTitle = "成本";
+        public const string BuyPriceTitle = "成本";
+        public const string ManagerTypeTitle = "GOODS_MANAGETYPE";
+        // Table of the goods columns, and the SQL expression of each goods column of the grid.
+        public const string GoodsTitlePrefix = "GOODS";
+        public static readonly System.Collections.Generic.Dictionary<string, string> GoodsTitleFieldName =
+            new System.Collections.Generic.Dictionary<string, string>
+            {
+                { NumberTitle, "GOODS.GOODS_POSITION" }, { NameTitle, "GOODS.GOODS_NAME" },
+                { NameExTitle, "GOODS.GOODS_MODEL" }, { UnitTitle, "GOODS.GOODS_UNIT" },
+            };
+
         public long GoodsID;
         public string 编号;
         public string 品名;

@@ -42,6 +42,26 @@ namespace obriTro.Data.Model
         public double 累计积分;
         public string 会员卡号;
         public double 本次余额;
+        //退货单上会员的性别（只显示）
+        public string 互动性别 = "";
+        //积分抵用的金额
+        public decimal 消费积分抵用金额;
+        //只删除原单，不做退货
+        public bool 仅删除;
+
+        //汇总金额即单据金额
+        public decimal 汇总金额
+        {
+            get { return (decimal)金额; }
+            set { 金额 = (double)value; }
+        }
+
+        //退货备注即单据备注
+        public string 退货备注
+        {
+            get { return 备注; }
+            set { 备注 = value; }
+        }
 
 
 

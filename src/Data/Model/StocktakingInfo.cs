@@ -20,6 +20,26 @@ namespace obriTro.Data.Model
         public long 类型;
         public DataTable data;
         
+        /// <summary>
+        /// The stocktaking record with the given ID, null when there is none.
+        /// </summary>
+        public static StocktakingInfo Load(long nID)
+        {
+            return DataCRUD.GetStocktakingInfo(nID);
+        }
+
+        /// <summary>
+        /// Saves a new, empty stocktaking of the current user and returns its ID (0 on failure).
+        /// </summary>
+        public static long GenStockTakingID()
+        {
+            StocktakingInfo info = new StocktakingInfo();
+            info.编号 = DataCRUD.GetNewStocktakingNo();
+            info.收银员 = DataUser.CurrentUser.姓名;
+            info.data = new DataTable();
+            return DataCRUD.SaveStocktaking(info) ? info.ID : 0;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public StocktakingInfo()
         {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using obriTro.Invk;
 
 namespace obriTro.POS.Print
 {

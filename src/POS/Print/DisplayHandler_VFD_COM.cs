@@ -10,6 +10,15 @@ namespace obriTro.POS.Print
         byte[] cmdClear = { 0x0C };
         byte[] cmdLine2Start = new byte[] { 0x0A, 0x0D };
 
+        /// <summary>
+        /// Two-line VFD display, 20 characters a line.
+        /// </summary>
+        public DisplayHandler_VFD_COM(CommType ctType, string strCom)
+            : base(ctType, strCom)
+        {
+            m_nTotalColumn = 20;
+        }
+
         protected override bool WriteData(params Object[] args)
         {
             byte[] bsData = null;//最终结果

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Reflection;
 using ZalneNex;
 using obriTro.Data;
-using obriTro.DataBase;
 
 namespace obriTro.POS.Print
 {

@@ -212,6 +212,25 @@ namespace obriTro.POS.Print
 
         // ========================================================
         // 复制自身
+        /// <summary>
+        /// The language in use: this table. Labels and messages are asked by id with their
+        /// default text, which is translated like any other key.
+        /// </summary>
+        public LangManage CurDefaultLang
+        {
+            get { return this; }
+        }
+
+        public string getString(DropText id, object ctl, string strDefault)
+        {
+            return FindValue(strDefault);
+        }
+
+        public string getMessage(MessageText id, string strDefault)
+        {
+            return FindValue(strDefault);
+        }
+
         public LangManage Copy()
         {
             LangManage retLangMgr;

@@ -246,6 +246,30 @@ namespace obriTro.POS.Print
             printerHandler.PrintRecharge(nID);
         }
 
+        private void PrintProductRemaining()
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (System.Data.DataRow dr in DataMgr.Instance.ExecuteForTable("select 品名, 库存数量 from GoodsInfo").Rows)
+            {
+                sb.AppendLine(dr["品名"] + "  " + dr["库存数量"]);
+            }
+            this.DoPrint(sb.ToString(), PrintType.ptText);
+        }
+
+        /// <summary>
+        /// 交班后打印商品余量
+        /// </summary>
+        public static void DoPrintProductRemaining()
+        {
+            CommType commType = CanPrint();
+            if (commType == CommType.无)
+            {
+                return;
+            }
+            PrinterHandler printerHandler = new PrinterHandler(commType, SysCfg.m_strPrinterPort);
+            printerHandler.PrintProductRemaining();
+        }
+
         private void PrintTestText(string strText)
         {
             this.DoPrint(strText, PrintType.ptText);

@@ -97,6 +97,20 @@ namespace obriTro.POS.Print
         /// <summary>
         /// 非商品区域通用的表头表尾
         /// </summary>
+        /// <summary>
+        /// Empty header and footer, light lines of '-', heavy lines of '=', four columns of
+        /// 35/20/20/25 % over the configured ticket width.
+        /// </summary>
+        public TicketBase()
+        {
+            m_listTitle = new List<String>();
+            m_listFooter = new List<String>();
+            _cSignLight = '-';
+            _cSignWeight = '=';
+            m_dcCollWidth = new decimal[] { 0.35m, 0.20m, 0.20m, 0.25m };
+            TicketWidth = SysCfg.m_nPrintLenCharCount;
+        }
+
         public virtual void InitLanguage()
         {
         }
@@ -199,6 +213,14 @@ namespace obriTro.POS.Print
 
             return sb.ToString();
         }
+        /// <summary>
+        /// A value column: right-aligned.
+        /// </summary>
+        public string AddBlankChar(string arg, int nWidth)
+        {
+            return AddBlankChar(arg, nWidth, true);
+        }
+
         public string AddBlankChar(string arg, int nWidth, int nAlign)
         {
             StringBuilder sb = new StringBuilder();

@@ -11,6 +11,11 @@ namespace obriTro.POS.Print
     public class TicketBuilderOut : TicketBase
     {
         string m_filter;
+
+        public TicketBuilderOut(string strFilter)
+        {
+            m_filter = strFilter;
+        }
         /// <summary>
         /// Builds the outgoing-goods receipt in fixed order: title, print time, heavy rule, item
         /// detail, heavy rule, operator line, footer. Rows come from the order history view joined

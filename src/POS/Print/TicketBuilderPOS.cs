@@ -25,6 +25,14 @@ namespace obriTro.POS.Print
         }
 
         /// <summary>
+        /// Builds the ticket of one sale.
+        /// </summary>
+        public TicketBuilderPOS(PosInfo info)
+        {
+            m_info = info;
+        }
+
+        /// <summary>
         /// 初始化多语言
         /// </summary>
         public override void InitLanguage()

@@ -1,4 +1,3 @@
-using Dortatia.Lib.Logic;
 using obriTro.Data.Model;
 
 namespace obriTro.POS.Print

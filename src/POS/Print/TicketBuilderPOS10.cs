@@ -11,6 +11,12 @@ namespace obriTro.POS.Print;
 public class TicketBuilderPOS10 : TicketBuilderPOS
 {
 	[MethodImpl(MethodImplOptions.NoInlining)]
+	public TicketBuilderPOS10(obriTro.Data.Model.PosInfo info) : base(info)
+	{
+		InitializeRuntime();
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
 	public TicketBuilderPOS10()
 	{
 		InitializeRuntime();
@@ -110,12 +116,12 @@ public class TicketBuilderPOS10 : TicketBuilderPOS
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static object GetTotalText(object e)
 	{
-		return ((TicketBuilderPOS)e).GetTotal();
+		return ((TicketBuilderPOS10)e).GetTotal();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static object GetBottomText(object e)
 	{
-		return ((TicketBuilderPOS)e).GetBottom2();
+		return ((TicketBuilderPOS10)e).GetBottom2();
 	}
 }

@@ -12,6 +12,10 @@ namespace obriTro.POS.Print
         /// Column widths 18 + 5 + 13 add up to the 36-character receipt width, so any change here
         /// must keep that sum.
         /// </summary>
+        public TicketBuilderPOS11(obriTro.Data.Model.PosInfo info) : base(info)
+        {
+        }
+
         public TicketBuilderPOS11()
         {
             ///每栏的占位符

@@ -5,6 +5,10 @@ namespace obriTro.POS.Print
 {
     public class TicketBuilderPOS12:TicketBuilderPOS
     {
+        public TicketBuilderPOS12(obriTro.Data.Model.PosInfo info) : base(info)
+        {
+        }
+
         public TicketBuilderPOS12()
         { }
         /// <summary>

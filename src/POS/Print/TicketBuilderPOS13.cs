@@ -8,6 +8,10 @@ namespace obriTro.POS.Print
     public class TicketBuilderPOS13 : TicketBuilderPOS
     {
 
+        public TicketBuilderPOS13(obriTro.Data.Model.PosInfo info) : base(info)
+        {
+        }
+
         public TicketBuilderPOS13()
             : base()
         {

@@ -1,11 +1,15 @@
 using System.Data;
 using System.Text;
-using Dortatia.Lib.Logic;
 
 namespace obriTro.POS.Print
 {
     public class TicketBuilderPOS14 : TicketBuilderPOS
 	{
+		public TicketBuilderPOS14(obriTro.Data.Model.PosInfo info) : base(info)
+		{
+			InitializeRuntime();
+		}
+
 		public TicketBuilderPOS14()
 		{
 			InitializeRuntime();

@@ -15,6 +15,10 @@ namespace obriTro.POS.Print
         /// <summary>
         /// 创建<c>TicketBuilderPOS15</c>对象
         /// </summary>
+        public TicketBuilderPOS15(obriTro.Data.Model.PosInfo info) : base(info)
+        {
+        }
+
         public TicketBuilderPOS15()
         {
             ;

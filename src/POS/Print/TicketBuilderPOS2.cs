@@ -5,6 +5,12 @@ namespace obriTro.POS.Print
 {
     public class TicketBuilderPOS2 : TicketBuilderPOS
     {
+        protected const string LF = "\n";
+
+        public TicketBuilderPOS2(obriTro.Data.Model.PosInfo info) : base(info)
+        {
+        }
+
         public TicketBuilderPOS2()
         {
         }

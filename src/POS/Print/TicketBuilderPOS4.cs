@@ -4,12 +4,15 @@ using obriTro.Data.Model;
 using System.Drawing.Printing;
 using System.Reflection;
 using obriTro.POS;
-using cyveToSingle.Base;
 
 namespace obriTro.POS.Print
 {
     public class TicketBuilderPOS4 : TicketBuilderPOS
     {
+        public TicketBuilderPOS4(PosInfo info) : base(info)
+        {
+        }
+
         public TicketBuilderPOS4() : base()
         {
         }

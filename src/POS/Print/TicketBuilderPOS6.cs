@@ -1,7 +1,6 @@
 using System.Data;
 using System.Text;
 using obriTro.POS;
-using ZalneNex.Print;
 
 namespace obriTro.POS.Print
 {
@@ -11,6 +10,10 @@ namespace obriTro.POS.Print
     /// </summary>
     public class TicketBuilderPOS6 : TicketBuilderPOS
     {
+        public TicketBuilderPOS6(obriTro.Data.Model.PosInfo info) : base(info)
+        {
+        }
+
         public TicketBuilderPOS6()
         {
         }

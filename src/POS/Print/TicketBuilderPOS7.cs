@@ -1,4 +1,3 @@
-using ZalneNex.Dev.PageList;
 using obriTro.Data.Model;
 using obriTro.Data;
 

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Text;
 using System.Data;
-using ZalneNex.Dev.PageList;
 
 
 namespace obriTro.POS.Print
@@ -13,6 +12,10 @@ namespace obriTro.POS.Print
     public class TicketBuilderPOS8 : TicketBuilderPOS
     {
         
+        public TicketBuilderPOS8(obriTro.Data.Model.PosInfo info) : base(info)
+        {
+        }
+
         public TicketBuilderPOS8()
             : base()
         {

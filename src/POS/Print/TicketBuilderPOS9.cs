@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Text;
-using ZalneNex.Ctrl;
 using obriTro.Data.Model;
 
 namespace obriTro.POS.Print

@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using ZalneNex.Dev;
 using DevExpress.XtraCharts;
 using DevExpress.Skins;
-using DevExpress.XtraLayout;
 using DevExpress.LookAndFeel;
 
 namespace obriTro.POS.Print
@@ -16,6 +15,11 @@ namespace obriTro.POS.Print
     public class TicketBuilderRecharge : TicketBase
     {
         long lngPreCardRechargeID;
+
+        public TicketBuilderRecharge(long nID)
+        {
+            lngPreCardRechargeID = nID;
+        }
         protected override string GetContent()
         {
             MemberRechargeInfo preCardRechargeInfo;

@@ -294,7 +294,7 @@ namespace obriTro.SysManage.Import
                     return null;
                 }
 
-                Sheet sheet = m_hssfworkbook.GetSheetAt(0);
+                ISheet sheet = m_hssfworkbook.GetSheetAt(0);
                 row_count = sheet.PhysicalNumberOfRows;
             }
             catch (System.Exception ex)

@@ -289,7 +289,7 @@ namespace obriTro.SysManage.Import
 
             switch (cell.CellType)
             {
-                case NPOI.SS.UserModel.CellType.NUMERIC:
+                case NPOI.SS.UserModel.CellType.Numeric:
                     try
                     {
                         str = cell.ToString();
@@ -301,7 +301,7 @@ namespace obriTro.SysManage.Import
                             int j = str.LastIndexOf('-');  //从最后一个字符开始查，查找字符'-'在字符串中的位置
                             if (i > 0 && j > 0 && i != j)
                             {
-                                DateTime date = cell.DateCellValue;
+                                DateTime date = cell.DateCellValue.Value;
                                 str = date.ToString();
                                 break;
                             }
@@ -315,30 +315,30 @@ namespace obriTro.SysManage.Import
                         str = cell.ToString();
                     }
                     break;
-                case NPOI.SS.UserModel.CellType.STRING:
+                case NPOI.SS.UserModel.CellType.String:
                     str = cell.StringCellValue;
                     break;
-                case NPOI.SS.UserModel.CellType.BOOLEAN:
+                case NPOI.SS.UserModel.CellType.Boolean:
                     bool by = cell.BooleanCellValue;
                     str = by.ToString();
                     break;
-                case NPOI.SS.UserModel.CellType.BLANK:
+                case NPOI.SS.UserModel.CellType.Blank:
                     str = "";
                     break;
-                case NPOI.SS.UserModel.CellType.ERROR:
+                case NPOI.SS.UserModel.CellType.Error:
                     str = "";
                     break;
-                case NPOI.SS.UserModel.CellType.FORMULA:
+                case NPOI.SS.UserModel.CellType.Formula:
                     // For a formula, only the cached result is used and nothing is recalculated.
                     // Boolean and error results become "".
                     NPOI.SS.UserModel.CellType resultType = cell.CachedFormulaResultType;
                     switch (resultType)
                     {
-                        case NPOI.SS.UserModel.CellType.NUMERIC:
+                        case NPOI.SS.UserModel.CellType.Numeric:
                             double d = cell.NumericCellValue;
                             str = d.ToString();
                             break;
-                        case NPOI.SS.UserModel.CellType.STRING:
+                        case NPOI.SS.UserModel.CellType.String:
                             str = cell.StringCellValue;
                             break;
                         default:

@@ -30,7 +30,7 @@ namespace obriTro.SysManage.Import
 
         public frmImportSelect_Stocking()
         {
-            InitFormStyle(this);
+            ThisPublic.InitFormStyle(this);
             InitializeComponent();
         }
 

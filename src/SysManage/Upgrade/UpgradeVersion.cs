@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ZalneNex.Db;
 using ZalneNex.Dev.Utility;
 using obriTro.Data;
+using ZalneNex.Data;
 
 namespace obriTro.SysManage.Upgrade
 {

@@ -3,8 +3,6 @@ using ZalneNex;
 using System.Data;
 using System.Reflection;
 using obriTro.Data;
-using obriTro.UI.Logon;
-using ZalneNex.AutoUpdate;
 
 namespace obriTro.SysManage.Upgrade
 {
@@ -41,7 +39,7 @@ namespace obriTro.SysManage.Upgrade
                 }
                 catch (System.Exception err)
                 {
-                    err.ShowExceptionErr(MethodBase.GetCurrentMethod());
+                    PublicFunc.ShowExceptionErr(err, MethodBase.GetCurrentMethod());
                     // Returning false leaves the current state in place, so the later steps do not
                     // run after a failure.
                     return false;

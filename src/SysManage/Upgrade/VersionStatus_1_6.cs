@@ -64,7 +64,7 @@ namespace obriTro.SysManage.Upgrade
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool IsThisVersion(string strVersion)
         {
-            return (strVersion == Language.Class1.c);
+            return (strVersion == "1.6");
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace obriTro.SysManage.Upgrade
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return Language.Class1.d;
+                return "1.6";
             }
         }
     }

@@ -114,7 +114,7 @@ namespace obriTro.SysManage.Upgrade
             //配置参数
             do
             {
-                Ini ini = new Ini();
+                ZalneNex.Utility.Ini ini = new ZalneNex.Utility.Ini();
                 obriTro.Data.SysCfg.m_bManualPrint = ini.IniReadInt(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(163584), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(163602), 0) > 0;
                 obriTro.Data.SysCfg.m_bUseDisplay = ini.IniReadInt(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(163618), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(163636), 0) > 0;
                 obriTro.Data.SysCfg.m_strDisplayPort = (string)ini.IniReadValue(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(163708), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(163726), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(163738));

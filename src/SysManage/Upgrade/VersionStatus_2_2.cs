@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using ZalneNex;
 using System.Reflection;
 using obriTro.Data;
-using obriTro.UI.Logon;
 
 namespace obriTro.SysManage.Upgrade
 {
@@ -40,7 +39,7 @@ namespace obriTro.SysManage.Upgrade
                 }
                 catch (System.Exception err)
                 {
-                    err.ShowExceptionErr(MethodBase.GetCurrentMethod());
+                    PublicFunc.ShowExceptionErr(err, MethodBase.GetCurrentMethod());
                     // Returning false leaves the current state in place, so the later steps do not
                     // run after a failure.
                     return false;

@@ -8,6 +8,7 @@ using ZalneNex.Utility;
 using ZalneNex;
 using ZalneNex.Db;
 using ZalneNex.Dev;
+using PublicFunc = ZalneNex.Dev.PublicFunc;
 using DevExpress.XtraEditors.Repository;
 using obriTro.Properties;
 using obriTro.Temp;
@@ -158,13 +159,13 @@ namespace obriTro.SysManage.User
             string userId = textEdit登录帐号.Text.Trim();
             if (isEdit)
             {
-                if (ZalneNex.Db.Sqlite.IsExistToEdit("用户", m_editInfo.ID, "姓名", userId))
+                if (ZalneNex.Db.Sqlite.IsExistToEdit("user", m_editInfo.ID, "姓名", userId))
                 {
                     DevFunc.TextEditMsgError(textEdit登录帐号, "登录帐号已存在");
                     return false;
                 }
             }
-            else if (ZalneNex.Db.Sqlite.IsExistToAdd("用户", "姓名", userId))
+            else if (ZalneNex.Db.Sqlite.IsExistToAdd("user", "姓名", userId))
             {
                 DevFunc.TextEditMsgError(textEdit登录帐号, "登录帐号已存在");
                 return false;

@@ -276,14 +276,9 @@ namespace ZalneNex.Reg
 			}
 		}
 
-		/// <summary>
-		/// InitializeRuntime runs before PkoeS0bMqcfjVFTsEtS9 receives this instance, so that call
-		/// sees the runtime already set up.
-		/// </summary>
 		public Const()
 		{
 			InitializeRuntime();
-			PkoeS0bMqcfjVFTsEtS9(this);
 		}
 
 		internal static object GetClientMemory()

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using ZalneNex;
-using ZalneNex.Db.Sqlite;
 using ZalneNex.Dev;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;

@@ -189,7 +189,7 @@ namespace ZalneNex.Reg
         public static string GetHardID()
         {
             string hardID = "";
-            int count = JpL13AQp0XlulmNXFL.lwK5xlgFfT0468jyxK.rmMbi7WTD(ref hardID);
+            int count = HardwareIdentity.HardwareInfo.GetMachineCode(ref hardID);
             hardID = (string) Concat2(hardID, GetHardIDAddition());
             WmUV44D9fAJWYQ3ZpB.niHIeQk3j2I4jwjVRf encoder = new WmUV44D9fAJWYQ3ZpB.niHIeQk3j2I4jwjVRf();
             hardID = (string) EncodeWithKey(encoder, hardID, GetHardIDKey());
@@ -332,7 +332,6 @@ namespace ZalneNex.Reg
         public VerifyHandler()
         {
             InitializeModule();
-            blt(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

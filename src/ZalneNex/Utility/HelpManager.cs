@@ -184,6 +184,23 @@ namespace ZalneNex.Utility
             typeUrl.Add(HelpType.如何购买, @"help/home/howToBuy.html");
             //注册认证
             typeUrl.Add(HelpType.注册认证, @"help/home/register.html");
+            // 各界面控件的帮助指向所在界面的页面
+            foreach (HelpType ht in new HelpType[] { HelpType.CodeHelp, HelpType.Example_Code, HelpType.Example_ManName,
+                HelpType.SalesMan, HelpType.Button_LookUpMappingItems, HelpType.Simple_EditGoodsCode, HelpType.Button_AddSpecialProduct,
+                HelpType.Button_DeleteProduct, HelpType.Button_ChangeMermberInfo, HelpType.Button_ChangePOSLable, HelpType.Button_CloseTable,
+                HelpType.Button_AutoOpenPOS, HelpType.Button_OpenCashDrawerAndPrintTR, HelpType.Button_Example_Discount,
+                HelpType.Button_DisappointDiscount, HelpType.Button_Exit, HelpType.Button_Order, HelpType.SpinEdit_PosBackQty,
+                HelpType.SpinEdit_PosBackMoney, HelpType.SpinEdit_PointsAdjusting, HelpType.SpinEdit_PosOverallDiscount,
+                HelpType.SpinEdit_PosPoint, HelpType.SpinEdit_PosMemberPointAll, HelpType.SpinEdit_PosTotal })
+            {
+                typeUrl.Add(ht, typeUrl[HelpType.销售退货]);
+            }
+            typeUrl.Add(HelpType.Normal, typeUrl[HelpType.入库统计]);
+            typeUrl.Add(HelpType.Module, typeUrl[HelpType.入库统计]);
+            foreach (HelpType ht in new HelpType[] { HelpType.Excel, HelpType.Html, HelpType.Rtf, HelpType.Text })
+            {
+                typeUrl.Add(ht, typeUrl[HelpType.出库统计]);
+            }
             #endregion
         }
         /// <summary>
@@ -226,6 +243,25 @@ namespace ZalneNex.Utility
                 ((ToolStripItem)obj).Click += new EventHandler(HelpManager_Click);
             }
         }
+        /// <summary>
+        /// 窗体按 F1 打开帮助；其他控件和菜单项点击时打开
+        /// </summary>
+        public void SetHelp(object obj, HelpType htType)
+        {
+            if (obj is Form)
+            {
+                Add(obj, htType);
+            }
+            else
+            {
+                AddClick(obj, htType);
+            }
+        }
+        public void SetFormHelp(object obj, HelpType htType) { SetHelp(obj, htType); }
+        public void SetHelpLabel(object obj, HelpType htType) { SetHelp(obj, htType); }
+        public void SetHelpButton(object obj, HelpType htType) { SetHelp(obj, htType); }
+        public void SetItemHelp(object obj, HelpType htType) { SetHelp(obj, htType); }
+        public void BindHelp(object obj, HelpType htType) { SetHelp(obj, htType); }
         /// <summary>
         /// 帮助菜单开启-点击调用
         /// </summary>

@@ -56,6 +56,19 @@ namespace ZalneNex.Utility
         商品折扣设置,
         其他功能, 快捷键,
         如何购买, 注册认证, 检测更新, 技术支持,
+        // 销售退货界面的各控件
+        CodeHelp, Example_Code, Example_ManName, SalesMan, Button_LookUpMappingItems, Simple_EditGoodsCode,
+        Button_AddSpecialProduct, Button_DeleteProduct, Button_ChangeMermberInfo, Button_ChangePOSLable,
+        Button_CloseTable, Button_AutoOpenPOS, Button_OpenCashDrawerAndPrintTR, Button_Example_Discount,
+        Button_DisappointDiscount, Button_Exit, Button_Order, SpinEdit_PosBackQty, SpinEdit_PosBackMoney,
+        SpinEdit_PointsAdjusting, SpinEdit_PosOverallDiscount, SpinEdit_PosPoint, SpinEdit_PosMemberPointAll,
+        SpinEdit_PosTotal,
+        // 入库统计界面
+        Normal, Module,
+        // 出库统计界面的导出菜单
+        Excel, Html, Rtf, Text,
+        // 商品补货的两段查询
+        商品补货_GoodsStock_1, 商品补货_GoodsStock_2,
 
     }
 }

@@ -18,7 +18,11 @@ namespace ZalneNex.Utility
                 {
                     // Configures log4net only on first use, so tracing off never creates the log
                     // file.
-                    BasicConfigurator.Configure(new log4net.Appender.FileAppender(new log4net.Layout.PatternLayout("%d [%t] %-5p %c - %m%n"), "\\log.txt"));
+                    log4net.Appender.FileAppender appender = new log4net.Appender.FileAppender();
+                    appender.Layout = new log4net.Layout.PatternLayout("%d [%t] %-5p %c - %m%n");
+                    appender.File = "\\log.txt";
+                    appender.ActivateOptions();
+                    BasicConfigurator.Configure(appender);
                     m_log = LogManager.GetLogger("xyLogger");
                 }
                 return m_log;

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 
@@ -26,6 +27,32 @@ namespace ZalneNex.Dev.Help
                 // after the first Init or SetTipInfo call has no effect.
                 m_tipsCtrl.AutoPopDelay = AutoPopDelay;
                 m_tipsCtrl.ToolTipType = ToolTipType.SuperTip;
+            }
+        }
+
+        /// <summary>
+        /// 关闭正在显示的提示
+        /// </summary>
+        static public void CloseForms()
+        {
+            if (m_tipsCtrl != null)
+            {
+                m_tipsCtrl.HideHint();
+            }
+        }
+
+        /// <summary>
+        /// 容器（如窗体）内的所有 DevExpress 控件都使用同一提示控制器
+        /// </summary>
+        static public void SetTipInfo(Control parent)
+        {
+            foreach (Control ctrl in parent.Controls)
+            {
+                if (ctrl is BaseControl)
+                {
+                    SetTipInfo((BaseControl)ctrl);
+                }
+                SetTipInfo(ctrl);
             }
         }
 

@@ -1,0 +1,11 @@
+namespace obriTro.Data
+{
+    // DBNull helper: the cell value, or the default for a null/DBNull cell.
+    public static class CommFun
+    {
+        public static object CheckNull(object oValue, object oDefault)
+        {
+            return oValue == null || oValue == System.DBNull.Value ? oDefault : oValue;
+        }
+    }
+}

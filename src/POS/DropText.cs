@@ -1,0 +1,12 @@
+namespace obriTro.POS
+{
+    /// <summary>
+    /// Label texts asked from LangManage.getString.
+    /// </summary>
+    public enum DropText
+    {
+        Amount,
+        Points,
+        Quantity,
+    }
+}

@@ -1,0 +1,159 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using obriTro.Data;
+using ZalneNex.Utility;
+
+namespace obriTro.Report
+{
+    // 商品折扣设置窗口的控件，以及其处理函数用到的辅助调用
+    public partial class dlgGoodsDiscountSetup
+    {
+        // 表格列：勾选、零售价、现会员价、现折扣状态，右侧预览的会员价与折扣状态
+        private const string CheckStatusColName = "选择";
+        private const string PriceColName = "零售价";
+        private const string NowRealPriceColName = "会员价格";
+        private const string sRealCheckStatusColName = "使用会员折扣";
+        private const string sViewPriceColName = "ChangeRate";
+        private const string sViewCheckStatusColName = "IsSale";
+
+        private bool RgMbom9Afx, vKZb3XMikC;
+        private GridControl e8R4ZiY9l, U7MzEuoaf;
+        private GridView hBA6QLKxt, bip;
+        private ComboBoxEdit isDbCd9xZs, NqDbToQuoB;
+        private TextEdit KdSHpcUN4, lKMkRvY6e, iXhfniU76, bit;
+        private CheckEdit biv, XwTbg8Yiqq, biu, bis, QZwWjnx72, TX0UwbQZK, vppwfaCuP;
+        private SimpleButton btnMoveRight, btnMoveLeft, btnSave, qEZa1hADj;
+        private LabelControl STunq3ddx;
+        private ContextMenuStrip Qv8lhqoHQ;
+
+        private static T Put<T>(Control parent, T c, int x, int y, int w, string text = null) where T : Control
+        {
+            c.Location = new Point(x, y);
+            c.Width = w;
+            if (text != null) c.Text = text;
+            parent.Controls.Add(c);
+            return c;
+        }
+
+        private GridView NewGrid(Control parent, out GridControl grid)
+        {
+            grid = new GridControl { Dock = DockStyle.Fill, ContextMenuStrip = Qv8lhqoHQ };
+            GridView view = new GridView(grid);
+            grid.MainView = view;
+            view.OptionsSelection.MultiSelect = true;
+            parent.Controls.Add(grid);
+            return view;
+        }
+
+        private void InitializeComponent()
+        {
+            Qv8lhqoHQ = new ContextMenuStrip();
+            Qv8lhqoHQ.Items.Add("全部勾选", null, menuCheckAll_Click);
+            Qv8lhqoHQ.Items.Add("全部取消", null, menuUncheckAll_Click);
+            Qv8lhqoHQ.Opening += (s, e) => Qv8lhqoHQ.Tag = Qv8lhqoHQ.SourceControl;
+
+            PanelControl left = new PanelControl { Dock = DockStyle.Left, Width = 380 };
+            PanelControl right = new PanelControl { Dock = DockStyle.Fill };
+            PanelControl middle = new PanelControl { Dock = DockStyle.Left, Width = 170 };
+            PanelControl leftTop = new PanelControl { Dock = DockStyle.Top, Height = 60 };
+            PanelControl rightTop = new PanelControl { Dock = DockStyle.Top, Height = 60 };
+            hBA6QLKxt = NewGrid(left, out e8R4ZiY9l);
+            bip = NewGrid(right, out U7MzEuoaf);
+            left.Controls.Add(leftTop);
+            right.Controls.Add(rightTop);
+
+            isDbCd9xZs = Put(leftTop, new ComboBoxEdit(), 8, 6, 110, "");
+            KdSHpcUN4 = Put(leftTop, new TextEdit(), 124, 6, 140);
+            Put(leftTop, new SimpleButton(), 270, 5, 50, "清除").Click += btnClearLeftName_Click;
+            vppwfaCuP = Put(leftTop, new CheckEdit(), 8, 34, 120, "全选");
+            NqDbToQuoB = Put(rightTop, new ComboBoxEdit(), 8, 6, 110, "");
+            lKMkRvY6e = Put(rightTop, new TextEdit(), 124, 6, 140);
+            Put(rightTop, new SimpleButton(), 270, 5, 50, "清除").Click += btnClearRightName_Click;
+            TX0UwbQZK = Put(rightTop, new CheckEdit(), 8, 34, 120, "全选");
+
+            biv = Put(middle, new CheckEdit(), 8, 10, 150, "计算会员价");
+            XwTbg8Yiqq = Put(middle, new CheckEdit(), 20, 36, 80, "按折扣%");
+            iXhfniU76 = Put(middle, new TextEdit(), 100, 36, 60);
+            biu = Put(middle, new CheckEdit(), 20, 62, 80, "按减价");
+            bit = Put(middle, new TextEdit(), 100, 62, 60);
+            bis = Put(middle, new CheckEdit(), 8, 94, 150, "设置折扣状态");
+            QZwWjnx72 = Put(middle, new CheckEdit(), 20, 120, 140, "使用会员折扣");
+            btnMoveRight = Put(middle, new SimpleButton(), 20, 160, 130, ">>");
+            btnMoveLeft = Put(middle, new SimpleButton(), 20, 192, 130, "<<");
+            btnSave = Put(middle, new SimpleButton(), 20, 240, 130, "保存");
+            qEZa1hADj = Put(middle, new SimpleButton(), 20, 272, 130, "帮助");
+            STunq3ddx = Put(middle, new LabelControl(), 8, 310, 150, "右侧为待保存的商品");
+            XwTbg8Yiqq.Checked = true;
+            QZwWjnx72.Checked = true;
+
+            isDbCd9xZs.SelectedIndexChanged += FilterClick;
+            KdSHpcUN4.TextChanged += textBox1_TextChanged;
+            NqDbToQuoB.SelectedIndexChanged += FilterRightClick;
+            lKMkRvY6e.TextChanged += textBox2_TextChanged;
+            vppwfaCuP.CheckedChanged += SelectAllCategories;
+            TX0UwbQZK.CheckedChanged += SelectAllGoods;
+            biv.CheckedChanged += EnableCheckedChanged;
+            XwTbg8Yiqq.CheckedChanged += RateEditCheckedChanged;
+            biu.CheckedChanged += GoodsRateCheckedChanged;
+            bis.CheckedChanged += CategoryCheckReadOnlyChanged;
+            QZwWjnx72.CheckedChanged += CategoryRateCheckedChanged;
+            btnMoveRight.Click += btnMoveRight_Click;
+            btnMoveLeft.Click += btnMoveLeft_Click;
+            btnSave.Click += SaveDiscount;
+            hBA6QLKxt.DoubleClick += ToggleCategorySale;
+            bip.DoubleClick += ToggleGoodsSale;
+            bip.CellValueChanged += GoodsCellValueChanged;
+
+            Controls.Add(right);
+            Controls.Add(middle);
+            Controls.Add(left);
+            ClientSize = new Size(960, 520);
+            Text = "商品折扣设置";
+            VisibleChanged += dlgGoodsDiscountSetup_VisibleChanged;
+            EnableCheckedChanged(null, EventArgs.Empty);
+            CategoryCheckReadOnlyChanged(null, EventArgs.Empty);
+        }
+
+        private object BasicHelper { get { return HelpManager.Instance; } }
+        private void RegistHelpTopicID(object helper, object obj, HelpType htType) { ((HelpManager)helper).SetHelp(obj, htType); }
+        private void InitializeComboItem(ComboBoxEdit combo, GoodsPartInfo infoType) { ThisPublic.InitGoodsPartInfo(combo, infoType); }
+        private void SetDataGridViewAbility(GridView view) { ThisPublic.InitGridView(view); }
+        private void SetInputControlListener(GridControl grid, bool listen) { grid.ContextMenuStrip = listen ? Qv8lhqoHQ : null; }
+
+        // 表格显示数据；勾选列由界面添加
+        private void ShowDataInUI(GridControl grid, DataTable dt)
+        {
+            if (dt != null && !dt.Columns.Contains(CheckStatusColName))
+                dt.Columns.Add(CheckStatusColName, typeof(bool)).DefaultValue = false;
+            if (dt != null)
+                foreach (DataRow dr in dt.Rows) dr[CheckStatusColName] = false;
+            grid.DataSource = dt;
+        }
+
+        // 全部勾选或取消：checkedData 为 true 时是左侧表格
+        private void ResetCheckState(bool bCheck, bool checkedData)
+        {
+            DataTable dt = (checkedData ? e8R4ZiY9l : U7MzEuoaf).DataSource as DataTable;
+            if (dt == null) return;
+            foreach (DataRowView drv in dt.DefaultView)
+                drv[CheckStatusColName] = bCheck;
+        }
+
+        private static string SqlString(string s) { return (s ?? "").Trim().Replace("'", "''"); }
+        private static string 形成对数据库字段判断sql查询字符串(GoodsPartInfo field, string value)
+        {
+            return string.Format(" and ([{0}] like '%{1}%')", field, value);
+        }
+
+        private static object UXTJK3bP96Zhoivo8auH() { return DataMgr.Instance; }
+        private static void NhUTKub9iDTkNArIRuwr(object db) { BeginTrans(db); }
+        private static void aq1CbTb9nLZSnyB25XUF(object db) { Commit(db); }
+        private static void bjy(object db) { Rollback(db); }
+        private static bool uvG7e1b9C3uDS1dRrd7J(string code, bool isSale, double rate) { return SaveGoodsDiscount(code, isSale, rate); }
+    }
+}

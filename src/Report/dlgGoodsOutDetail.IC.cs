@@ -1,0 +1,125 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using ZalneNex.Utility;
+using obriTro.Data.Model;
+
+namespace obriTro.Report
+{
+    // Controls, InitializeComponent and the missing helpers of the goods-out statistics.
+    public partial class dlgGoodsOutDetail
+    {
+        private System.ComponentModel.IContainer components;
+        private bool ank;
+        private HelpManager GridHelpManager;
+        private readonly System.Text.StringBuilder pageHeader1 = new System.Text.StringBuilder();
+        private GridControl gridControl1;
+        private GridView gridView1;
+        private ContextMenuStrip contextMenuStrip1;
+        private ToolStripMenuItem nElAPx5vY, anf, ani, E6dyGuAQh, tDXbjRyCkL, anh, anj, toolStripExcelMenuItem, toolStripHTMLMenuItem, toolStripRtfMenuItem, toolStripTextMenuItem;
+        private ComboBoxEdit cboDateRange, cbbGoodsUnit, cbbGoodsPlace, cbxClientName;
+        private DateEdit dtCheckBegin, dtCheckEnd;
+        private ButtonEdit cbxGoodsName;
+        private TextEdit GBda4Al1q, ysw53yAcG;
+        private CheckEdit ckeThisEdit;
+        private SimpleButton btnCbxHelp;
+        private LabelControl labmsg, lblStatus;
+
+        public void RefreshTheData(object sender, EventArgs e)
+        {
+            if (ank)
+                Refresh();
+        }
+
+        private static void SetGridIdle(GridView view)
+        {
+            view.OptionsBehavior.Editable = false;
+        }
+
+        private void UpdateStatusEvent(string strText)
+        {
+            lblStatus.Text = strText;
+        }
+
+        private string BuildWhere2(string strGoodsName)
+        {
+            strGoodsName = strGoodsName.Trim();
+            return strGoodsName == "" ? "" : " and GOODS.GOODS_NAME like '%" + strGoodsName.Replace("'", "''") + "%'";
+        }
+
+        private string BuildWhereClientName(string strClientName)
+        {
+            return strClientName == "" ? "" : " and OUTS.OUTS_CLIENTNAME like '%" + strClientName.Replace("'", "''") + "%'";
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            gridView1 = new GridView();
+            gridControl1 = new GridControl { Dock = DockStyle.Fill };
+            string[] fields = { GoodsInfo.NumberTitle, GoodsInfo.NameTitle, GoodsInfo.NameExTitle, GoodsInfo.UnitTitle, GoodsInfo.OutDateTitle,
+                GoodsInfo.ClientNameTitle, GoodsInfo.OutNumberTitle, GoodsInfo.OutCountTitle, GoodsInfo.BuyPriceTitle, GoodsInfo.BuyPriceOneTitle,
+                GoodsInfo.SellPriceOneTitle, GoodsInfo.SellPriceTitle, GoodsInfo.ManagerTypeTitle, "colID" };
+            string[] captions = { "编号", "名称", "尺寸", "单位", "出库日", "客户名", "数量", "金额", "进价", "进价单价", "售价单价", "售价", "管理方式", "ID" };
+            // Name = field name: the constructor finds a column by either after changing its FieldName.
+            for (int i = 0; i < fields.Length; i++)
+                gridView1.Columns.Add(new GridColumn { FieldName = fields[i], Caption = captions[i], Name = fields[i], Visible = i < 8, VisibleIndex = i < 8 ? i : -1 });
+            contextMenuStrip1 = new ContextMenuStrip(components);
+            nElAPx5vY = new ToolStripMenuItem("新增出库"); anf = new ToolStripMenuItem("商品出库"); ani = new ToolStripMenuItem("修改出库");
+            E6dyGuAQh = new ToolStripMenuItem("删除"); tDXbjRyCkL = new ToolStripMenuItem("打印"); anh = new ToolStripMenuItem("导出"); anj = new ToolStripMenuItem("复制");
+            toolStripExcelMenuItem = new ToolStripMenuItem("导出Excel"); toolStripHTMLMenuItem = new ToolStripMenuItem("导出HTML");
+            toolStripRtfMenuItem = new ToolStripMenuItem("导出RTF"); toolStripTextMenuItem = new ToolStripMenuItem("导出文本");
+            contextMenuStrip1.Items.AddRange(new ToolStripItem[] { nElAPx5vY, anf, ani, E6dyGuAQh, new ToolStripSeparator(), anj, tDXbjRyCkL, anh,
+                toolStripExcelMenuItem, toolStripHTMLMenuItem, toolStripRtfMenuItem, toolStripTextMenuItem });
+            foreach (ToolStripMenuItem item in new[] { toolStripExcelMenuItem, toolStripHTMLMenuItem, toolStripRtfMenuItem, toolStripTextMenuItem })
+                item.Click += dlLU3Iu0I;
+            gridControl1.ContextMenuStrip = contextMenuStrip1;
+            gridView1.DoubleClick += anm;
+
+            PanelControl top = new PanelControl { Dock = DockStyle.Top, Height = 64 };
+            cboDateRange = new ComboBoxEdit(); dtCheckBegin = new DateEdit(); dtCheckEnd = new DateEdit();
+            cbbGoodsUnit = new ComboBoxEdit(); cbbGoodsPlace = new ComboBoxEdit(); cbxClientName = new ComboBoxEdit();
+            cbxGoodsName = new ButtonEdit(); GBda4Al1q = new TextEdit(); ysw53yAcG = new TextEdit();
+            ckeThisEdit = new CheckEdit(); ckeThisEdit.Properties.Caption = "按日期";
+            btnCbxHelp = new SimpleButton(); labmsg = new LabelControl();
+            SimpleButton btnQuery = new SimpleButton { Text = "查询" }, btnReset = new SimpleButton { Text = "重置" }, btnReport = new SimpleButton { Text = "统计" },
+                btnSellReport = new SimpleButton { Text = "销售报表" };
+            cboDateRange.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            cboDateRange.Properties.Items.AddRange(new object[] { "今天", "最近30天", "本月", "上月", "本季度", "本年", "自定义" });
+            cboDateRange.SelectedIndexChanged += Mvxwpdn5B;
+            btnQuery.Click += YBpKUi1v9;
+            btnReset.Click += nVYgTIAFJ;
+            btnReport.Click += btnReport_Click;
+            btnSellReport.Click += btnSellReport_Click;
+            btnCbxHelp.Click += CkYHDvTkE;
+            object[] items = { "日期", cboDateRange, 80, dtCheckBegin, 110, "至", dtCheckEnd, 110, "客户", cbxClientName, 100, "物品", cbxGoodsName, 130, btnCbxHelp, 24, null,
+                "单位", cbbGoodsUnit, 70, "产地", cbbGoodsPlace, 70, "单号", GBda4Al1q, 80, "备注", ysw53yAcG, 80, ckeThisEdit, 70,
+                btnQuery, 56, btnReset, 56, btnReport, 56, btnSellReport, 70 };
+            int x = 6, y = 8;
+            for (int i = 0; i < items.Length; i++)
+            {
+                if (items[i] == null) { x = 6; y = 36; continue; }
+                if (items[i] is string) { LabelControl l = new LabelControl { Text = (string)items[i], Location = new System.Drawing.Point(x, y + 3) }; top.Controls.Add(l); x += l.Text.Length * 13 + 6; continue; }
+                Control c = (Control)items[i];
+                c.SetBounds(x, y, (int)items[++i], 22);
+                top.Controls.Add(c);
+                x += c.Width + 6;
+            }
+            PanelControl bottom = new PanelControl { Dock = DockStyle.Bottom, Height = 24 };
+            lblStatus = new LabelControl { Location = new System.Drawing.Point(6, 5) };
+            labmsg.Location = new System.Drawing.Point(420, 5);
+            bottom.Controls.AddRange(new Control[] { lblStatus, labmsg });
+
+            ClientSize = new System.Drawing.Size(1000, 560);
+            Controls.Add(gridControl1);
+            Controls.Add(top);
+            Controls.Add(bottom);
+            Name = "dlgGoodsOutDetail";
+            Load += (s, e) => { InitPopMenu(); ank = true; };
+            Load += DgGoodsOutDetail_Load;
+        }
+    }
+}

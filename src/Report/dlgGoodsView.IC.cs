@@ -1,0 +1,279 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraGrid.Views.Base;
+using obriTro.Data;
+
+namespace obriTro.Report
+{
+    /// <summary>
+    /// The goods browser's controls (grid with its menu, filter panel) and the small helpers its
+    /// handlers call.
+    /// </summary>
+    public partial class dlgGoodsView
+    {
+        private System.ComponentModel.IContainer components;
+        private bool TTGbsaMSb8;
+        private GridControl bTOLM6SkH;
+        private BandedGridView F2SxiR2T2;
+        private BandedGridColumn T8L6L1aB4, owQSkpqg4, wJt9jpmCg, ZU8bniK4Uo, NNbbBJwbmI;
+        private BandedGridColumn glPNa0ISp, ysw53yAcG, HeHbm0Qe8L, HTquED3Fl, W5PE86iJ7, GBda4Al1q, aor;
+        private PanelControl pnlFilter;
+        private ComboBoxEdit kThbvIZVJ9, VniTlwMqp, ohiCwZ5ye, Qxy07FXhw, aou;
+        private DateEdit l4OZ7o0Ml, aov;
+        private TextEdit h1MGEWt7d, RZXX5uBcU, apb;
+        private CheckEdit aow, ERNbNxUPqb, Z7MbSB4xqN, i1PbLMypEC, yJab5JfrsM;
+        private SimpleButton btnReset, btnQuery;
+        private ContextMenuStrip d9FbPJAiu2;
+        private ToolStripMenuItem vtGbYlepBk, aoz, S4tbr781MO, GJ0bJLVoPL, gOHbxPKh8X, ebBbMY5ScW, hX9bH81cAG,
+            PhebVDpXoi, DklbWmQxvh, WCVbeEUPGS, smyb63HDPJ;
+
+        /// <summary>
+        /// Goods with their stock, and what was taken in and sold between @from and @to.
+        /// </summary>
+        private const string GoodsListSql = @"SELECT * FROM (SELECT g._Rowid_ AS GoodsId, g.编号 AS GOODS_No, g.品名, g.简拼, g.货号,
+ g.单位, g.规格, g.类别, g.供应商, g.品牌, g.备注, g.进价, g.进价 AS 上次进价, g.零售价, g.零售价 AS 上次销价, g.会员价,
+ IFNULL(g.库存数量, 0.0) AS GOODS_COUNT_STOXK, g.库存金额, g.库存均价, IFNULL(g.库存报警, 0.0) AS 库存报警,
+ MAX(IFNULL(g.库存报警, 0.0) - IFNULL(g.库存数量, 0.0), 0.0) AS 补货数量,
+ IFNULL((SELECT SUM(i.数量) FROM goodsin i WHERE i.GoodsID = g._Rowid_ AND date(i.日期) BETWEEN date(@from) AND date(@to)), 0.0)
+ + IFNULL((SELECT SUM(v.进货数量) FROM devgoods v WHERE v.GoodsID = g._Rowid_ AND date(v.日期) BETWEEN date(@from) AND date(@to)), 0.0) AS 入库数量,
+ IFNULL(s.销售数量, 0.0) AS 销售数量, IFNULL(s.销售金额, 0.0) AS 销售金额,
+ IFNULL(s.销售数量, 0.0) * IFNULL(g.进价, 0.0) AS 销售成本, IFNULL(s.销售金额, 0.0) - IFNULL(s.销售数量, 0.0) * IFNULL(g.进价, 0.0) AS 销售利润
+ FROM GoodsInfo g LEFT JOIN (SELECT d.商品ID, SUM(d.数量) AS 销售数量, SUM(d.小计) AS 销售金额 FROM POSDETAIL d
+ JOIN POSINFO p ON p.流水号 = d.流水号 WHERE date(p.日期) BETWEEN date(@from) AND date(@to) GROUP BY d.商品ID) s ON s.商品ID = g._Rowid_) WHERE 1 = 1";
+
+        private BandedGridColumn AddColumn(GridBand band, string strField, string strCaption)
+        {
+            BandedGridColumn col = new BandedGridColumn();
+            col.FieldName = strField;
+            col.Caption = strCaption;
+            col.Visible = true;
+            F2SxiR2T2.Columns.Add(col);
+            band.Columns.Add(col);
+            return col;
+        }
+
+        private ToolStripMenuItem AddMenu(string strText, bool bSeparatorBefore)
+        {
+            if (bSeparatorBefore)
+                d9FbPJAiu2.Items.Add(new ToolStripSeparator());
+            ToolStripMenuItem item = new ToolStripMenuItem(strText);
+            d9FbPJAiu2.Items.Add(item);
+            return item;
+        }
+
+        private Control AddFilter(string strCaption, Control edit, int x, int y, int nWidth)
+        {
+            LabelControl lbl = new LabelControl();
+            lbl.Text = strCaption;
+            lbl.Location = new System.Drawing.Point(x, y + 3);
+            edit.Location = new System.Drawing.Point(x + 52, y);
+            edit.Width = nWidth;
+            pnlFilter.Controls.Add(lbl);
+            pnlFilter.Controls.Add(edit);
+            if (edit is BaseEdit && edit != kThbvIZVJ9 && edit != l4OZ7o0Ml && edit != aov)
+                ((BaseEdit)edit).EditValueChanged += new EventHandler(Condition_Changed);
+            return edit;
+        }
+
+        private CheckEdit AddCheck(string strCaption, int x, int y)
+        {
+            CheckEdit chk = new CheckEdit();
+            chk.Text = strCaption;
+            chk.Location = new System.Drawing.Point(x, y);
+            chk.Width = 100;
+            pnlFilter.Controls.Add(chk);
+            return chk;
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.bTOLM6SkH = new GridControl();
+            this.F2SxiR2T2 = new BandedGridView();
+            this.d9FbPJAiu2 = new ContextMenuStrip(this.components);
+            this.pnlFilter = new PanelControl();
+            this.kThbvIZVJ9 = new ComboBoxEdit();
+            this.l4OZ7o0Ml = new DateEdit();
+            this.aov = new DateEdit();
+            this.VniTlwMqp = new ComboBoxEdit();
+            this.ohiCwZ5ye = new ComboBoxEdit();
+            this.Qxy07FXhw = new ComboBoxEdit();
+            this.aou = new ComboBoxEdit();
+            this.h1MGEWt7d = new TextEdit();
+            this.RZXX5uBcU = new TextEdit();
+            this.apb = new TextEdit();
+            this.btnReset = new SimpleButton();
+            this.btnQuery = new SimpleButton();
+            this.SuspendLayout();
+            // grid
+            GridBand bandGoods = new GridBand();
+            bandGoods.Caption = "商品";
+            GridBand bandStock = new GridBand();
+            bandStock.Caption = "库存";
+            GridBand bandPeriod = new GridBand();
+            bandPeriod.Caption = "期间";
+            this.F2SxiR2T2.Bands.AddRange(new GridBand[] { bandGoods, bandStock, bandPeriod });
+            AddColumn(bandGoods, "GOODS_No", "编号");
+            AddColumn(bandGoods, "品名", "品名");
+            AddColumn(bandGoods, "货号", "货号");
+            AddColumn(bandGoods, "单位", "单位");
+            AddColumn(bandGoods, "规格", "规格");
+            AddColumn(bandGoods, "类别", "类别");
+            AddColumn(bandGoods, "供应商", "供应商");
+            AddColumn(bandGoods, "品牌", "品牌");
+            this.glPNa0ISp = AddColumn(bandGoods, "进价", "进价");
+            this.aor = AddColumn(bandGoods, "零售价", "零售价");
+            AddColumn(bandGoods, "会员价", "会员价");
+            this.T8L6L1aB4 = AddColumn(bandStock, "GOODS_COUNT_STOXK", "库存数量");
+            this.ysw53yAcG = AddColumn(bandStock, "库存均价", "库存均价");
+            this.HeHbm0Qe8L = AddColumn(bandStock, "库存金额", "库存金额");
+            this.ZU8bniK4Uo = AddColumn(bandStock, "库存报警", "库存报警");
+            this.NNbbBJwbmI = AddColumn(bandStock, "补货数量", "补货数量");
+            this.owQSkpqg4 = AddColumn(bandPeriod, "入库数量", "入库数量");
+            this.wJt9jpmCg = AddColumn(bandPeriod, "销售数量", "销售数量");
+            this.GBda4Al1q = AddColumn(bandPeriod, "销售金额", "销售金额");
+            this.HTquED3Fl = AddColumn(bandPeriod, "销售成本", "销售成本");
+            this.W5PE86iJ7 = AddColumn(bandPeriod, "销售利润", "销售利润");
+            AddColumn(bandGoods, "备注", "备注");
+            this.F2SxiR2T2.GridControl = this.bTOLM6SkH;
+            this.F2SxiR2T2.OptionsSelection.MultiSelect = true;
+            this.F2SxiR2T2.OptionsView.ShowGroupPanel = false;
+            this.F2SxiR2T2.OptionsView.ShowFooter = true;
+            this.F2SxiR2T2.DoubleClick += new EventHandler(this.OpenFocusedGoods);
+            this.bTOLM6SkH.MainView = this.F2SxiR2T2;
+            this.bTOLM6SkH.ViewCollection.Add(this.F2SxiR2T2);
+            this.bTOLM6SkH.ContextMenuStrip = this.d9FbPJAiu2;
+            this.bTOLM6SkH.Dock = DockStyle.Fill;
+            // menu
+            this.vtGbYlepBk = AddMenu("查询(&Q)", false);
+            this.aoz = AddMenu("销售明细(&S)", true);
+            this.ebBbMY5ScW = AddMenu("入库统计(&I)", false);
+            this.S4tbr781MO = AddMenu("新增商品(&A)", true);
+            this.GJ0bJLVoPL = AddMenu("修改商品(&E)", false);
+            this.gOHbxPKh8X = AddMenu("商品入库(&G)", false);
+            this.PhebVDpXoi = AddMenu("调整库存(&J)", false);
+            this.hX9bH81cAG = AddMenu("删除(&D)", false);
+            this.smyb63HDPJ = AddMenu("复制(&C)", true);
+            this.DklbWmQxvh = AddMenu("打印(&P)", false);
+            this.WCVbeEUPGS = AddMenu("导出(&X)", false);
+            AddMenu("商品流水(&L)", true).Click += new EventHandler(this.GoodsFlow_Click);
+            AddMenu("帮助(&H)", false).Click += new EventHandler(this.Help_Click);
+            // filter panel
+            this.pnlFilter.Dock = DockStyle.Bottom;
+            this.pnlFilter.Height = 96;
+            this.kThbvIZVJ9.Width = 100;
+            AddFilter("期间", this.kThbvIZVJ9, 8, 8, 100);
+            AddFilter("从", this.l4OZ7o0Ml, 168, 8, 100);
+            AddFilter("到", this.aov, 328, 8, 100);
+            AddFilter("编号", this.h1MGEWt7d, 488, 8, 120);
+            AddFilter("品名", this.RZXX5uBcU, 668, 8, 120);
+            AddFilter("类别", this.VniTlwMqp, 8, 36, 100);
+            AddFilter("单位", this.ohiCwZ5ye, 168, 36, 100);
+            AddFilter("规格", this.Qxy07FXhw, 328, 36, 100);
+            AddFilter("供应商", this.aou, 488, 36, 120);
+            AddFilter("备注", this.apb, 668, 36, 120);
+            this.aow = AddCheck("低于库存报警", 8, 66);
+            this.ERNbNxUPqb = AddCheck("有库存", 118, 66);
+            this.Z7MbSB4xqN = AddCheck("零库存", 228, 66);
+            this.i1PbLMypEC = AddCheck("突出显示", 338, 66);
+            this.yJab5JfrsM = AddCheck("售价低于进价时告警", 448, 66);
+            this.yJab5JfrsM.Width = 150;
+            this.ERNbNxUPqb.Checked = true;
+            this.Z7MbSB4xqN.Checked = true;
+            this.yJab5JfrsM.Checked = SysCfg.m_bUseLibAlarm;
+            this.aow.CheckedChanged += new EventHandler(this.Condition_Changed);
+            this.ERNbNxUPqb.CheckedChanged += new EventHandler(this.Condition_Changed);
+            this.Z7MbSB4xqN.CheckedChanged += new EventHandler(this.Condition_Changed);
+            this.i1PbLMypEC.CheckedChanged += new EventHandler(this.HighLight_CheckedChanged);
+            this.yJab5JfrsM.CheckedChanged += new EventHandler(this.UseLibAlarm_CheckedChanged);
+            this.btnQuery.Text = "查询";
+            this.btnQuery.Location = new System.Drawing.Point(668, 63);
+            this.btnQuery.Size = new System.Drawing.Size(80, 25);
+            this.btnQuery.Click += new EventHandler(this.Query_Click);
+            this.btnReset.Text = "清空";
+            this.btnReset.Location = new System.Drawing.Point(758, 63);
+            this.btnReset.Size = new System.Drawing.Size(80, 25);
+            this.btnReset.Click += new EventHandler(this.ResetQuery);
+            this.pnlFilter.Controls.Add(this.btnQuery);
+            this.pnlFilter.Controls.Add(this.btnReset);
+            // form
+            this.Controls.Add(this.bTOLM6SkH);
+            this.Controls.Add(this.pnlFilter);
+            this.ClientSize = new System.Drawing.Size(900, 560);
+            this.Name = "dlgGoodsView";
+            this.Text = "商品浏览";
+            this.Load += new EventHandler(this.dlgGoodsView_Load);
+            this.ResumeLayout(false);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Narrows the list by the conditions chosen in the query dialog.
+        /// </summary>
+        private void Query_Click(object sender, EventArgs e)
+        {
+            if (!ShowQuery())
+                return;
+            string strQuery = (string)GetQueryFilter();
+            string strFilter = GetFilterString();
+            if (strQuery != "")
+                strFilter = strFilter == "" ? strQuery : "(" + strFilter + ") AND (" + strQuery + ")";
+            try
+            {
+                (bTOLM6SkH.DataSource as DataTable).DefaultView.RowFilter = strFilter;
+            }
+            catch (Exception ex)
+            {
+                ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, System.Reflection.MethodBase.GetCurrentMethod(), strFilter);
+            }
+        }
+
+        private static string GetText(object ctl) { return ((Control)ctl).Text; }
+        private static DateTime Today() { return DateTime.Now; }
+        private static void SetEditValue(object edit, object value) { ((BaseEdit)edit).EditValue = value; }
+        private static object GetEditValue(object edit) { return ((BaseEdit)edit).EditValue; }
+        private static DateTime ParseDate(string strDate) { return DateTime.Parse(strDate); }
+        private static string ReplaceText(string strText, string strOld, string strNew) { return strText.Replace(strOld, strNew); }
+        private static bool TextEquals(object text, string strOther) { return (string)text == strOther; }
+        private static void SetEnabled(object ctl, bool bEnabled) { ((Control)ctl).Enabled = bEnabled; }
+        private static void SetText(object ctl, string strText) { ((Control)ctl).Text = strText; }
+        private static void SetChecked(object chk, bool bChecked) { ((CheckEdit)chk).Checked = bChecked; }
+        private static DataRow GetFocusedRow(object view) { return ((ColumnView)view).GetFocusedDataRow(); }
+        private static DataRow GetRow(object view, int nHandle) { return ((ColumnView)view).GetDataRow(nHandle); }
+        private static int GetSelectedCount(object view) { return ((ColumnView)view).SelectedRowsCount; }
+        private static int GetTopRow(object view) { return ((DevExpress.XtraGrid.Views.Grid.GridView)view).TopRowIndex; }
+        private static object GetRowValue(DataRow row, string strField) { return row[strField]; }
+        private static string FormatText(string strFormat, string strArg) { return string.Format(strFormat, strArg); }
+        private static Main GetMain() { return Main.Instance; }
+        private static object GetDb() { return DataMgr.Instance; }
+        private static bool CanUse(object main) { return ((Main)main).CanUse(); }
+        private static void AddGoods(object main) { ((Main)main).修改商品(""); }
+        private static void GoodsIn(object main, string strNo) { ((Main)main).商品入库(strNo); }
+
+        private static void RestoreFocusedRow(object view, int nFocusedRow, int nTopRow)
+        {
+            ((ColumnView)view).FocusedRowHandle = nFocusedRow;
+            ((DevExpress.XtraGrid.Views.Grid.GridView)view).TopRowIndex = nTopRow;
+        }
+
+        private static object GetStockCount(string strNo)
+        {
+            obriTro.Data.Model.GoodsInfo info = DataCRUD.GetGoodsInfo(strNo);
+            return info == null ? 0d : info.库存数量;
+        }
+
+        private bool CanExport() { return bTOLM6SkH.DataSource is DataTable; }
+        private string DefaultExportName() { return Text; }
+        private string ExportNameSuffix() { return DateTime.Now.ToString("yyyyMMdd"); }
+    }
+}

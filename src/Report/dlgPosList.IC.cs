@@ -1,0 +1,132 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace obriTro.Report
+{
+    // Controls, InitializeComponent and the query helpers of the sales statistics list.
+    public partial class dlgPosList
+    {
+        private System.ComponentModel.IContainer components;
+        private bool c0jbdn67gF;
+        private GridControl JDFbv7QL9g;
+        private GridView tcYSg8QJo;
+        private GridColumn Fb3mk85Hr, cod, coi, qmgbLK0Yxm, B7DbBkapt1, cog, IFebx66iX0;
+        private ComboBoxEdit pqLdyupY3, qVwGiF9Zx, LdpbJNTOpG, AqZbyh0FFl;
+        private DateEdit lyCEldhTu, hd9Wk9B3B;
+        private TextEdit lde4uadEg, MCebUtFKW5;
+        private CheckEdit kZMbFucEVF, hPLbhkvJ3x;
+        private ContextMenuStrip MgSOaKWgo;
+        private ToolStripMenuItem Ji4eHwrmV, cob, AM3AV36mt, GtUoR3uLo, s9WkZSNXq, BaR0l85RF, BbR6sxFAO, DfCl7TZEo, coe, mnuTag, mnuMemo;
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            JDFbv7QL9g = new GridControl();
+            tcYSg8QJo = new GridView();
+            MgSOaKWgo = new ContextMenuStrip(components);
+            Ji4eHwrmV = new ToolStripMenuItem("查看商品"); cob = new ToolStripMenuItem("打印小票"); mnuMemo = new ToolStripMenuItem("备注");
+            mnuTag = new ToolStripMenuItem("切换标记"); s9WkZSNXq = new ToolStripMenuItem("删除");
+            AM3AV36mt = new ToolStripMenuItem("查找"); GtUoR3uLo = new ToolStripMenuItem("清除查找");
+            BbR6sxFAO = new ToolStripMenuItem("打印"); DfCl7TZEo = new ToolStripMenuItem("导出"); coe = new ToolStripMenuItem("列设置");
+            BaR0l85RF = new ToolStripMenuItem("帮助");
+            MgSOaKWgo.Items.AddRange(new ToolStripItem[] { Ji4eHwrmV, cob, mnuMemo, mnuTag, s9WkZSNXq, new ToolStripSeparator(),
+                AM3AV36mt, GtUoR3uLo, new ToolStripSeparator(), BbR6sxFAO, DfCl7TZEo, coe, BaR0l85RF });
+            mnuTag.Click += SwitchState_Click;
+            mnuMemo.Click += getPosMemoToolStripMenuItem_Click;
+
+            JDFbv7QL9g.Dock = DockStyle.Fill;
+            JDFbv7QL9g.MainView = tcYSg8QJo;
+            JDFbv7QL9g.ContextMenuStrip = MgSOaKWgo;
+            tcYSg8QJo.GridControl = JDFbv7QL9g;
+            tcYSg8QJo.OptionsBehavior.Editable = false;
+            tcYSg8QJo.OptionsSelection.MultiSelect = true;
+            tcYSg8QJo.OptionsView.ShowFooter = true;
+            tcYSg8QJo.DoubleClick += gridView_DoubleClick;
+            Col("交易编号", "流水号"); Col("日期", "日期"); Col("收银员", "收银员"); Col("导购员", "导购员"); Col("会员", "会员");
+            Fb3mk85Hr = Col("数量", "数量"); Col("金额", "金额"); Col("折扣额", "折扣额"); cod = Col("利润", "利润");
+            coi = Col("税额", "税额"); qmgbLK0Yxm = Col("税后额", "税后额"); Col("实收", "实收"); Col("现金", "现金");
+            B7DbBkapt1 = Col("银行卡", "银行卡"); cog = Col("代金券", "代金券"); IFebx66iX0 = Col("储值卡", "储值卡");
+            Col("积分", "积分"); Col("结账方式", "结账方式"); Col("备注", "备注");
+
+            PanelControl top = new PanelControl { Dock = DockStyle.Top, Height = 64 };
+            pqLdyupY3 = new ComboBoxEdit(); lyCEldhTu = new DateEdit(); hd9Wk9B3B = new DateEdit();
+            qVwGiF9Zx = new ComboBoxEdit(); LdpbJNTOpG = new ComboBoxEdit(); AqZbyh0FFl = new ComboBoxEdit();
+            lde4uadEg = new TextEdit(); MCebUtFKW5 = new TextEdit();
+            kZMbFucEVF = new CheckEdit { Checked = true }; hPLbhkvJ3x = new CheckEdit { Checked = true };
+            kZMbFucEVF.Properties.Caption = "销售"; hPLbhkvJ3x.Properties.Caption = "退货";
+            kZMbFucEVF.CheckedChanged += LcheckEdit_CheckedChanged;
+            hPLbhkvJ3x.CheckedChanged += LcheckEdit_DealbyMemo_CheckedChanged;
+            SimpleButton btnFilter = new SimpleButton { Text = "查询" }, btnReset = new SimpleButton { Text = "重置" };
+            SimpleButton btnCashier = new SimpleButton { Text = "收银台" }, btnStockIn = new SimpleButton { Text = "商品入库" };
+            btnFilter.Click += Filter_Click;
+            btnReset.Click += Reset_Click;
+            btnCashier.Click += (s, e) => OpenCashier(GetMain());
+            btnStockIn.Click += (s, e) => OpenStockIn(GetMain(), "");
+            qVwGiF9Zx.SelectedIndexChanged += Filter_Click;
+            LdpbJNTOpG.SelectedIndexChanged += Filter_Click;
+            AqZbyh0FFl.SelectedIndexChanged += Filter_Click;
+            object[] items = { "日期", pqLdyupY3, 80, lyCEldhTu, 130, "至", hd9Wk9B3B, 130, "导购员", qVwGiF9Zx, 80, "结账方式", LdpbJNTOpG, 80,
+                "收银员", AqZbyh0FFl, 80, null, "商品编号", lde4uadEg, 100, "条码", MCebUtFKW5, 100, kZMbFucEVF, 60, hPLbhkvJ3x, 60,
+                btnFilter, 60, btnReset, 60, btnCashier, 70, btnStockIn, 80 };
+            int x = 6, y = 8;
+            for (int i = 0; i < items.Length; i++)
+            {
+                if (items[i] == null) { x = 6; y = 36; continue; }
+                if (items[i] is string) { LabelControl l = new LabelControl { Text = (string)items[i], Location = new System.Drawing.Point(x, y + 3) }; top.Controls.Add(l); x += l.Text.Length * 13 + 6; continue; }
+                Control c = (Control)items[i];
+                c.SetBounds(x, y, (int)items[++i], 22);
+                top.Controls.Add(c);
+                x += c.Width + 6;
+            }
+            ClientSize = new System.Drawing.Size(1000, 560);
+            Controls.Add(JDFbv7QL9g);
+            Controls.Add(top);
+            Name = "dlgPosList";
+            Text = "销售统计";
+        }
+
+        private GridColumn Col(string strCaption, string strField)
+        {
+            GridColumn col = new GridColumn { Caption = strCaption, FieldName = strField, Visible = true, VisibleIndex = tcYSg8QJo.Columns.Count };
+            tcYSg8QJo.Columns.Add(col);
+            return col;
+        }
+
+        private const string And = " and ";
+
+        private static string ConvertTextValues(string strText)
+        {
+            strText = strText.Trim();
+            return strText == "" ? "" : "'" + strText.Replace("'", "''") + "'";
+        }
+
+        private static string ConvertLike(string strText)
+        {
+            return "'%" + strText.Trim().Replace("'", "''") + "%'";
+        }
+
+        // The sales of the period, one row per receipt, with the goods numbers of its lines.
+        private static string QuerySql销售毛利统计(string strWhere)
+        {
+            return @"select p.流水号 as 交易编号, p.流水号, p.日期, p.收银员, p.导购员, p.结账方式, p.数量, p.金额, p.折扣额, p.利润, p.税额, p.税后额,
+ p.应收, p.实收, p.现金, p.储值卡, p.银行卡, p.代金券, p.积分, m.姓名 as 会员, p.备注, ifnull(p.类型ID, 0) as 类型ID, 0 as 作废, 0 as CustomProperty,
+ (select group_concat(g.编号) from POSDETAIL d left join GoodsInfo g on g._Rowid_ = d.商品ID where d.流水号 = p.流水号) as 商品编号
+ from POSINFO p left join 会员管理 m on m.ID = p.会员ID where " + strWhere;
+        }
+
+        private static string GetDateBetween(DateEdit dtBegin, DateEdit dtEnd)
+        {
+            return string.Format("'{0:yyyy-MM-dd} 00:00:00' and '{1:yyyy-MM-dd} 23:59:59' and ", dtBegin.DateTime, dtEnd.DateTime);
+        }
+
+        // Closes the where clause: all receipt types (sale and return), newest first.
+        private static string 付款方式集合(string strType, string strOrderField)
+        {
+            return " ifnull(p.类型ID, 0) >= 0 order by p.日期 desc, p." + strOrderField + " desc";
+        }
+    }
+}

@@ -1,0 +1,139 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using obriTro.Data;
+using obriTro.Data.Model;
+
+namespace obriTro.Report
+{
+    // 库存盘点窗口的控件，以及其处理函数用到的辅助调用
+    public partial class dlgStocktaking
+    {
+        private System.ComponentModel.IContainer components;
+        private GridControl aqJi3yKql;
+        private GridView LWf6Q8aiL;
+        private GridColumn lb, lc, RA6bvVShLF, cesfQdP55;
+        private ComboBoxEdit wV5b1W37cZ;
+        private ButtonEdit QPjJ35TQC;
+        private CheckEdit VljnXYs0Z;
+        private LabelControl rG9HXCNCj;
+        private SimpleButton MJrtxarY7, EU9NQceVm, k3xAHVWt0, ld, Z9SbjtahrK, hjAbqMvVXe, JmK4m6fr3, GM6Ze3dmM;
+        private ContextMenuStrip TDksNkInQ;
+        private ToolStripMenuItem oN7bKTQ6K9, Lt0TU28cD, la, fH7bgenlpq, miEditGoods;
+        private long ox7bmAOKCQ;
+        private string PikbP4O5W7;
+        private DateTime crUbQfG8a7, nYbbpXgeta;
+        private Font xERbLm3oVs;
+        private bool YsEbcc5c2r;
+        private StocktakingStatus m_status;
+
+        private SimpleButton AddButton(Control parent, string text, int n, EventHandler click)
+        {
+            SimpleButton btn = new SimpleButton { Text = text, Location = new Point(8 + n * 86, 36), Size = new Size(80, 25) };
+            if (click != null) btn.Click += click;
+            parent.Controls.Add(btn);
+            return btn;
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            TDksNkInQ = new ContextMenuStrip(components);
+            oN7bKTQ6K9 = new ToolStripMenuItem("清除盘点数");
+            Lt0TU28cD = new ToolStripMenuItem("打印");
+            la = new ToolStripMenuItem("导出");
+            fH7bgenlpq = new ToolStripMenuItem("撤销修改");
+            miEditGoods = new ToolStripMenuItem("修改商品", null, btnEditGoods_Click);
+            TDksNkInQ.Items.AddRange(new ToolStripItem[] { oN7bKTQ6K9, fH7bgenlpq, miEditGoods, new ToolStripSeparator(), Lt0TU28cD, la });
+
+            GroupControl top = new GroupControl { Text = "盘点", Dock = DockStyle.Top, Height = 100 };
+            rG9HXCNCj = new LabelControl { Location = new Point(8, 24), AutoSizeMode = LabelAutoSizeMode.None, Size = new Size(700, 14) };
+            top.Controls.Add(rG9HXCNCj);
+            MJrtxarY7 = AddButton(top, "开始盘点", 0, btnStockStart_Click);
+            EU9NQceVm = AddButton(top, "暂停盘点", 1, btnStockPause_Click);
+            k3xAHVWt0 = AddButton(top, "结束盘点", 2, btnStockFinish_Click);
+            Z9SbjtahrK = AddButton(top, "载入数据", 3, btnLoadStock_Click);
+            ld = AddButton(top, "导入", 4, btnImport_Click);
+            hjAbqMvVXe = AddButton(top, "调整库存", 5, OnSave);
+            JmK4m6fr3 = AddButton(top, "帮助", 6, null);
+            GM6Ze3dmM = AddButton(top, "关闭", 7, (s, e) => Close());
+            top.Controls.Add(new LabelControl { Text = "查找", Location = new Point(8, 72) });
+            QPjJ35TQC = new ButtonEdit { Location = new Point(40, 69), Size = new Size(180, 21) };
+            QPjJ35TQC.EditValueChanged += (s, e) => Filter();
+            QPjJ35TQC.ButtonClick += txtSearch_ButtonPressed;
+            top.Controls.Add(new LabelControl { Text = "类别", Location = new Point(232, 72) });
+            wV5b1W37cZ = new ComboBoxEdit { Location = new Point(264, 69), Size = new Size(120, 21) };
+            wV5b1W37cZ.EditValueChanged += (s, e) => Filter();
+            VljnXYs0Z = new CheckEdit { Text = "只显示有条码的商品", Location = new Point(396, 70), Width = 160 };
+            VljnXYs0Z.CheckedChanged += (s, e) => Filter();
+            top.Controls.AddRange(new Control[] { QPjJ35TQC, wV5b1W37cZ, VljnXYs0Z });
+
+            aqJi3yKql = new GridControl { Dock = DockStyle.Fill, ContextMenuStrip = TDksNkInQ };
+            LWf6Q8aiL = new GridView(aqJi3yKql);
+            aqJi3yKql.MainView = LWf6Q8aiL;
+            lb = new GridColumn { Caption = "库存数量" };
+            lc = new GridColumn { Caption = "盘点数量" };
+            RA6bvVShLF = new GridColumn { Caption = "盘点增量" };
+            cesfQdP55 = new GridColumn { Caption = "盈亏数量", FieldName = "DiffField" };
+
+            Controls.Add(aqJi3yKql);
+            Controls.Add(top);
+            ClientSize = new Size(900, 560);
+            Text = "库存盘点";
+            Load += dlgStocktaking_Load;
+        }
+
+        // 导入盘点数据（Excel），导入后重新载入
+        private void btnImport_Click(object sender, EventArgs e)
+        {
+            if (ShowImportSelect() != null)
+                RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private StocktakingInfo GetInfo()
+        {
+            StocktakingInfo info = new StocktakingInfo();
+            info.ID = ox7bmAOKCQ;
+            info.编号 = PikbP4O5W7;
+            info.收银员 = DataUser.CurrentUser.姓名;
+            info.开始时间 = crUbQfG8a7;
+            info.结束时间 = nYbbpXgeta;
+            info.类型 = (long)StocktakingStatus.查看盘点;
+            info.data = aqJi3yKql.DataSource as DataTable;
+            return info;
+        }
+
+        private void U4Tmkmo8H() { UpdateUIFromStatus(); }
+        private void mm() { (aqJi3yKql.DataSource as DataTable)?.AcceptChanges(); }
+        private static DateTime md() { return DateTime.Now; }
+        private static object mj(DataRow row, string column) { return row[column]; }
+        private static object ke0eyfu9BDYhSykR6Ar() { return DataMgr.Instance; }
+        private static void N4mnPiplU0ha2jm9h1B(string msg) { ZalneNex.Dev.PublicFunc.MsgError(msg); }
+        private static bool vFXglspN6cSw1C3i8NL(string msg) { return ZalneNex.Dev.PublicFunc.MsgQuestion(msg); }
+        private static void IVZllKpTFD2sasywKCx(string msg) { ZalneNex.Dev.PublicFunc.MsgSuccess(msg); }
+        private static object XAP3FKua1Lh3qfNlw3n(string format, object[] args) { return string.Format(format, args); }
+        private static object TlIRlBuPHmwpxAiZVMp(string format, object arg) { return string.Format(format, arg); }
+        private static object vnr6BVu0Cma7lonlYRB(object db, string sql) { return ((DataMgr)db).ExecuteForTable(sql); }
+        private static object Y00KnvpLi2Q9joYmbp6(object db, string sql, object[] args) { return ((DataMgr)db).ExecuteScale(sql, args); }
+        private static int NCIqa9pPksYRvvr65OB(object db, string sql, object[] args) { return ((DataMgr)db).ExecuteNonQuery(sql, args); }
+        private static object FlaaM7p9nWW7pxAqYX9(object connection) { return CreateCommand(connection); }
+        private static void rIJbKhpHApwpU5NVwVa(System.Data.SQLite.SQLiteCommand cmd, object text) { cmd.CommandText = (string)text; }
+        private static object WDyBK0p8iBhkAdRrsnv(DataTable table) { return table.GetChanges(); }
+        private static object jTU87gp5tyBbUZ01C0T(object value, object defaultValue) { return ZalneNex.Dev.PublicFunc.IsNull(value, defaultValue); }
+        private static bool TA6fiDpxRaCPMmoy76D(object value) { return ZalneNex.Dev.PublicFunc.IsNull(value); }
+        private static object IGiDRZugCPSrUug6S8e() { return DataCRUD.GetNewStocktakingNo(); }
+        private static object BjSG0hp1iCPTcyxyIPT(DataTable dt) { return dt == null ? null : dt.Rows; }
+        private static int EQVjHKpzrvJbIpexGSD(object rows) { return rows == null ? 0 : ((DataRowCollection)rows).Count; }
+        private static object vSV1FUpc6X2dNgZSLcA(object rows) { return ((DataRowCollection)rows).Count; }
+        private static void avSDBdui1C6yYkXKR9s(GridControl grid, object count) { grid.MainView.RefreshData(); }
+        private static void QfARMcMjKMTYcoC2uSr(object db) { ((DataMgr)db).BeginTrans(); }
+        private static void BwsHslM1ZSKJENsksj5(object db) { ((DataMgr)db).Commit(); }
+        private static void wxb7oqMvajYgwxdOpIk(object db) { ((DataMgr)db).Rollback(); }
+        private static bool Uo2RAcMbpH3M2ETCbfL(StocktakingInfo info) { return DataCRUD.SaveStocktaking(info); }
+    }
+}

@@ -1,0 +1,11 @@
+using DevExpress.XtraGrid.Columns;
+
+namespace ZalneNex.Dev
+{
+    /// <summary>
+    /// 库中的表格列（GridColumn）
+    /// </summary>
+    public class DevColumn : GridColumn
+    {
+    }
+}
