@@ -16,12 +16,12 @@ namespace obriTro
         }
 
         /// <summary>
-        /// Opens the welcome help topic while "show help next time" is set.
+        /// Shows the help tip for the topic while "show help next time" is set.
         /// </summary>
         public static void ShowWelcome(UserInfo user, Main frm, HelpType htType)
         {
             if (SysCfg.m_bShowHelpNextTime)
-                HelpManager.Instance.ShowHelp(frm, htType);
+                new Forms.dlgHelpTip(user.姓名, htType).Show(frm);
         }
 
         public static void InitDateTimeEdit(DateEdit edit) { DevDateEdit.InitDateTime(edit); }

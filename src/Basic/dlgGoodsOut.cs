@@ -550,6 +550,11 @@ namespace obriTro.Basic
             this.ResumeLayout(false);
         }
 
+        public dlgGoodsOut()
+        {
+            InitializeComponent();
+        }
+
         public static void Show(long nEditID)
         {
             dlgGoodsOut dlg = new dlgGoodsOut();

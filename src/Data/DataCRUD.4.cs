@@ -19,8 +19,8 @@ namespace obriTro.Data
             DataTable dt;
 
             // The left joins leave 类别 and 供应商 null when no category or supplier matches, and
-            // isnull turns a missing 出库价 into 0.
-            sql = "select g.*,c.类别,s.供应商,isnull(d.出库价,0) 出库价 from GOODSOUT as d left join GOODS as g on g.ID=d.GoodsID left join GOODSTYPE as c on c.ID = g.类别 left join GOODSSUPPLIER as s";
+            // ifnull turns a missing 出库价 into 0.
+            sql = "select g.*,c.类别,s.供应商,ifnull(d.出库价,0) 出库价 from GOODSOUT as d left join GOODS as g on g.ID=d.GoodsID left join GOODSTYPE as c on c.ID = g.类别 left join GOODSSUPPLIER as s";
             sql += " on d.供应商ID = s.ID where d.ID=" + nID;
             dt = DataMgr.Instance.ExecuteForTable(sql);
             if (dt.Rows.Count > 0)
@@ -274,7 +274,11 @@ namespace obriTro.Data
             dt = DataMgr.Instance.ExecuteForTable(sql);
             if (dt.Rows.Count > 0)
             {
-                return (Model.PosInfo)GetModel(dt.Rows[0], typeof(Model.PosInfo));
+                Model.PosInfo info = (Model.PosInfo)GetModel(dt.Rows[0], typeof(Model.PosInfo));
+                // The lines in the columns the receipt prints.
+                info.DataPosDetail = DataMgr.Instance.ExecuteForTable("select g.编号 as 商品编码,g.品名 as 名称,g.编号 as 条码,g.单位,ifnull(d.折扣,0) as 折扣,"
+                    + "ifnull(d.出库价,0) as 销售价,ifnull(d.数量,0) as 数量,ifnull(d.小计,0) as 金额 from POSDETAIL d left join GoodsInfo g on d.商品ID=g._Rowid_ where d.流水号=?", info.流水号);
+                return info;
             }
             return null;
         }

@@ -23,7 +23,7 @@ namespace obriTro.Data
             String strSQL = "";
             DataTable dt = null;
             PosInfo info = new PosInfo();
-            strSQL = @"select * from 销售单主表 t where t.流水号='" + EscapeSqlText(strFlowNo) + "'";
+            strSQL = @"select ID,订单编号 as 流水号,会员ID,Date as 日期,Times as 数量,Money as 金额,折扣额,实收,Typeid as 类型ID,总收银员 as 收银员,Memo as 备注,集分 as 积分,Profit as 利润 from Pos单主表 t where t.订单编号='" + EscapeSqlText(strFlowNo) + "'";
             dt = DataMgr.Instance.ExecuteForTable(strSQL);
             if (dt.Rows.Count <= 0)
             {
@@ -44,7 +44,7 @@ namespace obriTro.Data
             info.积分 = (double)Functions.ConvertToObject(dt.Rows[0]["积分"], (double)0);
             info.利润 = (double)Functions.ConvertToObject(dt.Rows[0]["利润"], (double)0);
 
-            strSQL = @"select * from 销售单细表 where 主表ID=(select ID from 销售单主表 where 流水号='" + EscapeSqlText(info.流水号) + "')";
+            strSQL = @"select Goodsid as 条码,Times as 数量,Money as 金额,status as 状态,MemberCardRun as 卡流水,VipCardRun as 会员卡流水,topicid as 活动ID,Memo as 备注,Price as 单价,Profit as 利润 from Pos单子表 where PID=" + info.ID;
             dt = DataMgr.Instance.ExecuteForTable(strSQL);
             info.DataPosDetail = dt;
 
@@ -54,7 +54,7 @@ namespace obriTro.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool DeletePosInfo_Reset(string strFlowNo)
         {
-            String strSQL = @"delete from 销售单主表 where 流水号='" + EscapeSqlText(strFlowNo) + "'";
+            String strSQL = @"delete from Pos单子表 where PID in (select ID from Pos单主表 where 订单编号='" + EscapeSqlText(strFlowNo) + "');delete from Pos单主表 where 订单编号='" + EscapeSqlText(strFlowNo) + "'";
             int nResult = DataMgr.Instance.ExecuteNonQuery(strSQL);
             return nResult > 0;
         }
@@ -125,7 +125,7 @@ namespace obriTro.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetGoodsTypeInfo()
         {
-            string strSQL = "select * from 类别";
+            string strSQL = "select distinct 类别 from GoodsInfo where 类别 <> ''";
             DataTable dt = DataMgr.Instance.ExecuteForTable(strSQL);
             return dt;
         }

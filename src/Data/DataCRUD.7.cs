@@ -226,7 +226,7 @@ namespace obriTro.Data
         /// <returns>成功返回true，失败返回false</returns>
         public static bool CanDeleteMember(long nID)
         {
-            string strSQL = string.Format("select count(ID) from 销售 where ID={0}", nID);
+            string strSQL = string.Format("select count(*) from POSINFO where 会员ID={0}", nID);
             long nCount = (long)DataMgr.Instance.ExecuteScale(strSQL);
             return nCount == 0;
         }

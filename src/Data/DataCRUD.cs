@@ -116,18 +116,18 @@ namespace obriTro.Data
         /// <returns></returns>
         public static GoodsInInfo GetGoodsInInfo(long nID)
         {
-            // nID is a long, so formatting it into the SQL can only produce digits.
-            string strSql = string.Format("select * from goodsInfo where id={0}", nID);
-            DataTable dt = DataMgr.Instance.ExecuteForTable(strSql);
+            // The stock-in record (devgoods) with its goods row, under the names read below.
+            string strSql = "select d.ID, d.GoodsID, d.日期 上架时间, g.编号, g.品名 名称, g.简拼 助记, g.品牌 品类, g.货号 货品编号, g.类别 分类, g.规格, d.进货数量 库存, d.金额 总进价, g.单位,"
+                + " g.库存报警, d.进价 拿货价, g.会员价, g.供应商, d.零售价, g.生产批号, g.积分价格, g.生产日期, g.到期日期, d.备注, g.参与积分, g.保质期, g.使用保质期, g.参与打折"
+                + " from devgoods d join GoodsInfo g on g._Rowid_ = d.GoodsID where d.ID = ?";
+            DataTable dt = DataMgr.Instance.ExecuteForTable(strSql, nID);
             if (dt.Rows.Count <= 0)
             {
                 return null;
             }
             GoodsInInfo info = new GoodsInInfo();
             info.ID = (long)CommFun.CheckNull(dt.Rows[0]["ID"], 0L);
-            // GoodsID and ID are both read from the same goodsInfo id, because the row loaded here
-            // is the goods row itself.
-            info.GoodsID = (long)CommFun.CheckNull(dt.Rows[0]["id"], 0L);
+            info.GoodsID = (long)CommFun.CheckNull(dt.Rows[0]["GoodsID"], 0L);
             // 上架时间 is cast without a null check, so a null in that column throws.
             info.日期 = (DateTime)dt.Rows[0]["上架时间"];
             info.编号 = CommFun.CheckNull(dt.Rows[0]["编号"], "").ToString();

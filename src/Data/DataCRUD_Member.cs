@@ -360,7 +360,7 @@ where
                     break;
                 else
                 {
-                    strSerial = strSerial.Remove(0, 8);
+                    strSerial = strSerial.Remove(0, 10);
                     int.TryParse(strSerial, out nSerial);
                     break;
                 }

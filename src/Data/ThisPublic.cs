@@ -472,9 +472,8 @@ namespace obriTro.Data
                     }
                     else
                     {
-                        // Raising to whole units looks only at the first digit, so 12.05 stays 12
-                        // and 12.10 becomes 13.
-                        if (dec > 0)
+                        // Any fraction raises to the next whole unit: 12.05 becomes 13.
+                        if (dec > 0 || decSmall > 0)
                         {
                             decBig = decBig + 1;
                         }

@@ -13,7 +13,7 @@ CREATE TABLE user (ID INTEGER PRIMARY KEY, 姓名 TEXT, 密码 TEXT, 类型 INTE
 CREATE TABLE GoodsInfo (_Rowid_ INTEGER PRIMARY KEY, 编号 TEXT, 品名 TEXT, 简拼 TEXT, 货号 TEXT, 单位 TEXT,
   规格 TEXT, 类别 TEXT, 供应商 TEXT, 品牌 TEXT, 备注 TEXT, 生产批号 TEXT, 进价 REAL, 零售价 REAL, 会员价 REAL,
   折扣率 REAL, 积分价格 REAL, 库存数量 REAL, 库存金额 REAL, 库存均价 REAL, 库存报警 REAL, 参与打折 INTEGER,
-  参与积分 INTEGER, 使用保质期 INTEGER, 保质期 INTEGER, 生产日期 DATETIME, 到期日期 DATETIME);
+  参与积分 INTEGER, 使用保质期 INTEGER, 保质期 INTEGER, 生产日期 DATETIME, 到期日期 DATETIME, Place TEXT);
 CREATE TABLE goodsin (日期 DATETIME, GoodsID INTEGER, 编号 TEXT, 进价 REAL, 零售价 REAL, 数量 REAL, 金额 REAL, 备注 TEXT);
 CREATE TABLE devgoods (ID INTEGER PRIMARY KEY, 日期 DATETIME, GoodsID INTEGER, 编号 TEXT, 进价 REAL, 零售价 REAL,
   进货数量 REAL, 金额 REAL, 备注 TEXT);
@@ -25,7 +25,6 @@ CREATE TABLE 供应商 (ID INTEGER PRIMARY KEY, 类型 TEXT, 供货商 TEXT, 简
   邮箱 TEXT, 地址 TEXT, QQ TEXT, 备注 TEXT, 开户行 TEXT, 户名 TEXT, 账号 TEXT);
 CREATE TABLE 商品库经手人 (姓名 TEXT);
 CREATE TABLE 付款方式 (名称 TEXT, ID INTEGER PRIMARY KEY);
-CREATE TABLE 类别 (类别 TEXT);
 CREATE TABLE 系统设置 (库存报警 REAL);
 CREATE TABLE GOODSOUT (ID INTEGER PRIMARY KEY, GoodsID INTEGER, 出库价 REAL, 供应商ID INTEGER);
 CREATE TABLE Goods (ID INTEGER PRIMARY KEY, Name TEXT, 品名 TEXT, 货号 TEXT, 规格 TEXT, 简拼 TEXT, 编号 TEXT,
@@ -51,7 +50,6 @@ CREATE TABLE Pos单子表 (ID INTEGER PRIMARY KEY, PID INTEGER, Flow TEXT, Goods
 CREATE TABLE 销售单主表 (ID INTEGER PRIMARY KEY, 流水号 TEXT, 会员ID INTEGER, 日期 DATETIME, 数量 REAL, 金额 REAL,
   折扣额 REAL, 实收 REAL, 类型ID INTEGER, 收银员 TEXT, 备注 TEXT, 积分 REAL, 利润 REAL, 打印类型 TEXT, 打印时间 TEXT);
 CREATE TABLE 销售单细表 (主表ID INTEGER, 商品ID INTEGER, 数量 REAL);
-CREATE TABLE 销售 (ID INTEGER PRIMARY KEY);
 
 -- members
 CREATE TABLE 会员管理 (ID INTEGER PRIMARY KEY, 卡号 TEXT, 类型 TEXT, 开卡日期 DATETIME, 姓名 TEXT, 简拼 TEXT, 电话 TEXT,
@@ -95,9 +93,12 @@ CREATE TABLE 客户表 (id INTEGER PRIMARY KEY, 名称 TEXT);
 CREATE TABLE GoodsRegister (CodeID TEXT PRIMARY KEY, GoodsCode TEXT, ColorCode TEXT, SizeCode TEXT, GoodsName TEXT,
   DefaultPrice REAL, PurchaseCost REAL, Terms TEXT, Supplier TEXT, EAN TEXT, PIC1 TEXT, PIC2 TEXT, RetailMemo TEXT,
   PurchaseMemo TEXT, SecondHand INTEGER, RetailPrice REAL);
-CREATE TABLE Sys_GoodsInList (GOODSNO TEXT, IMCOUNT REAL, IMMONEY REAL, IMCASE REAL, ddate DATETIME);
-CREATE TABLE Sys_GoodsSorce (GOODSNO TEXT, GOODSPATTERN TEXT);
-CREATE TABLE Sys_GoodsPara (GOODSNO TEXT, GOODSNAME TEXT, GOODSPART1 TEXT);
+-- stock-in statistics (dlgGoodsInDetail): the stock-ins recorded in devgoods and goodsin, and their goods
+CREATE VIEW Sys_GoodsInList AS SELECT ID AS 入库表_ID, 编号 AS GOODSNO, 进货数量 AS IMCOUNT, 零售价 * 进货数量 AS IMMONEY,
+  金额 AS IMCASE, 日期 AS ddate FROM devgoods
+  UNION ALL SELECT rowid, 编号, 数量, 零售价 * 数量, 金额, 日期 FROM goodsin;
+CREATE VIEW Sys_GoodsSorce AS SELECT 编号 AS GOODSNO, 规格 AS GOODSPATTERN FROM GoodsInfo;
+CREATE VIEW Sys_GoodsPara AS SELECT 编号 AS GOODSNO, 品名 AS GOODSNAME, 类别 AS GOODSPART1 FROM GoodsInfo;
 CREATE TABLE tGoodsIn (ID INTEGER PRIMARY KEY, nGoodsID INTEGER, dtDate DATETIME, strBillNo TEXT, strUnitName TEXT,
   iNum REAL, strDescribe TEXT, dcCost REAL, dcPrice REAL, dcPrice45 REAL, dcPrice1 REAL, dcPrice2 REAL, dcPrice3 REAL,
   iPackingNum REAL, tempstore INTEGER);
@@ -108,12 +109,22 @@ CREATE TABLE OUTS (OUTS_ID INTEGER PRIMARY KEY, OUTS_CLIENTNAME TEXT, OUTS_YESNO
   OUTS_PAY REAL, OUTS_DATE DATETIME);
 CREATE TABLE OUT_DETAIL (OUTS_ID INTEGER, GOODS_ID INTEGER, GOODS_UPID INTEGER, OUTD_NUMBER REAL, OUTD_SENDCOUNT REAL,
   OUTD_SELLPRICE REAL, OUTD_NAME TEXT, OUTD_SPEC TEXT, OUTD_UNIT TEXT, OUTD_COUNT REAL, OUTD_REMARK TEXT);
-CREATE TABLE PosBillItem (sBillNo TEXT, sPartId TEXT, nSl REAL, nJe REAL, nJxJe REAL, nYj REAL, dDate DATETIME,
-  bReturn INTEGER);
-CREATE TABLE GoodsPart (sPartId TEXT PRIMARY KEY, sPartName TEXT);
+-- sales by category (dlgPosCategoryList) and sales detail (dlgPosDetail): the sales lines the till records
+CREATE VIEW PosBillItem AS SELECT d.流水号 AS sBillNo, d.类别 AS sPartId, d.数量 AS nSl, d.小计 AS nJe,
+  d.进价 * d.数量 AS nJxJe, d.进价 AS nYj, p.日期 AS dDate, ifnull(p.类型ID, 0) = 1 AS bReturn
+  FROM POSDETAIL d JOIN POSINFO p ON p.流水号 = d.流水号;
+CREATE VIEW GoodsPart AS SELECT DISTINCT 类别 AS sPartId, 类别 AS sPartName FROM POSDETAIL;
+CREATE VIEW v_kpxsview1 AS SELECT d.流水号 AS colf1, p.结账方式 AS colf2, g.编号 AS colf3, g.品名 AS colf4, d.数量 AS colf7,
+  d.小计 AS colf8, d.进价 AS colf9, d.进价 * d.数量 AS colf10, CASE WHEN d.小计 = 0 THEN 0 ELSE (d.小计 - d.进价 * d.数量) / d.小计 END
+  AS colf6, d.类别 AS colf12, p.日期 AS colf13, p.收银员 AS colf20, g.供应商 AS colf50, ifnull(p.类型ID, 0) AS colf26,
+  p.备注 AS colf17, m.姓名 AS colf29, 0 AS 是否费用支出, d.数量 AS f7, p.日期 AS f13
+  FROM POSDETAIL d JOIN POSINFO p ON p.流水号 = d.流水号 LEFT JOIN GoodsInfo g ON g._Rowid_ = d.商品ID
+  LEFT JOIN 会员管理 m ON m.ID = p.会员ID;
 
 -- seed: database version, the manager (name admin, password admin: MD5 hex as dlgLogin checks it;
 -- ID 1 is the administrator with every right, 类型 3 = till and main window), the till's pay types
 INSERT INTO Ini (Name, Value) VALUES ('DbVersion', '2.28');
 INSERT INTO user (ID, 姓名, 密码, 类型, 权限, 备注) VALUES (1, 'admin', '21232f297a57a5a743894a0e4a801fc3', 3, '', '');
 INSERT INTO 付款方式 (ID, 名称) VALUES (1, '现金'), (2, '储值卡'), (3, '银行卡'), (4, '代金券'), (5, '联合结账');
+-- the member configuration's one settings row (points per money unit; 4 is the value its reset writes)
+INSERT INTO systable (会员积分扣除基数) VALUES (4);

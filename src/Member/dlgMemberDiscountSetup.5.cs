@@ -84,11 +84,12 @@ namespace obriTro.Member
             // Single quotes are doubled so the id stays inside the SQL string literal, and a null
             // id becomes empty so Replace is never called on null.
             DataTable dtData = DataMgr.Instance.ExecuteForTable( "SELECT A.*,B.iMemberType FROM tMemberDiscount A LEFT JOIN tMember B ON A.serverUID=B.serverUID AND A.terminalUID=B.terminalUID where A.ID = '" + ( strId ?? string.Empty ).Replace( "'", "''" ) + "'" );
-			// Without a discount record the dialog closes as Cancel before the grid is filled.
+			// Without a discount record the dialog closes as Cancel before the grid is filled (after
+			// Show returns: closing an MDI child inside its Load breaks Mono's MDI manager).
 			if ( dtData == null || dtData.Rows.Count < 1 )
 			{
 				this.DialogResult = DialogResult.Cancel;
-				this.Close();
+				this.BeginInvoke( new Action( this.Close ) );
 				return;
 			}
 

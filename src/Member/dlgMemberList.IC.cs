@@ -109,6 +109,7 @@ namespace obriTro.Member
         private static Control Btn(SimpleButton c, string text, int x, int y)
         {
             c.Text = text;
+            c.Height = 23;
             return Put(c, x, y, 58);
         }
 

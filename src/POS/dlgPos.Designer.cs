@@ -225,7 +225,7 @@ namespace obriTro.POS
         internal static void SaveDbConfig() { obriTro.Data.SysCfg.SaveDbConfig(); }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetMemberInfo(object e) { return obriTro.Data.DataCRUD.GetMemberInfo(((string)e)); }
+        internal static object GetMemberInfo(object e) { return obriTro.Data.DataCRUD.GetMemberInfo(0, ((string)e)); }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static long ShowMemberQuery(object e) { return dlgMemberQuery.Show(((string)e)); }

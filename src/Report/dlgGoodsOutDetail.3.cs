@@ -57,7 +57,7 @@ namespace obriTro.Report
             if (GridHelpManager == null)
             {
                 GridHelpManager = HelpManager.Instance;
-                GridHelpManager.Add(this.gridView1, HelpType.Excel);
+                GridHelpManager.Add(this.gridControl1, HelpType.Excel);
                 GridHelpManager.AddClick(this.toolStripExcelMenuItem, HelpType.Excel);
                 GridHelpManager.AddClick(this.toolStripHTMLMenuItem, HelpType.Html);
                 GridHelpManager.AddClick(this.toolStripRtfMenuItem, HelpType.Rtf);

@@ -207,7 +207,7 @@ namespace obriTro.Report
             table = DataMgr.Instance.ExecuteForTable(GoodsStockSql + " ORDER BY 编号");
 
             //可库存查询
-            DataTable tableRight = DataMgr.Instance.ExecuteForTable(GoodsStockSql + " WHERE 库存数量 < 库存报警 ORDER BY 编号");
+            DataTable tableRight = DataMgr.Instance.ExecuteForTable(GoodsStockSql + " WHERE IFNULL(库存数量, 0.0) < IFNULL(库存报警, 0.0) ORDER BY 编号");
             // Each refresh binds a new DataTable whose DefaultView has no RowFilter, so the left
             // grid's filter is applied again straight after binding.
             this.gridControl1.DataSource = table;

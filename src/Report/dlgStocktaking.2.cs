@@ -56,7 +56,7 @@ namespace obriTro.Report
 			// 初始化查询条件
 			if (ox7bmAOKCQ == 0)
 			{
-				ox7bmAOKCQ = StocktakingInfo.GenStockTakingID();
+				ox7bmAOKCQ = GetTempStocktaking();
 			}
 			// Set before any loading so RefreshTheData and Filter are allowed to run.
 			YsEbcc5c2r = true;

@@ -147,14 +147,14 @@ namespace obriTro.SysManage
 			this.gridView1.Name = "gridView1";
 			this.gridView1.OptionsView.ShowGroupPanel = false;
 			this.colSource.Caption = "Original";
-			this.colSource.FieldName = "SourceString";
+			this.colSource.FieldName = "Key";
 			this.colSource.Name = "colSource";
 			this.colSource.OptionsColumn.FixedWidth = true;
 			this.colSource.Visible = true;
 			this.colSource.VisibleIndex = 0;
 			this.colSource.Width = 150;
 			this.colDest.Caption = "Translate";
-			this.colDest.FieldName = "DestString";
+			this.colDest.FieldName = "Value";
 			this.colDest.Name = "colDest";
 			this.colDest.Visible = true;
 			this.colDest.VisibleIndex = 1;
@@ -362,8 +362,8 @@ namespace obriTro.SysManage
 			// No row is focused when the list is empty, so the inputs keep their text.
 			if (currentDataRow != null)
 			{
-				this.teSrc.Text = currentDataRow["SourceString"].ToString();
-				this.teDest.Text = currentDataRow["DestString"].ToString();
+				this.teSrc.Text = currentDataRow["Key"].ToString();
+				this.teDest.Text = currentDataRow["Value"].ToString();
 			}
 		}
 
@@ -390,17 +390,17 @@ namespace obriTro.SysManage
 			// is updated instead of adding a duplicate.
 			foreach (DataRow dataRow in dataTable.Rows)
 			{
-				if (dataRow["SourceString"].ToString() == stra)
+				if (dataRow["Key"].ToString() == stra)
 				{
-					dataRow["DestString"] = strb;
+					dataRow["Value"] = strb;
 					PublicFunc.PlayOKSound();
 					this.teSrc.Select();
 					return;
 				}
 			}
 			DataRow dataRow2 = dataTable.NewRow();
-			dataRow2["SourceString"] = stra;
-			dataRow2["DestString"] = strb;
+			dataRow2["Key"] = stra;
+			dataRow2["Value"] = strb;
 			dataTable.Rows.Add(dataRow2);
 			// Inputs are cleared only after a new row is added; after an update they stay for
 			// further edits.
@@ -423,7 +423,7 @@ namespace obriTro.SysManage
 			DataTable dataTable = this.gridControl1.DataSource as DataTable;
 			foreach (DataRow dataRow in dataTable.Rows)
 			{
-				if (dataRow["SourceString"].ToString() == text)
+				if (dataRow["Key"].ToString() == text)
 				{
 					// Returning right after Remove keeps the foreach from continuing over the
 					// changed row collection.

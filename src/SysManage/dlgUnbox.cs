@@ -518,6 +518,9 @@ namespace obriTro.SysManage
             // 读取拆装信息
             sql = Res.XtraComponent.SqlUnboxInfo;
             dt = (DataTable)DataMgr.Instance.ExecuteForTable( sql );
+            // Pairs added here set neither ID nor Retail, which SaveUnbox writes as literals.
+            dt.Columns["ID"].DefaultValue = 0L;
+            dt.Columns["Retail"].DefaultValue = 0d;
             // The grid is bound to this DataTable for the dialog's lifetime; every add, change and
             // remove edits it in memory until OK saves it.
             gcUnbox.DataSource = dt;

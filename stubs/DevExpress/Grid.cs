@@ -29,9 +29,11 @@ namespace DevExpress.XtraGrid
             }
             return base.ProcessDialogKey(keyData);
         }
+        bool inKeyDown; // Mono's OnKeyDown calls ProcessDataGridViewKey: KeyDown is then already raised
+        protected override void OnKeyDown(KeyEventArgs e) { inKeyDown = true; try { base.OnKeyDown(e); } finally { inKeyDown = false; } }
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter && !e.Alt && !e.Control) { OnKeyDown(e); return true; }
+            if (e.KeyCode == Keys.Enter && !e.Alt && !e.Control) { if (!inKeyDown) OnKeyDown(e); return true; }
             return base.ProcessDataGridViewKey(e);
         }
     }

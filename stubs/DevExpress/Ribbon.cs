@@ -71,7 +71,8 @@ namespace DevExpress.XtraBars.Ribbon
                 tabs.TabPages.Add(tp);
             }
             tabs.ResumeLayout();
-            Height = tabs.ItemSize.Height + stripHeight + 8;
+            // Mono's TabControl reports an empty ItemSize: take the header row from the font then.
+            Height = Math.Max(tabs.ItemSize.Height, tabs.Font.Height + 10) + stripHeight + 8;
             if (selected >= 0 && selected < tabs.TabCount) tabs.SelectedIndex = selected;
         }
     }

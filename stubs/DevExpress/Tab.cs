@@ -39,6 +39,8 @@ namespace DevExpress.XtraTab
         public XtraTabPageCollection TabPages { get; }
         public XtraTabPage SelectedTabPage { get => TabPages.FirstOrDefault(p => p.Host == tabs.SelectedTab); set { if (value != null) tabs.SelectedTab = value.Host; } }
         public int SelectedTabPageIndex { get => tabs.SelectedIndex; set { if (value >= 0 && value < tabs.TabCount) tabs.SelectedIndex = value; } }
+        // A designer's ResumeLayout(false) drops the pending layout, so the docked tabs are laid out when shown.
+        protected override void OnCreateControl() { base.OnCreateControl(); PerformLayout(); }
     }
 }
 

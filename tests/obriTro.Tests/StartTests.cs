@@ -8,7 +8,7 @@ using Xunit;
 
 namespace obriTro.Tests
 {
-    public class StartTests
+    public class StartTests : AdminTest
     {
         [Fact]
         public void RightsSurviveSavingAndLoading()
@@ -26,7 +26,6 @@ namespace obriTro.Tests
 
         static DialogResult Login(string user, string password, bool pos, out System.Collections.Generic.List<string> messages)
         {
-            Ui.Db();
             SysCfg.m_bIsPos = pos;
             try
             {
@@ -53,22 +52,21 @@ namespace obriTro.Tests
         [Fact]
         public void TheUserTypeDecidesBetweenTillAndMainWindow()
         {
-            Ui.Db();
-            DataCRUD.SaveUser(new UserInfo { 姓名 = "cashier", 密码 = ZalneNex.Utility.MD5Hashing.HashString("1"), 类型 = 2 });
-            DataCRUD.SaveUser(new UserInfo { 姓名 = "manager", 密码 = ZalneNex.Utility.MD5Hashing.HashString("1"), 类型 = 1 });
+            string cashier = "cashier" + Guid.NewGuid().ToString("N").Substring(0, 6), manager = "manager" + cashier.Substring(7);
+            DataCRUD.SaveUser(new UserInfo { 姓名 = cashier, 密码 = ZalneNex.Utility.MD5Hashing.HashString("1"), 类型 = 2 });
+            DataCRUD.SaveUser(new UserInfo { 姓名 = manager, 密码 = ZalneNex.Utility.MD5Hashing.HashString("1"), 类型 = 1 });
 
-            Assert.Equal(DialogResult.OK, Login("cashier", "1", true, out _));
-            Assert.NotEqual(DialogResult.OK, Login("cashier", "1", false, out var noMain));
+            Assert.Equal(DialogResult.OK, Login(cashier, "1", true, out _));
+            Assert.NotEqual(DialogResult.OK, Login(cashier, "1", false, out var noMain));
             Assert.Contains(noMain, m => m.Contains("该用户无管理权限"));
-            Assert.Equal(DialogResult.OK, Login("manager", "1", false, out _));
-            Assert.NotEqual(DialogResult.OK, Login("manager", "1", true, out var noTill));
+            Assert.Equal(DialogResult.OK, Login(manager, "1", false, out _));
+            Assert.NotEqual(DialogResult.OK, Login(manager, "1", true, out var noTill));
             Assert.Contains(noTill, m => m.Contains("该用户无收银权限"));
         }
 
         [Fact]
         public void ASettingSavedIsReadBack()
         {
-            Ui.Db();
             bool old = SysCfg.m_bUseBirthdayAlarm;
             SysCfg.m_bUseBirthdayAlarm = !old;
             SysCfg.SaveDbConfig();
@@ -85,12 +83,21 @@ namespace obriTro.Tests
         public void TheTrialRunsOnAFreshInstallAndRefusesWhenExpired()
         {
             var reg = ZalneNex.Reg.RegCommon.Instance;
-            Assert.True(reg.CanUse(false));
+            // The trial's start date as a fresh install has it: none yet.
+            string sec = ZalneNex.Reg.Const.REG_SEC, key = ZalneNex.Reg.Const.KEY_DATE_CLIENT, before = "";
+            ZalneNex.Utility.Regs.ReadItem(sec, key, ref before);
+            Action clear = () => { using (var k = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\" + sec)) k.DeleteValue(key, false); };
+            clear();
+            try
+            {
+                Assert.True(reg.CanUse(false));
 
-            string started = reg.DESEncrypt(DateTime.Now.AddDays(-31).ToString("yyyy-%M-%d"));
-            ZalneNex.Utility.Regs.WriteItem(ZalneNex.Reg.Const.REG_SEC, ZalneNex.Reg.Const.KEY_DATE_CLIENT, started);
+                string started = reg.DESEncrypt(DateTime.Now.AddDays(-31).ToString("yyyy-%M-%d"));
+                ZalneNex.Utility.Regs.WriteItem(sec, key, started);
 
-            Assert.False(reg.CanUse(false));
+                Assert.False(reg.CanUse(false));
+            }
+            finally { clear(); if (before != "") ZalneNex.Utility.Regs.WriteItem(sec, key, before); }
         }
     }
 }

@@ -7,6 +7,13 @@ using obriTro.Data;
 
 namespace obriTro.Tests
 {
+    /// <summary>Base of the test classes: each test starts with the administrator logged in, whoever
+    /// the test before logged in.</summary>
+    public abstract class AdminTest
+    {
+        protected AdminTest() { Ui.AsAdmin(); }
+    }
+
     /// <summary>
     /// Runs program code on this thread, answering each modal window it opens (message boxes,
     /// dialogs) with a given result and recording the windows' captions and texts.
@@ -15,6 +22,11 @@ namespace obriTro.Tests
     {
         static Ui()
         {
+            // Without a sound card Mono's sound player loops for ever on each sound the program
+            // makes, holding a pool thread at full load: the sounds go to ALSA's null device.
+            string alsa = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "alsa-null.conf");
+            System.IO.File.WriteAllText(alsa, "pcm.!default { type null }\n");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", alsa);
             DataMgr.Instance.OpenDb();
         }
 
@@ -57,6 +69,28 @@ namespace obriTro.Tests
                 if (f != null) return (T)f.GetValue(target);
             }
             throw new MissingFieldException(name);
+        }
+
+        /// <summary>Logs the administrator (user 1, every right) in, as the jobs are run.</summary>
+        public static void AsAdmin()
+        {
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(1, null));
+        }
+
+        /// <summary>A new main window, as the program's start makes it: Main.Instance is it until it
+        /// is disposed, then again the one before it (when that still lives).</summary>
+        public static Main NewMain()
+        {
+            Main before = Main.Instance;
+            var main = new Main();
+            main.Disposed += (s, e) => { if (Main.Instance == main) Main.Instance = before != null && !before.IsDisposed ? before : null; };
+            return main;
+        }
+
+        /// <summary>The live main window that code reaching Main.Instance needs (made when there is none).</summary>
+        public static Main MainWindow()
+        {
+            return Main.Instance != null && !Main.Instance.IsDisposed ? Main.Instance : NewMain();
         }
     }
 }

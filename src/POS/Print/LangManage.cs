@@ -136,7 +136,7 @@ namespace obriTro.POS.Print
             foreach( KeyValuePair<string,string> kvp in m_dictLang )
             {
                 ini.IniWriteValue( "_Key", nIndex.ToString(),
-                    string.Format( ",,{0},,{1},,", kvp.Key, kvp.Value ) );
+                    string.Format( ",,<{0}>,,<{1}>,,", kvp.Key, kvp.Value ) );
 
                 nIndex++;
             }

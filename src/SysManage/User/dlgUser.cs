@@ -22,6 +22,11 @@ namespace obriTro.SysManage.User
     {
         public static UserInfo m_editInfo;
 
+        public dlgUser()
+        {
+            Initialize_Components();
+        }
+
         #region 外部接口
         /// <summary>
         /// 静态方法，提供添加或编辑用户的接口

@@ -106,9 +106,13 @@ namespace ZalneNex.Dev
             return IsNull(value) ? defaultValue : value;
         }
 
+        /// <summary>
+        /// Opens the address in the system's browser; where none can be started the error is shown.
+        /// </summary>
         public static void ExecWeb(string strUrl)
         {
-            Process.Start(strUrl);
+            try { Process.Start(strUrl); }
+            catch (System.ComponentModel.Win32Exception ex) { MsgError(ex.Message); }
         }
 
         // GB2312 一级汉字按拼音排序，各声母首字的区位码

@@ -22,11 +22,18 @@ namespace ZalneNex.Msg
         /// <summary>
         /// 提供最新版本信息的Url
         /// </summary>
-        private readonly string m_strUrl = "http://updates.example/version/Stromat.ini";
+        private readonly string m_strUrl = UpdateServer + "/version/Stromat.ini";
         /// <summary>
         /// 更新说明的Url
         /// </summary>
-        private readonly string m_strContentUrl = "http://updates.example/version/feedback.jsp";
+        private readonly string m_strContentUrl = UpdateServer + "/version/feedback.jsp";
+        /// <summary>
+        /// 更新服务器地址（配置文件 [update] server）
+        /// </summary>
+        private static string UpdateServer
+        {
+            get { return new Ini().IniReadValue("update", "server", "http://updates.example"); }
+        }
         /// <summary>
         /// 有新版本
         /// </summary>
@@ -172,9 +179,9 @@ namespace ZalneNex.Msg
                             httpResponseStream.Close();
                             httpResp.Close();
                             //保存至磁盘
-                            string strLocal = System.Environment.GetEnvironmentVariable("TEMP").TrimEnd(new char[] { '\\' });
+                            string strLocal = Path.GetTempPath().TrimEnd(new char[] { '\\' });
                             string strLocalFilePath = string.Format("{0}\\{1}.zip", strLocal, DateTime.Now.ToString("DL_Msg_yyyyMMdd_HHmmss"));
-                            FileStream fs = new FileStream(strLocalFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                            FileStream fs = new FileStream(strLocalFilePath, FileMode.Create, FileAccess.ReadWrite);
                             fs.Write(buf, 0, nReadSize);
                             fs.Close();
                             if (httpReq.RequestUri.ToString() == m_strUrl)
@@ -198,6 +205,7 @@ namespace ZalneNex.Msg
                             //更新说明
                             StreamReader sr = new StreamReader(strLocalFilePath, Encoding.Default);
                             m_strContent = sr.ReadToEnd();
+                            sr.Close();
                             OnCheck(5);
                         }
                         else

@@ -95,7 +95,7 @@ namespace ZalneNex.Utility
                 lines.Add(strLine);
             }
             // Like the profile API this replaces, a file whose folder is missing is not written.
-            try { File.WriteAllLines(m_strFile, lines.ToArray(), Encoding.UTF8); }
+            try { File.WriteAllLines(m_strFile, lines.ToArray(), new UTF8Encoding(false)); }
             catch (DirectoryNotFoundException) { }
         }
 
