@@ -5,7 +5,7 @@ namespace obriTro.Data
     {
         public static object CheckNull(object oValue, object oDefault)
         {
-            return oValue == null || oValue == System.DBNull.Value ? oDefault : oValue;
+            return ZalneNex.Dev.PublicFunc.IsNull(oValue, oDefault);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace obriTro.Data
         // Money amounts are kept to the cent.
         public static double Round(double dbValue)
         {
-            return Math.Round(dbValue, 2, MidpointRounding.AwayFromZero);
+            return ZalneNex.Utility.DlMath.Round(dbValue);
         }
     }
 }

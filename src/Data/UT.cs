@@ -7,17 +7,17 @@ namespace obriTro.Data
     {
         public static double f_DBToDouble(object oValue)
         {
-            return oValue == null || oValue == DBNull.Value ? 0d : Convert.ToDouble(oValue);
+            return ZalneNex.Dev.PublicFunc.IsNull(oValue) ? 0d : Convert.ToDouble(oValue);
         }
 
         public static long f_DBToInt64(object oValue)
         {
-            return oValue == null || oValue == DBNull.Value ? 0L : Convert.ToInt64(oValue);
+            return ZalneNex.Dev.PublicFunc.IsNull(oValue) ? 0L : Convert.ToInt64(oValue);
         }
 
         public static DateTime f_DBToDateTime(object oValue)
         {
-            return oValue == null || oValue == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(oValue);
+            return ZalneNex.Dev.PublicFunc.IsNull(oValue) ? DateTime.MinValue : Convert.ToDateTime(oValue);
         }
     }
 }
