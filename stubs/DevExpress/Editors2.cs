@@ -61,7 +61,7 @@ namespace DevExpress.XtraEditors
         {
             if (e.KeyCode == Keys.Enter && !e.Alt && !e.Control && EnterMoveNextControl && Parent != null)
             {
-                Parent.SelectNextControl(this, !e.Shift, true, true, true); e.Handled = e.SuppressKeyPress = true;
+                Parent.SelectNextControl(Inner, !e.Shift, true, true, true); e.Handled = e.SuppressKeyPress = true;
             }
         }
     }
