@@ -167,6 +167,8 @@ namespace DevExpress.XtraEditors
         }
         bool Editable => Properties.TextEditStyle == TextEditStyles.Standard && !Properties.ReadOnly;
         protected override Control CreateInner() => new ComboBox { IntegralHeight = false };
+        // Mono hands each key of a ComboBox on to its inner text box, and the form's key preview would see the key twice: the copy is not previewed.
+        protected override bool ProcessKeyPreview(ref Message m) => m.HWnd == Combo.Handle && base.ProcessKeyPreview(ref m);
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemComboBox();
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
         protected override void OnInnerTextChanged()
