@@ -98,7 +98,8 @@ namespace DevExpress.XtraGrid
         {
             if (type == SummaryItemType.None) return "";
             if (string.IsNullOrEmpty(format)) return type == SummaryItemType.Count ? Convert.ToString(value) : value is decimal d ? d.ToString("0.##") : Convert.ToString(value);
-            try { return string.Format(format, value); } catch (FormatException) { return format; }
+            try { return string.Format(format, value); }
+            catch (FormatException) { return value is decimal d && d == decimal.Truncate(d) ? string.Format(format, (long)d) : Convert.ToString(value); } // sums are decimal; an integer format takes a whole sum
         }
     }
     public class GridColumnSummaryItem : GridSummaryItem { }

@@ -394,7 +394,23 @@ namespace DevExpress.XtraGrid.Views.Base
             for (int h = 0; h < RowCount; h++) res.Add(cols.Select(c => GetRowCellDisplayText(h, c)).ToArray());
             return res;
         }
-        /// <summary>Writes the visible rows as tab-separated text (which Excel opens).</summary>
-        internal void ExportToXls(string path) => File.WriteAllLines(path, Table(true).Select(r => string.Join("\t", r.Select(s => (s ?? "").Replace("\t", " ").Replace("\r", " ").Replace("\n", " ")))), Encoding.Unicode);
+        /// <summary>Writes the visible rows to an Excel workbook (NPOI): the captions, then each row's numbers as numbers and the rest as shown.</summary>
+        internal void ExportToXls(string path)
+        {
+            var book = new NPOI.HSSF.UserModel.HSSFWorkbook(); var sheet = book.CreateSheet("Sheet1"); var cols = VisibleColumns;
+            var head = sheet.CreateRow(0);
+            for (int i = 0; i < cols.Count; i++) head.CreateCell(i).SetCellValue(cols[i].GetTextCaption());
+            for (int h = 0; h < RowCount; h++)
+            {
+                var row = sheet.CreateRow(h + 1);
+                for (int i = 0; i < cols.Count; i++)
+                {
+                    object v = GetRowCellValue(h, cols[i]);
+                    if (v is double || v is decimal || v is float || v is int || v is long || v is short) row.CreateCell(i).SetCellValue(Convert.ToDouble(v));
+                    else row.CreateCell(i).SetCellValue(GetRowCellDisplayText(h, cols[i]));
+                }
+            }
+            using (var fs = File.Create(path)) book.Write(fs);
+        }
     }
 }
