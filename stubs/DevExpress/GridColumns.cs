@@ -86,12 +86,12 @@ namespace DevExpress.XtraGrid
 
     public class GridSummaryItem
     {
-        SummaryItemType type = SummaryItemType.None; string field = "", format = "";
+        SummaryItemType type = SummaryItemType.None; string fieldName = "", format = "";
         public SummaryItemType SummaryType { get => type; set { type = value; Column?.View?.InvalidateFooter(); } }
-        public string FieldName { get => field; set { field = value ?? ""; Column?.View?.InvalidateFooter(); } }
+        public string FieldName { get => fieldName; set { fieldName = value ?? ""; Column?.View?.InvalidateFooter(); } }
         public string DisplayFormat { get => format; set { format = value ?? ""; Column?.View?.InvalidateFooter(); } }
         internal GridColumn Column;
-        internal string EffectiveFieldName => string.IsNullOrEmpty(field) ? Column?.FieldName ?? "" : field;
+        internal string EffectiveFieldName => string.IsNullOrEmpty(fieldName) ? Column?.FieldName ?? "" : fieldName;
         /// <summary>Computed over the view's rows each time it is read.</summary>
         public object SummaryValue => Column?.View?.CalcSummary(this);
         internal string GetDisplayText(object value)
