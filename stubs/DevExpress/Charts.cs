@@ -168,14 +168,14 @@ namespace DevExpress.XtraCharts
                 g.DrawString(s.Name, font, Brushes.Black, lx + 16, ly); ly += font.Height + 4;
             }
         }
-        /// <summary>Writes the series' points as a tab-separated table (argument, one column per series).</summary>
+        /// <summary>Writes the series' points to an Excel workbook (argument, one column per series).</summary>
         public void ExportToXls(string path)
         {
             var series = Series.ToList(); var data = series.Select(s => s.GetPoints(dataSource)).ToList();
             var args = data.SelectMany(p => p.Select(x => x.Key)).Distinct().ToList();
-            var sb = new StringBuilder("\t" + string.Join("\t", series.Select(s => s.Name)) + "\r\n");
-            foreach (var a in args) sb.Append(a).Append('\t').Append(string.Join("\t", data.Select(p => p.Where(x => x.Key == a).Select(x => x.Value.ToString()).FirstOrDefault() ?? ""))).Append("\r\n");
-            File.WriteAllText(path, sb.ToString(), Encoding.Unicode);
+            var rows = new List<object[]> { new object[] { "" }.Concat(series.Select(s => s.Name)).ToArray() };
+            foreach (var a in args) rows.Add(new object[] { a }.Concat(data.Select(p => p.Where(x => x.Key == a).Select(x => (object)x.Value).FirstOrDefault() ?? "")).ToArray());
+            DevExpress.Utils.XlsWriter.Write(path, rows);
         }
         public void ShowPrintPreview()
         {

@@ -394,23 +394,14 @@ namespace DevExpress.XtraGrid.Views.Base
             for (int h = 0; h < RowCount; h++) res.Add(cols.Select(c => GetRowCellDisplayText(h, c)).ToArray());
             return res;
         }
-        /// <summary>Writes the visible rows to an Excel workbook (NPOI): the captions, then each row's numbers as numbers and the rest as shown.</summary>
+        /// <summary>Writes the captions and the visible rows to an Excel workbook: numbers as numbers, the rest as shown.</summary>
         internal void ExportToXls(string path)
         {
-            var book = new NPOI.HSSF.UserModel.HSSFWorkbook(); var sheet = book.CreateSheet("Sheet1"); var cols = VisibleColumns;
-            var head = sheet.CreateRow(0);
-            for (int i = 0; i < cols.Count; i++) head.CreateCell(i).SetCellValue(cols[i].GetTextCaption());
+            var cols = VisibleColumns;
+            var rows = new List<object[]> { cols.Select(c => (object)c.GetTextCaption()).ToArray() };
             for (int h = 0; h < RowCount; h++)
-            {
-                var row = sheet.CreateRow(h + 1);
-                for (int i = 0; i < cols.Count; i++)
-                {
-                    object v = GetRowCellValue(h, cols[i]);
-                    if (v is double || v is decimal || v is float || v is int || v is long || v is short) row.CreateCell(i).SetCellValue(Convert.ToDouble(v));
-                    else row.CreateCell(i).SetCellValue(GetRowCellDisplayText(h, cols[i]));
-                }
-            }
-            using (var fs = File.Create(path)) book.Write(fs);
+                rows.Add(cols.Select(c => { object v = GetRowCellValue(h, c); return XlsWriter.IsNumber(v) ? v : GetRowCellDisplayText(h, c); }).ToArray());
+            XlsWriter.Write(path, rows);
         }
     }
 }

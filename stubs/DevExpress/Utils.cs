@@ -8,6 +8,26 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
+    /// <summary>Writes rows of cells to an Excel workbook (NPOI): numbers as numbers, the rest as text.</summary>
+    static class XlsWriter
+    {
+        internal static void Write(string path, IEnumerable<object[]> rows)
+        {
+            var book = new NPOI.HSSF.UserModel.HSSFWorkbook(); var sheet = book.CreateSheet("Sheet1"); int r = 0;
+            foreach (var cells in rows)
+            {
+                var row = sheet.CreateRow(r++);
+                for (int i = 0; i < cells.Length; i++)
+                {
+                    if (IsNumber(cells[i])) row.CreateCell(i).SetCellValue(Convert.ToDouble(cells[i]));
+                    else row.CreateCell(i).SetCellValue(Convert.ToString(cells[i]));
+                }
+            }
+            using (var fs = System.IO.File.Create(path)) book.Write(fs);
+        }
+        internal static bool IsNumber(object v) => v is double || v is decimal || v is float || v is int || v is long || v is short;
+    }
+
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
