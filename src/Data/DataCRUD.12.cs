@@ -52,7 +52,7 @@ namespace obriTro.Data
 
         private static bool DeleteRecord(string strTable, long nID)
         {
-            return DataMgr.Instance.ExecuteNonQuery("delete from " + strTable + " where ID=?", nID) > 0;
+            return Sqlite.DeleteRecordByID(strTable, nID);
         }
 
         private static long GetRecordID(string strTable, string strField, string strText)
