@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using DevExpress.XtraCharts;
 
 namespace ZalneNex.Dev
@@ -18,17 +17,7 @@ namespace ZalneNex.Dev
         /// </summary>
         public static void ExportExcel2(ChartControl chart, string strTitle)
         {
-            using (SaveFileDialog dlg = new SaveFileDialog())
-            {
-                dlg.Filter = "Excel (*.xls)|*.xls";
-                dlg.FileName = strTitle + ".xls";
-                if (dlg.ShowDialog() != DialogResult.OK)
-                {
-                    return;
-                }
-                chart.ExportToXls(dlg.FileName);
-                PublicFunc.PlayOKSound();
-            }
+            DevFunc.ExportExcel2(strTitle, chart.ExportToXls);
         }
     }
 }

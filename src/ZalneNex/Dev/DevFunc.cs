@@ -143,6 +143,14 @@ namespace ZalneNex.Dev
         /// </summary>
         public static void ExportExcel2(GridControl grid, string strTitle)
         {
+            ExportExcel2(strTitle, grid.ExportToXls);
+        }
+
+        /// <summary>
+        /// 选择保存位置后由 export 写出 Excel 文件
+        /// </summary>
+        internal static void ExportExcel2(string strTitle, Action<string> export)
+        {
             using (SaveFileDialog dlg = new SaveFileDialog())
             {
                 dlg.Filter = "Excel (*.xls)|*.xls";
@@ -151,7 +159,7 @@ namespace ZalneNex.Dev
                 {
                     return;
                 }
-                grid.ExportToXls(dlg.FileName);
+                export(dlg.FileName);
                 PublicFunc.PlayOKSound();
             }
         }
