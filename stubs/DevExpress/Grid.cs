@@ -219,17 +219,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!Active) return;
             bool check = c.ColumnEdit is RepositoryItemCheckEdit || (c.ColumnEdit == null && IsBoundField(c) && (FieldType(c.FieldName) == typeof(bool) || FieldType(c.FieldName) == typeof(bool?)));
             var dc = c.DgvColumn;
-            if (dc == null || (dc is DataGridViewCheckBoxColumn) != check)
+            string field = IsBoundField(c) ? c.FieldName : "";
+            // Mono binds a column to its field only when the column is added or the grid is bound: a new field is a new column
+            if (dc == null || (dc is DataGridViewCheckBoxColumn) != check || dc.DataPropertyName != field)
             {
                 if (dc != null) dgv.Columns.Remove(dc);
                 dc = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 var ft = IsBoundField(c) ? Nullable.GetUnderlyingType(FieldType(c.FieldName)) ?? FieldType(c.FieldName) : null;
                 if (check && ft != null && ft != typeof(bool) && ft.IsPrimitive) { ((DataGridViewCheckBoxColumn)dc).TrueValue = Convert.ChangeType(1, ft); ((DataGridViewCheckBoxColumn)dc).FalseValue = Convert.ChangeType(0, ft); }
                 c.DgvColumn = dc;
+                dc.DataPropertyName = field;
                 dgv.Columns.Add(dc);
             }
             dc.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
-            dc.DataPropertyName = IsBoundField(c) ? c.FieldName : "";
             dc.HeaderText = c.GetTextCaption();
             dc.FillWeight = Math.Max(1, c.Width / 4f);
             if (!OptionsView.ColumnAutoWidth || c.OptionsColumn.FixedWidth) { dc.AutoSizeMode = c.OptionsColumn.FixedWidth ? DataGridViewAutoSizeColumnMode.None : DataGridViewAutoSizeColumnMode.NotSet; dc.Width = Math.Max(dc.MinimumWidth, c.Width); }
