@@ -134,6 +134,7 @@ namespace DevExpress.XtraEditors
     {
         protected readonly Button button = new TextButton { UseVisualStyleBackColor = true };
         public BaseButton() { Host(button); }
+        protected override Size DefaultSize => new Size(75, 23);
         public override string Text { get => button.Text; set { button.Text = value; base.Text = value; } }
         public DialogResult DialogResult { get => button.DialogResult; set => button.DialogResult = value; }
         public void NotifyDefault(bool value) => button.NotifyDefault(value);
@@ -141,14 +142,14 @@ namespace DevExpress.XtraEditors
         protected override void OnAppearanceChanged() { base.OnAppearanceChanged(); Appearance.ApplyTo(button); if (Appearance.Options.UseBackColor) button.UseVisualStyleBackColor = false; }
     }
 
-    /// <summary>Button that also draws its text itself when low (Mono leaves the text out of buttons under 22 pixels high).</summary>
+    /// <summary>Button that also draws its text itself when low (Mono leaves the text out of buttons up to 22 pixels high).</summary>
     class TextButton : Button
     {
         static readonly bool mono = Type.GetType("Mono.Runtime") != null;
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (mono && Height < 22 && Image == null && Text.Length > 0)
+            if (mono && Height <= 22 && Image == null && Text.Length > 0)
                 TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine);
         }
     }
