@@ -56,25 +56,44 @@ namespace DevExpress.XtraBars.Ribbon
             var old = tabs.TabPages.Cast<TabPage>().ToArray();
             tabs.TabPages.Clear();
             foreach (var tp in old) tp.Dispose();
-            int stripHeight = 30;
             foreach (var page in Pages)
             {
                 var tp = new TabPage(page.Text) { Padding = Padding.Empty, UseVisualStyleBackColor = true };
-                var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32), AutoSize = false };
+                // Items that do not fit wrap to a new row: Mono draws overflowed items over the first ones.
+                var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32), AutoSize = false, LayoutStyle = ToolStripLayoutStyle.Flow, CanOverflow = false };
                 foreach (var g in page.Groups)
                 {
                     if (strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
                     g.ItemLinks.Render(strip.Items, true, false);
                 }
-                foreach (ToolStripItem item in strip.Items) stripHeight = Math.Max(stripHeight, item.GetPreferredSize(Size.Empty).Height + 6);
                 tp.Controls.Add(strip);
                 tabs.TabPages.Add(tp);
             }
             tabs.ResumeLayout();
-            // Mono's TabControl reports an empty ItemSize: take the header row from the font then.
-            Height = Math.Max(tabs.ItemSize.Height, tabs.Font.Height + 10) + stripHeight + 8;
             if (selected >= 0 && selected < tabs.TabCount) tabs.SelectedIndex = selected;
+            FitHeight();
         }
+        /// <summary>Sizes the ribbon to the header row and the most rows a page's items wrap to.</summary>
+        void FitHeight()
+        {
+            int width = ClientSize.Width - 16, stripHeight = 30;
+            foreach (var strip in tabs.TabPages.Cast<TabPage>().SelectMany(tp => tp.Controls.OfType<ToolStrip>()))
+            {
+                int x = 0, row = 0, rows = 0;
+                foreach (ToolStripItem item in strip.Items)
+                {
+                    var size = item.GetPreferredSize(Size.Empty) + item.Margin.Size;
+                    if (x > 0 && x + size.Width > width) { rows += row; x = 0; row = 0; }
+                    x += size.Width; row = Math.Max(row, size.Height);
+                }
+                stripHeight = Math.Max(stripHeight, rows + row + 6);
+            }
+            // Mono's TabControl reports an empty ItemSize: take the header row from the font then.
+            int height = Math.Max(tabs.ItemSize.Height, tabs.Font.Height + 10) + stripHeight + 8;
+            if (Height != height) Height = height;
+        }
+        int fittedWidth;
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (Width != fittedWidth) { fittedWidth = Width; FitHeight(); } }
     }
 
     public class RibbonStatusBar : Control
