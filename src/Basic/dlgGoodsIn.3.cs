@@ -112,13 +112,12 @@ namespace obriTro.Basic
                 return;
 
             SetValue(txtMemberPrice, txtRetailPrice.Value);
-            // The difference is cost price minus retail price.
-            txtProfit.Text = string.Format("{0}", txtPurchasePrice.Value - txtRetailPrice.Value);
+            txtProfit.Text = string.Format("{0}", txtRetailPrice.Value - txtPurchasePrice.Value);
         }
 
         private void CostPrice_EditValueChanged(object sender, EventArgs e)
         {
-            txtProfit.Text = string.Format("{0}", txtPurchasePrice.Value - txtRetailPrice.Value);
+            txtProfit.Text = string.Format("{0}", txtRetailPrice.Value - txtPurchasePrice.Value);
         }
 
         public void RecalcCount()

@@ -82,7 +82,8 @@ namespace obriTro.Data
             string strSql = "update GoodsInfo set 库存数量=(select ifnull(sum(数量),0) from goodsin where GoodsID=@ID)"
                 + "+(select ifnull(sum(进货数量),0) from devgoods where GoodsID=@ID)"
                 + "-(select ifnull(sum(数量),0) from POSDETAIL where 商品ID=@ID),"
-                + "库存均价=ifnull((select sum(金额)/sum(数量) from goodsin where GoodsID=@ID and 数量>0),进价) where _Rowid_=@ID;"
+                + "库存均价=ifnull((select sum(金额)/sum(数量) from (select 金额,数量 from goodsin where GoodsID=@ID"
+                + " union all select 金额,进货数量 from devgoods where GoodsID=@ID) where 数量>0),进价) where _Rowid_=@ID;"
                 + "update GoodsInfo set 库存金额=库存数量*库存均价 where _Rowid_=@ID";
             return DataMgr.Instance.ExecuteNonQuery(strSql, nGoodsID) > 0;
         }

@@ -37,13 +37,14 @@ namespace obriTro.Tests
             return Run(dlg, "btnSave_Click");
         }
 
-        static System.Collections.Generic.List<string> StockIn(string no, decimal count)
+        static System.Collections.Generic.List<string> StockIn(string no, decimal count, decimal cost = 0)
         {
             var dlg = new dlgGoodsIn();
             Ui.Call(dlg, "dlgGoodsIn_Load", dlg, EventArgs.Empty);
             Ui.Field<TextEdit>(dlg, "txtNo").Text = no;
             Ui.Call(dlg, "QueryBasicData", dlg, EventArgs.Empty);
             Ui.Field<CalcEdit>(dlg, "txtCount").Value = count;
+            if (cost > 0) Ui.Field<CalcEdit>(dlg, "txtPurchasePrice").Value = cost;
             return Run(dlg, "btnSave_Click");
         }
 
@@ -93,6 +94,21 @@ namespace obriTro.Tests
             Run(dlg, "btnSave_Click");
 
             Assert.Equal(6, Stock(no));
+        }
+
+        [Fact]
+        public void StockInsAtTwoCostsAverageTheStockValueAndTheProfitIsRetailLessCost()
+        {
+            string no = NewNo();
+            AddGoods(no);
+            StockIn(no, 20, 2);
+            StockIn(no, 10, 3);
+            Assert.Equal(70, DataCRUD.GetGoodsInfo(no).库存金额, 6);
+
+            var dlg = new dlgGoodsIn();
+            Ui.Field<CalcEdit>(dlg, "txtRetailPrice").Value = 6;
+            Ui.Field<CalcEdit>(dlg, "txtPurchasePrice").Value = 2;
+            Assert.Equal("4", Ui.Field<TextEdit>(dlg, "txtProfit").Text);
         }
 
         [Fact]
