@@ -21,7 +21,8 @@ CREATE TABLE 商品库 (ID INTEGER PRIMARY KEY, 编号 TEXT, 数量 REAL, 金额
   使用会员折扣 INTEGER, 会员价格 REAL);
 CREATE TABLE 采购入库单 (商品ID INTEGER, 数量 REAL, 供应商ID INTEGER);
 CREATE TABLE Unbox (ParentID INTEGER, ID INTEGER, GoodsID INTEGER, Num REAL, Retail REAL);
-CREATE TABLE 供应商 (ID INTEGER PRIMARY KEY, 类型 TEXT, 供货商 TEXT, 简拼 TEXT, 联系人 TEXT, 电话 TEXT, 手机 TEXT,
+-- the supplier lists (ThisPublic.InitGoodsPartInfo) show the first column of select * from 供应商
+CREATE TABLE 供应商 (供货商 TEXT, ID INTEGER PRIMARY KEY, 类型 TEXT, 简拼 TEXT, 联系人 TEXT, 电话 TEXT, 手机 TEXT,
   邮箱 TEXT, 地址 TEXT, QQ TEXT, 备注 TEXT, 开户行 TEXT, 户名 TEXT, 账号 TEXT);
 CREATE TABLE 商品库经手人 (姓名 TEXT);
 CREATE TABLE 付款方式 (名称 TEXT, ID INTEGER PRIMARY KEY);

@@ -201,9 +201,7 @@ namespace obriTro.Report
             }
             if (this.vKZb3XMikC.Text.Trim() != "")
             {
-                // Unlike the other filters, this value is not quoted, so it is compared as a
-                // number. Doubling the quotes does not guard against non-numeric text.
-                expression += string.Format(" and colf20 = {0}", EscapeFilterValue(this.vKZb3XMikC.Text.Trim()));
+                expression += string.Format(" and colf20 = '{0}'", EscapeFilterValue(this.vKZb3XMikC.Text.Trim()));
             }
             if (this.TyhbVPHkq9.Text.Trim() != "")
             {

@@ -42,6 +42,7 @@ namespace obriTro.Report
             bke = Col("利润率", "colf6"); Col("日期", "colf13"); Col("收银员", "colf20"); Col("供应商", "colf50");
             foreach (GridColumn c in new[] { VOCJ6hBN5, bkb })
                 c.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+            bke.SummaryItem.FieldName = "colf6";
 
             PanelControl top = new PanelControl { Dock = DockStyle.Top, Height = 64 };
             i49b2hmnLI = new ComboBoxEdit(); pFGbMDKrK9 = new DateEdit(); bki = new DateEdit();

@@ -72,24 +72,42 @@ namespace obriTro.Tests
         }
 
         [Fact]
-        public void SalesDetailShowsTheGoodsLinesOfTheChosenDaysAndFiltersBySale()
+        public void SalesDetailShowsTheGoodsLinesOfTheChosenDaysAndFiltersBySaleCashierAndSupplier()
         {
-            string code = "RD" + Rnd.Next(1000000); DateTime day = Day();
-            long id = Goods(code, "detail");
-            string a = Sale(day, id, "detail", 2);
-            Sale(day.AddHours(1), id, "detail", 5);
+            string code = "RD" + Rnd.Next(1000000), supplier = "SD" + code; DateTime day = Day();
+            long id = Goods(code, "detail"), other = Goods("RO" + code, "detail");
+            DataMgr.Instance.ExecuteNonQuery("insert into 供应商 (供货商) values (?)", supplier);
+            DataMgr.Instance.ExecuteNonQuery("update GoodsInfo set 供应商=? where _Rowid_=?", supplier, id);
+            string a = Sale(day, id, "detail", 2), b = Sale(day.AddHours(1), id, "detail", 5);
+            DataMgr.Instance.ExecuteNonQuery("update POSINFO set 收银员='cashier" + code + "' where 流水号=?", b);
+            Sale(day.AddHours(2), other, "detail", 4);
             Sale(day.AddDays(-1), id, "detail", 1);
             var form = Open(new dlgPosDetail());
             Dates(form, "pFGbMDKrK9", "bki", day.Date, day.Date.AddDays(1).AddSeconds(-1));
             Assert.Equal(new[] { 2.0, 5.0 }, Rows(form, "qJ7oRXsLj").Rows.Cast<DataRow>().Where(r => (string)r["colf3"] == code).Select(r => (double)r["colf7"]));
-
-            Ui.Field<TextEdit>(form, "oNq0Rx3Vp").Text = a;
-            Ui.Call(form, "Filter");
             var view = Rows(form, "qJ7oRXsLj").DefaultView;
+            Func<string, string, double[]> filtered = (field, text) =>
+            {
+                foreach (string f in new[] { "oNq0Rx3Vp", "vKZb3XMikC", "XwTbg8Yiqq" }) Ui.Field<BaseEdit>(form, f).Text = "";
+                Ui.Field<BaseEdit>(form, field).Text = text;
+                Ui.Answering(DialogResult.OK, () => Ui.Call(form, "Filter"));
+                return view.Cast<DataRowView>().Select(r => (double)r["colf7"]).ToArray();
+            };
+
+            var bySale = filtered("oNq0Rx3Vp", a);
+            double amount = (double)view[0]["colf8"], margin = (double)view[0]["colf6"];
+            object footer = Ui.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "bke").SummaryItem.SummaryValue;
+            var byCashier = filtered("vKZb3XMikC", "cashier" + code);
+            bool listed = Ui.Field<ComboBoxEdit>(form, "XwTbg8Yiqq").Properties.Items.Contains(supplier);
+            var bySupplier = filtered("XwTbg8Yiqq", supplier);
             form.Close();
-            Assert.Equal(1, view.Count);
-            Assert.Equal(20.0, (double)view[0]["colf8"]);
-            Assert.Equal(0.6, (double)view[0]["colf6"], 6);
+            Assert.Equal(20.0, amount);
+            Assert.Equal(0.6, margin, 6);
+            Assert.Equal((0.6m).ToString("p2"), footer);
+            Assert.Equal(new[] { 2.0 }, bySale);
+            Assert.Equal(new[] { 5.0 }, byCashier);
+            Assert.True(listed);
+            Assert.Equal(new[] { 2.0, 5.0 }, bySupplier);
         }
 
         [Fact]
