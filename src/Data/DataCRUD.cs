@@ -24,10 +24,10 @@ namespace obriTro.Data
         {
             string strSql;
             int nR;
-            // SaveGoodsInfo returns 0 on failure; nothing is written to devgoods and the stock is
+            // SaveGoodsInfo returns 0 or less on failure; nothing is written to devgoods and the stock is
             // not refreshed in that case.
             long t = SaveGoodsInfoWhenGoodsIn(info);
-            if (t == 0)
+            if (t <= 0)
             {
                 return false;
             }

@@ -183,6 +183,7 @@ namespace ZalneNex.Db
                 catch (Exception x)
                 {
                     PublicFunc.ShowExceptionErr(x, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { strSql });
+                    return -1;
                 }
             }
             return 0;
