@@ -67,8 +67,6 @@ namespace ZalneNex.Utility
         Normal, Module,
         // 出库统计界面的导出菜单
         Excel, Html, Rtf, Text,
-        // 商品补货的两段查询
-        商品补货_GoodsStock_1, 商品补货_GoodsStock_2,
 
     }
 }
