@@ -237,6 +237,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             set
             {
+                if (value != FocusedRowHandle) UpdateCurrentRow(); // leaving a row posts its edit, as in the real grid
                 int n = RowCount; if (value >= n) value = n - 1; if (value < 0 && value != InvalidRowHandle && n > 0) value = 0;
                 focused = value;
                 var dgv = Dgv;
