@@ -49,8 +49,7 @@ namespace obriTro.Tests
         public void SettingsSavedByOkAreReadBackAfterARestart()
         {
             string old = SysCfg.m_strBill_Header;
-            var dlg = new dlgConfig();
-            Click(dlg, "dlgConfig_Load");
+            var dlg = ReOpen();
             Ui.Field<MemoEdit>(dlg, "e_Bill_Header").Text = "SysTest header";
             // OK ends with Main.Instance.ApplyConfig(), after the save.
             Ui.MainWindow();
@@ -67,8 +66,12 @@ namespace obriTro.Tests
             finally { SysCfg.m_strBill_Header = old; SysCfg.SaveDbConfig(); }
         }
 
+        // The bill font size's default comes from a hidden format (SList.s(266516)) and reads as
+        // 266516, a font libgdiplus cannot measure, which breaks drawing for the tests after: the
+        // dialog opens with size 9, as a saved setting gives.
         static dlgConfig ReOpen()
         {
+            SysCfg.m_dcBill_FontSize = 9m;
             var dlg = new dlgConfig();
             Click(dlg, "dlgConfig_Load");
             return dlg;
