@@ -108,6 +108,24 @@ namespace obriTro.Data
         }
 
         /// <summary>
+        /// Lays out a query bar on the panel in two rows of 22-pixel-high controls: a string is a
+        /// label, a control is followed by its width, and null starts the second row.
+        /// </summary>
+        public static void LayoutQueryBar(Control panel, object[] items)
+        {
+            int x = 6, y = 8;
+            for (int i = 0; i < items.Length; i++)
+            {
+                if (items[i] == null) { x = 6; y = 36; continue; }
+                if (items[i] is string) { LabelControl l = new LabelControl { Text = (string)items[i], Location = new Point(x, y + 3) }; panel.Controls.Add(l); x += l.Text.Length * 13 + 6; continue; }
+                Control c = (Control)items[i];
+                c.SetBounds(x, y, (int)items[++i], 22);
+                panel.Controls.Add(c);
+                x += c.Width + 6;
+            }
+        }
+
+        /// <summary>
         /// 初始化排序方式
         /// </summary>
         /// <param name="combo"></param>

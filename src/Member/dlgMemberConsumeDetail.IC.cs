@@ -66,16 +66,7 @@ namespace obriTro.Member
             object[] items = { "日期", VcyQTEICF, 90, Qv8lhqoHQ, 110, "至", VOCJ6hBN5, 110, "类别", qEZa1hADj, 90, null,
                 "会员编号", IrkY2xMfG, 100, "商品", xYHrV3ldP, 90, "品名", dvXLcvap2, 100, TX0UwbQZK, 56, JKVDnCiUh, 56,
                 btnFilter, 56, btnReset, 56, oNq0Rx3Vp, 56 };
-            int x = 6, y = 8;
-            for (int i = 0; i < items.Length; i++)
-            {
-                if (items[i] == null) { x = 6; y = 36; continue; }
-                if (items[i] is string) { LabelControl l = new LabelControl { Text = (string)items[i], Location = new System.Drawing.Point(x, y + 3) }; top.Controls.Add(l); x += l.Text.Length * 13 + 6; continue; }
-                Control c = (Control)items[i];
-                c.SetBounds(x, y, (int)items[++i], 22);
-                top.Controls.Add(c);
-                x += c.Width + 6;
-            }
+            Data.ThisPublic.LayoutQueryBar(top, items);
             ClientSize = new System.Drawing.Size(960, 540);
             Controls.Add(DHtTcquBR);
             Controls.Add(top);

@@ -67,16 +67,7 @@ namespace obriTro.Member
             object[] items = { "日期", n6ZtHA8dp, 80, vpDpNViJl, 110, "至", N4XMyjqe4, 110, "会员类型", mxcb1YdA4k, 90, null,
                 "会员编号", kb9bHEV9Tx, 100, "姓名", sDdbFsi5LL, 90, "品名", wi5yQ8HCQ, 100, IlQx4vrCq, 56, WONVY2SkY, 56,
                 btnFilter, 56, btnReset, 56, DgbfQfDPd, 56 };
-            int x = 6, y = 8;
-            for (int i = 0; i < items.Length; i++)
-            {
-                if (items[i] == null) { x = 6; y = 36; continue; }
-                if (items[i] is string) { LabelControl l = new LabelControl { Text = (string)items[i], Location = new System.Drawing.Point(x, y + 3) }; top.Controls.Add(l); x += l.Text.Length * 13 + 6; continue; }
-                Control c = (Control)items[i];
-                c.SetBounds(x, y, (int)items[++i], 22);
-                top.Controls.Add(c);
-                x += c.Width + 6;
-            }
+            Data.ThisPublic.LayoutQueryBar(top, items);
             ClientSize = new System.Drawing.Size(960, 540);
             Controls.Add(lcYoQUI0K);
             Controls.Add(top);

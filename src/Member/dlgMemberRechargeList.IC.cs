@@ -58,16 +58,7 @@ namespace obriTro.Member
             object[] items = { "日期", L5B0oHS7R, 80, pvwIClFCp, 110, "至", afWoqHxmK, 110, "会员类型", hC9aD1HWG, 90, "操作员", qr, 90, null,
                 "卡号", O6KObmFcm, 100, "姓名", n7dRDGalE, 90, "支付方式", wV5b1W37cZ, 80, "金额", QPjJ35TQC, 50, F6b3c4qcu, 80,
                 btnFilter, 56, btnReset, 56, rG9HXCNCj, 56 };
-            int x = 6, y = 8;
-            for (int i = 0; i < items.Length; i++)
-            {
-                if (items[i] == null) { x = 6; y = 36; continue; }
-                if (items[i] is string) { LabelControl l = new LabelControl { Text = (string)items[i], Location = new System.Drawing.Point(x, y + 3) }; top.Controls.Add(l); x += l.Text.Length * 13 + 6; continue; }
-                Control c = (Control)items[i];
-                c.SetBounds(x, y, (int)items[++i], 22);
-                top.Controls.Add(c);
-                x += c.Width + 6;
-            }
+            Data.ThisPublic.LayoutQueryBar(top, items);
             ClientSize = new System.Drawing.Size(960, 540);
             Controls.Add(k3xAHVWt0);
             Controls.Add(top);

@@ -98,16 +98,7 @@ namespace obriTro.Report
             object[] items = { "日期", cboDateRange, 80, dtCheckBegin, 110, "至", dtCheckEnd, 110, "客户", cbxClientName, 100, "物品", cbxGoodsName, 130, btnCbxHelp, 24, null,
                 "单位", cbbGoodsUnit, 70, "产地", cbbGoodsPlace, 70, "单号", GBda4Al1q, 80, "备注", ysw53yAcG, 80, ckeThisEdit, 70,
                 btnQuery, 56, btnReset, 56, btnReport, 56, btnSellReport, 70 };
-            int x = 6, y = 8;
-            for (int i = 0; i < items.Length; i++)
-            {
-                if (items[i] == null) { x = 6; y = 36; continue; }
-                if (items[i] is string) { LabelControl l = new LabelControl { Text = (string)items[i], Location = new System.Drawing.Point(x, y + 3) }; top.Controls.Add(l); x += l.Text.Length * 13 + 6; continue; }
-                Control c = (Control)items[i];
-                c.SetBounds(x, y, (int)items[++i], 22);
-                top.Controls.Add(c);
-                x += c.Width + 6;
-            }
+            Data.ThisPublic.LayoutQueryBar(top, items);
             PanelControl bottom = new PanelControl { Dock = DockStyle.Bottom, Height = 24 };
             lblStatus = new LabelControl { Location = new System.Drawing.Point(6, 5) };
             labmsg.Location = new System.Drawing.Point(420, 5);

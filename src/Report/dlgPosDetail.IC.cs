@@ -60,16 +60,7 @@ namespace obriTro.Report
             object[] items = { "日期", i49b2hmnLI, 70, pFGbMDKrK9, 120, "至", bki, 120, "流水号", oNq0Rx3Vp, 110, "商品编号", YVqZyFiYW, 100,
                 "品名", IrkY2xMfG, 100, null, "收银方式", ceMh8IDxI, 80, "类别", TyhbVPHkq9, 80, "供应商", XwTbg8Yiqq, 80, "收银员", vKZb3XMikC, 80,
                 "会员", TsObcIN2Do, 70, "备注", bkj, 70, bkd, 50, jQKbv0jMfB, 50, btnFilter, 56, btnReset, 56 };
-            int x = 6, y = 8;
-            for (int i = 0; i < items.Length; i++)
-            {
-                if (items[i] == null) { x = 6; y = 36; continue; }
-                if (items[i] is string) { LabelControl l = new LabelControl { Text = (string)items[i], Location = new System.Drawing.Point(x, y + 3) }; top.Controls.Add(l); x += l.Text.Length * 13 + 6; continue; }
-                Control c = (Control)items[i];
-                c.SetBounds(x, y, (int)items[++i], 22);
-                top.Controls.Add(c);
-                x += c.Width + 6;
-            }
+            Data.ThisPublic.LayoutQueryBar(top, items);
             ClientSize = new System.Drawing.Size(1000, 560);
             Controls.Add(qJ7oRXsLj);
             Controls.Add(top);

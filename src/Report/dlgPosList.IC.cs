@@ -72,16 +72,7 @@ namespace obriTro.Report
             object[] items = { "日期", pqLdyupY3, 80, lyCEldhTu, 130, "至", hd9Wk9B3B, 130, "导购员", qVwGiF9Zx, 80, "结账方式", LdpbJNTOpG, 80,
                 "收银员", AqZbyh0FFl, 80, null, "商品编号", lde4uadEg, 100, "条码", MCebUtFKW5, 100, kZMbFucEVF, 60, hPLbhkvJ3x, 60,
                 btnFilter, 60, btnReset, 60, btnCashier, 70, btnStockIn, 80 };
-            int x = 6, y = 8;
-            for (int i = 0; i < items.Length; i++)
-            {
-                if (items[i] == null) { x = 6; y = 36; continue; }
-                if (items[i] is string) { LabelControl l = new LabelControl { Text = (string)items[i], Location = new System.Drawing.Point(x, y + 3) }; top.Controls.Add(l); x += l.Text.Length * 13 + 6; continue; }
-                Control c = (Control)items[i];
-                c.SetBounds(x, y, (int)items[++i], 22);
-                top.Controls.Add(c);
-                x += c.Width + 6;
-            }
+            Data.ThisPublic.LayoutQueryBar(top, items);
             ClientSize = new System.Drawing.Size(1000, 560);
             Controls.Add(JDFbv7QL9g);
             Controls.Add(top);
