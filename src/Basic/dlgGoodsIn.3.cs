@@ -106,13 +106,14 @@ namespace obriTro.Basic
 
         private void RetailPrice_EditValueChanged(object sender, EventArgs e)
         {
+            txtProfit.Text = string.Format("{0}", txtRetailPrice.Value - txtPurchasePrice.Value);
+
             // Only a change the user types into retail price copies it to member price; values set
             // in code leave member price alone.
             if (!txtRetailPrice.Focused)
                 return;
 
             SetValue(txtMemberPrice, txtRetailPrice.Value);
-            txtProfit.Text = string.Format("{0}", txtRetailPrice.Value - txtPurchasePrice.Value);
         }
 
         private void CostPrice_EditValueChanged(object sender, EventArgs e)

@@ -54,9 +54,9 @@ namespace obriTro.Report
             btnQuery = Btn("查询"); btnReset = Btn("重置"); btnPrint = Btn("打印"); btnPreview = Btn("预览"); btnExport = Btn("导出");
             btnSetting = Btn("筛选行"); btnHelp = Btn("帮助"); btnClose = Btn("关闭");
             Control[] row1 = { lblDateBegin, cboDateRange, dateEditBegin, lblDateEnd, dateTimeEnd, lblType, cboGoodsPartInfoType, lblModel, cboGoodsPartInfoModel,
-                lblCustomer, cboGoodsPartInfoCustomer };
+                lblCustomer, cboGoodsPartInfoCustomer, btnHelp, btnClose };
             Control[] row2 = { lblGoodsNo, txtGoodsNo, lblImExportNote, txtImExportNote, lblPayBackNote, txtPayBackNote, lblImportNo, txtImImportNo,
-                btnQuery, btnReset, btnPrint, btnPreview, btnExport, btnSetting, btnHelp, btnClose };
+                btnQuery, btnReset, btnPrint, btnPreview, btnExport, btnSetting };
             Place(row1, 28);
             Place(row2, 60);
             btnQuery.Click += RefreshTheData;

@@ -101,14 +101,17 @@ namespace obriTro.Tests
         {
             string no = NewNo();
             AddGoods(no);
+            DataMgr.Instance.ExecuteNonQuery("update GoodsInfo set 零售价=6 where 编号=?", no);
+
+            var dlg = new dlgGoodsIn();
+            Ui.Call(dlg, "dlgGoodsIn_Load", dlg, EventArgs.Empty);
+            Ui.Field<TextEdit>(dlg, "txtNo").Text = no;
+            Ui.Call(dlg, "QueryBasicData", dlg, EventArgs.Empty);
+            Assert.Equal("4", Ui.Field<TextEdit>(dlg, "txtProfit").Text);
+
             StockIn(no, 20, 2);
             StockIn(no, 10, 3);
             Assert.Equal(70, DataCRUD.GetGoodsInfo(no).库存金额, 6);
-
-            var dlg = new dlgGoodsIn();
-            Ui.Field<CalcEdit>(dlg, "txtRetailPrice").Value = 6;
-            Ui.Field<CalcEdit>(dlg, "txtPurchasePrice").Value = 2;
-            Assert.Equal("4", Ui.Field<TextEdit>(dlg, "txtProfit").Text);
         }
 
         [Fact]

@@ -50,8 +50,8 @@ namespace ZalneNex.Data
             public const string TxtUnboxListTitle = "拆装列表";
             public const string TxtUnboxEditTitle = "拆装设置";
             public const string TxtUnboxGoods = "大包装商品";
-            public const string TxtUnboxTo = "拆为";
-            public const string TxtUnboxAmount = "数量";
+            public const string TxtUnboxTo = "为";
+            public const string TxtUnboxAmount = "×";
             public const string TxtUnboxGoodsChd = "拆零商品";
             public const string TxtUnboxDelete = "删除";
             public const string TxtUnboxCancel = "取消";
