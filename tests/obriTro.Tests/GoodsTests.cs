@@ -37,12 +37,19 @@ namespace obriTro.Tests
             return Run(dlg, "btnSave_Click");
         }
 
-        static System.Collections.Generic.List<string> StockIn(string no, decimal count, decimal cost = 0)
+        // Opens 商品入库 and looks the goods up by number, as typing it and Enter does.
+        static dlgGoodsIn LookUp(string no)
         {
             var dlg = new dlgGoodsIn();
             Ui.Call(dlg, "dlgGoodsIn_Load", dlg, EventArgs.Empty);
             Ui.Field<TextEdit>(dlg, "txtNo").Text = no;
             Ui.Call(dlg, "QueryBasicData", dlg, EventArgs.Empty);
+            return dlg;
+        }
+
+        static System.Collections.Generic.List<string> StockIn(string no, decimal count, decimal cost = 0)
+        {
+            var dlg = LookUp(no);
             Ui.Field<CalcEdit>(dlg, "txtCount").Value = count;
             if (cost > 0) Ui.Field<CalcEdit>(dlg, "txtPurchasePrice").Value = cost;
             return Run(dlg, "btnSave_Click");
@@ -103,11 +110,7 @@ namespace obriTro.Tests
             AddGoods(no);
             DataMgr.Instance.ExecuteNonQuery("update GoodsInfo set 零售价=6 where 编号=?", no);
 
-            var dlg = new dlgGoodsIn();
-            Ui.Call(dlg, "dlgGoodsIn_Load", dlg, EventArgs.Empty);
-            Ui.Field<TextEdit>(dlg, "txtNo").Text = no;
-            Ui.Call(dlg, "QueryBasicData", dlg, EventArgs.Empty);
-            Assert.Equal("4", Ui.Field<TextEdit>(dlg, "txtProfit").Text);
+            Assert.Equal("4", Ui.Field<TextEdit>(LookUp(no), "txtProfit").Text);
 
             StockIn(no, 20, 2);
             StockIn(no, 10, 3);
