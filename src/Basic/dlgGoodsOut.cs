@@ -709,6 +709,8 @@ namespace obriTro.Basic
         // 验证所有输入数据是否正确
         protected bool CheckInput()
         {
+            if (dateOut.EditValue == null && DevFunc.TextEditMsgEmpty(dateOut, lblDate.Text))
+                return false;
             if (DevFunc.TextEditMsgEmpty(txtCode, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(307070)))
                 return false;
             if (DevFunc.TextEditMsgEmpty(txtName, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(307098)))
@@ -733,8 +735,7 @@ namespace obriTro.Basic
             info.数量 = (double)DlMath.Round(calcCount.Value, 3);
 
             info.金额 = DlMath.Round(info.出库价 * info.数量);
-            // Direct cast: an empty date box would throw here, because CheckInput tests only code
-            // and name.
+            // Direct cast: CheckInput has already made sure the date box is not empty.
             info.日期 = (DateTime)dateOut.EditValue;    // 日期
             info.备注 = memoRemark.Text.Trim();
 
