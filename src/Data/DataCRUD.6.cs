@@ -66,8 +66,10 @@ namespace obriTro.Data
             DataTable dt;
             long nId;
 
+            // The previous receipt is the last one stored before the current number; a number not
+            // stored yet (a sale in progress) gives the last stored receipt.
             strSql = @"select id,流水号 from 销售单主表 where ID=(
-			                select max(ID) from 销售单主表 where 流水号='"+EscapeSqlText(strCurrNo)+"' and 类型ID<>9)";
+			                select max(ID) from 销售单主表 where ID<ifnull((select ID from 销售单主表 where 流水号='"+EscapeSqlText(strCurrNo)+"'),9223372036854775807) and 类型ID<>9)";
             dt = DataMgr.Instance.ExecuteForTable(strSql);
 
             if (dt.Rows.Count == 0)
@@ -202,7 +204,7 @@ namespace obriTro.Data
             String strSql;
 
             strSql = @"update 商品库 set 数量 =
-                        (select sum(数量) from 采购入库单 where 商品ID=" + nGoodsID + @")
+                        IFNULL((select sum(数量) from 采购入库单 where 商品ID=" + nGoodsID + @"),0)
                         - IFNULL((select sum(数量) from 销售单细表 where 商品ID=" + nGoodsID + @"),0)
                     where ID=" + nGoodsID + @"";
 
