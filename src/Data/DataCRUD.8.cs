@@ -93,7 +93,7 @@ namespace obriTro.Data
             object result;
             long nCount = 0;
 
-            strSql = "select count(*) from stocktakings;";
+            strSql = "select max(rowid) from stocktakings;";
             result = ExecuteScalar(Sqlite.Connection, strSql);
 
             if (result is long)
@@ -101,8 +101,8 @@ namespace obriTro.Data
                 nCount = (long)result;
             }
 
-            // The number is "PD" + today's yyMMdd + total stocktakings ever stored plus one, e.g.
-            // 41 stored rows on 31 Jan 2011 gives "PD11013142". The count spans all days, so the
+            // The number is "PD" + today's yyMMdd + the highest stored stocktaking rowid plus one, e.g.
+            // a highest rowid of 41 on 31 Jan 2011 gives "PD11013142". The rowid spans all days, so the
             // suffix does not restart daily.
             return "PD" + DateTime.Now.ToString("yyMMdd") + (nCount + 1);
         }
