@@ -295,9 +295,9 @@ namespace obriTro.Data
                 {
                     continue;
                 }
-                // The larger of the two columns is used as the out price, so a zero in either one
-                // does not zero the booking.
-                dbPrice_Out = Math.Max(Convert.ToDouble(dr["出库价格"]), Convert.ToDouble(dr["出库金额"]));
+                // The larger of the unit out price and the out amount per sold unit is used as the
+                // out price, so a zero in either one does not zero the booking.
+                dbPrice_Out = Math.Max(Convert.ToDouble(dr["出库价格"]), Convert.ToDouble(dr["出库金额"]) / dbNum);
                 // The in price likewise takes the larger of the purchase price and the sale retail
                 // price.
                 dbPrice_In = Math.Max(Convert.ToDouble(dr["进货价格"]), Convert.ToDouble(dr["销售零售价"]));
