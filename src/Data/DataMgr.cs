@@ -255,9 +255,10 @@ namespace obriTro.Data
             if (bOk)
             {
                 bOk = DataCRUD.RecalcGoodsAccount(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(60830));
-                // The second call overwrites bOk, so only its result decides between commit and
-                // rollback.
-                bOk = DataCRUD.RecalcGoodsAccount(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(60850));
+                // The second call runs only when the first succeeds, so both results decide
+                // between commit and rollback.
+                if (bOk)
+                    bOk = DataCRUD.RecalcGoodsAccount(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(60850));
             }
             // Every step from the reset statement to the recalculation runs in one transaction, so
             // any failure leaves the data as it was before the reset.
