@@ -21,10 +21,10 @@ namespace obriTro.Member
         //重新设置日期
         private void ResetDate(DateTime dt0, DateTime dt1)
         {
-            if (ctlBeginDate.EditValue == "")
+            if (!dt0.Equals(ctlBeginDate.EditValue))
                 ctlBeginDate.EditValue = dt0;
 
-            if (ctlEndDate.EditValue == "")
+            if (!dt1.Equals(ctlEndDate.EditValue))
                 ctlEndDate.EditValue = dt1;
 
         }
@@ -43,7 +43,7 @@ namespace obriTro.Member
             // as its end. Otherwise the end is one month on, less a day.
             if (t > DateTime.Now)
             {
-                last = new DateTime(t.Year, t.Month, DateTime.Now.Day);
+                last = new DateTime(t.Year, t.Month, Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(t.Year, t.Month)));
             }
             else
             {
@@ -295,12 +295,18 @@ namespace obriTro.Member
 
         private void ctmPrint_Click_1(object sender, EventArgs e)
         {
-            Print();
+            if (MemberData.HasMemberPower())
+            {
+                ThisPublic.Print(this.grpMemberBalance_Detail, this.gcMemberBalance_Detail.Text);
+            }
         }
 
         private void ctmExport_Click_1(object sender, EventArgs e)
         {
-            Export();
+            if (MemberData.HasMemberPower())
+            {
+                ThisPublic.Export(this.grpMemberBalance_Detail, this.gcMemberBalance_Detail.Text);
+            }
         }
 
         #endregion
