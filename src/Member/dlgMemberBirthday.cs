@@ -41,6 +41,7 @@ namespace obriTro.Member
             ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView1, this.contextMenuStrip1, Name);
             calcEdit1.Value = obriTro.Data.SysCfg.m_nBirthdayDaysAlarm;
             calcEdit2.Value = obriTro.Data.SysCfg.m_nBirthdayDaysAlarm;
+            checkEdit1.Checked = obriTro.Data.SysCfg.m_bUseBirthdayAlarm;
             // Setting the calc values above raises EditValueChanged, which calls Filter. m_bLoaded
             // is still false there, so the single refresh happens only after this line.
             m_bLoaded = true;
@@ -129,8 +130,8 @@ namespace obriTro.Member
                         // lunar year. Early in the Gregorian year, the previous lunar year's date
                         // can still lie ahead. For example, a 12th-month birthday often falls in
                         // January or February. That date is used if it has not passed yet.
-                        DateTime dLastYear = calendar.ToDateTime( DateTime.Now.Year - 1, dBirthday.Month, dBirthday.Day, 0, 0, 0, 0 );
-                        DateTime dThisYear = calendar.ToDateTime( DateTime.Now.Year, dBirthday.Month, dBirthday.Day, 0, 0, 0, 0 );
+                        DateTime dLastYear = calendar.ToDateTime( DateTime.Now.Year - 1, ToCalendarMonth( calendar, DateTime.Now.Year - 1, dBirthday.Month ), dBirthday.Day, 0, 0, 0, 0 );
+                        DateTime dThisYear = calendar.ToDateTime( DateTime.Now.Year, ToCalendarMonth( calendar, DateTime.Now.Year, dBirthday.Month ), dBirthday.Day, 0, 0, 0, 0 );
                         if ( dLastYear >= DateTime.Now.Date )
                         {
                             dBirthday = dLastYear;
@@ -158,6 +159,12 @@ namespace obriTro.Member
                     dr[ "" ] = nDays;
                 }
             }
+        }
+
+        private static int ToCalendarMonth( ChineseLunisolarCalendar calendar, int nYear, int nMonth )
+        {
+            int nLeap = calendar.GetLeapMonth( nYear );
+            return ( nLeap > 0 && nMonth >= nLeap ) ? nMonth + 1 : nMonth;
         }
 
         protected void Filter()
@@ -253,7 +260,8 @@ namespace obriTro.Member
             // The day count only matters while the reminder is on, so its editor follows the check
             // box. Both values are saved on close.
             calcEdit1.Enabled = checkEdit1.Checked;
-            if ( !checkEdit1.Checked )
+            // While the form loads, the saved setting is only being shown, so no message is given.
+            if ( m_bLoaded && !checkEdit1.Checked )
             {
                 ZalneNex.Dev.PublicFunc.MsgSuccess( "" );
             }
