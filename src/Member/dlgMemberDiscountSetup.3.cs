@@ -141,9 +141,9 @@ namespace obriTro.Member
             string sSql = string.Format(@"select * from pos.Member   ");
             dt = utility.RunningApp.QuerySql(sSql);            
             vmeJDI421.DataSource = dt;
-            // The right list starts as a copy of the full member table, not a shared instance, so
-            // its own filter and row moves do not touch the left one.
-            lCtEUIUbH.DataSource = dt.Copy();
+            // The right list starts as an empty table with the member columns, not a shared instance,
+            // so its own filter and row moves do not touch the left one.
+            lCtEUIUbH.DataSource = dt.Clone();
 
             Filter();
         }
