@@ -159,6 +159,10 @@ namespace obriTro.Member
                     }
                 }
             }
+            catch
+            {
+                succeeded = false;
+            }
             finally
             {
                 IDisposable disposable = rows as IDisposable;
