@@ -119,9 +119,12 @@ namespace obriTro.Member
             string fieldName = e.Column.FieldName;
             if ( GridCol.TypeDiscount.ToString() == fieldName )
             {
-                // The value is rounded before the check, so the accepted range is above 0 and at
-                // most 10 after rounding.
-                double value = DlMath.Round( Convert.ToDouble( e.Value ) );
+                // An empty or non-numeric entry counts as 0 and is refused like any value out of
+                // range. The value is rounded before the check, so the accepted range is above 0
+                // and at most 10 after rounding.
+                double value;
+                double.TryParse( Convert.ToString( e.Value ), out value );
+                value = DlMath.Round( value );
                 if ( value <= 0 || value > 10 )
                 {
                     ZalneNex.Dev.PublicFunc.MsgError( Properties.Resources.Member_dlgMemberDiscountSetup_DiscountMustInner10And0 );
