@@ -170,7 +170,7 @@ namespace obriTro.Member
 					"b.备注, a.操作员, a.单据编号, c.单据编号, b.序号, d.会员生日, d.关键字1, d.关键字2, d.联系地址, a.单据状态 " +
 					"FROM 零售开单主表 AS a INNER JOIN 零售开单细表 AS b ON a.单据编号=b.单据编号 " +
 					"INNER JOIN 会员积分 AS c ON a.单据编号=c.单据编号" +
-					" AND (a.开单时间='{0}' OR c.开单时间='{0}')" +    // 开单时间
+					" AND (a.开单时间>='{0}' OR c.开单时间>='{0}')" +    // 开单时间
 					" AND (a.开单时间 < '{1}' OR c.开单时间 <'{1}')",    // 开单时间
 					((DateTime)vpDpNViJl.EditValue).ToString(""), ((DateTime)N4XMyjqe4.EditValue).ToString(""));
 
@@ -214,7 +214,7 @@ namespace obriTro.Member
 				strFilter = strFilter + string.Format(" AND 会员姓名 = '{0}'", sDdbFsi5LL.Text.Trim());
 
 			if (wi5yQ8HCQ.Text.Trim() != "")
-				strFilter = strFilter + string.Format(" AND 商品品名 = '{0}'", wi5yQ8HCQ.Text.Trim());
+				strFilter = strFilter + string.Format(" AND 品名 = '{0}'", wi5yQ8HCQ.Text.Trim());
 
 			// A status clause is added only when exactly one of the two boxes is checked; both or
 			// neither shows every slip.
