@@ -141,15 +141,19 @@ namespace obriTro.Member
                     ThisPublic.Copy(ui_gridView);
                     break;
                 case "ui_menu_消费详细":
+                    if (ui_gridView.GetFocusedDataRow() == null) break;
                     dlgMemberConsumeDetail.ShowDetail(GetCurID());
                     break;
                 case "ui_menu_历史记录":
+                    if (ui_gridView.GetFocusedDataRow() == null) break;
                     dlgMemberHistory.ShowDetail(GetCurID());
                     break;
                 case "ui_menu_充值明细":
+                    if (ui_gridView.GetFocusedDataRow() == null) break;
                     dlgMemberRechargeList.ShowDetail(GetCurID());
                     break;
                 case "ui_menu_余额明细表":
+                    if (ui_gridView.GetFocusedDataRow() == null) break;
                     dlgMemberBalanceSheet.ShowDetail(GetCurLongID());
                     break;
                 default:
