@@ -94,7 +94,7 @@ int CloseHandle(int handle)
 
 int GetCommTimeouts(int handle, void *timeouts)
 {
-    memset(timeouts, 0, 5 * sizeof(long long));
+    memset(timeouts, 0, 5 * sizeof(unsigned int));
     return 1;
 }
 

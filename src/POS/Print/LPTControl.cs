@@ -35,7 +35,8 @@ namespace obriTro.POS.Print
 				return m_dictControl[strLpt];
 
 			LPTControl control = new LPTControl(strLpt);
-			control.Open();
+			if (!control.IsOpened)
+				control.Open();
 			m_dictControl.Add(strLpt, control);
 			return control;
 
@@ -97,11 +98,11 @@ namespace obriTro.POS.Print
 		}
 		struct TIMEOUTS
 		{
-			public long ReadIntervalTimeout;//接收字符的间隔超时，单位毫秒
-			public long ReadTotalTimeoutMultiplier;//接收时每个字符的超时时间，与要读字符总数相乘，然后再加上 ReadTotalTimeoutConstant 作为最终的接收超时时间
-			public long ReadTotalTimeoutConstant;// 接收字符的固定超时时间
-			public long WriteTotalTimeoutMultiplier;// 发送时每个字符的超时时间，与要写字符总数相乘，然后再加上 WriteTotalTimeoutConstant 作为最终的发送超时时间
-			public long WriteTotalTimeoutConstant;//发送字符的固定超时时间
+			public uint ReadIntervalTimeout;//接收字符的间隔超时，单位毫秒
+			public uint ReadTotalTimeoutMultiplier;//接收时每个字符的超时时间，与要读字符总数相乘，然后再加上 ReadTotalTimeoutConstant 作为最终的接收超时时间
+			public uint ReadTotalTimeoutConstant;// 接收字符的固定超时时间
+			public uint WriteTotalTimeoutMultiplier;// 发送时每个字符的超时时间，与要写字符总数相乘，然后再加上 WriteTotalTimeoutConstant 作为最终的发送超时时间
+			public uint WriteTotalTimeoutConstant;//发送字符的固定超时时间
 		}
 		#endregion
 		/// <summary>
@@ -163,8 +164,8 @@ namespace obriTro.POS.Print
 			OverLapped = new OVERLAPPED();
 			// The handle was opened with flags 0, without the overlapped flag, so this write is
 			// synchronous and the zeroed OVERLAPPED carries no event.
-			WriteFile(hFile, mybyte, mybyte.Length, ref num, ref OverLapped);
-			return true;
+			bool ok = WriteFile(hFile, mybyte, mybyte.Length, ref num, ref OverLapped);
+			return ok && num == mybyte.Length;
 		}
 		public bool Close()
 		{
