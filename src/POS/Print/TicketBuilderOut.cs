@@ -76,11 +76,10 @@ namespace obriTro.POS.Print
             double dSum = 0;
             double dSave = 0;
 
-            // The column headers do not match the values below them: column 1 holds unit price and
-            // column 2 holds the line subtotal.
+            // Column 1 holds unit price and column 2 holds the line subtotal.
             sb.Append(AddBlankChar("条码",TicketWidth,m_dcCollWidth[0],false));
-            sb.Append(AddBlankChar("货名",TicketWidth,m_dcCollWidth[1],true));
-            sb.Append(AddBlankChar("数量",TicketWidth,m_dcCollWidth[2],true));
+            sb.Append(AddBlankChar("单价",TicketWidth,m_dcCollWidth[1],true));
+            sb.Append(AddBlankChar("小计",TicketWidth,m_dcCollWidth[2],true));
             sb.Append(AddBlankChar("省钱",TicketWidth,m_dcCollWidth[3],true));
             sb.Append("\r\n");
             sb.Append(CreateLineLight());
