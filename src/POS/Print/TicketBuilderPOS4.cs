@@ -25,14 +25,14 @@ namespace obriTro.POS.Print
         {
             StringBuilder sbContent = new StringBuilder();
 
-            //商品名称
-            sbContent.Append(AddBlankChar(LangManage.Instance.FindValue(Language.Goods.Name), m_nColCharWidth[0], false));
-            //单价
-            sbContent.Append(AddBlankChar(LangManage.Instance.FindValue(Language.POS.UnitPrice), m_nColCharWidth[1], true));
+            //商品编号
+            sbContent.Append(AddBlankChar(LangManage.Instance.FindValue(Language.Goods.Code), m_nColCharWidth[0], true));
+            //金额
+            sbContent.Append(AddBlankChar(LangManage.Instance.FindValue("金额"), m_nColCharWidth[1], true));
             //数量
             sbContent.Append(AddBlankChar(LangManage.Instance.FindValue(Language.POS.Num), m_nColCharWidth[2], true));
-            //商品编号
-            sbContent.Append(AddBlankChar(LangManage.Instance.FindValue(Language.Goods.Code), m_nColCharWidth[3], true));
+            //单价
+            sbContent.Append(AddBlankChar(LangManage.Instance.FindValue(Language.POS.UnitPrice), m_nColCharWidth[3], true));
             sbContent.Append("\r\n");
             sbContent.Append(CreateLineLight());
 
