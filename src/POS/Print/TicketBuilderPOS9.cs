@@ -28,11 +28,11 @@ namespace obriTro.POS.Print
 
             #region 构造表头
             res.Append(AddBlankChar(LangManage.Instance.FindValue("序"), m_nColCharWidth[0], false));
-            res.Append(AddBlankChar(LangManage.Instance.FindValue("品名"), m_nColCharWidth[1], true));
+            res.Append(AddBlankChar(LangManage.Instance.FindValue("单价"), m_nColCharWidth[1], true));
             // Header labels and row values share the four m_nColCharWidth slots, so the header
             // names above each slot must match what rows print there.
-            res.Append(AddBlankChar(LangManage.Instance.FindValue("单价"), m_nColCharWidth[2], 0));
-            res.Append(AddBlankChar(LangManage.Instance.FindValue("单位"), m_nColCharWidth[3], true));
+            res.Append(AddBlankChar(LangManage.Instance.FindValue("数量"), m_nColCharWidth[2], 0));
+            res.Append(AddBlankChar(LangManage.Instance.FindValue("金额"), m_nColCharWidth[3], true));
             res.Append("\r\n");
             res.Append(CreateLineLight());
             #endregion
