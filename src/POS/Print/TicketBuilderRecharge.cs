@@ -42,7 +42,7 @@ namespace obriTro.POS.Print
             value1ToValue2s.Add( CreateLineWeight().Trim('\r', '\n'));
             value1ToValue2s.Add(string.Format("会员卡：{0}", memberInfo.卡号));
             value1ToValue2s.Add(string.Format("收款人：{0}", memberInfo.姓名));
-            value1ToValue2s.Add(string.Format("赠送金额：{0}", (memberInfo.账户余额 - preCardRechargeInfo.充值金额).ToString("#0.00")));
+            value1ToValue2s.Add(string.Format("赠送金额：{0}", (preCardRechargeInfo.充值金额 - preCardRechargeInfo.付款金额).ToString("#0.00")));
             value1ToValue2s.Add(string.Format("付款金额：{0}", preCardRechargeInfo.付款金额.ToString("#0.00")));
             value1ToValue2s.Add(string.Format("充值金额：{0}", preCardRechargeInfo.充值金额.ToString("#0.00")));
             value1ToValue2s.Add(string.Format("余额：{0}", memberInfo.账户余额.ToString("#0.00") ));
