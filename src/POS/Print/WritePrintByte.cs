@@ -91,15 +91,26 @@ namespace obriTro.POS.Print
                     //打开成功
                     if (OpenPrinter(strPrintName, out pIntPtr, IntPtr.Zero))
                     {
-                        // The job info comes back in this 100-byte block, and it is read back
-                        // below as ADDJOB_INFO_1. The block must stay allocated until lpPath and
-                        // JobID have been read.
+                        // The job info comes back in this block (100 bytes, enlarged if the spooler
+                        // needs more), and it is read back below as ADDJOB_INFO_1. The block must
+                        // stay allocated until lpPath and JobID have been read.
                         ptrData = System.Runtime.InteropServices.Marshal.AllocHGlobal(100);//如何增加作业拥有100个字节的附加空间
                         int iJobNeeded;
 
-                        // The return value and iJobNeeded are not checked. If the block is too
-                        // small or the call fails, the structure read from it is not a valid job.
-                        AddJob(pIntPtr, 1, ptrData, 100, out iJobNeeded);
+                        // If the block is too small it is enlarged to iJobNeeded and the call is
+                        // repeated. If AddJob still fails, nothing is printed.
+                        bool bAdded = AddJob(pIntPtr, 1, ptrData, 100, out iJobNeeded);
+                        if (!bAdded && iJobNeeded > 100)
+                        {
+                            ptrData = Marshal.ReAllocHGlobal(ptrData, (IntPtr)iJobNeeded);
+                            bAdded = AddJob(pIntPtr, 1, ptrData, iJobNeeded, out iJobNeeded);
+                        }
+                        if (!bAdded)
+                        {
+                            ClosePrinter(pIntPtr);
+                            Marshal.FreeHGlobal(ptrData);
+                            return;
+                        }
                         tagADDJOB_INFO_1 = (ADDJOB_INFO_1)Marshal.PtrToStructure(ptrData, typeof(ADDJOB_INFO_1));
 
                         try
