@@ -312,6 +312,7 @@ namespace obriTro.POS
 
             gcGlobalMain.Select();
             // Focus moves to the first row so Return, F4 or a double-click can confirm it at once.
+            gridView.FocusedRowHandle = 0;
             gridView.SelectRow(0);
         }
 
@@ -355,6 +356,7 @@ namespace obriTro.POS
             }
 
             gcGlobalMain.Select();
+            gridView.FocusedRowHandle = 0;
             gridView.SelectRow(0);
         }
 
