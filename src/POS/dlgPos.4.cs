@@ -231,17 +231,16 @@ namespace obriTro.POS
                     if ((long)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255242)] != 1L)
                         continue;
                     // Rows are matched by key text, so if two discountable rows share the last key
-                    // both take the rate branch.
-                    if (row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255254)].ToString() == lastKey)
+                    // both take the amount branch.
+                    if (row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255254)].ToString() != lastKey)
                     {
                         row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255262)] = rate;
                         RecalcGoodsPrice(row, true, false);
                     }
                     else
                     {
-                        // Every discountable line except the last gets the amount still
-                        // unassigned, so the target is consumed line by line and any rounding
-                        // remainder lands on later lines rather than being lost.
+                        // The last discountable line gets the amount still unassigned, so any
+                        // rounding remainder lands on it rather than being lost.
                         double money = RoundValue(dlgDisaccount.m_dcRealMoney - otherMoney - assigned);
                         row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255272)] = money;
                         RecalcGoodsPrice(row, false, false);
