@@ -70,7 +70,10 @@ namespace obriTro.POS
             switch (e.KeyCode)
             {
                 case Keys.Up:
-                    chkPrevMemo.Checked = true;
+                    if (chkPrevMemo.Enabled && !(memoContent.ContainsFocus && memoContent.Text.Contains("\n")))
+                    {
+                        chkPrevMemo.Checked = true;
+                    }
                     break;
                 case Keys.Down:
                     chkAutoChange.Checked = true;
