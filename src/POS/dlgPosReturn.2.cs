@@ -269,9 +269,13 @@ namespace obriTro.POS
 				newRow[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(87824)] = dataRow[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(87836)];
 				newRow[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(87848)] = 0d;
 				// The row is added to the table before the price is set and the row is
-				// recalculated. A null goodsInfo would throw here.
-				dataTable.Rows.Add(newRow);
+				// recalculated. A line whose goods item is not found is skipped.
 				GoodsInfo goodsInfo = GetGoodsInfo(dataRow[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(87856)].ToString());
+				if (goodsInfo == null)
+				{
+					continue;
+				}
+				dataTable.Rows.Add(newRow);
 				newRow[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(87864)] = goodsInfo.会员价;
 				CalcDetailRow(newRow, false);
 			}
