@@ -151,6 +151,10 @@ namespace obriTro.POS
             if (dr == null)
             {
                 dr = ScanGoodsDt("99999999");
+                if (dr == null)
+                {
+                    return;
+                }
                 // Zero price, 100% rate and all flags cleared keep this charge line out of
                 // discount, promotion and points rules.
                 dr["单价"] = 0d;
