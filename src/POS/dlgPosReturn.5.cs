@@ -183,6 +183,17 @@ namespace obriTro.POS
             }
 
             DataBase.RollbackTransaction(DataBase.Default);
+            // The rows were negated for saving, so they go back to their entered signs before
+            // another attempt.
+            DataTable dt = rYUbqwh2ss.DataSource as DataTable;
+            foreach (DataRow row in dt.Rows)
+            {
+                row["qty"] = -(double)row["qty"];
+                row["money"] = -(double)row["money"];
+                row["discountmoney"] = -(double)row["discountmoney"];
+                row["profit"] = -(double)row["profit"];
+                row["point"] = -(double)row["point"];
+            }
             XtraMessageBox.Show("退货保存失败！");
             T66bKAQ2iN.Focus();
         }
@@ -240,8 +251,8 @@ namespace obriTro.POS
                 info.现金 = -VRxMiaUKj;
 
             // Negates the grid rows in place, so after this call the bound table shows the saved
-            // signs. On the failure path the rows stay negated, and a second settle attempt would
-            // flip them back to positive.
+            // signs. On the failure path the settle handler turns the rows back to their entered
+            // signs.
             foreach (DataRow row in dt.Rows)
             {
                 row["qty"] = -(double)row["qty"];
