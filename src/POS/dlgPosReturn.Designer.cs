@@ -64,8 +64,7 @@ namespace obriTro.POS
 
 			if(mi == null)
 			{
-				l = Convert.ToInt64(strCardCode);
-				if(l > 0)
+				if(long.TryParse(strCardCode, out l) && l > 0)
 				{
 					mi = obriTro.Data.DataCRUD.GetMemberInfo(l);
 				}
