@@ -200,11 +200,11 @@ namespace obriTro.Report
             strSql = "";
 
             if (cboGoodsPartInfoType.Text.Trim() != "")
-                strSql += " and GOODSPART1 like '" + cboGoodsPartInfoType.Text.Trim().Replace("'", "''") + "' ";
+                strSql += " and 类别 like '" + cboGoodsPartInfoType.Text.Trim().Replace("'", "''") + "' ";
             if (txtGoodsNo.Text.Trim() != "")
-                strSql += " and GOODSNO like '" + txtGoodsNo.Text.Trim().Replace("'", "''") + "' ";
+                strSql += " and 编码 like '" + txtGoodsNo.Text.Trim().Replace("'", "''") + "' ";
             if (cboGoodsPartInfoModel.Text.Trim() != "")
-                strSql += " and GOODSPART2 like '" + cboGoodsPartInfoModel.Text.Trim().Replace("'", "''") + "' ";
+                strSql += " and 规格 like '" + cboGoodsPartInfoModel.Text.Trim().Replace("'", "''") + "' ";
             if (txtImExportNote.EditValue != null && txtImExportNote.Text.Trim() != "")
                 strSql += " and 入库备注 LIKE '%" + txtImExportNote.Text.Trim().Replace("'", "''") + "%'";
             if (txtPayBackNote.Text.Trim() != "")
