@@ -776,9 +776,8 @@ namespace obriTro.Report
 
             if (txtKind.EditValue != null && txtKind.Text.Trim() != "")
             {
-                // This value is inserted without quotes, so the comparison's meaning depends on
-                // the type of the CustomerType column and on the text entered.
-                cond += string.Format(" AND CustomerType = {0} ", FilterValue(txtKind.Text.Trim()));
+                // This value is inserted as a quoted literal and compared with CustomerType as text.
+                cond += string.Format(" AND CustomerType = '{0}' ", FilterValue(txtKind.Text.Trim()));
             }
             if (cmbCustomerType.Text.Trim() != "")
             {
