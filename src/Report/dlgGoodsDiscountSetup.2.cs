@@ -40,9 +40,9 @@ namespace obriTro.Report
             string sDbCd = string.Concat("", "", "");
 			DataTable 表格数据=obriTro.Data.DataMgr.Instance.ExecuteForTable(sDbCd);
 			ShowDataInUI(e8R4ZiY9l, 表格数据);
-            // The preview side gets a copy of the same table, so both lists start with the same
-            // rows and columns.
-            ShowDataInUI(U7MzEuoaf, 表格数据.Copy());
+            // The preview side gets an empty table with the same columns, so it starts with no
+            // rows.
+            ShowDataInUI(U7MzEuoaf, 表格数据.Clone());
             Filter(); //查询
 		}
 
