@@ -83,6 +83,8 @@ namespace obriTro.Report
             bool success = true;
             // Every row of the goods table is written, whether or not it takes part, so a row set
             // to not take part is saved with IsSale false.
+            try
+            {
             foreach (DataRow dr in sourceTable.Rows)
             {
                 bool isSale = (bool)dr["IsSale"];
@@ -94,6 +96,11 @@ namespace obriTro.Report
                     // rollback below.
                     break;
                 }
+            }
+            }
+            catch (Exception)
+            {
+                success = false;
             }
             if (success)
             {
