@@ -83,11 +83,11 @@ namespace obriTro.Report
         /// </summary>
         public void DelayRefresh()
         {
-            // Tag must hold a string. A null Tag throws at Trim.
+            // Tag must hold a string or null.
             string strSupplierName = (string)this.dtxt供应商.Tag;
 
-            // A blank name leaves the previous label text in place.
-            if (strSupplierName.Trim().Length > 0)
+            // A null or blank name leaves the previous label text in place.
+            if (strSupplierName != null && strSupplierName.Trim().Length > 0)
                 this.dlbl查询供应商.Text = strSupplierName;
 
             this.ShowQuery((DateTime)this.dde左日期.EditValue, (DateTime)this.dde右日期.EditValue);
@@ -312,17 +312,23 @@ namespace obriTro.Report
             // All deletes share one transaction. The first failed delete rolls back every earlier
             // one and returns before any refresh.
             this.mSqlite.BeginTrans();
+            try
             {
                 for (int i = 0; i < iIndex.Length; i++)
                 {
                     DataRow drTemp = this.dgvMain.GetDataRow(iIndex[i]);
 
-                    if (DataCRUD.DeleteGoodsIn((Int64)drTemp["ID"]) == false)
+                    if (DataCRUD.DeleteGoodsIn((Int64)drTemp["nGoodsInID"]) == false)
                     {
                         this.mSqlite.Rollback();
                         return false;
                     }
                 }
+            }
+            catch
+            {
+                this.mSqlite.Rollback();
+                throw;
             }
             // The commit runs only after every selected row was deleted. The refresh of the other
             // forms follows it, so they reload committed data.
