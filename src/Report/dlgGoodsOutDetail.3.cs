@@ -285,8 +285,8 @@ from OUTS, OUT_DETAIL, GOODS
 where OUTS.OUTS_ID=OUT_DETAIL.OUTS_ID and 
 		((OUT_DETAIL.GOODS_ID is null) or (GOODS.GOODS_ID=OUT_DETAIL.GOODS_ID and OUT_DETAIL.GOODS_UPID is not null))
 {2}", sGoodsNameTitleTemp, "OUT_DETAIL.OUTD_SELLPRICE",
-    strWhere + strClientNameFromHelp + strWhereFromHelp, sGoodsName + ",OUT_DETAIL.GOODS_UPID as 物品ID",
-    ", OUT_DETAIL.GOODS_UPID as 物品ID");
+    strWhere + strClientNameFromHelp + strWhereFromHelp, ", " + sGoodsName + ",OUT_DETAIL.GOODS_UPID as 物品ID",
+    ", " + sGoodsName + ", OUT_DETAIL.GOODS_UPID as 物品ID");
             return str;
         }
 
