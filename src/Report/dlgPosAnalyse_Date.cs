@@ -693,11 +693,9 @@ namespace obriTro.Report
 				dateTimeFormat = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(319684);
 				dateColumns = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(319702), DateFrom.ToString(dateTimeFormat));
 
-				// Months step from DateFrom's day of month, and AddMonths clamps to the month's
-				// length. Jan 31 steps to Feb 28 (or 29), then Mar 28. A month is listed only if
-				// that stepped date is on or before DateTo: from Jan 20 to Mar 15 lists Jan and
-				// Feb only.
-				for (System.DateTime month = DateFrom.AddMonths(1); month <= DateTo; month = month.AddMonths(1))
+				// Months step from the first day of DateFrom's month. A month is listed if its
+				// first day is on or before DateTo: from Jan 20 to Mar 15 lists Jan, Feb and Mar.
+				for (System.DateTime month = new System.DateTime(DateFrom.Year, DateFrom.Month, 1).AddMonths(1); month <= DateTo; month = month.AddMonths(1))
 					dateColumns += string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(319744), month.ToString(dateTimeFormat));
 			}
 
