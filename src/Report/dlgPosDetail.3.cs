@@ -33,7 +33,7 @@
                     bki.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
                 case "近7日":
-                    pFGbMDKrK9.EditValue = DateTime.Now.AddDays(-30).Date;
+                    pFGbMDKrK9.EditValue = DateTime.Now.AddDays(-7).Date;
                     bki.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
                 case "本月":
@@ -57,9 +57,8 @@
                     bki.EditValue = ((DateTime)pFGbMDKrK9.EditValue).AddMonths(3).AddSeconds(-1);
                     break;
                 case "上年":
-                    // Parsing only the year string yields 1 January of the current year at
-                    // midnight.
-                    pFGbMDKrK9.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy"));
+                    // The start is 1 January of the previous year at midnight.
+                    pFGbMDKrK9.EditValue = new DateTime(DateTime.Now.Year - 1, 1, 1);
                     bki.EditValue = ((DateTime)pFGbMDKrK9.EditValue).AddYears(1).AddSeconds(-1);
                     break;
                 // No dates are assigned here, so the editors keep whatever range they held before.
