@@ -54,10 +54,8 @@
                     // This finds the first month of the current quarter. Months 1–3 give 1, 4–6
                     // give 4, 7–9 give 7 and 10–12 give 10. For August, (8-1)/3*3+1 = 7.
                     int firstMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
-                    // Replace acts on the already formatted date text, not on the pattern. The
-                    // formatted text holds digits rather than the letters "MM", so start stays
-                    // equal to today's date.
-                    string start = DateTime.Now.ToString("yyyy-MM-dd").Replace("MM", firstMonth.ToString());
+                    // The start is the first day of that month in the current year.
+                    string start = new DateTime(DateTime.Now.Year, firstMonth, 1).ToString("yyyy-MM-dd");
                     this.lyCEldhTu.EditValue = Convert.ToDateTime(start);
                     this.hd9Wk9B3B.EditValue = ((DateTime) this.lyCEldhTu.EditValue).AddMonths(3).AddSeconds(-1);
                     break;
