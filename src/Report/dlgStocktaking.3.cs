@@ -90,6 +90,7 @@ namespace obriTro.Report
             cmd.Parameters.AddRange(prams);
             int count = 0;
             DataTable changes = (DataTable)WDyBK0p8iBhkAdRrsnv(table);
+            if (changes == null) return false;
             foreach (DataRow dr in changes.Rows)
             {
                 // Rows with no time yet are stamped with md() before their values are bound.
