@@ -60,7 +60,7 @@ namespace obriTro.Report
             // PerformStocktaking drops them.
             this.gridControl1.DataSource = Lib.GetDataTable(@"select
 * from LibraryInt
-left join (select NameNumb,Ex3 from NameZone)
+left join (select NameNumb,Ex3 from NameZone) as NameZone
 on NameZone.NameNumb=LibraryInt.Ex2",
 DataConstant.DataPath + DataConstant.FileName.DB_FILE_NAME);
 
@@ -249,6 +249,8 @@ from LibraryInt";
                 }
                 foreach (DataRow dr in drsSource)
                 {
+                    if (dr["DbCount"] == DBNull.Value || dr["DbCount"].ToString().Trim() == "" || dr["DbCount"].ToString().Trim() == "-1")
+                    { continue; }
                     double dbCountSource = System.Convert.ToDouble(dr["Sum"]);
                     double dbCountAfter = System.Convert.ToDouble(dr["DbCount"]);
                     double dbPrice = System.Convert.ToDouble(dr["AverPrice"]);
