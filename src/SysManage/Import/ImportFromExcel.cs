@@ -103,14 +103,18 @@ namespace obriTro.SysManage.Import
             m_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.BackgroundWorker1RunWorkerCompleted);
         }
         /// <summary>
-        /// A normal or faulted finish posts nothing here. Only a cancelled run produces the
-        /// "cancelled" message.
+        /// A normal finish posts nothing here. A faulted run posts its error, and a cancelled run
+        /// produces the "cancelled" message.
         /// </summary>
         void BackgroundWorker1RunWorkerCompleted(object sender
             , RunWorkerCompletedEventArgs e)
         {
             MsgInfo info = null;
-            if (e.Cancelled == true)
+            if (e.Error != null)
+            {
+                info = new MsgInfo(MsgType.errorData, 0, e.Error.Message);
+            }
+            else if (e.Cancelled == true)
             {
                 info = new MsgInfo(MsgType.complete, 0, "取消任务成功！");
             }
@@ -138,8 +142,14 @@ namespace obriTro.SysManage.Import
                 {
                     SaveDataIntoDB(dataTable);
 
+                    if (m_worker.CancellationPending)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+
                     // The success message is sent from DoWork, because the completed handler only
-                    // reports cancellation.
+                    // reports errors and cancellation.
                     m_worker.ReportProgress(0
                         , new MsgInfo(MsgType.complete, 0, "读取Excel文件内容成功！"));
                 }
@@ -187,8 +197,16 @@ namespace obriTro.SysManage.Import
             // All rows go into one transaction. Any bad row breaks out of the loop and rolls back,
             // so an import is never partly saved.
             DataMgr.Instance.BeginTrans();
+            try
+            {
             foreach (DataRow row in dataTable.Rows)
             {
+                if (m_worker.CancellationPending)
+                {
+                    bok = false;
+                    break;
+                }
+
                 GoodsInInfo info = new GoodsInInfo();
 
                 // The date is checked first so a row with an unreadable date fails before any of
@@ -222,7 +240,7 @@ namespace obriTro.SysManage.Import
                 // The member price always starts out equal to the retail price.
                 info.会员价 = info.零售价;
 
-                info.备注 = row["备注"].ToString();
+                info.备注 = dataTable.Columns.Contains("备注") ? row["备注"].ToString() : "";
                 bok = DataCRUD.SaveGoodsIn(info);
                 if (false == bok)
                 {
@@ -233,6 +251,12 @@ namespace obriTro.SysManage.Import
                 }
 
                 iCount++;
+            }
+            }
+            catch
+            {
+                DataMgr.Instance.Rollback();
+                throw;
             }
 
             if (false == bok)
