@@ -59,7 +59,12 @@ namespace obriTro.SysManage.Import
             ImportFromExcelBase.MsgInfo info;
             // The completion message is posted here only when cancelled; a normal finish already
             // reported completion from DoWork through ReportProgress.
-            if (e.Cancelled)
+            if (e.Error != null)
+            {
+                info = new ImportFromExcelBase.MsgInfo(ImportFromExcelBase.MsgType.errorData, 0, e.Error.Message);
+                DoPostMessage(info);
+            }
+            else if (e.Cancelled)
             {
                 info = new ImportFromExcelBase.MsgInfo(ImportFromExcelBase.MsgType.complete, 0, "导入Excel数据完成");
                 DoPostMessage(info);
@@ -75,12 +80,21 @@ namespace obriTro.SysManage.Import
             m_worker.ReportProgress(0, new ImportFromExcelBase.MsgInfo(ImportFromExcelBase.MsgType.start, 0, "开始导入Excel数据..."));
 
             DataTable dt = GetData(m_strFile);
+            if (m_worker.CancellationPending || m_bStop)
+            {
+                e.Cancel = true;
+                return;
+            }
 
             // A null or empty table skips the import and sends no completion message; errors in
             // GetData are already reported.
             if (dt != null && dt.Rows.Count != 0)
             {
-                DoImport(dt);
+                if (!DoImport(dt) && (m_worker.CancellationPending || m_bStop))
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 m_worker.ReportProgress(0, new ImportFromExcelBase.MsgInfo(ImportFromExcelBase.MsgType.complete, 0, "导入Excel数据完成"));
             }
         }
@@ -135,7 +149,7 @@ namespace obriTro.SysManage.Import
             {
                 // The stream is closed once the workbook is built; the workbook keeps its own copy
                 // of the data.
-                using (FileStream fs = new FileStream(strFile, FileMode.Open))
+                using (FileStream fs = new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     workbook = new HSSFWorkbook(fs);
                 }
@@ -173,6 +187,11 @@ namespace obriTro.SysManage.Import
 
             foreach (DataRow row in dt.Rows)
             {
+                if (m_worker.CancellationPending || m_bStop)
+                {
+                    bOk = false;
+                    break;
+                }
                 GoodsInInfo info = new GoodsInInfo();
 
                 // Dates are parsed with the current culture's rules, so the same sheet can fail on
