@@ -51,6 +51,10 @@ namespace obriTro.SysManage.Import
             {
                 info = new MsgInfo(MsgType.complete, 0, "处理完成");
             }
+            else if (e.Error != null)
+            {
+                info = new MsgInfo(MsgType.errorData, 0, e.Error.Message);
+            }
             else
             {
                 return;
@@ -77,7 +81,13 @@ namespace obriTro.SysManage.Import
                 }
                 // DoImport is the subclass step that turns the parsed rows into stored data. A
                 // false result ends the run without a completion message.
-                if (!DoImport())
+                bool bImported = DoImport();
+                if (m_worker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                if (!bImported)
                 {
                     break;
                 }
@@ -451,7 +461,7 @@ namespace obriTro.SysManage.Import
             try
             {
                 // Unlike GetData, this opens the given file directly and not a copy.
-                FileStream file = new FileStream(strFile, FileMode.Open);
+                FileStream file = new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 workbook = new HSSFWorkbook(file);
                 file.Close();
 
