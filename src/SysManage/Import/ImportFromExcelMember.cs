@@ -53,6 +53,7 @@ namespace obriTro.SysManage.Import
                 if(DataCRUD.IsMemberExist(row[LANG.ZH_CN.卡号].ToString()))
                 {
                     PostErrorData(string.Format(LANG.ZH_CN.已存在会员记录_卡号,nRow ,row[LANG.ZH_CN.卡号]));
+                    bValid = false;
                     break;
                 }
 
