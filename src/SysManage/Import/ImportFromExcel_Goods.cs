@@ -198,12 +198,17 @@ namespace obriTro.SysManage.Import
 
                 if (goodsRec.使用保质期 == 1)
                 {
-                    // The expiry date is the production date plus 保质期 counted as days, so a cell
-                    // of 6 gives a date six days later. It is set only when a production date cell
+                    // The expiry date is the production date plus 保质期 counted as months, so a cell
+                    // of 6 gives a date six months later. It is set only when a production date cell
                     // parsed, because an unparsed one falls back to today and leaves 使用保质期 unset.
-                    goodsRec.到期日期 = goodsRec.生产日期.Date.AddDays(goodsRec.保质期);
+                    goodsRec.到期日期 = goodsRec.生产日期.Date.AddMonths((int)goodsRec.保质期);
                 }
             }
+
+            // 保质期 is kept in days, as the goods forms read it: the days from the production date
+            // to the expiry date worked out from the sheet's months.
+            if (goodsRec.使用保质期 == 1)
+                goodsRec.保质期 = (long)(goodsRec.到期日期 - goodsRec.生产日期.Date).TotalDays;
 
             m_listData.Add(goodsRec);
             return "";
