@@ -36,11 +36,11 @@ namespace obriTro.SysManage.Import
                 strTitle = ExcelData.Columns[i].ColumnName;  //这是行里的头数据值
                 if (strTitle == "编号")
                 {
-                    dr["AlphaNumber"] = strValue;
+                    dr[i] = strValue;
                 }
                 else if (strTitle == "价格")
                 {
-                    dr["Price"] = GetDoubleValue(strValue, 3);
+                    dr[i] = GetDoubleValue(strValue, 3);
                 }
             }
 
