@@ -239,7 +239,7 @@ namespace obriTro.SysManage.Upgrade
                               "#FixedInfo#" + Res.Upgrade.Sql.Check.Index3,
                               Res.Upgrade.Sql.Check.Index1 + Namefield.Fixed.sCATEGORY + Res.Upgrade.Sql.Check.Index2 + "#FixedInfo#" + Res.Upgrade.Sql.Check.Index3,
                               "PRAGMA foreign_key_list(" + Ext.sCAR_VERSION + ")",
-                              "PRAGMA index_info('" + Fx.OakEn.Default.sType.PrimaryKeyName + "')", "PRAGMA index_list("
+                              "PRAGMA index_info('" + Fx.OakEn.Default.sType.PrimaryKeyName + "')", "PRAGMA index_list(" + Ext.sCAR_VERSION + ")"
                           };
             strSql = "";
 
