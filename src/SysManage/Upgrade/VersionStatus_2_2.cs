@@ -30,12 +30,11 @@ namespace obriTro.SysManage.Upgrade
                 try
                 {
                     string strSql = "ALTER TABLE tbStockRecord ADD dbUnitCost Double";
-                    DataMgr.Instance.ExecuteNonQueryEx(strSql);
                     if (SysCfg.m_bUseLibAlarm == true)
                     {
                         strSql = string.Format("ALTER TABLE tbStockRecord ADD dbUnitCost NUMERIC({0})", SysCfg.m_dbAlarmCount);
-                        DataMgr.Instance.ExecuteNonQueryEx(strSql);
                     }
+                    DataMgr.Instance.ExecuteNonQueryEx(strSql);
                 }
                 catch (System.Exception err)
                 {
