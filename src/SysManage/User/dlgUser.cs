@@ -140,7 +140,8 @@ namespace obriTro.SysManage.User
         {
             UserInfo info = new UserInfo();
             info.姓名 = textEdit登录帐号.Text.Trim().ToLower();
-            info.密码 = MD5Hashing.HashString(textEdit密码.Text.Trim());
+            string pwd = textEdit密码.Text.Trim();
+            info.密码 = (m_bIsEdit && pwd.Length == 0) ? m_editInfo.密码 : MD5Hashing.HashString(pwd);
             info.备注 = textEdit备注.Text.Trim();
             if (check管理员.Checked)
                 info.类型 = 1L;
@@ -161,7 +162,7 @@ namespace obriTro.SysManage.User
                 textEdit确认密码.SelectAll();
                 return false;
             }
-            string userId = textEdit登录帐号.Text.Trim();
+            string userId = textEdit登录帐号.Text.Trim().ToLower();
             if (isEdit)
             {
                 if (ZalneNex.Db.Sqlite.IsExistToEdit("user", m_editInfo.ID, "姓名", userId))
