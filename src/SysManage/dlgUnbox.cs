@@ -535,12 +535,13 @@ namespace obriTro.SysManage
         /// <param name="e"></param>
         private void dlgUnbox_KeyDown( object sender, KeyEventArgs e )
         {
-            // Delete removes the focused grid row even while a text box has focus, because the
-            // form previews every key.
+            // Delete removes the focused grid row only while the grid itself has focus; in a text
+            // box it edits the text as usual.
             switch ( e.KeyCode )
             {
                 case Keys.Delete:
                     {
+                        if ( !gcUnbox.Focused ) return;
                         DeleteCurrentRow();
                         return;
                     }
@@ -758,13 +759,13 @@ namespace obriTro.SysManage
             txtGoodsChd.Text = "";
 
             dt = gcUnbox.DataSource as DataTable;
-            // A row matches when either its parent code or its child code equals the input, not
-            // only when both do, and just the first such row is removed. Returning right after
+            // A row matches only when both its parent code and its child code equal the input,
+            // and just the first such row is removed. Returning right after
             // Remove avoids continuing to enumerate a changed collection.
             foreach ( DataRow row in dt.Rows )
             {
                 if ( row[Res.XtraComponent.ColUnboxInfoGoodsCode].ToString() == key
-                    || row[Res.XtraComponent.ColUnboxInfoGoodsCode2].ToString() == keyChd )
+                    && row[Res.XtraComponent.ColUnboxInfoGoodsCode2].ToString() == keyChd )
                 {
                     dt.Rows.Remove( row );
                     ZalneNex.PublicFunc.PlayOKSound();
