@@ -50,6 +50,11 @@ namespace ZalneNex.Db
             // ConnectionString cannot be changed while the connection is open, so any open
             // connection is closed first.
             if (IsOpened)  m_instanceConnection.Close();
+
+            m_strServer = strServer;
+            m_strDbName = strDbName;
+            m_strUser = strUser;
+            m_strPswd = strPswd;
             
             strConn = "Provider=SQLOLEDB.1;";
             strConn += "Data Source=" + strServer  +";";
@@ -375,7 +380,7 @@ namespace ZalneNex.Db
             string strTmp="",strSql="";
           
                 if (strWhere !="" )
-                strTmp = String.Format(" and [{0}]",QuoteName(strWhere));
+                strTmp = String.Format(" and {0}",strWhere);
 
 
                 strSql = "select count(*) from [{0}] where [{1}]=? {2}";
@@ -403,7 +408,7 @@ namespace ZalneNex.Db
             
             
                 if (strWhere !="")
-                    strTmp = String.Format(" and [{0}]",QuoteName(strWhere));
+                    strTmp = String.Format(" and {0}",strWhere);
 
 
                 // [id]<>nID leaves out the record being edited, so a value that is unchanged does
@@ -449,15 +454,15 @@ namespace ZalneNex.Db
 
                 string strSql="";
 
-				strSql = "select [{1}]  from [{0}] where  [{1}]=? ";
+				strSql = "select [id]  from [{0}] where  [{1}]=? ";
 
                 strSql = String.Format(strSql,QuoteName(strTable),QuoteName(strField));
 			
                 object obj = ExecuteScale(strSql, strText ?? "");
-                // Returns the scalar only if the provider hands back a long, which is a bigint
-                // column. Any other type, a missing row or a closed connection gives 0.
-                if (obj is long)
-                    lVal = (long)obj;
+                // Returns the scalar only if the provider hands back an int or a long. Any other
+                // type, a missing row or a closed connection gives 0.
+                if (obj is int || obj is long)
+                    lVal = Convert.ToInt64(obj);
                 
                 return lVal;
 
