@@ -170,11 +170,15 @@ namespace ZalneNex.Msg
                         {//文本文件
                             Stream httpResponseStream = (Stream)httpResp.GetResponseStream();
                             int nReadSize = 0;
-                            byte[] buf = new byte[(int)httpResp.ContentLength];
+                            byte[] buf = new byte[httpResp.ContentLength > 0 ? (int)httpResp.ContentLength : 4096];
                             int nRead;
-                            while (nReadSize < buf.Length && (nRead = httpResponseStream.Read(buf, nReadSize, buf.Length - nReadSize)) > 0)
+                            while ((nRead = httpResponseStream.Read(buf, nReadSize, buf.Length - nReadSize)) > 0)
                             {
                                 nReadSize += nRead;
+                                if (nReadSize == buf.Length)
+                                {
+                                    Array.Resize(ref buf, buf.Length * 2);
+                                }
                             }
                             httpResponseStream.Close();
                             httpResp.Close();
@@ -191,7 +195,7 @@ namespace ZalneNex.Msg
                                     OnCheck(3);
                                     return;
                                 }
-                                if (m_strCurVersion.CompareTo(m_strNewVersion) < 0)
+                                if (CompareVersion(m_strCurVersion, m_strNewVersion) < 0)
                                 {//发现新版本，获取更新说明
                                     httpReq = WebRequest.Create(m_strContentUrl) as HttpWebRequest;
                                     httpReq.BeginGetResponse(new AsyncCallback(ResponseCallback), httpReq);
@@ -272,6 +276,26 @@ namespace ZalneNex.Msg
             }
             m_strMoreInfoLink = strTmp.Trim();
             return true;
+        }
+        /// <summary>
+        /// 按数字逐段比较版本号
+        /// </summary>
+        private static int CompareVersion(string strA, string strB)
+        {
+            string[] a = strA.Split('.');
+            string[] b = strB.Split('.');
+            for (int i = 0; i < Math.Max(a.Length, b.Length); i++)
+            {
+                string sa = i < a.Length ? a[i].Trim() : "0";
+                string sb = i < b.Length ? b[i].Trim() : "0";
+                int x, y;
+                int nCmp = (int.TryParse(sa, out x) && int.TryParse(sb, out y)) ? x.CompareTo(y) : string.CompareOrdinal(sa, sb);
+                if (nCmp != 0)
+                {
+                    return nCmp;
+                }
+            }
+            return 0;
         }
 
     }
