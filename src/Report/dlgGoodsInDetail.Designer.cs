@@ -187,6 +187,8 @@ namespace obriTro.Report
             int[] rows = gridView.GetSelectedRows();
             int firstRow = rows[0];
             DataMgr.Instance.BeginTrans();
+            try
+            {
             foreach (int row in rows)
             {
                 System.Data.DataRow dr = gridView.GetDataRow(row);
@@ -196,6 +198,12 @@ namespace obriTro.Report
                     success = false;
                     break;
                 }
+            }
+            }
+            catch
+            {
+                // An exception in the loop, such as a missing column, rolls back like a failed delete.
+                success = false;
             }
             if (success)
             {
