@@ -305,7 +305,7 @@ namespace obriTro.SysManage.Import
             {
                 // The file must already exist. The workbook is read with HSSF, so only the older
                 // .xls format loads.
-                using (FileStream fs = new FileStream(strFile, FileMode.Open))
+                using (FileStream fs = new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     m_hssfworkbook = new HSSFWorkbook(fs);
                 }
@@ -360,7 +360,7 @@ namespace obriTro.SysManage.Import
 
             try
             {
-                using (FileStream fs = new FileStream(strFile, FileMode.Open))
+                using (FileStream fs = new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     m_hssfworkbook = new HSSFWorkbook(fs);
                 }

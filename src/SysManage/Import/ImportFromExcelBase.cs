@@ -249,7 +249,7 @@ namespace obriTro.SysManage.Import
 
             try
             {
-                using (FileStream fs = new FileStream(strFile, FileMode.Open))
+                using (FileStream fs = new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     workbook = new HSSFWorkbook(fs);
                 }
