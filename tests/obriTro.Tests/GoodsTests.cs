@@ -230,11 +230,26 @@ namespace obriTro.Tests
         }
 
         [Fact]
+        public void GoodsOutWithTheDateClearedAsksForTheDate()
+        {
+            string no = NewNo();
+            AddGoods(no);
+            var dlg = new dlgGoodsOut();
+            Ui.Call(dlg, "dlgGoodsOut_Load", dlg, EventArgs.Empty);
+            Ui.Field<TextEdit>(dlg, "txtCode").Text = no;
+            Ui.Call(dlg, "txtCode_Leave", dlg, EventArgs.Empty);
+            Ui.Field<DateEdit>(dlg, "dateOut").EditValue = null;
+
+            Assert.Single(Run(dlg, "btnOK_Click"));
+        }
+
+        [Fact]
         public void UnpackPairsAreSavedAndTheSameGoodsTwiceIsRefused()
         {
-            string box = NewNo(), part = NewNo();
+            string box = NewNo(), part = NewNo(), other = NewNo();
             AddGoods(box);
             AddGoods(part);
+            AddGoods(other);
             var dlg = new SysManage.dlgUnbox();
             Ui.Call(dlg, "dlgUnboxGoods_Load", dlg, EventArgs.Empty);
             Ui.Field<TextEdit>(dlg, "txtGoods").Text = box;
@@ -244,10 +259,18 @@ namespace obriTro.Tests
             Ui.Field<TextEdit>(dlg, "txtGoodsChd").Text = part;
             Ui.Field<CalcEdit>(dlg, "calcAmount").Value = 6;
             Run(dlg, "btnAdd_Click");
+            // A second pair of the same box, removed again: only that pair goes.
+            Ui.Field<TextEdit>(dlg, "txtGoods").Text = box;
+            Ui.Field<TextEdit>(dlg, "txtGoodsChd").Text = other;
+            Run(dlg, "btnAdd_Click");
+            Ui.Field<TextEdit>(dlg, "txtGoods").Text = box;
+            Ui.Field<TextEdit>(dlg, "txtGoodsChd").Text = other;
+            Run(dlg, "btnRemove_Click");
             Run(dlg, "btnOK_Click");
 
             long boxId = DataCRUD.GetGoodsInfo(box).GoodsID, partId = DataCRUD.GetGoodsInfo(part).GoodsID;
             Assert.Equal(6.0, DataMgr.Instance.ExecuteScale("select Num from Unbox where ParentID=? and GoodsID=?", boxId, partId));
+            Assert.Equal(1L, DataMgr.Instance.ExecuteScale("select count(*) from Unbox where ParentID=?", boxId));
         }
     }
 }

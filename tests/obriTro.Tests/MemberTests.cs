@@ -105,6 +105,7 @@ namespace obriTro.Tests
             long id = Member(card).ID;
             TopUp(id, 100, 120);
             Assert.Equal(120.0, Member(card).账户余额);
+            Assert.Contains("赠送金额：20.00", new POS.Print.TicketBuilderRecharge((long)TopUps(id).Rows[0]["ID"]).BilderTickt());
 
             DataMgr.Instance.ExecuteNonQuery("insert into POSINFO (流水号, 会员ID, 储值卡) values (?, ?, ?)", card + "-SALE", id, 45.0);
             Assert.False(DataCRUD.CanDeleteMember(id));
@@ -135,7 +136,9 @@ namespace obriTro.Tests
             var view = Ui.Field<GridView>(dlg, "gridView1");
             var tooHigh = Ui.Answering(DialogResult.OK, () => view.SetRowCellValue(0, "TypeDiscount", "12"));
             var fine = Ui.Answering(DialogResult.OK, () => view.SetRowCellValue(0, "TypeDiscount", "9"));
+            var cleared = Ui.Answering(DialogResult.OK, () => view.SetRowCellValue(0, "TypeDiscount", ""));
             Assert.Single(tooHigh);
+            Assert.Single(cleared);
             Assert.Empty(fine);
         }
 

@@ -159,11 +159,15 @@ namespace obriTro.Tests
         {
             string code = "RI" + Rnd.Next(1000000);
             long id = Goods(code, "in");
+            Goods("RJ" + code, "in2");
             Assert.True(DataCRUD.AddLibIn(id, code, 5, 4, 10, ""));
             var form = Open(new dlgGoodsInDetail());
             Dates(form, "dateEditBegin", "dateTimeEnd", DateTime.Today, DateTime.Today);
             Ui.Call(form, "RefreshTheData", null, EventArgs.Empty);
             DataRow r = Rows(form, "gridControl").Rows.Cast<DataRow>().Single(x => (string)x["编码"] == code);
+            Assert.Empty(Ui.Answering(DialogResult.OK, () => Ui.Field<ComboBoxEdit>(form, "cboGoodsPartInfoType").Text = "in"));
+            Assert.Equal(new[] { "in" }, Rows(form, "gridControl").DefaultView.Cast<DataRowView>().Select(v => (string)v["类别"]).Distinct());
+            Ui.Field<ComboBoxEdit>(form, "cboGoodsPartInfoType").Text = "";
             Dates(form, "dateEditBegin", "dateTimeEnd", new DateTime(1990, 1, 1), new DateTime(1990, 1, 1));
             Ui.Call(form, "RefreshTheData", null, EventArgs.Empty);
             var seen = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "DeleteSelectedRecords", form, EventArgs.Empty));

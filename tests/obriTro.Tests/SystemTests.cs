@@ -187,6 +187,21 @@ namespace obriTro.Tests
             Assert.Contains(seen, m => m.Contains("两次输入的密码不一致"));
             seen = Ui.Answering(DialogResult.OK, () => Assert.False(UserForm(taken, "a", "a").Exec()));
             Assert.Contains(seen, m => m.Contains("登录帐号已存在"));
+            seen = Ui.Answering(DialogResult.OK, () => Assert.False(UserForm(taken.ToUpper(), "a", "a").Exec()));
+            Assert.Contains(seen, m => m.Contains("登录帐号已存在"));
+        }
+
+        [Fact]
+        public void EditingAUsersRemarkWithThePasswordLeftEmptyKeepsThePassword()
+        {
+            UserInfo user = NewUser("edituser", "pw", 1);
+            var dlg = new SysManage.User.dlgUser { EditID = user.ID };
+            Click(dlg, "FormLoad");
+            Ui.Field<TextEdit>(dlg, "textEdit备注").Text = "till";
+            Ui.Answering(DialogResult.OK, () => Assert.True(dlg.Exec()));
+
+            Assert.Equal("till", DataCRUD.GetUserInfo(user.ID, "").备注);
+            Assert.Equal(DialogResult.OK, Login(user.姓名, "pw"));
         }
 
         static string WriteXls(string name, string[] titles, params string[][] rows)
@@ -229,8 +244,8 @@ namespace obriTro.Tests
         public void GoodsAreImportedFromAnXlsFile()
         {
             string code = Unique("SYS-G1-");
-            string file = WriteXls("goods.xls", new[] { "商品编号", "商品名称", "零售价", "数量" },
-                new[] { code, "Imported tea", "3.5", "10" });
+            string file = WriteXls("goods.xls", new[] { "商品编号", "商品名称", "零售价", "数量", "生产日期", "保质期(月)" },
+                new[] { code, "Imported tea", "3.5", "10", "2024-01-15", "6" });
             var frm = new SysManage.Import.frmImportSelect_Goods();
             Ui.Call(frm, "frmImportSelect_Goods_Load", frm, EventArgs.Empty);
             Ui.Field<TextEdit>(frm, "txtFile").Text = file;
@@ -242,6 +257,29 @@ namespace obriTro.Tests
             });
 
             Assert.Equal(3.5, DataCRUD.GetGoodsInfo(code).零售价);
+            // 保质期(月) counts months, kept in days as the goods forms read it.
+            Assert.Equal(new DateTime(2024, 7, 15), DataCRUD.GetGoodsInfo(code).到期日期);
+            Assert.Equal(182, DataCRUD.GetGoodsInfo(code).保质期);
+        }
+
+        [Fact]
+        public void StocktakingCountsAreReadFromAnXlsFile()
+        {
+            string file = WriteXls("stocking.xls", new[] { "编号", "价格" }, new[] { "A1", "12.5" });
+            var frm = new SysManage.Import.frmImportSelect_Stocking();
+            Click(frm, "frmImportSelect_Stocking_Load");
+            Ui.Field<TextEdit>(frm, "txt_File").Text = file;
+
+            Ui.Answering(DialogResult.Yes, () =>
+            {
+                Click(frm, "btnStart_Click");
+                WaitFor(() => frm.DialogResult == DialogResult.OK);
+            });
+
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            DataTable data = Ui.Field<SysManage.Import.ImportFromExcel_Stocking>(frm, "fromExcel").ExcelData;
+            Assert.Equal("A1", data.Rows[0]["编号"]);
+            Assert.Equal("12.5", data.Rows[0]["价格"]);
         }
 
         [Fact]
@@ -322,6 +360,15 @@ namespace obriTro.Tests
                 Ui.Answering(DialogResult.OK, () => Click(dlg, "dlgStocktaking_Load"));
             }
             Assert.Equal(before, DataMgr.Instance.ExecuteScale("select count(*) from stocktakings"));
+        }
+
+        [Fact]
+        public void ANewStocktakingNumberAfterADeleteIsNoneAlreadyStored()
+        {
+            long[] ids = { StocktakingInfo.GenStockTakingID(), StocktakingInfo.GenStockTakingID(), StocktakingInfo.GenStockTakingID() };
+            Assert.True(DataCRUD.DeleteStocktakingInfo(ids[1]));
+
+            Assert.Equal(0L, DataMgr.Instance.ExecuteScale("select count(*) from stocktakings where 编号=?", DataCRUD.GetNewStocktakingNo()));
         }
 
         [Fact]
