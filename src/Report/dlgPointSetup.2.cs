@@ -127,6 +127,8 @@ namespace obriTro.Report
             // rolls back every earlier save.
             obriTro.Data.DataMgr.Instance.BeginTrans();
             bool ok = true;
+            try
+            {
             foreach (DataRow r in t.Rows)
             {
                 bool used = (bool)r[Txt.Column_Used];
@@ -139,6 +141,11 @@ namespace obriTro.Report
                     ok = false;
                     break;
                 }
+            }
+            }
+            catch (Exception)
+            {
+                ok = false;
             }
             if (ok)
             {
