@@ -76,7 +76,10 @@ namespace obriTro.POS
                     }
                     break;
                 case Keys.Down:
-                    chkAutoChange.Checked = true;
+                    if (!(memoContent.ContainsFocus && memoContent.Text.Contains("\n")))
+                    {
+                        chkAutoChange.Checked = true;
+                    }
                     break;
                 case Keys.Left:
                     break;
