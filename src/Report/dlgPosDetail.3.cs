@@ -52,8 +52,7 @@
                     // Integer division maps months to the first month of their quarter: 1–3 give
                     // 1, 4–6 give 4, 11 gives 10.
                     int quarterMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
-                    string quarterStart = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss").Replace("", quarterMonth.ToString());
-                    pFGbMDKrK9.EditValue = DateTime.Parse(quarterStart);
+                    pFGbMDKrK9.EditValue = new DateTime(DateTime.Now.Year, quarterMonth, 1);
                     bki.EditValue = ((DateTime)pFGbMDKrK9.EditValue).AddMonths(3).AddSeconds(-1);
                     break;
                 case "上年":
