@@ -11,7 +11,7 @@ using obriTro.Data;
 namespace obriTro
 {
     /// <summary>
-    /// Main members called by MainForm.cs and Main.3/4/5.cs, joined to the classes that do the work.
+    /// Main members called by MainForm.cs and Main.MenuEvents/Commands/DataCommands.cs, joined to the classes that do the work.
     /// </summary>
     public partial class Main
     {
