@@ -41,10 +41,10 @@ namespace obriTro
                 return;
             }
 
-            // Child windows are closed before vsyv47QM78 is clicked, so none stays open over data
+            // Child windows are closed before barRefresh is clicked, so none stays open over data
             // the init dialog has just changed. This runs only when the dialog returns OK.
             CloseAllChild();
-            vsyv47QM78.PerformClick();
+            barRefresh.PerformClick();
         }
 
         /// <summary>
@@ -76,9 +76,9 @@ namespace obriTro
             }
 
             // Same order as after data init: close every child window first, then click
-            // vsyv47QM78. This is skipped unless the check dialog returns OK.
+            // barRefresh. This is skipped unless the check dialog returns OK.
             CloseAllChild();
-            vsyv47QM78.PerformClick();
+            barRefresh.PerformClick();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -12,16 +12,16 @@ namespace obriTro
         /// <summary>
         /// Tabbed MDI manager: every MDI child is shown as a tab page.
         /// </summary>
-        private XtraTabbedMdiManager ahb;
+        private XtraTabbedMdiManager tabbedMdiManager;
         /// <summary>
         /// Status bar caption: current user.
         /// </summary>
-        private BarStaticItem ahc;
+        private BarStaticItem barCurrentUser;
         /// <summary>
         /// Status bar caption rewritten by the timer.
         /// </summary>
-        private BarStaticItem okibwrFkqk;
-        private NotifyIcon tqjbUNMc0C;
+        private BarStaticItem barSiteStatus;
+        private NotifyIcon trayIcon;
         /// <summary>
         /// Register item (软件注册).
         /// </summary>
@@ -29,18 +29,18 @@ namespace obriTro
         /// <summary>
         /// Skin list, filled by InitSkins.
         /// </summary>
-        private BarListItem PCLbhXWWEE;
-        private System.Windows.Forms.Timer MqWvx3blrx;
+        private BarListItem barSkinList;
+        private System.Windows.Forms.Timer timerStatus;
         /// <summary>
         /// Refresh item; clicked after data init or check.
         /// </summary>
-        private BarButtonItem vsyv47QM78;
-        private DevExpress.LookAndFeel.DefaultLookAndFeel IE9bkQbHyT;
-        private static Main ydTvtU7LrX;
+        private BarButtonItem barRefresh;
+        private DevExpress.LookAndFeel.DefaultLookAndFeel skinLookAndFeel;
+        private static Main m_instance;
         /// <summary>
         /// Set as the last step of Main_Load.
         /// </summary>
-        private bool rrTvoy2qbm;
+        private bool m_bLoaded;
 
         private BarButtonItem barGoodsBrowse, barGoodsIn, barInStat, barGoodsOut, barOutStat;
         private BarButtonItem barCashier, barReturn, barSaleStat, barSaleDetail, barSaleAnalysis;
@@ -58,13 +58,13 @@ namespace obriTro
             this.components = new System.ComponentModel.Container();
             this.ribbonControl1 = new RibbonControl();
             this.ribbonStatusBar1 = new RibbonStatusBar();
-            this.ahb = new XtraTabbedMdiManager(this.components);
-            this.IE9bkQbHyT = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
-            this.tqjbUNMc0C = new NotifyIcon(this.components);
+            this.tabbedMdiManager = new XtraTabbedMdiManager(this.components);
+            this.skinLookAndFeel = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
+            this.trayIcon = new NotifyIcon(this.components);
             this.contextMenuStrip1 = new ContextMenuStrip(this.components);
             this.toolStripSeparator1 = new ToolStripSeparator();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControl1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ahb)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tabbedMdiManager)).BeginInit();
             this.contextMenuStrip1.SuspendLayout();
             this.SuspendLayout();
 
@@ -111,7 +111,7 @@ namespace obriTro
             this.barGoodsSplit = NewButton("商品拆装", Resources._69, this.barGoodsSplit_ItemClick);
             this.barGoodsSettingList = NewList("商品设置", Resources.config_16, this.barGoodsSettingList_ListItemClick,
                 "商品积分设置", "商品折扣设置");
-            this.vsyv47QM78 = NewButton("刷新", Resources.refresh_32, this.barRefresh_ItemClick);
+            this.barRefresh = NewButton("刷新", Resources.refresh_32, this.barRefresh_ItemClick);
             this.barItemE = NewButton("导出", Resources.export_excel, this.barItemE_ItemClick);
             this.barItemD = NewButton("打印", Resources.Print32, this.barItemD_ItemClick);
             this.barExit = NewButton("退出", Resources.退出, this.barExit_ItemClick);
@@ -125,7 +125,7 @@ namespace obriTro
             this.barService = NewButton("客户服务", Resources.tel_32, this.barService_ItemClick);
             this.barWebsite = NewButton("官方网站", Resources.homepage, this.barWebsite_ItemClick);
             this.barFeedback = NewButton("留言反馈", Resources.qq_32, this.barFeedback_ItemClick);
-            this.PCLbhXWWEE = NewList("皮肤", Resources.skin, null);
+            this.barSkinList = NewList("皮肤", Resources.skin, null);
 
             this.ribbonPage1 = NewPage("商品管理");
             this.ribbonPageGroup1 = NewGroup(this.ribbonPage1, "商品", this.barGoodsBrowse, this.barGoodsIn, this.barInStat, this.barGoodsOut, this.barOutStat, this.barGoodsManageList);
@@ -137,11 +137,11 @@ namespace obriTro
             this.ribbonPageGroup5 = NewGroup(this.ribbonPage3, "系统", this.barConfig, this.barChangePassword, this.barUserManage, this.barBackupRestore, this.barImportList, this.barDataList);
             this.ribbonPageGroup6 = NewGroup(this.ribbonPage3, "交班与盘点", this.barShiftSettle, this.barShiftStat, this.barStockCheck, this.barCheckStat);
             this.ribbonPageGroup7 = NewGroup(this.ribbonPage3, "商品设置", this.barGoodsPoints, this.barGoodsSplit, this.barGoodsSettingList);
-            this.ribbonPageGroup8 = NewGroup(this.ribbonPage3, "窗口", this.vsyv47QM78, this.barItemE, this.barItemD, this.barExit);
+            this.ribbonPageGroup8 = NewGroup(this.ribbonPage3, "窗口", this.barRefresh, this.barItemE, this.barItemD, this.barExit);
             this.ribbonPage4 = NewPage("帮助");
             this.ribbonPageGroup9 = NewGroup(this.ribbonPage4, "帮助", this.barHelp, this.barTutorial, this.barAbout, this.barCheckUpdate);
             this.ribbonPageGroup10 = NewGroup(this.ribbonPage4, "服务", this.TkwbfWZMP0, this.barBuy, this.barService, this.barWebsite, this.barFeedback);
-            this.ribbonPageGroup11 = NewGroup(this.ribbonPage4, "外观", this.PCLbhXWWEE);
+            this.ribbonPageGroup11 = NewGroup(this.ribbonPage4, "外观", this.barSkinList);
             // 
             // ribbonControl1
             // 
@@ -151,19 +151,19 @@ namespace obriTro
             // 
             // ribbonStatusBar1
             // 
-            this.ahc = new BarStaticItem();
-            this.okibwrFkqk = new BarStaticItem();
-            this.ribbonControl1.Items.Add(this.ahc);
-            this.ribbonControl1.Items.Add(this.okibwrFkqk);
-            this.ribbonStatusBar1.ItemLinks.Add(this.ahc);
-            this.ribbonStatusBar1.ItemLinks.Add(this.okibwrFkqk);
+            this.barCurrentUser = new BarStaticItem();
+            this.barSiteStatus = new BarStaticItem();
+            this.ribbonControl1.Items.Add(this.barCurrentUser);
+            this.ribbonControl1.Items.Add(this.barSiteStatus);
+            this.ribbonStatusBar1.ItemLinks.Add(this.barCurrentUser);
+            this.ribbonStatusBar1.ItemLinks.Add(this.barSiteStatus);
             this.ribbonStatusBar1.Dock = DockStyle.Bottom;
             this.ribbonStatusBar1.Name = "ribbonStatusBar1";
             this.ribbonStatusBar1.Ribbon = this.ribbonControl1;
             // 
-            // ahb
+            // tabbedMdiManager
             // 
-            this.ahb.MdiParent = this;
+            this.tabbedMdiManager.MdiParent = this;
             // 
             // contextMenuStrip1: menuHelp, menuAbout, menuExit
             // 
@@ -173,11 +173,11 @@ namespace obriTro
             this.contextMenuStrip1.Items.AddRange(new ToolStripItem[] { this.menuHelp, this.menuAbout, this.toolStripSeparator1, this.menuExit });
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             // 
-            // tqjbUNMc0C
+            // trayIcon
             // 
-            this.tqjbUNMc0C.ContextMenuStrip = this.contextMenuStrip1;
-            this.tqjbUNMc0C.Icon = this.Icon;
-            this.tqjbUNMc0C.Text = "obriTro";
+            this.trayIcon.ContextMenuStrip = this.contextMenuStrip1;
+            this.trayIcon.Icon = this.Icon;
+            this.trayIcon.Text = "obriTro";
             // 
             // Main
             // 
@@ -194,7 +194,7 @@ namespace obriTro
             this.Load += new System.EventHandler(this.Main_Load);
             this.FormClosing += new FormClosingEventHandler(this.Main_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControl1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ahb)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tabbedMdiManager)).EndInit();
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -23,10 +23,10 @@ namespace obriTro
             // control header; otherwise the control's default close button placement is used.
             if (Data.SysCfg.m_bClosePage)
             {
-                this.ahb.ClosePageButtonShowMode = ClosePageButtonShowMode.InActiveTabPageAndTabControlHeader;
+                this.tabbedMdiManager.ClosePageButtonShowMode = ClosePageButtonShowMode.InActiveTabPageAndTabControlHeader;
                 return;
             }
-            this.ahb.ClosePageButtonShowMode = ClosePageButtonShowMode.Default;
+            this.tabbedMdiManager.ClosePageButtonShowMode = ClosePageButtonShowMode.Default;
         }
 
         #region 换肤设置
@@ -38,12 +38,12 @@ namespace obriTro
         {
             foreach (SkinContainer skin in SkinManager.Default.Skins)
             {
-                this.PCLbhXWWEE.Strings.Add(skin.SkinName);
+                this.barSkinList.Strings.Add(skin.SkinName);
             }
             // "默认" is added after the real skin names, so its index equals the skin count and
             // existing saved indexes for real skins stay valid.
-            this.PCLbhXWWEE.Strings.Add("默认");
-            this.PCLbhXWWEE.ListItemClick += OnSkinItemClick;
+            this.barSkinList.Strings.Add("默认");
+            this.barSkinList.ListItemClick += OnSkinItemClick;
             // The click handler is attached before the saved skin is applied; setting ItemIndex in
             // SetDefaultSkin does not write the ini, only a user click does.
             SetDefaultSkin();
@@ -60,10 +60,10 @@ namespace obriTro
             // A stored index of -1 (key absent) or one past the end of the list, for example after
             // the installed skin set shrinks, falls back to the "默认" entry, which InitSkins always
             // appends last.
-            if (index == -1 || index >= this.PCLbhXWWEE.Strings.Count)
-                index = this.PCLbhXWWEE.Strings.IndexOf("默认");
+            if (index == -1 || index >= this.barSkinList.Strings.Count)
+                index = this.barSkinList.Strings.IndexOf("默认");
 
-            this.PCLbhXWWEE.ItemIndex = index;
+            this.barSkinList.ItemIndex = index;
             ApplySkin(index);
         }
 
@@ -91,14 +91,14 @@ namespace obriTro
         private void ApplySkin(int index)
         {
             string skinName;
-            skinName = Convert.ToString(this.PCLbhXWWEE.Strings[index]);
+            skinName = Convert.ToString(this.barSkinList.Strings[index]);
             // The "DevExpress Style" entry is applied as "DevExpress Dark Skin" instead, so
             // choosing it gives the dark variant.
             if (skinName.Equals("DevExpress Style"))
                 skinName = "DevExpress Dark Skin";
             // Selecting "默认" passes that text as the skin name; what the look-and-feel does with a
             // name it does not know is left to DevExpress.
-            this.IE9bkQbHyT.LookAndFeel.SkinName = skinName;
+            this.skinLookAndFeel.LookAndFeel.SkinName = skinName;
         }
         #endregion
 
@@ -110,11 +110,11 @@ namespace obriTro
         {
             string url;
             // One tick per second, so the hourly notice below can match a single exact second.
-            this.MqWvx3blrx.Interval = 1000;// 1000 === 1秒
+            this.timerStatus.Interval = 1000;// 1000 === 1秒
             // The handler is added each time VisitSite runs; calling it twice would make every
             // tick run OnTimerTick twice.
-            this.MqWvx3blrx.Tick += new System.EventHandler(OnTimerTick);
-            this.MqWvx3blrx.Enabled = true;
+            this.timerStatus.Tick += new System.EventHandler(OnTimerTick);
+            this.timerStatus.Enabled = true;
             if (Data.SysCfg.EnableTimerWeb)
             {
                 // The query string carries the computer name, registered user name and
@@ -137,7 +137,7 @@ namespace obriTro
             string text;
             // The status caption is rewritten on every tick, once per second, whether or not the
             // hourly notice is enabled.
-            this.okibwrFkqk.Caption ="访问http://www.shop-vendor.example!";
+            this.barSiteStatus.Caption ="访问http://www.shop-vendor.example!";
             if (Data.SysCfg.m_bUseHourTip)
             {
                 minuteNow = DateTime.Now;
@@ -167,7 +167,7 @@ namespace obriTro
         {
             // Stop only halts ticks; the Tick handler stays attached, so re-enabling the timer
             // resumes the same handler.
-            this.MqWvx3blrx.Stop();
+            this.timerStatus.Stop();
         }
 
         #region 菜单事件

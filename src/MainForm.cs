@@ -23,9 +23,9 @@ namespace obriTro
         public static Main Instance
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return ydTvtU7LrX; }
+            get { return m_instance; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { ydTvtU7LrX = value; }
+            set { m_instance = value; }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -34,7 +34,7 @@ namespace obriTro
             // The static instance is set before InitializeComponent, so code that runs during
             // construction can already reach it.
             Main.Instance = this;
-            this.MqWvx3blrx = new System.Windows.Forms.Timer();
+            this.timerStatus = new System.Windows.Forms.Timer();
             InitializeComponent();
             SetFrameNetStyle(this);
             LoadLanguage();
@@ -79,10 +79,10 @@ namespace obriTro
                 Welcome();
             WriteLoginLog(GetLogContext());
             ShowWelcome();
-            this.ahc.Caption = ZalneNex.Str.StrUtil.CombinString(Lang.StatusBar.cur_user, DataUser.CurrentUser.姓名);
+            this.barCurrentUser.Caption = ZalneNex.Str.StrUtil.CombinString(Lang.StatusBar.cur_user, DataUser.CurrentUser.姓名);
             SetTabCloseMode();
             ShowTrayIcon();
-            rrTvoy2qbm = true;
+            m_bLoaded = true;
         }
 
 
@@ -93,9 +93,9 @@ namespace obriTro
         private void Main_FormClosing(object e, FormClosingEventArgs f)
         {
             // The prompt only appears for a user close after Main_Load has finished, because
-            // rrTvoy2qbm is set as the last step of loading. A close from Windows shutdown, the
+            // m_bLoaded is set as the last step of loading. A close from Windows shutdown, the
             // task manager or code skips it.
-            if (f.CloseReason == CloseReason.UserClosing && this.rrTvoy2qbm)
+            if (f.CloseReason == CloseReason.UserClosing && this.m_bLoaded)
             {
                 if (SysCfg.m_bAutoBackup && SysCfg.m_bAlarmBackup)
                 {
@@ -206,7 +206,7 @@ namespace obriTro
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected void ShowTrayIcon()
         {
-            tqjbUNMc0C.Visible = true;
+            trayIcon.Visible = true;
 
         }
         #region 公共外部调用函数
@@ -312,7 +312,7 @@ namespace obriTro
 
             // This takes the newest tab page and assumes Show() has just appended the page for
             // dlg. If that page is not last, the icon and padding go to a different tab.
-            XtraMdiTabPage xTabPage = this.ahb.Pages[this.ahb.Pages.Count - 1];
+            XtraMdiTabPage xTabPage = this.tabbedMdiManager.Pages[this.tabbedMdiManager.Pages.Count - 1];
             // The form icon is scaled to a 16x16 bitmap for the tab image.
             Bitmap bmp = new Bitmap(dlg.Icon.ToBitmap(), 16, 16);
             xTabPage.Image = bmp;
@@ -327,7 +327,7 @@ namespace obriTro
         {
             dlg.MdiParent = this;
             dlg.Show();
-            XtraMdiTabPage xTabPage = this.ahb.Pages[this.ahb.Pages.Count - 1];
+            XtraMdiTabPage xTabPage = this.tabbedMdiManager.Pages[this.tabbedMdiManager.Pages.Count - 1];
             Bitmap bmp = new Bitmap(dlg.Icon.ToBitmap(), 16, 16);
             xTabPage.Image = bmp;
             while (xTabPage.Text.Length < 8)
@@ -338,7 +338,7 @@ namespace obriTro
         {
             // The 100 ms timeout is passed to ShowBalloonTip. Windows applies its own minimum and
             // maximum display time.
-            this.tqjbUNMc0C.ShowBalloonTip(100, DevHelper.AppCaption, strText, ToolTipIcon.Info);
+            this.trayIcon.ShowBalloonTip(100, DevHelper.AppCaption, strText, ToolTipIcon.Info);
         }
         #endregion//公共外部调用函数
     }

@@ -85,7 +85,7 @@ namespace obriTro.Tests
                 SysCfg.m_bAutoBackup = true;
                 SysCfg.m_bAlarmBackup = false;
                 SysCfg.m_strBackupPath = dir;
-                typeof(Main).GetField("rrTvoy2qbm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, true);
+                typeof(Main).GetField("m_bLoaded", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, true);
                 var args = new FormClosingEventArgs(CloseReason.UserClosing, false);
                 var seen = Ui.Answering(DialogResult.Yes, () => Ui.Call(main, "Main_FormClosing", main, args));
 
@@ -115,9 +115,9 @@ namespace obriTro.Tests
                 Ui.Call(first, "OnSkinItemClick", first, click);
 
                 Ui.Call(second, "InitSkins");
-                Assert.Equal(2, Ui.Field<BarListItem>(second, "PCLbhXWWEE").ItemIndex);
+                Assert.Equal(2, Ui.Field<BarListItem>(second, "barSkinList").ItemIndex);
                 Assert.Equal(DevExpress.Skins.SkinManager.Default.Skins[2].SkinName,
-                    Ui.Field<DevExpress.LookAndFeel.DefaultLookAndFeel>(second, "IE9bkQbHyT").LookAndFeel.SkinName);
+                    Ui.Field<DevExpress.LookAndFeel.DefaultLookAndFeel>(second, "skinLookAndFeel").LookAndFeel.SkinName);
             }
             finally { first.Dispose(); second.Dispose(); new Ini().WriteInteger("sys", "skin_index", -1); }
         }
