@@ -79,9 +79,9 @@ private void Main_Load( System.Object  sender, System.EventArgs  e)
         var loopTo = DevExpress.Skins.SkinManager.Default.Skins.GetEnumerator();
         while(loopTo.MoveNext ())
         {
-                DevExpress.Skins.SkinContainer lxc;
-                lxc = (DevExpress.Skins.SkinContainer)loopTo.Current;
-            skinName.Strings.Add(lxc.SkinName);
+                DevExpress.Skins.SkinContainer skin;
+                skin = (DevExpress.Skins.SkinContainer)loopTo.Current;
+            skinName.Strings.Add(skin.SkinName);
         }
 
         // The saved UIStyle is used as a position in the list just built, so adding or removing
