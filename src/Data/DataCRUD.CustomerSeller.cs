@@ -136,7 +136,7 @@ namespace obriTro.Data
         public static DataTable GetCustomerInfo()
         {
             string sql = SQLLib.cup(213326);
-            DataTable dt = ZalneNex.Db.Sqlite.GetDataBy_SQL(sql) as DataTable;
+            DataTable dt = ZalneNex.Db.Sqlite.GetDataBy_SQL(sql);
             return dt;
         }
 
@@ -233,7 +233,7 @@ namespace obriTro.Data
         public static DataTable GetSeller()
         {
             string sql = SQLLib.cup(213874);
-            DataTable dt = ZalneNex.Db.Sqlite.GetDataBy_SQL(sql) as DataTable;
+            DataTable dt = ZalneNex.Db.Sqlite.GetDataBy_SQL(sql);
             return dt;
         }
 
@@ -329,7 +329,7 @@ namespace obriTro.Data
                 //重新计算供应商信息
                 long nID = 0;
                 string sql = SQLLib.cup(214302);
-                DataTable dt = (DataTable)ZalneNex.Db.Sqlite.GetDataBy_SQL(sql);
+                DataTable dt = ZalneNex.Db.Sqlite.GetDataBy_SQL(sql);
                 // Any customer whose recalculation fails stops the whole pass; customers already
                 // recalculated keep their new totals.
                 foreach (DataRow item in dt.Rows)
@@ -344,7 +344,7 @@ namespace obriTro.Data
                 // The second query feeds the same RecalcCustomer call, so its ID column must hold
                 // customer IDs as well.
                 sql = SQLLib.cup(214354);
-                dt = (DataTable)ZalneNex.Db.Sqlite.GetDataBy_SQL(sql);
+                dt = ZalneNex.Db.Sqlite.GetDataBy_SQL(sql);
                 foreach (DataRow item in dt.Rows)
                 {
                     nID = (long)(DataCommon.isDBNull(item, SQLLib.cup(214400)));

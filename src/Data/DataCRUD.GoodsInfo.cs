@@ -168,7 +168,7 @@ namespace obriTro.Data
                 args = new object[] { strGoodsNo, strTmp };
             }
 
-            DataTable dt = (DataTable)DataMgr.Instance.ExecuteForTable(sql, args);
+            DataTable dt = DataMgr.Instance.ExecuteForTable(sql, args);
             // Only the first matching row is used when several codes match.
             if (dt.Rows.Count > 0)
             {
@@ -230,7 +230,7 @@ namespace obriTro.Data
             sql = "SELECT *,_Rowid_ AS GoodsID FROM GoodsInfo WHERE 编号 = ?";
 
             // Exact match first so the common scanned-code case costs one indexed lookup.
-            dt = (DataTable)DataMgr.Instance.ExecuteForTable(sql, strGoodsNo);
+            dt = DataMgr.Instance.ExecuteForTable(sql, strGoodsNo);
             if (dt.Rows.Count > 0)
                 return dt;
 
@@ -239,7 +239,7 @@ namespace obriTro.Data
             // An empty input skips the upper-case retry and goes straight to the partial search.
             if (strTmp != "")
             {
-                dt = (DataTable)DataMgr.Instance.ExecuteForTable(sql, strTmp);
+                dt = DataMgr.Instance.ExecuteForTable(sql, strTmp);
                 if (dt.Rows.Count > 0)
                     return dt;
             }
@@ -247,7 +247,7 @@ namespace obriTro.Data
             sql = "SELECT *,_Rowid_ AS GoodsID FROM GoodsInfo WHERE (编号 = ?) OR (简拼 LIKE ?) OR (品名 LIKE ?) OR (货号 LIKE ?)";
             // 简拼 and 货号 match as prefixes, 品名 anywhere in the name. With "ab", 简拼 LIKE "ab%" and
             // 品名 LIKE "%ab%". An empty input matches every row.
-            dt = (DataTable)DataMgr.Instance.ExecuteForTable(sql, strGoodsNo, strGoodsNo + "%", "%" + strGoodsNo + "%", strGoodsNo + "%");
+            dt = DataMgr.Instance.ExecuteForTable(sql, strGoodsNo, strGoodsNo + "%", "%" + strGoodsNo + "%", strGoodsNo + "%");
             if (dt.Rows.Count > 0)
                 return dt;
 

@@ -133,7 +133,7 @@ namespace obriTro.Data
         {
             // Only the first column of each row is shown; the old items are cleared after the
             // query returns.
-            DataTable dt = (DataTable)DataCRUD.GetGoodsPartInfo(infoType);
+            DataTable dt = DataCRUD.GetGoodsPartInfo(infoType);
             combo.Properties.Items.Clear();
 
             foreach (DataRow dr in dt.Rows) 
@@ -148,7 +148,7 @@ namespace obriTro.Data
         /// <param name="combo"></param>
         public static void InitMemberTypeInfo(ComboBoxEdit combo)
         {
-            DataTable dt = (DataTable)DataCRUD.GetMemberTypeInfo();
+            DataTable dt = DataCRUD.GetMemberTypeInfo();
             combo.Properties.Items.Clear();
             foreach (DataRow dr in dt.Rows)
             {
@@ -163,7 +163,7 @@ namespace obriTro.Data
         /// <param name="combo"></param>
         public static void InitMemberRechargeTypeInfo(ComboBoxEdit combo)
         {
-            DataTable dt = (DataTable)DataCRUD.GetMemberRechargeTypeInfo();
+            DataTable dt = DataCRUD.GetMemberRechargeTypeInfo();
             combo.Properties.Items.Clear();
             foreach (DataRow dr in dt.Rows)
             {
@@ -179,7 +179,7 @@ namespace obriTro.Data
         public static void InitOperatorComboInfo(ComboBoxEdit combo)
         {
             combo.Properties.Items.Clear();
-            DataTable dt = (DataTable)DataCRUD.GetOperatorInfo();
+            DataTable dt = DataCRUD.GetOperatorInfo();
             foreach (DataRow dr in dt.Rows) {
                 combo.Properties.Items.Add(dr[0].ToString());
             }                   
@@ -192,7 +192,7 @@ namespace obriTro.Data
         public static void InitComboPayType(ComboBoxEdit combo)
         {
             combo.Properties.Items.Clear();
-            DataTable dt = (DataTable)DataCRUD.GetPayTypeInfo();
+            DataTable dt = DataCRUD.GetPayTypeInfo();
             foreach (DataRow dr in dt.Rows)
             {
                 combo.Properties.Items.Add(dr[0].ToString());
@@ -205,7 +205,7 @@ namespace obriTro.Data
         /// <param name="combo"></param>
         public static void InitComboSellers(ComboBoxEdit combo)
         {
-            DataTable dt = (DataTable)DataCRUD.GetSeller();
+            DataTable dt = DataCRUD.GetSeller();
             combo.Properties.Items.Clear();
             foreach (DataRow dr in dt.Rows)
             {
@@ -219,7 +219,7 @@ namespace obriTro.Data
         /// <param name="combo"></param>
         public static void InitCustomerTypeInfo(ComboBoxEdit combo)
         {
-            DataTable dt = (DataTable)DataCRUD.GetCustomerTypeInfo();
+            DataTable dt = DataCRUD.GetCustomerTypeInfo();
             combo.Properties.Items.Clear();
             foreach (DataRow dr in dt.Rows)
             {
@@ -312,7 +312,7 @@ namespace obriTro.Data
         {            
             // Single quotes in the goods code are doubled so it stays one SQL string literal. A
             // null code looks up the empty code.
-            DataRow dr = (DataRow)ZalneNex.Db.Sqlite.GetRowValue("GoodsInfo", "编号='" + (strNo ?? string.Empty).Replace("'", "''") + "'",
+            DataRow dr = ZalneNex.Db.Sqlite.GetRowValue("GoodsInfo", "编号='" + (strNo ?? string.Empty).Replace("'", "''") + "'",
                 "ifnull(零售价,0.0) as 售价,ifnull(进价,0.0) as 进价,ifnull(进价,0.0) as 最近进价,ifnull(库存均价,0.0) as 平均进价");
             if (dr != null)
             {
