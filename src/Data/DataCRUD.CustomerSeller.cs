@@ -136,8 +136,7 @@ namespace obriTro.Data
         public static DataTable GetCustomerInfo()
         {
             string sql = SQLLib.cup(213326);
-            DataTable dt = ZalneNex.Db.Sqlite.GetDataBy_SQL(sql);
-            return dt;
+            return ZalneNex.Db.Sqlite.GetDataBy_SQL(sql);
         }
 
         /// <summary>
@@ -146,8 +145,7 @@ namespace obriTro.Data
         /// <returns>成功：供应商数据表，失败：空</returns>
         public static DataTable GetCustomerTypeInfo()
         {
-            DataTable dt = ZalneNex.Db.Sqlite.GetDataBy_Exp("供应商", "类型", "", SQLLib.cup(213494));
-            return dt;
+            return ZalneNex.Db.Sqlite.GetDataBy_Exp("供应商", "类型", "", SQLLib.cup(213494));
         }
 
         /// <summary>
@@ -233,8 +231,7 @@ namespace obriTro.Data
         public static DataTable GetSeller()
         {
             string sql = SQLLib.cup(213874);
-            DataTable dt = ZalneNex.Db.Sqlite.GetDataBy_SQL(sql);
-            return dt;
+            return ZalneNex.Db.Sqlite.GetDataBy_SQL(sql);
         }
 
         #endregion
@@ -249,8 +246,7 @@ namespace obriTro.Data
             string sql = string.Format(SQLLib.cup(213954), EscapeSqlText(strNo));
             // The direct cast requires the scalar to be a double; a null or integer result throws
             // instead of giving zero.
-            double dRemaint = (double) ZalneNex.Db.Sqlite.ExecuteScalar(sql);
-            return dRemaint;
+            return (double) ZalneNex.Db.Sqlite.ExecuteScalar(sql);
         }
 
         /// <summary>

@@ -90,8 +90,7 @@ namespace obriTro.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetPayTypeInfo()
         {
-            DataTable dt = DataMgr.Instance.ExecuteForTable("select * from 付款方式 where ID>1");
-            return dt;
+            return DataMgr.Instance.ExecuteForTable("select * from 付款方式 where ID>1");
         }
 
         #endregion
@@ -120,24 +119,21 @@ namespace obriTro.Data
                     @" from GoodsInfo t where 编号 <> '' group by " + infoType.ToString() + "";
             }
 
-            DataTable dt = DataMgr.Instance.ExecuteForTable(strSQL);
-            return dt;
+            return DataMgr.Instance.ExecuteForTable(strSQL);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetGoodsTypeInfo()
         {
             string strSQL = "select distinct 类别 from GoodsInfo where 类别 <> ''";
-            DataTable dt = DataMgr.Instance.ExecuteForTable(strSQL);
-            return dt;
+            return DataMgr.Instance.ExecuteForTable(strSQL);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetOperatorInfo()
         {
             string strSQL = "select * from 商品库经手人";
-            DataTable dt = DataMgr.Instance.ExecuteForTable(strSQL);
-            return dt;
+            return DataMgr.Instance.ExecuteForTable(strSQL);
         }
 
         /*

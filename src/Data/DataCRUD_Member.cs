@@ -337,8 +337,7 @@ where
         {
             // Only members whose category is an empty string or null are returned.
             string strSql = "select * from 会员管理 where 类型 = '' or 类型 is null";
-            DataTable dt = DataMgr.Instance.ExecuteForTable(strSql);
-            return dt;
+            return DataMgr.Instance.ExecuteForTable(strSql);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
