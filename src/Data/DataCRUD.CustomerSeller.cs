@@ -273,7 +273,7 @@ namespace obriTro.Data
 
                 // The command joins the shared transaction, so the inserted rows are committed or
                 // rolled back by whoever owns that transaction, not here.
-                SQLiteCommand cmd = (SQLiteCommand)ZalneNex.Db.Sqlite.Connection.CreateCommand();
+                SQLiteCommand cmd = ZalneNex.Db.Sqlite.Connection.CreateCommand();
                 cmd.Transaction = ZalneNex.Db.Sqlite.Trans;
                 cmd.CommandText = SQLLib.cup(214088);
 

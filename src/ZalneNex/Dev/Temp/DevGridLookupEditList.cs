@@ -74,7 +74,7 @@ namespace ZalneNex.Dev.Temp
         {
             get
             {
-                return (string)lookUpEdit.Properties.NullText;
+                return lookUpEdit.Properties.NullText;
             }
             set
             {
@@ -89,7 +89,7 @@ namespace ZalneNex.Dev.Temp
         {
             get
             {
-                return (string)lookUpEdit.Properties.ValueMember;
+                return lookUpEdit.Properties.ValueMember;
             }
             set
             {
@@ -104,7 +104,7 @@ namespace ZalneNex.Dev.Temp
         {
             get
             {
-                return (string)lookUpEdit.Properties.DisplayMember;
+                return lookUpEdit.Properties.DisplayMember;
             }
             set
             {
