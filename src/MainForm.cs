@@ -41,7 +41,7 @@ namespace obriTro
             new DevLocalization();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void Main_Load(object e, EventArgs f)
+        private void Main_Load(object sender, EventArgs e)
         {
             ApplyLocalConfig(LoadLocalConfig());
             InitRuntime();
@@ -90,12 +90,12 @@ namespace obriTro
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void ShowWelcome() { DevHelper.ShowWelcome(DataUser.CurrentUser, this,HelpType.欢迎使用); }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void Main_FormClosing(object e, FormClosingEventArgs f)
+        private void Main_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The prompt only appears for a user close after Main_Load has finished, because
             // m_bLoaded is set as the last step of loading. A close from Windows shutdown, the
             // task manager or code skips it.
-            if (f.CloseReason == CloseReason.UserClosing && this.m_bLoaded)
+            if (e.CloseReason == CloseReason.UserClosing && this.m_bLoaded)
             {
                 if (SysCfg.m_bAutoBackup && SysCfg.m_bAlarmBackup)
                 {
@@ -103,7 +103,7 @@ namespace obriTro
                     // exit question. Cancel keeps the program open.
                     if (ShowBackupDialog() == DialogResult.Cancel)
                     {
-                        f.Cancel = true;
+                        e.Cancel = true;
                         return;
                     }
                 }
@@ -111,7 +111,7 @@ namespace obriTro
                 {
                     if (!ConfirmExit(ZalneNex.Str.StrUtil.CombinString(Lang.StatusBar.system_exit, DevHelper.AppCaption)))
                     {
-                        f.Cancel = true;
+                        e.Cancel = true;
                         return;
                     }
                     // With only automatic backup set, the backup runs after the user confirms the
