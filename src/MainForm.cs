@@ -49,13 +49,11 @@ namespace obriTro
             InitMainMenu();
             if (SysCfg.m_bUpdateInform)
             {
-                NewVersionChecker m = new NewVersionChecker(this, null);
-                StartVersionCheck(m);
+                StartVersionCheck(new NewVersionChecker(this, null));
             }
             if (SysCfg.m_bImeInform)
             {
-                ImePatchChecker o = new ImePatchChecker();
-                StartImeCheck(o);
+                StartImeCheck(new ImePatchChecker());
             }
             // The welcome screen is shown only when neither reminder has shown anything. Each
             // reminder needs its config flag and the matching permission.
