@@ -99,13 +99,13 @@ namespace obriTro.Data
         /// <summary>
         /// 过行映射对象
         /// </summary>
-        /// <param name="e">行对象</param>
+        /// <param name="dr">行对象</param>
         /// <returns>供应商数据对象</returns>
-        private static CustomerInfo MapRowToItem(object e)
+        private static CustomerInfo MapRowToItem(object dr)
         {
             CustomerInfo info = null;
             info = new CustomerInfo();
-            object oID = DataCommon.isDBNull(e, "ID");
+            object oID = DataCommon.isDBNull(dr, "ID");
             // A missing or null ID maps to 0, which SaveCustomerInfo treats as a new record to
             // insert.
             info.ID =
@@ -113,19 +113,19 @@ namespace obriTro.Data
             // Each text field becomes a string from ToString, so a null column is expected to come
             // back from isDBNull as a value whose ToString gives text rather than a null
             // reference.
-            info.类型 = DataCommon.isDBNull(e, "类型").ToString();
-            info.供货商 = DataCommon.isDBNull(e, "供货商").ToString();
-            info.简拼 = DataCommon.isDBNull(e, "简拼").ToString();
-            info.联系人 = DataCommon.isDBNull(e, "联系人").ToString();
-            info.电话 = DataCommon.isDBNull(e, "电话").ToString();
-            info.手机 = DataCommon.isDBNull(e, "手机").ToString();
-            info.邮箱 = DataCommon.isDBNull(e, "邮箱").ToString();
-            info.地址 = DataCommon.isDBNull(e, "地址").ToString();
-            info.QQ = DataCommon.isDBNull(e, "QQ").ToString();
-            info.备注 = DataCommon.isDBNull(e, "备注").ToString();
-            info.开户行 = DataCommon.isDBNull(e, "开户行").ToString();
-            info.户名 = DataCommon.isDBNull(e, "户名").ToString();
-            info.账号 = DataCommon.isDBNull(e, "账号").ToString();
+            info.类型 = DataCommon.isDBNull(dr, "类型").ToString();
+            info.供货商 = DataCommon.isDBNull(dr, "供货商").ToString();
+            info.简拼 = DataCommon.isDBNull(dr, "简拼").ToString();
+            info.联系人 = DataCommon.isDBNull(dr, "联系人").ToString();
+            info.电话 = DataCommon.isDBNull(dr, "电话").ToString();
+            info.手机 = DataCommon.isDBNull(dr, "手机").ToString();
+            info.邮箱 = DataCommon.isDBNull(dr, "邮箱").ToString();
+            info.地址 = DataCommon.isDBNull(dr, "地址").ToString();
+            info.QQ = DataCommon.isDBNull(dr, "QQ").ToString();
+            info.备注 = DataCommon.isDBNull(dr, "备注").ToString();
+            info.开户行 = DataCommon.isDBNull(dr, "开户行").ToString();
+            info.户名 = DataCommon.isDBNull(dr, "户名").ToString();
+            info.账号 = DataCommon.isDBNull(dr, "账号").ToString();
             return info;
         }
 

@@ -106,7 +106,7 @@ namespace ZalneNex.Msg
         /// <summary>
         /// 定时过到，停止定时，准备检查
         /// </summary>
-        private void m_tmrTimerCheck_Tick(object e, EventArgs f)
+        private void m_tmrTimerCheck_Tick(object sender, EventArgs e)
         {
             m_tmrTimerCheck.Enabled = false;
             Check();
