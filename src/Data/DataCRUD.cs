@@ -26,8 +26,8 @@ namespace obriTro.Data
             int nR;
             // SaveGoodsInfo returns 0 or less on failure; nothing is written to devgoods and the stock is
             // not refreshed in that case.
-            long t = SaveGoodsInfoWhenGoodsIn(info);
-            if (t <= 0)
+            long nGoodsID = SaveGoodsInfoWhenGoodsIn(info);
+            if (nGoodsID <= 0)
             {
                 return false;
             }
@@ -35,7 +35,7 @@ namespace obriTro.Data
             // the link for the stock-in record.
             if (info.GoodsID == 0)
             {
-                info.GoodsID = t;
+                info.GoodsID = nGoodsID;
             }
             // An ID of 0 or less adds a new devgoods record; any positive ID updates the record
             // with that ID.
