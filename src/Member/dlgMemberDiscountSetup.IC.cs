@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace obriTro.Member
 {
-    // InitializeComponent of the member discount setup as dlgMemberDiscountSetup.5.cs uses it.
+    // InitializeComponent of the member discount setup as dlgMemberDiscountSetup.Setup.cs uses it.
     public partial class dlgMemberDiscountSetup
     {
         private GridControl gridControl1;
