@@ -27,16 +27,16 @@ namespace obriTro.Basic
         {
             // Commit only after SaveSettlement reports success; on failure the transaction is
             // rolled back and nothing is printed.
-            bool bResult = DataCRUD.SaveSettlement(TyhbVPHkq9);
+            bool bResult = DataCRUD.SaveSettlement(m_settlement);
             if (bResult)
             {
                 DataMgr.Instance.Commit();
                 PublicFunc.PlayOKSound();
-                PrinterHandler.DoPrintSettlement(TyhbVPHkq9.ID);
+                PrinterHandler.DoPrintSettlement(m_settlement.ID);
 
                 // The end of the settled shift becomes the last off-duty time, where the next
                 // shift starts.
-                SysCfg.SetLastSettleTime((DateTime)vppwfaCuP.EditValue);
+                SysCfg.SetLastSettleTime((DateTime)dteEndTime.EditValue);
                 PostFunc(null);
             }
             else
@@ -57,7 +57,7 @@ namespace obriTro.Basic
 
         protected object GetPrintTicket()
         {
-            return TicketBuilder.GetTicketSettlement(TyhbVPHkq9.ID);
+            return TicketBuilder.GetTicketSettlement(m_settlement.ID);
         }
 
         public object ExecSubProc(string szCmdLine, params object[] args)

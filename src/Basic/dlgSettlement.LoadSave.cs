@@ -31,33 +31,33 @@ namespace obriTro.Basic
 
         private void dlgSettlement_Load(object sender, EventArgs e)
         {
-            DevHelper.InitDateTimeEdit(this.JKVDnCiUh);
+            DevHelper.InitDateTimeEdit(this.dteStartTime);
             this.InitHelp();
             // A new shift runs from the last settlement up to now. For a stored record both are
             // replaced by the saved shift times.
-            this.JKVDnCiUh.DateTime = SysCfg.LastOffDutyTime;
-            this.vppwfaCuP.DateTime = DateTime.Now;
-            this.vppwfaCuP.Focus();
-            this.U7MzEuoaf.Text = DataUser.CurrentUser.姓名;
+            this.dteStartTime.DateTime = SysCfg.LastOffDutyTime;
+            this.dteEndTime.DateTime = DateTime.Now;
+            this.dteEndTime.Focus();
+            this.txtCashier.Text = DataUser.CurrentUser.姓名;
             // In edit mode the stored record replaces the current user's name and both times, and
             // figures come from the record instead of being recomputed.
             if (this.m_bIsEdit)
             {
-                this.TyhbVPHkq9 = DataCRUD.GetSettlementInfo(this.m_nEditID);
-                this.U7MzEuoaf.Text = this.TyhbVPHkq9.收银员;
-                this.JKVDnCiUh.EditValue = this.TyhbVPHkq9.上班时间;
-                this.vppwfaCuP.EditValue = this.TyhbVPHkq9.下班时间;
-                this.dvXLcvap2.Text = this.TyhbVPHkq9.备注;
+                this.m_settlement = DataCRUD.GetSettlementInfo(this.m_nEditID);
+                this.txtCashier.Text = this.m_settlement.收银员;
+                this.dteStartTime.EditValue = this.m_settlement.上班时间;
+                this.dteEndTime.EditValue = this.m_settlement.下班时间;
+                this.txtRemark.Text = this.m_settlement.备注;
                 this.SetInfoToUI();
-                this.uXZdbSsWw.Enabled = false;
-                this.IrkY2xMfG.Enabled = false;
+                this.btnStat.Enabled = false;
+                this.btnSave.Enabled = false;
             }
         }
 
         private void InitHelp()
         {
             HelpManager.Instance.SetHelp(this, HelpType.交班结算);
-            HelpManager.Instance.SetHelpButton(this.lKMkRvY6e, HelpType.交班结算);
+            HelpManager.Instance.SetHelpButton(this.btnHelp, HelpType.交班结算);
         }
 
         private void SetReadOnly(bool bReadOnly)
@@ -66,7 +66,7 @@ namespace obriTro.Basic
 
         protected void GetInfo()
         {
-            this.TyhbVPHkq9 = new SettlementInfo();
+            this.m_settlement = new SettlementInfo();
             string strWhere = "";
             // When sales-only settlement is on, the sales and returns queries are narrowed by the
             // cashier's name. Single quotes are doubled because the name is formatted straight
@@ -78,13 +78,13 @@ namespace obriTro.Basic
             }
             // These casts throw if either date editor is empty, so both must hold a value before
             // totals are gathered.
-            DateTime time = (DateTime) this.JKVDnCiUh.EditValue;
-            DateTime time2 = (DateTime) this.vppwfaCuP.EditValue;
-            this.TyhbVPHkq9.时间 = DateTime.Now;
-            this.TyhbVPHkq9.收银员 = DataUser.CurrentUser.姓名;
-            this.TyhbVPHkq9.上班时间 = time;
-            this.TyhbVPHkq9.下班时间 = time2;
-            this.TyhbVPHkq9.备注 = this.dvXLcvap2.Text.Trim();
+            DateTime time = (DateTime) this.dteStartTime.EditValue;
+            DateTime time2 = (DateTime) this.dteEndTime.EditValue;
+            this.m_settlement.时间 = DateTime.Now;
+            this.m_settlement.收银员 = DataUser.CurrentUser.姓名;
+            this.m_settlement.上班时间 = time;
+            this.m_settlement.下班时间 = time2;
+            this.m_settlement.备注 = this.txtRemark.Text.Trim();
 
             string str2 = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(169744), time.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(169928)), time2.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(169970)));
             DataTable table = DataMgr.Instance.ExecuteForTable(str2);
@@ -92,73 +92,73 @@ namespace obriTro.Basic
             // cells in a returned row become 0 or 0L through ConvertHelper.GetValue.
             if (table.Rows.Count > 0)
             {
-                this.TyhbVPHkq9.入库_商品数量 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170012)], 0.0);
-                this.TyhbVPHkq9.入库_商品金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170020)], 0.0);
+                this.m_settlement.入库_商品数量 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170012)], 0.0);
+                this.m_settlement.入库_商品金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170020)], 0.0);
             }
 
             str2 = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170028), time.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170214)), time2.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170256)));
             table = DataMgr.Instance.ExecuteForTable(str2);
             if (table.Rows.Count > 0)
             {
-                this.TyhbVPHkq9.出库_商品数量 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170298)], 0.0);
-                this.TyhbVPHkq9.出库_商品金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170306)], 0.0);
+                this.m_settlement.出库_商品数量 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170298)], 0.0);
+                this.m_settlement.出库_商品金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170306)], 0.0);
             }
 
             str2 = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170314), time.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170660)), time2.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170702)), strWhere);
             table = DataMgr.Instance.ExecuteForTable(str2);
             if (table.Rows.Count > 0)
             {
-                this.TyhbVPHkq9.销售_小票数量 = (long) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170744)], 0L);
-                this.TyhbVPHkq9.销售_商品数量 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170756)], 0.0);
-                this.TyhbVPHkq9.销售_零售金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170768)], 0.0);
-                this.TyhbVPHkq9.销售_折扣金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170780)], 0.0);
-                this.TyhbVPHkq9.销售_会员积分 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170792)], 0.0);
-                this.TyhbVPHkq9.销售_实收金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170804)], 0.0);
+                this.m_settlement.销售_小票数量 = (long) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170744)], 0L);
+                this.m_settlement.销售_商品数量 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170756)], 0.0);
+                this.m_settlement.销售_零售金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170768)], 0.0);
+                this.m_settlement.销售_折扣金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170780)], 0.0);
+                this.m_settlement.销售_会员积分 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170792)], 0.0);
+                this.m_settlement.销售_实收金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170804)], 0.0);
             }
 
             str2 = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(170816), time.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171098)), time2.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171140)), strWhere);
             table = DataMgr.Instance.ExecuteForTable(str2);
             if (table.Rows.Count > 0)
             {
-                this.TyhbVPHkq9.退货_小票数量 = (long) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171182)], 0L);
-                this.TyhbVPHkq9.退货_商品数量 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171194)], 0.0);
-                this.TyhbVPHkq9.退货_会员积分 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171206)], 0.0);
-                this.TyhbVPHkq9.退货_实退金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171218)], 0.0);
+                this.m_settlement.退货_小票数量 = (long) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171182)], 0L);
+                this.m_settlement.退货_商品数量 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171194)], 0.0);
+                this.m_settlement.退货_会员积分 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171206)], 0.0);
+                this.m_settlement.退货_实退金额 = (double) PublicFunc.IsNull(table.Rows[0][PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171218)], 0.0);
             }
             this.SetInfoToUI();
         }
 
         public void SetInfoToUI()
         {
-            this.bcr.Text = this.TyhbVPHkq9.入库_商品数量.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171230));
-            this.Ni0MsmiRd.Text = this.TyhbVPHkq9.入库_商品金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171244));
-            this.jQKbv0jMfB.Text = this.TyhbVPHkq9.出库_商品数量.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171250));
-            this.bcu.Text = this.TyhbVPHkq9.出库_商品金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171264));
-            this.QZwWjnx72.Text = this.TyhbVPHkq9.销售_商品数量.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171270));
-            this.KJdeBAiUc.Text = this.TyhbVPHkq9.销售_零售金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171284));
-            this.S2giV9lcb.Text = this.TyhbVPHkq9.销售_折扣金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171290));
-            this.bct.Text = this.TyhbVPHkq9.销售_小票数量.ToString();
-            this.BU7GjftHX.Text = this.TyhbVPHkq9.销售_会员积分.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171296));
-            this.u8Fpa1aka.Text = this.TyhbVPHkq9.销售_实收金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171308));
-            this.GNlqd0Se4.Text = this.TyhbVPHkq9.退货_商品数量.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171314));
-            this.Qv8lhqoHQ.Text = this.TyhbVPHkq9.退货_实退金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171328));
-            this.VcyQTEICF.Text = this.TyhbVPHkq9.退货_小票数量.ToString();
-            this.fcD9VQ5dw.Text = this.TyhbVPHkq9.退货_会员积分.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171334));
+            this.txtInQty.Text = this.m_settlement.入库_商品数量.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171230));
+            this.txtInMoney.Text = this.m_settlement.入库_商品金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171244));
+            this.txtOutQty.Text = this.m_settlement.出库_商品数量.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171250));
+            this.txtOutMoney.Text = this.m_settlement.出库_商品金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171264));
+            this.txtSaleQty.Text = this.m_settlement.销售_商品数量.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171270));
+            this.txtRetailMoney.Text = this.m_settlement.销售_零售金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171284));
+            this.txtDiscountMoney.Text = this.m_settlement.销售_折扣金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171290));
+            this.txtSaleBills.Text = this.m_settlement.销售_小票数量.ToString();
+            this.txtSalePoints.Text = this.m_settlement.销售_会员积分.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171296));
+            this.txtReceivedMoney.Text = this.m_settlement.销售_实收金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171308));
+            this.txtReturnQty.Text = this.m_settlement.退货_商品数量.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171314));
+            this.txtRefundMoney.Text = this.m_settlement.退货_实退金额.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171328));
+            this.txtReturnBills.Text = this.m_settlement.退货_小票数量.ToString();
+            this.txtReturnPoints.Text = this.m_settlement.退货_会员积分.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171334));
             // The ticket total adds sales and returns, while quantity, points and cash subtract
             // returns from sales. For example, 40 sales tickets and 3 return tickets show 43, and
             // 1200.00 taken less 80.00 refunded shows 1120.00.
-            this.qJ7oRXsLj.Text = (this.TyhbVPHkq9.销售_小票数量 + this.TyhbVPHkq9.退货_小票数量).ToString();
-            this.fkRNw0KMR.Text = (this.TyhbVPHkq9.销售_商品数量 - this.TyhbVPHkq9.退货_商品数量).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171346));
-            this.yEKOxqlNM.Text = (this.TyhbVPHkq9.销售_会员积分 - this.TyhbVPHkq9.退货_会员积分).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171360));
-            this.lOARMsC6U.Text = (this.TyhbVPHkq9.销售_实收金额 - this.TyhbVPHkq9.退货_实退金额).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171372));
+            this.txtTotalBills.Text = (this.m_settlement.销售_小票数量 + this.m_settlement.退货_小票数量).ToString();
+            this.txtTotalQty.Text = (this.m_settlement.销售_商品数量 - this.m_settlement.退货_商品数量).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171346));
+            this.txtTotalPoints.Text = (this.m_settlement.销售_会员积分 - this.m_settlement.退货_会员积分).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171360));
+            this.txtTotalMoney.Text = (this.m_settlement.销售_实收金额 - this.m_settlement.退货_实退金额).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171372));
         }
 
         private void btnStat_Click(object sender, EventArgs e)
         {
-            string str = this.if0xGKLDm.Text.Trim();
+            string str = this.txtPassword.Text.Trim();
             if (DataUser.EncryptPassword(str) != DataUser.CurrentUser.密码)
             {
-                DevFunc.TextEditMsgError(this.if0xGKLDm, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171378));
+                DevFunc.TextEditMsgError(this.txtPassword, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171378));
                 return;
             }
             // Totals are recomputed only after the password check passes, so a wrong password
@@ -170,14 +170,14 @@ namespace obriTro.Basic
         private void btnSave_Click(object sender, EventArgs e)
         {
             // Saving requires totals from a successful check, or a record loaded for editing.
-            if (this.TyhbVPHkq9 == null)
+            if (this.m_settlement == null)
             {
                 PublicFunc.MsgError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171428));
                 return;
             }
             // Remarks are read again at save time because they may have changed after the totals
             // were gathered.
-            this.TyhbVPHkq9.备注 = this.dvXLcvap2.Text.Trim();
+            this.m_settlement.备注 = this.txtRemark.Text.Trim();
             // The record insert is committed in DoSubAfterSaveBill, which also prints the
             // settlement, marks the end of the shift and opens the drawer.
             DataMgr.Instance.BeginTrans();
@@ -186,8 +186,8 @@ namespace obriTro.Basic
                 PublicFunc.MsgError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(171454));
                 return;
             }
-            this.uXZdbSsWw.Enabled = false;
-            this.IrkY2xMfG.Enabled = false;
+            this.btnStat.Enabled = false;
+            this.btnSave.Enabled = false;
         }
     }
 }

@@ -15,15 +15,15 @@ namespace obriTro.Basic {
         #region 内部操作
         private void btnViewSaling_Click(object e, EventArgs f) {
             // A null record or an ID of zero or less means no saved settlement exists yet.
-            if (TyhbVPHkq9 == null || TyhbVPHkq9.ID <= 0) {
+            if (m_settlement == null || m_settlement.ID <= 0) {
                 PublicFunc.MsgError("请选择要查看的对象.");
                 return;
             }
-            bdf(TyhbVPHkq9.ID);
+            ShowSaleDetail(m_settlement.ID);
         }
 
         private void btnExport_Click(object sender, EventArgs e) {
-            if (TyhbVPHkq9 == null || TyhbVPHkq9.ID <= 0) {
+            if (m_settlement == null || m_settlement.ID <= 0) {
                 PublicFunc.MsgError("请选择要导出的对象.");
                 return;
             }
@@ -31,16 +31,16 @@ namespace obriTro.Basic {
 
             // The default name is the cashier plus the time to the second, so repeated exports of
             // one shift get distinct names.
-            string sFileName=string.Format("{0}_{1}", TyhbVPHkq9.收银员, DateTime.Now.ToString("yyyyMMddHHmmss"));
-            string sContent=(string)bdg(TyhbVPHkq9.ID);
+            string sFileName=string.Format("{0}_{1}", m_settlement.收银员, DateTime.Now.ToString("yyyyMMddHHmmss"));
+            string sContent=(string)GetSettlementTicket(m_settlement.ID);
 
             SaveFileDialog dlg=new SaveFileDialog();
-            Q0PFkLbgcrPFx8EuGflS(dlg, sFileName);
-            gala4Ibg7Q4bUyqROcYe(dlg, "所有文件|*.*");
+            SetFileName(dlg, sFileName);
+            SetFilter(dlg, "所有文件|*.*");
             // Cancelling writes nothing.
-            if (bdh(dlg) != DialogResult.OK) return;
+            if (ShowSaveDialog(dlg) != DialogResult.OK) return;
 
-            qN6JFQbgqBNK0pJDMR3Q(sContent, QYoVbJbgE9D0f0LTW9J3(dlg));
+            WriteFile(sContent, GetFileName(dlg));
         }
 
         #endregion

@@ -342,7 +342,7 @@ namespace obriTro.Tests
             string user = NewUser("statclerk", "pw", 2).姓名;
             var dlg = new Basic.dlgSettlement();
             Click(dlg, "dlgSettlement_Load");
-            Ui.Field<TextEdit>(dlg, "if0xGKLDm").Text = "bad";
+            Ui.Field<TextEdit>(dlg, "txtPassword").Text = "bad";
             Ui.Answering(DialogResult.OK, () => Click(dlg, "btnStat_Click"));
             var seen = Ui.Answering(DialogResult.OK, () => Click(dlg, "btnSave_Click"));
             Assert.Single(seen);
