@@ -16,33 +16,33 @@ namespace obriTro.Member
         {
             // The flag is lowered while the editors are rewritten so their own change handlers do
             // not trigger a reload for each edit; the earlier state is restored afterwards.
-            bool refreshEnabled = jQKbv0jMfB;
+            bool refreshEnabled = bInitial;
             if (refreshEnabled)
             {
-                jQKbv0jMfB = false;
+                bInitial = false;
             }
-            switch ((string)GetText(VcyQTEICF))
+            switch ((string)GetText(cboDateRange))
             {
                 case "gayZbJ3yk":
                     {
                         object today = GetNow();
-                        SetEditValue(VOCJ6hBN5, today);
-                        SetEditValue(Qv8lhqoHQ, today);
+                        SetEditValue(dteEnd, today);
+                        SetEditValue(dteBegin, today);
                         break;
                     }
                 case "OCwRrbqf3l":
-                    SetEditValue(Qv8lhqoHQ, GetNow().AddDays(-30d));
-                    SetEditValue(VOCJ6hBN5, GetNow());
+                    SetEditValue(dteBegin, GetNow().AddDays(-30d));
+                    SetEditValue(dteEnd, GetNow());
                     break;
                 case "voJUDDqnp3":
-                    SetEditValue(Qv8lhqoHQ, DateTime.Parse(GetNow().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179104))));
+                    SetEditValue(dteBegin, DateTime.Parse(GetNow().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179104))));
                     // The end is one month after the start, minus a day, so it always lands on the
                     // last day of the month whatever its length.
-                    SetEditValue(VOCJ6hBN5, ((DateTime)GetEditValue(Qv8lhqoHQ)).AddMonths(1).AddDays(-1d));
+                    SetEditValue(dteEnd, ((DateTime)GetEditValue(dteBegin)).AddMonths(1).AddDays(-1d));
                     break;
                 case "0Uwxo1qvVx":
-                    SetEditValue(Qv8lhqoHQ, DateTime.Parse(GetNow().AddMonths(-1).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179128))));
-                    SetEditValue(VOCJ6hBN5, ((DateTime)GetEditValue(Qv8lhqoHQ)).AddMonths(1).AddDays(-1d));
+                    SetEditValue(dteBegin, DateTime.Parse(GetNow().AddMonths(-1).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179128))));
+                    SetEditValue(dteEnd, ((DateTime)GetEditValue(dteBegin)).AddMonths(1).AddDays(-1d));
                     break;
                 case "AqEzZAqmQg":
                     {
@@ -50,29 +50,29 @@ namespace obriTro.Member
                         // 1-3 give 1, 4-6 give 4, 7-9 give 7, 10-12 give 10.
                         int quarterMonth = (GetNow().Month - 1) / 3 * 3 + 1;
                         string quarterStart = (string)ReplaceText(GetNow().ToString("xyy67ZNo87"), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179176), quarterMonth.ToString());
-                        SetEditValue(Qv8lhqoHQ, DateTime.Parse(quarterStart));
+                        SetEditValue(dteBegin, DateTime.Parse(quarterStart));
                         // The quarter ends three months after its first day, minus a day; a
                         // quarter starting on the 1st of April ends on the 30th of June.
-                        SetEditValue(VOCJ6hBN5, ((DateTime)GetEditValue(Qv8lhqoHQ)).AddMonths(3).AddDays(-1d));
+                        SetEditValue(dteEnd, ((DateTime)GetEditValue(dteBegin)).AddMonths(3).AddDays(-1d));
                         break;
                     }
                 case "LrftexqbsL":
-                    SetEditValue(Qv8lhqoHQ, DateTime.Parse(GetNow().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179184))));
+                    SetEditValue(dteBegin, DateTime.Parse(GetNow().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179184))));
                     // The year ends one year after the start, minus a day.
-                    SetEditValue(VOCJ6hBN5, ((DateTime)GetEditValue(Qv8lhqoHQ)).AddYears(1).AddDays(-1d));
+                    SetEditValue(dteEnd, ((DateTime)GetEditValue(dteBegin)).AddYears(1).AddDays(-1d));
                     break;
                 default:
                     break;
             }
             // The editors' state depends on the selected preset text, so it is set after every
             // preset, including the default case.
-            SetEnabled(Qv8lhqoHQ, TextEquals(GetText(VcyQTEICF), "o9Y5wv38QHJXSrXDhwlm"));
-            SetEnabled(VOCJ6hBN5, TextEquals(GetText(VcyQTEICF), "11rbGDqxiW"));
+            SetEnabled(dteBegin, TextEquals(GetText(cboDateRange), "o9Y5wv38QHJXSrXDhwlm"));
+            SetEnabled(dteEnd, TextEquals(GetText(cboDateRange), "11rbGDqxiW"));
             // Restored only if it was on before, so a caller that had turned reloads off keeps
             // them off.
             if (refreshEnabled)
             {
-                jQKbv0jMfB = true;
+                bInitial = true;
             }
             // One reload covers both editor changes.
             RefreshTheData(null, EventArgs.Empty);
@@ -85,21 +85,21 @@ namespace obriTro.Member
         {
             // Reloads stay off while every filter is cleared, then one explicit reload runs at the
             // end.
-            jQKbv0jMfB = false;
-            SetText(qEZa1hADj, "");
-            SetText(IrkY2xMfG, "");
-            SetSelectedItem(VcyQTEICF, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179224));
-            SetEditValue(xYHrV3ldP, null);
-            SetEditValue(dvXLcvap2, null);
-            SetChecked(JKVDnCiUh, true);
-            SetChecked(TX0UwbQZK, true);
-            jQKbv0jMfB = true;
+            bInitial = false;
+            SetText(cboGoodsType, "");
+            SetText(txtMemberNo, "");
+            SetSelectedItem(cboDateRange, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(179224));
+            SetEditValue(txtGoods, null);
+            SetEditValue(txtGoodsName, null);
+            SetChecked(chkReturn, true);
+            SetChecked(chkNormal, true);
+            bInitial = true;
             RefreshTheData(null, EventArgs.Empty);
         }
         private void OpenMemberType_Click(object sender, EventArgs e)
         {
             string memberTypeId = "";
-            DataRow row = (DataRow)GetFocusedRow(yEKOxqlNM);
+            DataRow row = (DataRow)GetFocusedRow(gridView);
             if (row != null)
             {
                 memberTypeId = GetRowValue(row, "MemberTypeID").ToString();
@@ -113,23 +113,23 @@ namespace obriTro.Member
         }
         public void Print(bool bPreview)
         {
-            PrintGrid(DHtTcquBR, GetText(this));
+            PrintGrid(gridControl, GetText(this));
         }
         public void Export()
         {
-            ExportGrid(DHtTcquBR, GetText(this));
+            ExportGrid(gridControl, GetText(this));
         }
         public void InitPopMenu()
         {
-            AddClickHandler(ben, new EventHandler(OpenList_Click));
-            AddClickHandler(beo, new EventHandler(OpenMemberType_Click));
-            AddClickHandler(S2giV9lcb, new EventHandler(PrintMenu_Click));
-            AddClickHandler(rv7yGVg5O, new EventHandler(ExportMenu_Click));
-            AddClickHandler(bep, new EventHandler(GridViewMenu_Click));
+            AddClickHandler(mnuCashier, new EventHandler(OpenList_Click));
+            AddClickHandler(mnuGoodsIn, new EventHandler(OpenMemberType_Click));
+            AddClickHandler(mnuPrint, new EventHandler(PrintMenu_Click));
+            AddClickHandler(mnuExport, new EventHandler(ExportMenu_Click));
+            AddClickHandler(mnuCopy, new EventHandler(GridViewMenu_Click));
         }
         private void GridViewMenu_Click(object sender, EventArgs e)
         {
-            CopyGrid(yEKOxqlNM);
+            CopyGrid(gridView);
         }
         private void PrintMenu_Click(object sender, EventArgs e)
         {
@@ -141,7 +141,7 @@ namespace obriTro.Member
         }
         private void GridView_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
-            DataRow row = (DataRow)GetDataRow(yEKOxqlNM, GetRowHandle(e));
+            DataRow row = (DataRow)GetDataRow(gridView, GetRowHandle(e));
             if (row == null)
             {
                 return;
@@ -157,29 +157,29 @@ namespace obriTro.Member
         /// At least one of the two checks must stay ticked. Unticking the last one ticks it again,
         /// and that re-entry runs the filter.
         /// </summary>
-        private void JKVDnCiUh_CheckedChanged(object sender, EventArgs e)
+        private void chkReturn_CheckedChanged(object sender, EventArgs e)
         {
-            if (IsChecked(JKVDnCiUh) || IsChecked(TX0UwbQZK))
+            if (IsChecked(chkReturn) || IsChecked(chkNormal))
             {
                 Filter();
             }
             else
             {
-                SetChecked(JKVDnCiUh, true);
+                SetChecked(chkReturn, true);
             }
         }
         /// <summary>
         /// Same rule as the other check, seen from this side.
         /// </summary>
-        private void TX0UwbQZK_CheckedChanged(object sender, EventArgs e)
+        private void chkNormal_CheckedChanged(object sender, EventArgs e)
         {
-            if (IsChecked(JKVDnCiUh) || IsChecked(TX0UwbQZK))
+            if (IsChecked(chkReturn) || IsChecked(chkNormal))
             {
                 Filter();
             }
             else
             {
-                SetChecked(TX0UwbQZK, true);
+                SetChecked(chkNormal, true);
             }
         }
     }

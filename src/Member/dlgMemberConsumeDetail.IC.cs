@@ -10,17 +10,17 @@ namespace obriTro.Member
     // Controls, InitializeComponent and small helpers of the consumption detail (the Designer piece holds another field list).
     public partial class dlgMemberConsumeDetail
     {
-        private bool jQKbv0jMfB;
-        private GridControl DHtTcquBR;
-        private GridView yEKOxqlNM;
-        private GridColumn hBA6QLKxt, lKMkRvY6e, U7MzEuoaf, fcD9VQ5dw;
-        private ContextMenuStrip x8GIoKr48;
-        private ToolStripMenuItem ben, beo, S2giV9lcb, rv7yGVg5O, bep, iXhfniU76;
-        private ComboBoxEdit VcyQTEICF, qEZa1hADj;
-        private DateEdit Qv8lhqoHQ, VOCJ6hBN5;
-        private TextEdit IrkY2xMfG, xYHrV3ldP, dvXLcvap2;
-        private CheckEdit TX0UwbQZK, JKVDnCiUh;
-        private SimpleButton oNq0Rx3Vp;
+        private bool bInitial;
+        private GridControl gridControl;
+        private GridView gridView;
+        private GridColumn colCount, colProfitRate, colCost, colMoney;
+        private ContextMenuStrip contextMenu;
+        private ToolStripMenuItem mnuCashier, mnuGoodsIn, mnuPrint, mnuExport, mnuCopy, mnuHelp;
+        private ComboBoxEdit cboDateRange, cboGoodsType;
+        private DateEdit dteBegin, dteEnd;
+        private TextEdit txtMemberNo, txtGoods, txtGoodsName;
+        private CheckEdit chkNormal, chkReturn;
+        private SimpleButton btnHelp;
 
         private static DateTime GetNow() => DateTime.Now;
         private static object GetMain() => Main.Instance;
@@ -37,38 +37,38 @@ namespace obriTro.Member
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            yEKOxqlNM = new GridView();
-            DHtTcquBR = new GridControl { Dock = DockStyle.Fill, MainView = yEKOxqlNM };
-            yEKOxqlNM.GridControl = DHtTcquBR;
-            yEKOxqlNM.OptionsBehavior.Editable = false;
-            yEKOxqlNM.OptionsView.ShowFooter = true;
-            hBA6QLKxt = Col("数量"); fcD9VQ5dw = Col("金额"); U7MzEuoaf = Col("成本"); lKMkRvY6e = Col(DxConstant.ProfitRateFieldName);
-            foreach (GridColumn c in new[] { hBA6QLKxt, fcD9VQ5dw, U7MzEuoaf })
+            gridView = new GridView();
+            gridControl = new GridControl { Dock = DockStyle.Fill, MainView = gridView };
+            gridView.GridControl = gridControl;
+            gridView.OptionsBehavior.Editable = false;
+            gridView.OptionsView.ShowFooter = true;
+            colCount = Col("数量"); colMoney = Col("金额"); colCost = Col("成本"); colProfitRate = Col(DxConstant.ProfitRateFieldName);
+            foreach (GridColumn c in new[] { colCount, colMoney, colCost })
                 c.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
-            x8GIoKr48 = new ContextMenuStrip(components);
-            beo = new ToolStripMenuItem("商品入库"); ben = new ToolStripMenuItem("收银台"); bep = new ToolStripMenuItem("复制");
-            S2giV9lcb = new ToolStripMenuItem("打印"); rv7yGVg5O = new ToolStripMenuItem("导出"); iXhfniU76 = new ToolStripMenuItem("帮助");
-            x8GIoKr48.Items.AddRange(new ToolStripItem[] { beo, ben, new ToolStripSeparator(), bep, S2giV9lcb, rv7yGVg5O, iXhfniU76 });
-            DHtTcquBR.ContextMenuStrip = x8GIoKr48;
+            contextMenu = new ContextMenuStrip(components);
+            mnuGoodsIn = new ToolStripMenuItem("商品入库"); mnuCashier = new ToolStripMenuItem("收银台"); mnuCopy = new ToolStripMenuItem("复制");
+            mnuPrint = new ToolStripMenuItem("打印"); mnuExport = new ToolStripMenuItem("导出"); mnuHelp = new ToolStripMenuItem("帮助");
+            contextMenu.Items.AddRange(new ToolStripItem[] { mnuGoodsIn, mnuCashier, new ToolStripSeparator(), mnuCopy, mnuPrint, mnuExport, mnuHelp });
+            gridControl.ContextMenuStrip = contextMenu;
 
             PanelControl top = new PanelControl { Dock = DockStyle.Top, Height = 64 };
-            VcyQTEICF = new ComboBoxEdit(); Qv8lhqoHQ = new DateEdit(); VOCJ6hBN5 = new DateEdit(); qEZa1hADj = new ComboBoxEdit();
-            IrkY2xMfG = new TextEdit(); xYHrV3ldP = new TextEdit(); dvXLcvap2 = new TextEdit();
-            TX0UwbQZK = new CheckEdit { Checked = true }; JKVDnCiUh = new CheckEdit { Checked = true };
-            TX0UwbQZK.Properties.Caption = "正常"; JKVDnCiUh.Properties.Caption = "退货";
-            TX0UwbQZK.CheckedChanged += TX0UwbQZK_CheckedChanged;
-            JKVDnCiUh.CheckedChanged += JKVDnCiUh_CheckedChanged;
+            cboDateRange = new ComboBoxEdit(); dteBegin = new DateEdit(); dteEnd = new DateEdit(); cboGoodsType = new ComboBoxEdit();
+            txtMemberNo = new TextEdit(); txtGoods = new TextEdit(); txtGoodsName = new TextEdit();
+            chkNormal = new CheckEdit { Checked = true }; chkReturn = new CheckEdit { Checked = true };
+            chkNormal.Properties.Caption = "正常"; chkReturn.Properties.Caption = "退货";
+            chkNormal.CheckedChanged += chkNormal_CheckedChanged;
+            chkReturn.CheckedChanged += chkReturn_CheckedChanged;
             SimpleButton btnFilter = new SimpleButton { Text = "查询" }, btnReset = new SimpleButton { Text = "重置" };
-            oNq0Rx3Vp = new SimpleButton { Text = "帮助" };
+            btnHelp = new SimpleButton { Text = "帮助" };
             btnFilter.Click += FilterChanged;
             btnReset.Click += Reset_Click;
-            qEZa1hADj.SelectedIndexChanged += FilterChanged;
-            object[] items = { "日期", VcyQTEICF, 90, Qv8lhqoHQ, 110, "至", VOCJ6hBN5, 110, "类别", qEZa1hADj, 90, null,
-                "会员编号", IrkY2xMfG, 100, "商品", xYHrV3ldP, 90, "品名", dvXLcvap2, 100, TX0UwbQZK, 56, JKVDnCiUh, 56,
-                btnFilter, 56, btnReset, 56, oNq0Rx3Vp, 56 };
+            cboGoodsType.SelectedIndexChanged += FilterChanged;
+            object[] items = { "日期", cboDateRange, 90, dteBegin, 110, "至", dteEnd, 110, "类别", cboGoodsType, 90, null,
+                "会员编号", txtMemberNo, 100, "商品", txtGoods, 90, "品名", txtGoodsName, 100, chkNormal, 56, chkReturn, 56,
+                btnFilter, 56, btnReset, 56, btnHelp, 56 };
             Data.ThisPublic.LayoutQueryBar(top, items);
             ClientSize = new System.Drawing.Size(960, 540);
-            Controls.Add(DHtTcquBR);
+            Controls.Add(gridControl);
             Controls.Add(top);
             Name = "dlgMemberConsumeDetail";
             Text = "消费明细";
@@ -77,8 +77,8 @@ namespace obriTro.Member
 
         private GridColumn Col(string strField)
         {
-            GridColumn col = new GridColumn { Caption = strField, FieldName = strField, Visible = true, VisibleIndex = yEKOxqlNM.Columns.Count };
-            yEKOxqlNM.Columns.Add(col);
+            GridColumn col = new GridColumn { Caption = strField, FieldName = strField, Visible = true, VisibleIndex = gridView.Columns.Count };
+            gridView.Columns.Add(col);
             return col;
         }
     }

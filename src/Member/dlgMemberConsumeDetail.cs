@@ -30,7 +30,7 @@ namespace obriTro.Member
         public static void ShowDetail(string strMemberNo)
         {
             dlgMemberConsumeDetail dlg = new dlgMemberConsumeDetail();
-            dlg.IrkY2xMfG.Text = strMemberNo;
+            dlg.txtMemberNo.Text = strMemberNo;
             // A MinValue start selects period index 6 instead of fixed dates.
             dlg.SetDateRange(DateTime.MinValue, DateTime.MinValue);
             obriTro.Main.Instance.ShowMdiChild(dlg);
@@ -44,27 +44,27 @@ namespace obriTro.Member
 
         private void dlgMemberConsumeDetail_Load(object sender, System.EventArgs e)
         { 
-            DevFunc.InitGrid(yEKOxqlNM);
+            DevFunc.InitGrid(gridView);
 
             //init goods pattern
-            Data.ThisPublic.InitGoodsCountPattern(new GridColumn[] { hBA6QLKxt });
+            Data.ThisPublic.InitGoodsCountPattern(new GridColumn[] { colCount });
 
-            yEKOxqlNM.CustomDrawCell += new RowCellCustomDrawEventHandler(GridView_CustomDrawCell);
-            Data.ThisPublic.InitGoodsPartInfo(qEZa1hADj, GoodsPartInfo.类别);
+            gridView.CustomDrawCell += new RowCellCustomDrawEventHandler(GridView_CustomDrawCell);
+            Data.ThisPublic.InitGoodsPartInfo(cboGoodsType, GoodsPartInfo.类别);
 
             InitPopMenu();
             InitHelp();
 
             if (DataUser.HasPower(PowerType.其他功能_查看利润))
             {
-                lKMkRvY6e.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
+                colProfitRate.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
 
                 //用于汇总计算
-                yEKOxqlNM.CustomSummaryCalculate += new CustomSummaryEventHandler(GridView1_CustomSummaryCalculate); 
+                gridView.CustomSummaryCalculate += new CustomSummaryEventHandler(GridView1_CustomSummaryCalculate); 
 
                 if (Data.SysCfg.m_nProfitRateType == 1)
                 {
-                    lKMkRvY6e.Caption = DxConstant.ProfitRateCaption;
+                    colProfitRate.Caption = DxConstant.ProfitRateCaption;
                 }
             }
             else
@@ -72,24 +72,24 @@ namespace obriTro.Member
                 // Users without the view-profit right lose the cost and profit-rate columns. This
                 // happens before the layout is attached, so those columns are not restored from
                 // it.
-                yEKOxqlNM.Columns.Remove(U7MzEuoaf);
-                yEKOxqlNM.Columns.Remove(lKMkRvY6e);
+                gridView.Columns.Remove(colCost);
+                gridView.Columns.Remove(colProfitRate);
             }
 
-            DevColumnConfig.Instance.InitGridColumnConfig(yEKOxqlNM, x8GIoKr48, this.Name);
+            DevColumnConfig.Instance.InitGridColumnConfig(gridView, contextMenu, this.Name);
 
             // The flag is set only after the grid, combos and columns are ready. Edit-value and
             // selection events raised earlier in InitUI then return without querying.
-            jQKbv0jMfB = true;
+            bInitial = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
         private void InitHelp()
         {
             HelpManager.Instance.Add(this, HelpType.会员消费明细);
-            HelpManager.Instance.AddClick(oNq0Rx3Vp, HelpType.会员消费明细);
-            HelpManager.Instance.AddClick(iXhfniU76, HelpType.会员消费明细);
-            VcyQTEICF.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            HelpManager.Instance.AddClick(btnHelp, HelpType.会员消费明细);
+            HelpManager.Instance.AddClick(mnuHelp, HelpType.会员消费明细);
+            cboDateRange.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
         }
 
         private void GridView1_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e)
@@ -97,7 +97,7 @@ namespace obriTro.Member
             // The grid can raise summary events while the form is still being built, before the
             // flag is set at the end of Load. Until then the sale and cost summaries may not hold
             // values ready for the casts below.
-            if (!jQKbv0jMfB)
+            if (!bInitial)
                 return;
 
             GridColumnSummaryItem element = e.Item as GridColumnSummaryItem;
@@ -107,8 +107,8 @@ namespace obriTro.Member
             if (element.FieldName != DxConstant.ProfitRateFieldName && element.FieldName != DxConstant.ProfitRateAltFieldName)
                 return;
 
-            decimal saleTotal = (decimal)fcD9VQ5dw.SummaryItem.SummaryValue;
-            decimal costTotal = (decimal)U7MzEuoaf.SummaryItem.SummaryValue;
+            decimal saleTotal = (decimal)colMoney.SummaryItem.SummaryValue;
+            decimal costTotal = (decimal)colCost.SummaryItem.SummaryValue;
             // With zero sales the rate is 0 rather than a division by zero. With sales 200 and
             // cost 150 the rate is (200-150)/200 = 0.25.
             decimal rate = saleTotal == 0 ? 0 : (saleTotal - costTotal) / saleTotal;
@@ -119,60 +119,60 @@ namespace obriTro.Member
 
         public void RefreshTheData(object sender, System.EventArgs e)
         {
-            if (!jQKbv0jMfB)
+            if (!bInitial)
                 return;
 
             string strSql = String.Format(DxConstant.ConsumeDetailSql, new object[0]);
 
             // The date condition is added only when a dated period is chosen. It must go before
             // the tail so the tail still closes the statement.
-            if (VcyQTEICF.Text != DxConstant.PeriodNoDateFilter)
+            if (cboDateRange.Text != DxConstant.PeriodNoDateFilter)
             {
-                strSql += String.Format(DxConstant.SaleDateRangeFormat, DevDateEdit.FormatBetweenDate(Qv8lhqoHQ, VOCJ6hBN5));
+                strSql += String.Format(DxConstant.SaleDateRangeFormat, DevDateEdit.FormatBetweenDate(dteBegin, dteEnd));
             }
 
             strSql += DxConstant.ConsumeDetailSqlTail;
 
             DataTable tb = obriTro.Data.DataMgr.Instance.ExecuteForTable(strSql);
 
-            DHtTcquBR.DataSource = tb;
+            gridControl.DataSource = tb;
             Filter();
         }
 
         protected void Filter()
         {
-            if (!jQKbv0jMfB)
+            if (!bInitial)
                 return;
 
             string strFiter = ""; 
 
-            if (qEZa1hADj.Text.Trim() != "")
+            if (cboGoodsType.Text.Trim() != "")
             {
-                strFiter += String.Format(DxConstant.FilterGoodsTypeFormat, EscapeFilterValue(qEZa1hADj.Text.Trim()));
+                strFiter += String.Format(DxConstant.FilterGoodsTypeFormat, EscapeFilterValue(cboGoodsType.Text.Trim()));
             }
 
-            if (IrkY2xMfG.Text.Trim() != "")
+            if (txtMemberNo.Text.Trim() != "")
             {
-                strFiter += String.Format(DxConstant.FilterMemberNoFormat, EscapeFilterValue(IrkY2xMfG.Text.Trim()));
+                strFiter += String.Format(DxConstant.FilterMemberNoFormat, EscapeFilterValue(txtMemberNo.Text.Trim()));
             }
 
-            if (xYHrV3ldP.EditValue != null && xYHrV3ldP.Text.Trim() != "")
+            if (txtGoods.EditValue != null && txtGoods.Text.Trim() != "")
             {
-                strFiter += String.Format(DxConstant.FilterGoodsFormat, EscapeFilterValue(xYHrV3ldP.Text.Trim()));
+                strFiter += String.Format(DxConstant.FilterGoodsFormat, EscapeFilterValue(txtGoods.Text.Trim()));
             }
 
-            if (dvXLcvap2.EditValue != null && dvXLcvap2.Text.Trim() != "")
+            if (txtGoodsName.EditValue != null && txtGoodsName.Text.Trim() != "")
             {
-                strFiter += String.Format(DxConstant.FilterGoodsNameFormat, EscapeFilterValue(dvXLcvap2.Text.Trim()));
+                strFiter += String.Format(DxConstant.FilterGoodsNameFormat, EscapeFilterValue(txtGoodsName.Text.Trim()));
             }
 
             // Checking both flag boxes or neither adds no flag clause, so both flag values are
             // shown. Only one box checked limits rows to that flag value (0 or 1).
-            if (TX0UwbQZK.Checked && !JKVDnCiUh.Checked)
+            if (chkNormal.Checked && !chkReturn.Checked)
             {
                 strFiter += String.Format(DxConstant.FilterFlagOffFormat, 0L);
             }
-            else if (!TX0UwbQZK.Checked && JKVDnCiUh.Checked)
+            else if (!chkNormal.Checked && chkReturn.Checked)
             {
                 strFiter += String.Format(DxConstant.FilterFlagOnFormat, 1L);
             }
@@ -190,7 +190,7 @@ namespace obriTro.Member
             // logged with the filter string and the previous view is kept.
             try
             {
-                (DHtTcquBR.DataSource as DataTable).DefaultView.RowFilter = strFiter;
+                (gridControl.DataSource as DataTable).DefaultView.RowFilter = strFiter;
             }
             catch (Exception ex)
             {
@@ -207,37 +207,37 @@ namespace obriTro.Member
 
         private void InitUI()
         {
-            Qv8lhqoHQ.EditValue = DateTime.Now;
-            VOCJ6hBN5.EditValue = DateTime.Now;
+            dteBegin.EditValue = DateTime.Now;
+            dteEnd.EditValue = DateTime.Now;
 
-            Qv8lhqoHQ.EditValueChanged += RefreshTheData;
-            VOCJ6hBN5.EditValueChanged += RefreshTheData;
+            dteBegin.EditValueChanged += RefreshTheData;
+            dteEnd.EditValueChanged += RefreshTheData;
 
-            VcyQTEICF.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption0);
-            VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption1);
-            VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption2);
-            VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption3);
-            VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption4);
-            VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption5);
-            VcyQTEICF.Properties.Items.Add(DxConstant.PeriodOption6);
+            cboDateRange.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            cboDateRange.Properties.Items.Add(DxConstant.PeriodOption0);
+            cboDateRange.Properties.Items.Add(DxConstant.PeriodOption1);
+            cboDateRange.Properties.Items.Add(DxConstant.PeriodOption2);
+            cboDateRange.Properties.Items.Add(DxConstant.PeriodOption3);
+            cboDateRange.Properties.Items.Add(DxConstant.PeriodOption4);
+            cboDateRange.Properties.Items.Add(DxConstant.PeriodOption5);
+            cboDateRange.Properties.Items.Add(DxConstant.PeriodOption6);
 
-            VcyQTEICF.SelectedIndexChanged += DateRange_Changed;
+            cboDateRange.SelectedIndexChanged += DateRange_Changed;
             // Setting the index raises SelectedIndexChanged. The handler is attached first so the
             // default period is applied.
-            VcyQTEICF.SelectedIndex = 1;
+            cboDateRange.SelectedIndex = 1;
         }
 
         private void SetDateRange(DateTime dtStart, DateTime dtEnd)
         {
             if (dtStart == System.DateTime.MinValue)
             {
-                VcyQTEICF.SelectedIndex = 6;
+                cboDateRange.SelectedIndex = 6;
             }
             else
             {
-                Qv8lhqoHQ.EditValue = dtStart;
-                VOCJ6hBN5.EditValue = dtEnd;
+                dteBegin.EditValue = dtStart;
+                dteEnd.EditValue = dtEnd;
             }
         }
     }
