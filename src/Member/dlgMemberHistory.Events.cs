@@ -16,31 +16,31 @@ namespace obriTro.Member
         /// </summary>
         private void DateRangeChanged(object sender, EventArgs e)
         {
-            bool bAutoSearch = I1dbckOGKq;
+            bool bAutoSearch = bInitial;
             if (bAutoSearch)
-                I1dbckOGKq = false;
+                bInitial = false;
 
-            string strTemp = n6ZtHA8dp.Text;
+            string strTemp = cboDateRange.Text;
             if (strTemp != null)
             {
                 switch (strTemp)
                 {
                     case "自选":
-                        vpDpNViJl.EditValue = N4XMyjqe4.EditValue = DateTime.Now;
+                        dteBegin.EditValue = dteEnd.EditValue = DateTime.Now;
                         break;
                     case "当天":
-                        vpDpNViJl.EditValue = DateTime.Now.AddDays(-30d);
-                        N4XMyjqe4.EditValue = DateTime.Now;
+                        dteBegin.EditValue = DateTime.Now.AddDays(-30d);
+                        dteEnd.EditValue = DateTime.Now;
                         break;
                     case "本月":
-                        vpDpNViJl.EditValue = ParseDate(DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278284)));
+                        dteBegin.EditValue = ParseDate(DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278284)));
                         // The end is one month after the start, minus one day, so it lands on the
                         // last day of that month, including 28 or 29 for February.
-                        N4XMyjqe4.EditValue = ((DateTime)vpDpNViJl.EditValue).AddMonths(1).AddDays(-1d);
+                        dteEnd.EditValue = ((DateTime)dteBegin.EditValue).AddMonths(1).AddDays(-1d);
                         break;
                     case "本季":
-                        vpDpNViJl.EditValue = ParseDate(DateTime.Now.AddMonths(-1).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278308)));
-                        N4XMyjqe4.EditValue = ((DateTime)vpDpNViJl.EditValue).AddMonths(1).AddDays(-1d);
+                        dteBegin.EditValue = ParseDate(DateTime.Now.AddMonths(-1).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278308)));
+                        dteEnd.EditValue = ((DateTime)dteBegin.EditValue).AddMonths(1).AddDays(-1d);
                         break;
                     case "本年":
                         {
@@ -49,15 +49,15 @@ namespace obriTro.Member
                             int iMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
                             string strBegin = DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278332))
                                     + PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278356) + iMonth.ToString();
-                            vpDpNViJl.EditValue = ParseDate(strBegin);
+                            dteBegin.EditValue = ParseDate(strBegin);
                             // The end date is three months after the start, minus one day. For
                             // example, a 7/1 start ends on 9/30.
-                            N4XMyjqe4.EditValue = ((DateTime)vpDpNViJl.EditValue).AddMonths(3).AddDays(-1d);
+                            dteEnd.EditValue = ((DateTime)dteBegin.EditValue).AddMonths(3).AddDays(-1d);
                         }
                         break;
                     case "近三月":
-                        vpDpNViJl.EditValue = ParseDate(DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278364)));
-                        N4XMyjqe4.EditValue = ((DateTime)vpDpNViJl.EditValue).AddYears(1).AddDays(-1d);
+                        dteBegin.EditValue = ParseDate(DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278364)));
+                        dteEnd.EditValue = ((DateTime)dteBegin.EditValue).AddYears(1).AddDays(-1d);
                         break;
                     case "近一月":
                         break;
@@ -66,10 +66,10 @@ namespace obriTro.Member
 
             // Both date editors are updated from the preset text after the switch. This happens
             // even when no case matched.
-            SetEnabled(vpDpNViJl, TextEquals(n6ZtHA8dp.Text, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278388)));
-            SetEnabled(N4XMyjqe4, TextEquals(n6ZtHA8dp.Text, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278396)));
+            SetEnabled(dteBegin, TextEquals(cboDateRange.Text, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278388)));
+            SetEnabled(dteEnd, TextEquals(cboDateRange.Text, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278396)));
             if (bAutoSearch)
-                I1dbckOGKq = true;
+                bInitial = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -82,15 +82,15 @@ namespace obriTro.Member
         {
             // The filters are reset with auto-search off, so clearing each field does not fire its
             // own refresh. The explicit call below then refreshes once.
-            I1dbckOGKq = false;
-            mxcb1YdA4k.EditValue = "";
-            kb9bHEV9Tx.EditValue = "";
-            sDdbFsi5LL.EditValue = "";
-            wi5yQ8HCQ.EditValue = "";
-            SetSelectedItem(n6ZtHA8dp, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278404));
-            WONVY2SkY.Checked = true;
-            IlQx4vrCq.Checked = true;
-            I1dbckOGKq = true;
+            bInitial = false;
+            cboMemberType.EditValue = "";
+            txtFilterMemberNo.EditValue = "";
+            txtMemberName.EditValue = "";
+            txtGoodsName.EditValue = "";
+            SetSelectedItem(cboDateRange, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278404));
+            chkInvalid.Checked = true;
+            chkNormal.Checked = true;
+            bInitial = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -110,7 +110,7 @@ namespace obriTro.Member
             // grid-level check, then user confirmation. Nothing is touched until all of them pass.
             if (!HasPowerWithMsg(PowerType.商品销售_删除))
                 return;
-            if (GetSelectedRowsCount(VsgYO6eKX) == 0)
+            if (GetSelectedRowsCount(gridView) == 0)
             {
                 ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278412));
                 return;
@@ -121,14 +121,14 @@ namespace obriTro.Member
                 return;
 
             bool bSuccess = true;
-            int[] iRows = VsgYO6eKX.GetSelectedRows();
+            int[] iRows = gridView.GetSelectedRows();
             int iFirstRow = iRows[0];
             // The same GetDb() object is passed here, on success, and on failure. The whole loop is
             // bracketed by these calls.
             BeginTrans(GetDb());
             for (int i = 0; i < iRows.Length; i++)
             {
-                DataRow drRow = VsgYO6eKX.GetDataRow(iRows[i]);
+                DataRow drRow = gridView.GetDataRow(iRows[i]);
                 string strCode = drRow[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278494)].ToString();
                 // The loop stops at the first code that fails. Rows after it are not attempted,
                 // and the failure branch below runs.
@@ -145,7 +145,7 @@ namespace obriTro.Member
                 RefreshAllForm(GetMain());
                 // Focus moves to the row before the first deleted one. When that first row is 0,
                 // the value passed is -1.
-                SetFocusedRowHandle(VsgYO6eKX, iFirstRow - 1);
+                SetFocusedRowHandle(gridView, iFirstRow - 1);
                 ShowSuccess(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278504));
             }
             else
@@ -157,12 +157,12 @@ namespace obriTro.Member
 
         public void Print(bool bPreview)
         {
-            PrintGrid(lcYoQUI0K, this.Text);
+            PrintGrid(gridControl, this.Text);
         }
 
         public void Export()
         {
-            ExportGrid(lcYoQUI0K, this.Text);
+            ExportGrid(gridControl, this.Text);
         }
 
         private void tsmPrint_Click(object sender, EventArgs e)
@@ -177,19 +177,19 @@ namespace obriTro.Member
 
         public void InitPopMenu()
         {
-            TfAXYjiZs.Click += new EventHandler(tsmDetail_Click);
-            k4x5gxc3D.Click += new EventHandler(tsmOpenRecord_Click);
-            sFKeSh4v4.Click += new EventHandler(tsmInterleaved_Click);
-            TApUQOc3A.Click += new EventHandler(tsmAutoSize_Click);
-            rxGqp7lvw.Click += new EventHandler(tsmDelete_Click);
-            UG788opP1.Click += new EventHandler(tsmPrint_Click);
-            MPIPyakAh.Click += new EventHandler(tsmToExcel_Click);
-            byi.Click += new EventHandler(tsmToggleFooter_Click);
+            mnuSaleDetail.Click += new EventHandler(tsmDetail_Click);
+            mnuPrintTicket.Click += new EventHandler(tsmOpenRecord_Click);
+            mnuCashier.Click += new EventHandler(tsmInterleaved_Click);
+            mnuGoodsIn.Click += new EventHandler(tsmAutoSize_Click);
+            mnuDelete.Click += new EventHandler(tsmDelete_Click);
+            mnuPrint.Click += new EventHandler(tsmPrint_Click);
+            mnuExport.Click += new EventHandler(tsmToExcel_Click);
+            mnuCopy.Click += new EventHandler(tsmToggleFooter_Click);
         }
 
         private void tsmToggleFooter_Click(object sender, EventArgs e)
         {
-            CopyGrid(VsgYO6eKX);
+            CopyGrid(gridView);
         }
 
         private void tsmDetail_Click(object sender, EventArgs e)
@@ -198,7 +198,7 @@ namespace obriTro.Member
             // silently here, while opening a record warns the user instead.
             if (!HasPowerWithMsg(PowerType.商品销售_明细))
                 return;
-            DataRow drRow = VsgYO6eKX.GetFocusedDataRow();
+            DataRow drRow = gridView.GetFocusedDataRow();
             if (drRow == null)
                 return;
             string strName = drRow[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278542)].ToString();
@@ -207,7 +207,7 @@ namespace obriTro.Member
 
         private void tsmOpenRecord_Click(object sender, EventArgs e)
         {
-            DataRow drRow = VsgYO6eKX.GetFocusedDataRow();
+            DataRow drRow = gridView.GetFocusedDataRow();
             if (drRow == null)
             {
                 ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278552));
@@ -219,7 +219,7 @@ namespace obriTro.Member
 
         private void DetailShortcut(object sender, EventArgs e)
         {
-            PerformClick(TfAXYjiZs);
+            PerformClick(mnuSaleDetail);
         }
 
         private void AutoCheckedChanged(object sender, EventArgs e)
@@ -227,12 +227,12 @@ namespace obriTro.Member
             // At least one of the two checkboxes must stay checked. If the user clears the last
             // one, it is checked again, which raises this event once more and runs Filter with a
             // valid state.
-            if (WONVY2SkY.Checked || IlQx4vrCq.Checked)
+            if (chkInvalid.Checked || chkNormal.Checked)
             {
                 Filter();
                 return;
             }
-            WONVY2SkY.Checked = true;
+            chkInvalid.Checked = true;
         }
 
         /// <summary>
@@ -241,12 +241,12 @@ namespace obriTro.Member
         /// </summary>
         private void AutoCheckChanged(object sender, EventArgs e)
         {
-            if (WONVY2SkY.Checked || IlQx4vrCq.Checked)
+            if (chkInvalid.Checked || chkNormal.Checked)
             {
                 Filter();
                 return;
             }
-            IlQx4vrCq.Checked = true;
+            chkNormal.Checked = true;
         }
     #endregion
     }

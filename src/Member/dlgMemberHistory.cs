@@ -26,7 +26,7 @@ namespace obriTro.Member
 		{
 			dlgMemberHistory f = new dlgMemberHistory();
 
-			f.kb9bHEV9Tx.Text = strMemberNo;
+			f.txtFilterMemberNo.Text = strMemberNo;
 			// A MinValue start date selects combo entry 6 instead of setting the two date pickers.
 			f.SetDateRange(DateTime.MinValue, DateTime.MinValue);
 
@@ -47,16 +47,16 @@ namespace obriTro.Member
 
 		private void dlgMemberHistory_Load(object sender, EventArgs e)
 		{
-			ZalneNex.Dev.DevFunc.InitGrid(VsgYO6eKX);
+			ZalneNex.Dev.DevFunc.InitGrid(gridView);
 
 			#region  货满量格式化
 			DevExpress.XtraGrid.Columns.GridColumn[] columns = new DevExpress.XtraGrid.Columns.GridColumn[1];
-			columns[0] = JwwWdKVso;
+			columns[0] = colCount;
 			obriTro.Data.ThisPublic.InitGoodsCountPattern(columns);
 			#endregion
 
-			VsgYO6eKX.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(GridView_CustomDrawCell);
-			obriTro.Data.ThisPublic.InitMemberTypeInfo(mxcb1YdA4k);
+			gridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(GridView_CustomDrawCell);
+			obriTro.Data.ThisPublic.InitMemberTypeInfo(cboMemberType);
 
 			InitPopMenu();    // 初始化上下文菜单
 			InitHelpContext();
@@ -65,20 +65,20 @@ namespace obriTro.Member
 			{
 				// The column is removed before the saved layout is loaded, so users without profit
 				// rights never see the cost.
-				VsgYO6eKX.Columns.Remove(hmF4m817r);    // 成本列
+				gridView.Columns.Remove(colCost);    // 成本列
 			}
 
-			ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(VsgYO6eKX, YdD04qbxe, this.Name);
+			ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView, contextMenu, this.Name);
 
 			// Refresh and filter return early until this flag is set, so events raised while the
 			// controls are set up run no queries.
-			I1dbckOGKq = true;
+			bInitial = true;
 			RefreshTheData(null, EventArgs.Empty);    // 加载表格框架数据方法，参数任意赋值
 		}
 
 		private void GridView_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
 		{
-			DataRow row = VsgYO6eKX.GetDataRow(e.RowHandle);
+			DataRow row = gridView.GetDataRow(e.RowHandle);
 			// The cast needs 单据状态 to come back as a 64-bit integer, which is how SQLite returns
 			// integer columns.
 			if (row != null && (long)row["单据状态"] == 1)
@@ -89,35 +89,35 @@ namespace obriTro.Member
 
 		private void InitControls()
 		{
-			vpDpNViJl.EditValue = DateTime.Today;
-			N4XMyjqe4.EditValue = DateTime.Today;
-			vpDpNViJl.EditValueChanged += new EventHandler(RefreshTheData);
-			N4XMyjqe4.EditValueChanged += new EventHandler(RefreshTheData);
+			dteBegin.EditValue = DateTime.Today;
+			dteEnd.EditValue = DateTime.Today;
+			dteBegin.EditValueChanged += new EventHandler(RefreshTheData);
+			dteEnd.EditValueChanged += new EventHandler(RefreshTheData);
 
-			n6ZtHA8dp.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-			n6ZtHA8dp.Properties.Items.Add("");
-			n6ZtHA8dp.Properties.Items.Add("");
-			n6ZtHA8dp.Properties.Items.Add("");
-			n6ZtHA8dp.Properties.Items.Add("");
-			n6ZtHA8dp.Properties.Items.Add("");
-			n6ZtHA8dp.Properties.Items.Add("");
-			n6ZtHA8dp.Properties.Items.Add("");
-			n6ZtHA8dp.SelectedIndexChanged += new EventHandler(DateRangeChanged);
+			cboDateRange.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+			cboDateRange.Properties.Items.Add("");
+			cboDateRange.Properties.Items.Add("");
+			cboDateRange.Properties.Items.Add("");
+			cboDateRange.Properties.Items.Add("");
+			cboDateRange.Properties.Items.Add("");
+			cboDateRange.Properties.Items.Add("");
+			cboDateRange.Properties.Items.Add("");
+			cboDateRange.SelectedIndexChanged += new EventHandler(DateRangeChanged);
 			// Setting the index here fires DateRangeChanged, but no query runs yet because the
 			// load flag is still unset.
-			n6ZtHA8dp.SelectedIndex = 1;
+			cboDateRange.SelectedIndex = 1;
 		}
 
 		private void SetDateRange(DateTime dtBegin, DateTime dtEnd)
 		{
 			if (dtBegin != DateTime.MinValue)
 			{
-				vpDpNViJl.EditValue = dtBegin;
-				N4XMyjqe4.EditValue = dtEnd;
+				dteBegin.EditValue = dtBegin;
+				dteEnd.EditValue = dtEnd;
 			}
 			else
 			{
-				n6ZtHA8dp.SelectedIndex = 6;
+				cboDateRange.SelectedIndex = 6;
 			}
 		}
 		#endregion
@@ -127,11 +127,11 @@ namespace obriTro.Member
 		{
 			#region  帮助内容
 			HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.会员积分历史);    // 加载对话框的帮助内容
-			HelpManager.Instance.AddClick(DgbfQfDPd, ZalneNex.Utility.HelpType.会员积分历史);    // 加载按钮的帮助内容
-			HelpManager.Instance.AddClick(dxY6C9e4w, ZalneNex.Utility.HelpType.会员积分历史);    // 加载上下文菜单的帮助内容
+			HelpManager.Instance.AddClick(btnHelp, ZalneNex.Utility.HelpType.会员积分历史);    // 加载按钮的帮助内容
+			HelpManager.Instance.AddClick(mnuHelp, ZalneNex.Utility.HelpType.会员积分历史);    // 加载上下文菜单的帮助内容
 			#endregion
 
-			obriTro.Data.ThisPublic.InitComboBox(n6ZtHA8dp);
+			obriTro.Data.ThisPublic.InitComboBox(cboDateRange);
 		}
 
 		#endregion
@@ -142,7 +142,7 @@ namespace obriTro.Member
 		/// </summary>
 		public void RefreshTheData(object sender, System.EventArgs e)
 		{
-			if (!I1dbckOGKq)
+			if (!bInitial)
 				return;
 
 			string strSQL = "";
@@ -150,7 +150,7 @@ namespace obriTro.Member
 
 			// Only the period combo's text decides whether the date bounds join the query; an
 			// empty selection loads every period.
-			if (n6ZtHA8dp.Text == "")
+			if (cboDateRange.Text == "")
 			{
 				strSQL = string.Format("SELECT a.开单时间 AS 录入日期, c.会员编号, c.会员积分, c.会员备注, d.会员姓名, d.会员类型, d.手机, d.固话, " +
 					"b.商品编号, b.品名, b.型号, b.颜色, b.单位, b.成本, b.数量, b.数量2, b.数量3, b.数量4, b.零售单价, b.金额, b.欠款, " +
@@ -158,8 +158,8 @@ namespace obriTro.Member
 					"FROM 零售开单主表 AS a INNER JOIN 零售开单细表 AS b ON a.单据编号=b.单据编号 " +
 					"INNER JOIN 会员积分 AS c ON a.单据编号=c.单据编号");
 
-				if (kb9bHEV9Tx.Text.Trim() != "")
-					strSQL = strSQL + string.Format(" AND c.会员编号='{0}'", kb9bHEV9Tx.Text.Trim().Replace("'", "''"));
+				if (txtFilterMemberNo.Text.Trim() != "")
+					strSQL = strSQL + string.Format(" AND c.会员编号='{0}'", txtFilterMemberNo.Text.Trim().Replace("'", "''"));
 
 				strSQL = strSQL + "";
 			}
@@ -172,10 +172,10 @@ namespace obriTro.Member
 					"INNER JOIN 会员积分 AS c ON a.单据编号=c.单据编号" +
 					" AND (a.开单时间>='{0}' OR c.开单时间>='{0}')" +    // 开单时间
 					" AND (a.开单时间 < '{1}' OR c.开单时间 <'{1}')",    // 开单时间
-					((DateTime)vpDpNViJl.EditValue).ToString(""), ((DateTime)N4XMyjqe4.EditValue).ToString(""));
+					((DateTime)dteBegin.EditValue).ToString(""), ((DateTime)dteEnd.EditValue).ToString(""));
 
-				if (kb9bHEV9Tx.Text.Trim() != "")
-					strSQL = strSQL + string.Format(" AND c.会员编号='{0}'", kb9bHEV9Tx.Text.Trim().Replace("'", "''"));
+				if (txtFilterMemberNo.Text.Trim() != "")
+					strSQL = strSQL + string.Format(" AND c.会员编号='{0}'", txtFilterMemberNo.Text.Trim().Replace("'", "''"));
 
 				strSQL = strSQL + "";
 			}
@@ -183,7 +183,7 @@ namespace obriTro.Member
 			// The data table is replaced on each refresh, so the view's row filter is lost and
 			// must be set again by Filter below.
 			dt = obriTro.Data.DataMgr.Instance.ExecuteForTable(strSQL);
-			lcYoQUI0K.DataSource = dt;    // 表格数据源
+			gridControl.DataSource = dt;    // 表格数据源
 
 			Filter();
 		}
@@ -199,28 +199,28 @@ namespace obriTro.Member
 		{
 			// The filter text has to start with " AND " on every clause, because the first five
 			// characters are cut off before use.
-			if (!I1dbckOGKq)
+			if (!bInitial)
 				return;
 
 			string strFilter = "";
 
-			if (mxcb1YdA4k.Text.Trim() != "")
-				strFilter = strFilter + string.Format(" AND 会员类型 = '{0}'", mxcb1YdA4k.Text.Trim());
+			if (cboMemberType.Text.Trim() != "")
+				strFilter = strFilter + string.Format(" AND 会员类型 = '{0}'", cboMemberType.Text.Trim());
 
-			if (kb9bHEV9Tx.Text.Trim() != "")
-				strFilter = strFilter + string.Format(" AND 会员编号 = '{0}'", kb9bHEV9Tx.Text.Trim());
+			if (txtFilterMemberNo.Text.Trim() != "")
+				strFilter = strFilter + string.Format(" AND 会员编号 = '{0}'", txtFilterMemberNo.Text.Trim());
 
-			if (sDdbFsi5LL.EditValue != null && sDdbFsi5LL.Text.Trim() != "")
-				strFilter = strFilter + string.Format(" AND 会员姓名 = '{0}'", sDdbFsi5LL.Text.Trim());
+			if (txtMemberName.EditValue != null && txtMemberName.Text.Trim() != "")
+				strFilter = strFilter + string.Format(" AND 会员姓名 = '{0}'", txtMemberName.Text.Trim());
 
-			if (wi5yQ8HCQ.Text.Trim() != "")
-				strFilter = strFilter + string.Format(" AND 品名 = '{0}'", wi5yQ8HCQ.Text.Trim());
+			if (txtGoodsName.Text.Trim() != "")
+				strFilter = strFilter + string.Format(" AND 品名 = '{0}'", txtGoodsName.Text.Trim());
 
 			// A status clause is added only when exactly one of the two boxes is checked; both or
 			// neither shows every slip.
-			if (IlQx4vrCq.Checked && !WONVY2SkY.Checked)
+			if (chkNormal.Checked && !chkInvalid.Checked)
 				strFilter = strFilter + string.Format("", 0L);
-			else if (!IlQx4vrCq.Checked && WONVY2SkY.Checked)
+			else if (!chkNormal.Checked && chkInvalid.Checked)
 				strFilter = strFilter + string.Format("", 1L);
 
 			// With no active clause the filter stays empty, which shows every row of the table.
@@ -231,7 +231,7 @@ namespace obriTro.Member
 			// the rows it had before.
 			try
 			{
-				(lcYoQUI0K.DataSource as DataTable).DefaultView.RowFilter = strFilter;
+				(gridControl.DataSource as DataTable).DefaultView.RowFilter = strFilter;
 			}
 			catch (Exception ex)
 			{
