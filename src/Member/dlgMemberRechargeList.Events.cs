@@ -18,39 +18,39 @@ namespace obriTro.Member
         {
             // The flag is saved here and set again at the end only if it was already set, so this
             // handler never turns it on by itself.
-            bool bRefresh = oN7bKTQ6K9;
+            bool bRefresh = bInitial;
             if ( bRefresh )
             {
-                oN7bKTQ6K9 = false;
+                bInitial = false;
             }
-            string sTime = this.L5B0oHS7R.Text;
+            string sTime = this.cboDateRange.Text;
             if ( sTime == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56528 ) )
             {// 今天
                 // The same boxed DateTime goes to both editors, so the range runs from today to
                 // today.
                 object today = DateTime.Now;
-                this.afWoqHxmK.EditValue = today;
-                this.pvwIClFCp.EditValue = today;
+                this.dteEnd.EditValue = today;
+                this.dteBegin.EditValue = today;
             }
             else if ( sTime == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56536 ) )
             {// 最近30天
-                this.pvwIClFCp.EditValue = DateTime.Now.AddDays( -30 );
-                this.afWoqHxmK.EditValue = DateTime.Now;
+                this.dteBegin.EditValue = DateTime.Now.AddDays( -30 );
+                this.dteEnd.EditValue = DateTime.Now;
             }
             else if ( sTime == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56548 ) )
             {
-                this.pvwIClFCp.EditValue = Convert.ToDateTime(
+                this.dteBegin.EditValue = Convert.ToDateTime(
                     DateTime.Now.ToString( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56588 ) ) );
                 // The end is one month after the start, less one day. For example, a start of 1
                 // Feb 2024 gives 29 Feb 2024.
-                this.afWoqHxmK.EditValue = ( (DateTime)this.pvwIClFCp.EditValue )
+                this.dteEnd.EditValue = ( (DateTime)this.dteBegin.EditValue )
                     .AddMonths( 1 ).AddDays( -1 );
             }
             else if ( sTime == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56556 ) )
             {
-                this.pvwIClFCp.EditValue = Convert.ToDateTime(
+                this.dteBegin.EditValue = Convert.ToDateTime(
                     DateTime.Now.AddMonths( -1 ).ToString( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56612 ) ) );
-                this.afWoqHxmK.EditValue = ( (DateTime)this.pvwIClFCp.EditValue )
+                this.dteEnd.EditValue = ( (DateTime)this.dteBegin.EditValue )
                     .AddMonths( 1 ).AddDays( -1 );
             }
             else if ( sTime == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56564 ) )
@@ -60,32 +60,32 @@ namespace obriTro.Member
                 int jidu = ( DateTime.Now.Month - 1 ) / 3 * 3 + 1;
                 string sttss = DateTime.Now.ToString( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56636 ) )
                     .Replace( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56660 ) , jidu.ToString( ) );
-                this.pvwIClFCp.EditValue = Convert.ToDateTime( sttss );
+                this.dteBegin.EditValue = Convert.ToDateTime( sttss );
                 // The end is three months after the quarter start, less one day. For example, 1
                 // Apr gives 30 Jun.
-                this.afWoqHxmK.EditValue = ( (DateTime)this.pvwIClFCp.EditValue )
+                this.dteEnd.EditValue = ( (DateTime)this.dteBegin.EditValue )
                     .AddMonths( 3 ).AddDays( -1 );
             }
             else if ( sTime == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56572 ) )
             {
-                this.pvwIClFCp.EditValue = Convert.ToDateTime(
+                this.dteBegin.EditValue = Convert.ToDateTime(
                     DateTime.Now.ToString( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56668 ) ) );
                 // The end is one year after the start, less one day. For example, 1 Jan gives 31
                 // Dec of the same year.
-                this.afWoqHxmK.EditValue = ( (DateTime)this.pvwIClFCp.EditValue )
+                this.dteEnd.EditValue = ( (DateTime)this.dteBegin.EditValue )
                     .AddYears( 1 ).AddDays( -1 );
             }
 
             // The two date editors can only be typed in when the combo text matches these options.
             // For the presets, they only show the computed range.
-            this.pvwIClFCp.Enabled =
-                this.L5B0oHS7R.Text == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56692 );
-            this.afWoqHxmK.Enabled =
-                this.L5B0oHS7R.Text == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56700 );
+            this.dteBegin.Enabled =
+                this.cboDateRange.Text == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56692 );
+            this.dteEnd.Enabled =
+                this.cboDateRange.Text == PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56700 );
 
             if ( bRefresh )
             {
-                oN7bKTQ6K9 = true;
+                bInitial = true;
             }
             // The list refreshes after every change of period, including options that match none
             // of the branches above and leave the dates unchanged.
@@ -101,17 +101,17 @@ namespace obriTro.Member
         {//重置
             // The flag is cleared while every filter control is reset and set again just before
             // the single refresh below.
-            oN7bKTQ6K9 = false;
-            this.hC9aD1HWG.Text = "";
-            this.O6KObmFcm.Text = "";
-            this.n7dRDGalE.EditValue = null;
-            this.QPjJ35TQC.SelectedIndex = 0;
-            this.F6b3c4qcu.Value = 0m;
-            this.qr.Text = "";
+            bInitial = false;
+            this.cboMemberType.Text = "";
+            this.txtCardNo.Text = "";
+            this.txtName.EditValue = null;
+            this.cboMoneyCompare.SelectedIndex = 0;
+            this.calcMoney.Value = 0m;
+            this.cboOperator.Text = "";
             // Setting the period combo here can raise its SelectedIndexChanged handler, which
             // recomputes the date editors.
-            this.L5B0oHS7R.EditValue = "全部时间";
-            oN7bKTQ6K9 = true;
+            this.cboDateRange.EditValue = "全部时间";
+            bInitial = true;
             this.RefreshTheData( null , EventArgs.Empty );
         }
 
@@ -123,7 +123,7 @@ namespace obriTro.Member
             if ( DataUser.HasPowerWithMsg( PowerType.会员管理_修改充值 ) )
             {
                 // With no focused row, nothing happens and no message is shown.
-                DataRow dr = this.aqJi3yKql.GetFocusedDataRow( );
+                DataRow dr = this.gridView.GetFocusedDataRow( );
                 if ( dr == null )
                 {
                     return;
@@ -148,7 +148,7 @@ namespace obriTro.Member
         {//新增
             if ( DataUser.HasPowerWithMsg( PowerType.会员管理_会员充值 ) )
             {
-                DataRow dr = this.aqJi3yKql.GetFocusedDataRow( );
+                DataRow dr = this.gridView.GetFocusedDataRow( );
                 if ( dr == null )
                 {
                     // Adding needs a focused row, because its ID is passed on. Without one, the
@@ -172,7 +172,7 @@ namespace obriTro.Member
                 return;
             }
             // This check also guards rows[0] below, which would throw on an empty selection.
-            if ( this.aqJi3yKql.SelectedRowsCount == 0 )
+            if ( this.gridView.SelectedRowsCount == 0 )
             {
                 ZalneNex.PublicFunc.MsgError( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56764 ) );
                 return;
@@ -187,7 +187,7 @@ namespace obriTro.Member
             }
 
             bool bOk = true;
-            int[] rows = this.aqJi3yKql.GetSelectedRows( );
+            int[] rows = this.gridView.GetSelectedRows( );
             // The first selected handle is kept so focus can be moved near the deleted rows once
             // they are gone.
             int iFirstRow = rows[ 0 ];
@@ -196,7 +196,7 @@ namespace obriTro.Member
             // false, so later rows are not attempted.
             for ( int i = 0 ; i < rows.Length ; i++ )
             {
-                DataRow dr = this.aqJi3yKql.GetDataRow( rows[ i ] );
+                DataRow dr = this.gridView.GetDataRow( rows[ i ] );
                 long iD = (long)dr[ "ID" ];
                 bOk = DataCRUD.DeleteMemberRechargeInfo( iD );
                 if ( !bOk )
@@ -211,7 +211,7 @@ namespace obriTro.Member
                 DataMgr.Instance.Commit( );
                 Main.Instance.RefreshAllForm( );
                 // Focus moves to the row just above the first deleted one.
-                this.aqJi3yKql.FocusedRowHandle = iFirstRow - 1;
+                this.gridView.FocusedRowHandle = iFirstRow - 1;
                 ZalneNex.PublicFunc.MsgSuccess( PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup( 56850 ) );
             }
             else
@@ -228,13 +228,13 @@ namespace obriTro.Member
         public void Print( bool bPreview )
         {
             // Print ignores bPreview and always passes the grid and the window title.
-            ThisPublic.Print( this.k3xAHVWt0 , this.Text );
+            ThisPublic.Print( this.gridControl , this.Text );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
         public void Export( )
         {
-            ThisPublic.Export( this.k3xAHVWt0 , this.Text );
+            ThisPublic.Export( this.gridControl , this.Text );
         }
         #endregion
 
@@ -257,25 +257,25 @@ namespace obriTro.Member
         {
             // Each handler is added once per call, so calling this more than once makes a click
             // run its handler more than once.
-            this.GM6Ze3dmM.Click += new EventHandler( menuRecharge_Click );
-            this.LWf6Q8aiL.Click += new EventHandler( menuEdit_Click );
-            this.uWseJt6ti.Click += new EventHandler( menuDelete_Click );
-            this.jKWkt4sEW.Click += new EventHandler( menuPrint_Click );
-            this.qn.Click += new EventHandler( menuExport_Click );
-            this.qq.Click += new EventHandler( menuGridAction_Click );
-            this.H8abF7FdHB.Click += new EventHandler( menuShowRecord_Click );
+            this.menuRecharge.Click += new EventHandler( menuRecharge_Click );
+            this.menuEdit.Click += new EventHandler( menuEdit_Click );
+            this.menuDelete.Click += new EventHandler( menuDelete_Click );
+            this.menuPrint.Click += new EventHandler( menuPrint_Click );
+            this.menuExport.Click += new EventHandler( menuExport_Click );
+            this.menuCopy.Click += new EventHandler( menuGridAction_Click );
+            this.menuShowRecord.Click += new EventHandler( menuShowRecord_Click );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
         private void menuGridAction_Click( object sender , EventArgs e )
         {
-            ThisPublic.Copy( this.aqJi3yKql );
+            ThisPublic.Copy( this.gridView );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
         private void OpenFocusedRow_Click( object sender , EventArgs e )
         {
-            DataRow dr = this.aqJi3yKql.GetFocusedDataRow( );
+            DataRow dr = this.gridView.GetFocusedDataRow( );
             if ( dr == null )
             {
                 return;
@@ -288,7 +288,7 @@ namespace obriTro.Member
         [MethodImpl( MethodImplOptions.NoInlining )]
         private void menuShowRecord_Click( object sender , EventArgs e )
         {
-            DataRow dr = this.aqJi3yKql.GetFocusedDataRow( );
+            DataRow dr = this.gridView.GetFocusedDataRow( );
             if ( dr == null )
             {
                 return;
@@ -300,7 +300,7 @@ namespace obriTro.Member
         [MethodImpl( MethodImplOptions.NoInlining )]
         private void ShowFocusedRowInfo_Click( object sender , EventArgs e )
         {
-            DataRow dr = this.aqJi3yKql.GetFocusedDataRow( );
+            DataRow dr = this.gridView.GetFocusedDataRow( );
             if ( dr == null )
             {
                 return;
@@ -312,7 +312,7 @@ namespace obriTro.Member
         [MethodImpl( MethodImplOptions.NoInlining )]
         private void InvokeEdit( object sender , EventArgs e )
         {
-            this.LWf6Q8aiL.PerformClick( );
+            this.menuEdit.PerformClick( );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]

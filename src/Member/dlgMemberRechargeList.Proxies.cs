@@ -618,7 +618,7 @@ namespace obriTro.Member
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void QueryRange(object e, DateTime f, DateTime m)
         {
-            ((dlgMemberRechargeList)e).TS5FHCyK7(f, m);
+            ((dlgMemberRechargeList)e).ApplyDateRange(f, m);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

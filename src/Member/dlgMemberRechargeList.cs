@@ -23,7 +23,7 @@ namespace obriTro.Member
         public static void ShowDetail(string strCardNo)
         {
             dlgMemberRechargeList dlg = new dlgMemberRechargeList();
-            dlg.O6KObmFcm.Text = strCardNo;
+            dlg.txtCardNo.Text = strCardNo;
             dlg.SetDateRange(DateTime.MinValue, DateTime.MaxValue);
             dlg.ShowDialog();
         }
@@ -43,25 +43,25 @@ namespace obriTro.Member
 
         private void dlgMemberRechargeList_Load(object sender, EventArgs e)
         {
-            InitGridView(aqJi3yKql);
-            InitMemberTypeCombo(hC9aD1HWG);
-            InitOperatorCombo(qr);
+            InitGridView(gridView);
+            InitMemberTypeCombo(cboMemberType);
+            InitOperatorCombo(cboOperator);
 
             // 金额条件
-            this.QPjJ35TQC.Properties.Items.AddRange(new object[] {
+            this.cboMoneyCompare.Properties.Items.AddRange(new object[] {
             "",
             ">=",
             "<=",
             "="});
-            this.QPjJ35TQC.SelectedIndex = 0;
+            this.cboMoneyCompare.SelectedIndex = 0;
 
             InitHelp();
             InitPopMenu();
-            InitColumnConfig(GetColumnConfig(), aqJi3yKql, WDvhMaQjD, this.Name);
+            InitColumnConfig(GetColumnConfig(), gridView, contextMenu, this.Name);
 
             // Until this flag is true, RefreshTheData and Filter return at once, so the date and
             // range events fired during construction run no query.
-            this.oN7bKTQ6K9 = true;
+            this.bInitial = true;
             this.RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -70,24 +70,24 @@ namespace obriTro.Member
         /// </summary>
         private void InitDateRange()
         {
-            pvwIClFCp.EditValue = DateTime.Now;
-            afWoqHxmK.EditValue = DateTime.Now;
+            dteBegin.EditValue = DateTime.Now;
+            dteEnd.EditValue = DateTime.Now;
             // Changing either date reloads the table from the database, not just the row filter.
-            pvwIClFCp.EditValueChanged += new EventHandler(RefreshTheData);
-            afWoqHxmK.EditValueChanged += new EventHandler(RefreshTheData);
+            dteBegin.EditValueChanged += new EventHandler(RefreshTheData);
+            dteEnd.EditValueChanged += new EventHandler(RefreshTheData);
 
-            L5B0oHS7R.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            L5B0oHS7R.Properties.Items.Add("日期范围1");
-            L5B0oHS7R.Properties.Items.Add("日期范围2");
-            L5B0oHS7R.Properties.Items.Add("日期范围3");
-            L5B0oHS7R.Properties.Items.Add("日期范围4");
-            L5B0oHS7R.Properties.Items.Add("日期范围5");
-            L5B0oHS7R.Properties.Items.Add("日期范围6");
-            L5B0oHS7R.Properties.Items.Add("全部");
-            L5B0oHS7R.SelectedIndexChanged += new EventHandler(cmbTime_SelectedIndexChanged);
+            cboDateRange.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            cboDateRange.Properties.Items.Add("日期范围1");
+            cboDateRange.Properties.Items.Add("日期范围2");
+            cboDateRange.Properties.Items.Add("日期范围3");
+            cboDateRange.Properties.Items.Add("日期范围4");
+            cboDateRange.Properties.Items.Add("日期范围5");
+            cboDateRange.Properties.Items.Add("日期范围6");
+            cboDateRange.Properties.Items.Add("全部");
+            cboDateRange.SelectedIndexChanged += new EventHandler(cmbTime_SelectedIndexChanged);
             // Selecting an index fires cmbTime_SelectedIndexChanged here, during construction, before the refresh flag is
             // set.
-            L5B0oHS7R.SelectedIndex = 1;
+            cboDateRange.SelectedIndex = 1;
         }
         #endregion
 
@@ -96,10 +96,10 @@ namespace obriTro.Member
         private void InitHelp()
         {
             AddHelp(GetHelpManager(), this, HelpType.会员充值统计);
-            AddHelpClick(GetHelpManager(), this.rG9HXCNCj, HelpType.会员充值统计);
-            AddHelpClick(GetHelpManager(), this.qo, HelpType.会员充值统计);
+            AddHelpClick(GetHelpManager(), this.btnHelp, HelpType.会员充值统计);
+            AddHelpClick(GetHelpManager(), this.menuHelp, HelpType.会员充值统计);
 
-            AddHelp(GetHelpManager(), L5B0oHS7R, HelpType.会员充值统计);
+            AddHelp(GetHelpManager(), cboDateRange, HelpType.会员充值统计);
         }
 
         #endregion
@@ -107,16 +107,16 @@ namespace obriTro.Member
         #region 刷新数据
         public void RefreshTheData(object sender, EventArgs e)
         {
-            if (!this.oN7bKTQ6K9) return;
+            if (!this.bInitial) return;
             string sql = string.Format("HQ_RECHARGE_LIST");
             // With "全部" selected no date condition is added and the whole recharge list is loaded.
-            if (L5B0oHS7R.Text != "全部")
+            if (cboDateRange.Text != "全部")
             {
-                sql += string.Format(" where {0}", SqlUtil.GetDateBetweenSql(pvwIClFCp, afWoqHxmK));
+                sql += string.Format(" where {0}", SqlUtil.GetDateBetweenSql(dteBegin, dteEnd));
             }
             sql += " order by " + FIELD_SLIPDATE;
             DataTable dtMain = DataMgr.Instance.ExecuteForTable(sql);
-            this.k3xAHVWt0.DataSource = dtMain;
+            this.gridControl.DataSource = dtMain;
 
             // The filter is applied again after each reload, because a new DataTable starts with
             // no RowFilter.
@@ -128,54 +128,54 @@ namespace obriTro.Member
         /// </summary>
         protected void Filter()
         {
-            if (!this.oN7bKTQ6K9) return;
+            if (!this.bInitial) return;
             // Every condition is added with a leading " and ", and the first one is removed below,
             // so the order of the blocks does not matter.
             string strWhere = "";
 
             // 充值柜员
-            if (hC9aD1HWG.Text.Trim() != "")
+            if (cboMemberType.Text.Trim() != "")
             {
-                strWhere += string.Format(" and {0} like '%{1}%'", FIELD_USER_NO, hC9aD1HWG.Text.Trim());
+                strWhere += string.Format(" and {0} like '%{1}%'", FIELD_USER_NO, cboMemberType.Text.Trim());
             }
 
             // 会员卡号
-            if (O6KObmFcm.Text.Trim() != "")
+            if (txtCardNo.Text.Trim() != "")
             {
-                strWhere += string.Format(" and {0} like '%{1}%'", FIELD_CARD_NO, O6KObmFcm.Text.Trim());
+                strWhere += string.Format(" and {0} like '%{1}%'", FIELD_CARD_NO, txtCardNo.Text.Trim());
             }
 
             // 会员姓名
-            if (n7dRDGalE.EditValue != null && n7dRDGalE.Text.Trim() != "")
+            if (txtName.EditValue != null && txtName.Text.Trim() != "")
             {
-                strWhere += string.Format(" and {0} like '%{1}%'", FIELD_N_CHNAME, n7dRDGalE.Text.Trim());
+                strWhere += string.Format(" and {0} like '%{1}%'", FIELD_N_CHNAME, txtName.Text.Trim());
             }
 
             // 充值柜员
-            if (qr.Text.Trim() != "")
+            if (cboOperator.Text.Trim() != "")
             {
-                strWhere += string.Format(" and {0}='{1}'", FIELD_USERNAME, qr.Text.Trim());
+                strWhere += string.Format(" and {0}='{1}'", FIELD_USERNAME, cboOperator.Text.Trim());
             }
 
-            if (wV5b1W37cZ.Text.Trim() != "")
+            if (txtPayType.Text.Trim() != "")
             {
-                strWhere += string.Format(" and " + FIELD_SHOP_NO + " like '%{0}%'", wV5b1W37cZ.Text.Trim());
+                strWhere += string.Format(" and " + FIELD_SHOP_NO + " like '%{0}%'", txtPayType.Text.Trim());
             }
 
             // 金额条件
-            int index = QPjJ35TQC.SelectedIndex;
+            int index = cboMoneyCompare.SelectedIndex;
             // Index 0 is the empty operator, so no amount condition is added; 1 to 3 match ">=",
             // "<=" and "=" in the order they were added.
             switch (index)
             {
                 case 1:
-                    strWhere += string.Format(" and MONEY>={0}", F6b3c4qcu.Value);
+                    strWhere += string.Format(" and MONEY>={0}", calcMoney.Value);
                     break;
                 case 2:
-                    strWhere += string.Format(" and MONEY<={0}", F6b3c4qcu.Value);
+                    strWhere += string.Format(" and MONEY<={0}", calcMoney.Value);
                     break;
                 case 3:
-                    strWhere += string.Format(" and MONEY={0}", F6b3c4qcu.Value);
+                    strWhere += string.Format(" and MONEY={0}", calcMoney.Value);
                     break;
             }
 
@@ -190,7 +190,7 @@ namespace obriTro.Member
             // filter text.
             try
             {
-                (k3xAHVWt0.DataSource as DataTable).DefaultView.RowFilter = strWhere;
+                (gridControl.DataSource as DataTable).DefaultView.RowFilter = strWhere;
             }
             catch (Exception ex)
             {
@@ -210,11 +210,11 @@ namespace obriTro.Member
             // ignored.
             if (dateStart == DateTime.MinValue)
             {
-                L5B0oHS7R.SelectedIndex = 6;
+                cboDateRange.SelectedIndex = 6;
                 return;
             }
-            pvwIClFCp.EditValue = dateStart;
-            afWoqHxmK.EditValue = dateEnd;
+            dteBegin.EditValue = dateStart;
+            dteEnd.EditValue = dateEnd;
         }
         #endregion
     }
