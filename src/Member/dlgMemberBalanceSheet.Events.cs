@@ -27,12 +27,12 @@ namespace obriTro.Member
             自定义 = 6
         }
 
-        private void bnf_CheckedChanged(object sender, EventArgs e)
+        private void FilterChanged(object sender, EventArgs e)
         {
             Filter();
         }
 
-        private void S59at0wQk_SelectedIndexChanged(object sender, EventArgs e)
+        private void dtpDateCondition_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The flag is cleared while both date editors are set, so their change handlers skip
             // refreshing and only the single refresh at the end runs.
@@ -120,7 +120,7 @@ namespace obriTro.Member
             RefreshTheData(null, EventArgs.Empty);
         }
 
-        private void dXWXaSUWi_EditValueChanged(object sender, EventArgs e)
+        private void lueMember_EditValueChanged(object sender, EventArgs e)
         {
             if (!bInitial)
             {
@@ -135,7 +135,7 @@ namespace obriTro.Member
             RefreshTheData(null, EventArgs.Empty);
         }
 
-        private void bnf_Click(object sender, EventArgs e)
+        private void checkEdit1_CheckedChanged(object sender, EventArgs e)
         {
             // The two check boxes keep at least one of them checked: unchecking the last one
             // re-checks the other instead of filtering.
@@ -149,7 +149,7 @@ namespace obriTro.Member
             }
         }
 
-        private void PxOzQt6gJ_Click(object sender, EventArgs e)
+        private void checkEdit2_CheckedChanged(object sender, EventArgs e)
         {
             if (checkEdit2.Checked || checkEdit1.Checked)
             {

@@ -55,12 +55,12 @@ namespace obriTro.Member
             Control[] row2 = { labelControl4, cbxCompare, calcValue, checkEdit1, checkEdit2, simpleButton1, simpleButton2, simpleButton3, simpleButton4, simpleButton5, btnHelp };
             Place(row1, 28);
             Place(row2, 58);
-            checkEdit1.CheckedChanged += bnf_Click;
-            checkEdit2.CheckedChanged += PxOzQt6gJ_Click;
-            lueMember.EditValueChanged += dXWXaSUWi_EditValueChanged;
-            txtbTransNo.EditValueChanged += bnf_CheckedChanged;
-            cbxCompare.SelectedIndexChanged += bnf_CheckedChanged;
-            simpleButton1.Click += bnf_CheckedChanged;
+            checkEdit1.CheckedChanged += checkEdit1_CheckedChanged;
+            checkEdit2.CheckedChanged += checkEdit2_CheckedChanged;
+            lueMember.EditValueChanged += lueMember_EditValueChanged;
+            txtbTransNo.EditValueChanged += FilterChanged;
+            cbxCompare.SelectedIndexChanged += FilterChanged;
+            simpleButton1.Click += FilterChanged;
             simpleButton2.Click += ResetCondition;
             simpleButton3.Click += Print;
             simpleButton4.Click += Export;

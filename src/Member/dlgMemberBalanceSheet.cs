@@ -121,7 +121,7 @@ namespace obriTro.Member
             dtpDateCondition.Properties.Items.Add("本季");
             dtpDateCondition.Properties.Items.Add("本年");
             dtpDateCondition.Properties.Items.Add("全部");
-            dtpDateCondition.SelectedIndexChanged += new EventHandler(S59at0wQk_SelectedIndexChanged);
+            dtpDateCondition.SelectedIndexChanged += new EventHandler(dtpDateCondition_SelectedIndexChanged);
             // Selecting an index here raises the change handler, which fills the anchor dates; the
             // default is the second entry.
             dtpDateCondition.SelectedIndex = 1;
