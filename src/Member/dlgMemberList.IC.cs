@@ -72,9 +72,9 @@ namespace obriTro.Member
             checkEdit1.Properties.Caption = "正常";
             checkEdit2.Properties.Caption = "冻结";
             checkEdit1.Checked = checkEdit2.Checked = true;
-            checkEdit1.CheckedChanged += YTDXnhpvb;
-            checkEdit2.CheckedChanged += qJ7oRXsLj;
-            cmbMemberType.SelectedIndexChanged += DHi3i2s88;
+            checkEdit1.CheckedChanged += checkEdit1_CheckedChanged;
+            checkEdit2.CheckedChanged += checkEdit2_CheckedChanged;
+            cmbMemberType.SelectedIndexChanged += cmbMemberType_SelectedIndexChanged;
             txtCardNumber.EditValueChanged += btnFilter_Click;
             txtMemberName.EditValueChanged += btnFilter_Click;
             simpleButton2.Click += btnFilter_Click;

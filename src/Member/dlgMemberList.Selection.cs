@@ -9,7 +9,7 @@ namespace obriTro.Member
 {
     public partial class dlgMemberList : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
     {
-        private void YTDXnhpvb(object e, EventArgs f)
+        private void checkEdit1_CheckedChanged(object e, EventArgs f)
         {
             if (this.checkEdit1.Checked)
             {
@@ -26,7 +26,7 @@ namespace obriTro.Member
             this.checkEdit1.Checked = true;
         }
 
-        private void qJ7oRXsLj(object e, EventArgs f)
+        private void checkEdit2_CheckedChanged(object e, EventArgs f)
         {
             if (this.checkEdit1.Checked)
             {
@@ -57,7 +57,7 @@ namespace obriTro.Member
             return (long)selectedRow["ID"];
         }
 
-        private void DHi3i2s88(object e, EventArgs f)
+        private void cmbMemberType_SelectedIndexChanged(object e, EventArgs f)
         {
             simpleButton2.PerformClick();
         }
