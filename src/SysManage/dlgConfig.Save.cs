@@ -156,7 +156,7 @@ namespace obriTro.SysManage
 
                 SysCfg.m_bAutoCleanBackupFile = c_bAutoCleanBackupFile.Checked;
 
-                SysCfg.m_nPrintAdditionalLinesCmd = (int)cb_PrintAdditionalLinesCmd.SelectedIndex;
+                SysCfg.m_nPrintAdditionalLinesCmd = cb_PrintAdditionalLinesCmd.SelectedIndex;
                 SysCfg.m_nPrintAdditionalLines =(int)cb_PrintAdditionalLines.Value;
 
                 SysCfg.m_bUseUnionPay = c_bUseUnionPay.Checked;
@@ -241,7 +241,7 @@ namespace obriTro.SysManage
             // A "Backup" subfolder with a trailing separator is appended, e.g. choosing D:\Data
             // gives D:\Data\Backup\. The path is only placed in the text box and is saved when the
             // settings are saved.
-            e_BackupPath.Text = Path.Combine((string)dlg.SelectedPath, "Backup\\");
+            e_BackupPath.Text = Path.Combine(dlg.SelectedPath, "Backup\\");
         }
     }
 }

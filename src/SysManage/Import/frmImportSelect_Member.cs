@@ -108,7 +108,7 @@ namespace obriTro.SysManage.Import
         {
             string fileName;
 
-            fileName = (string)this.txtFileName.Text;
+            fileName = this.txtFileName.Text;
             // Empty path is reported on the text box itself; the box is read-only, so only the
             // browse dialog fills it.
             if (DevFunc.TextEditMsgEmpty(this.txtFileName, "请选择要导入的Excel文件"))

@@ -77,7 +77,7 @@ namespace obriTro.SysManage.Import
             if (DevFunc.TextEditMsgEmpty(txt_File, ""))
                 return;
 
-            string sFile = (string)txt_File.Text;
+            string sFile = txt_File.Text;
 
             if (!File.Exists(sFile))
             {
