@@ -86,7 +86,7 @@ namespace obriTro.SysManage
 
         private void mePrintSetup_CheckedChanged(object sender, EventArgs e)    //  打印机使用的总开关
         {
-            SetControlEnabled(bp, IsBoxChecked(c_bUsePrinter));
+            SetControlEnabled(grpPrinter, IsBoxChecked(c_bUsePrinter));
         }
 
         private void m_ceCutType_CheckedChanged(object sender, EventArgs e)     //  切纸布局的总开关
