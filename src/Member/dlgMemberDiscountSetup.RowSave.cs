@@ -24,7 +24,7 @@ namespace obriTro.Member
         /// </summary>
         private void ApplyUpperGridOption(object sender, EventArgs e)
         {
-            DataTable table = iIdg1EFeebm23yinrPl(vmeJDI421) as DataTable;
+            DataTable table = iIdg1EFeebm23yinrPl(dgvLeftGrid) as DataTable;
             IEnumerator rows = (IEnumerator)bGrL6EF05yeg89ktnFK(YPdcfmFtx50PoBws24l(table));
             // The try/finally mirrors a foreach, releasing the enumerator if it is disposable even
             // when a row assignment throws.
@@ -52,7 +52,7 @@ namespace obriTro.Member
         /// </summary>
         private void ApplyLowerGridOption(object sender, EventArgs e)
         {
-            DataTable table = iIdg1EFeebm23yinrPl(lCtEUIUbH) as DataTable;
+            DataTable table = iIdg1EFeebm23yinrPl(dgvRightGrid) as DataTable;
             IEnumerator rows = (IEnumerator)bGrL6EF05yeg89ktnFK(YPdcfmFtx50PoBws24l(table));
             try
             {
@@ -93,7 +93,7 @@ namespace obriTro.Member
             // at once; it is only cleared at the end, so an exception thrown in between leaves it
             // set and blocks later edits.
             mwJbuic9fU = true;
-            DataRow row = (DataRow)p7H3GGFPtUra095TttW(vd, irZvlCF8cND98ZPTPMO(e));
+            DataRow row = (DataRow)p7H3GGFPtUra095TttW(gvRight, irZvlCF8cND98ZPTPMO(e));
             // Only edits to one column whose new value is a double are corrected; other columns,
             // and null or non-double values, fall through to the refresh untouched.
             if (we(WiiHDuFaUY2Uj4sLSoL(SEh4iIFm7WkpJhnIa5N(e)), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(70964))
@@ -111,7 +111,7 @@ namespace obriTro.Member
                     L7ycGmFTv2Hi9tGZavm(row, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(71004), (object)quObgdiboTsFkkvxIZ9(value));
                 }
             }
-            pXFgV4ivI0NVdbZmQtR(vd);
+            pXFgV4ivI0NVdbZmQtR(gvRight);
             mwJbuic9fU = false;
         }
 
@@ -125,7 +125,7 @@ namespace obriTro.Member
             {
                 return;
             }
-            DataTable table = iIdg1EFeebm23yinrPl(lCtEUIUbH) as DataTable;
+            DataTable table = iIdg1EFeebm23yinrPl(dgvRightGrid) as DataTable;
             // An empty table is rejected with a message before a transaction is opened, so nothing
             // needs to be undone on that path.
             if (yVtXKEF3g2L18VVdZvB(wd(table)) == 0)
@@ -190,7 +190,7 @@ namespace obriTro.Member
         /// </summary>
         private void UpdateDiscountEditor(object sender, EventArgs e)
         {
-            s8CnVoiVtNIq2N88DLj(Rrgaddx2n, Sh5JOfFQMCFn9pUNNdA(WkKbPrq0so));
+            s8CnVoiVtNIq2N88DLj(txtRate, Sh5JOfFQMCFn9pUNNdA(chkRate));
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace obriTro.Member
 
         private void btnClearCode_Click(object sender, EventArgs e)
         {
-            uz.EditValue = null;
+            txtCode.EditValue = null;
         }
 
         private void txtRightCode_EditValueChanged(object sender, EventArgs e)
@@ -47,12 +47,12 @@ namespace obriTro.Member
 
         private void btnClearRightCode_Click(object sender, EventArgs e)
         {
-            l3Jw5BIvo.EditValue = null;
+            txtRightCode.EditValue = null;
         }
         
         private void dgvLeftGrid_Click(object sender, EventArgs e)
         {
-            DataRow dr = uv.GetFocusedDataRow();
+            DataRow dr = gvLeft.GetFocusedDataRow();
             if (dr == null) { return; }
             // Assumes the Selected column holds a non-null bool; a DBNull would make this cast
             // throw.
@@ -61,7 +61,7 @@ namespace obriTro.Member
         }
         private void dgvRightGrid_Click(object sender, EventArgs e)
         {
-            DataRow dr = vd.GetFocusedDataRow();
+            DataRow dr = gvRight.GetFocusedDataRow();
             if (dr == null) { return; }
             bool b = (bool)dr["Selected"];
             dr["Selected"] = !b;
@@ -72,10 +72,10 @@ namespace obriTro.Member
         {
             GridView dgv;
             if (bLeft)
-            { dgv = uv;
+            { dgv = gvLeft;
             }
             else 
-            { dgv = vd;
+            { dgv = gvRight;
             }
             // Only rows highlighted in the grid are changed, not every row, so an empty highlight
             // shows a warning and changes nothing.
@@ -97,28 +97,28 @@ namespace obriTro.Member
         {
             // The context menu is shared by both grids; its source control decides which list the
             // command acts on.
-            bool b = xUWqkEMXL.SourceControl == vmeJDI421;
+            bool b = contextMenu.SourceControl == dgvLeftGrid;
             SetSelectState(true, b);
         }
 
         //取消全选
         private void menuUnselected_Click(object sender, EventArgs e)
         {
-            bool b = xUWqkEMXL.SourceControl == vmeJDI421;
+            bool b = contextMenu.SourceControl == dgvLeftGrid;
             SetSelectState(false, b);
         }
 
         private void dlgWaterToLess_Load(object sender, EventArgs e)
         {
-            utils.InitGridView(uv);
-            uv.OptionsSelection.MultiSelect = true;
-            utils.InitGridView(vd);
-            vd.OptionsSelection.MultiSelect = true;
+            utils.InitGridView(gvLeft);
+            gvLeft.OptionsSelection.MultiSelect = true;
+            utils.InitGridView(gvRight);
+            gvRight.OptionsSelection.MultiSelect = true;
             SetRight();
-            utils.LoadUserType(ySObQP7ryj);
-            utils.LoadUserType(L8DblwlM40);
+            utils.LoadUserType(cboUserType);
+            utils.LoadUserType(cboRightUserType);
             // Set after the user-type lists are loaded so their change events do not filter early.
-            vf = true;
+            bInitial = true;
 
             RefreshTheData(null, EventArgs.Empty); 
 
@@ -133,37 +133,37 @@ namespace obriTro.Member
 
         public void RefreshTheData(object sender, EventArgs e)
         {
-            // vf is set only at the end of Load, so events fired while the controls are being
+            // bInitial is set only at the end of Load, so events fired while the controls are being
             // filled do no query or filter.
-            if (!vf) { return; }
+            if (!bInitial) { return; }
             DataTable dt ;
 
             string sSql = string.Format(@"select * from pos.Member   ");
             dt = utility.RunningApp.QuerySql(sSql);            
-            vmeJDI421.DataSource = dt;
+            dgvLeftGrid.DataSource = dt;
             // The right list starts as an empty table with the member columns, not a shared instance,
             // so its own filter and row moves do not touch the left one.
-            lCtEUIUbH.DataSource = dt.Clone();
+            dgvRightGrid.DataSource = dt.Clone();
 
             Filter();
         }
 
         protected  void Filter()
         {            
-            if (!vf) { return; }
+            if (!bInitial) { return; }
             string sSql = "";
 
-            if (uz.EditValue != null)
+            if (txtCode.EditValue != null)
             {
-                if (uz.Text.Trim() != "")
+                if (txtCode.Text.Trim() != "")
                 {
                     // Quotes are doubled so a typed ' cannot end the literal inside the RowFilter
                     // expression.
-                    sSql = (sSql + string.Format(" and Code like '%{0}%'", uz.Text.Trim().Replace("'", "''")));
+                    sSql = (sSql + string.Format(" and Code like '%{0}%'", txtCode.Text.Trim().Replace("'", "''")));
                 }
             }
-            if (ySObQP7ryj.Text != "")
-            { sSql =  (sSql + string.Format(" and UserType='{0}'", ySObQP7ryj.Text.Trim().Replace("'", "''"))); }
+            if (cboUserType.Text != "")
+            { sSql =  (sSql + string.Format(" and UserType='{0}'", cboUserType.Text.Trim().Replace("'", "''"))); }
 
             if (int.Parse(sSql.Length.ToString()) > 0)
             {
@@ -174,7 +174,7 @@ namespace obriTro.Member
 
             try
             {
-                DataTable d = vmeJDI421.DataSource as DataTable;
+                DataTable d = dgvLeftGrid.DataSource as DataTable;
                 d.DefaultView.RowFilter = sSql;
 
             }
@@ -187,18 +187,18 @@ namespace obriTro.Member
 
         protected  void FilterRight()
         {
-            if (!vf) { return; }
+            if (!bInitial) { return; }
             string sSql = "";
 
-            if (l3Jw5BIvo.EditValue != null)
+            if (txtRightCode.EditValue != null)
             {
-                if (l3Jw5BIvo.Text.Trim() != "")
-                {sSql = (sSql + string.Format(" and Code like '%{0}%'", l3Jw5BIvo.Text.Trim().Replace("'", "''"))); }
+                if (txtRightCode.Text.Trim() != "")
+                {sSql = (sSql + string.Format(" and Code like '%{0}%'", txtRightCode.Text.Trim().Replace("'", "''"))); }
             }
 
-            if (L8DblwlM40.Text != "")
+            if (cboRightUserType.Text != "")
             { 
-                sSql =  (sSql + string.Format(" and UserType='{0}'", L8DblwlM40.Text.Trim().Replace("'", "''")));}
+                sSql =  (sSql + string.Format(" and UserType='{0}'", cboRightUserType.Text.Trim().Replace("'", "''")));}
 
             if (int.Parse(sSql.Length.ToString()) > 0)
             {
@@ -207,7 +207,7 @@ namespace obriTro.Member
 
             try
             {
-                DataTable d = lCtEUIUbH.DataSource as DataTable;
+                DataTable d = dgvRightGrid.DataSource as DataTable;
                 d.DefaultView.RowFilter = sSql;
 
             }
@@ -221,20 +221,20 @@ namespace obriTro.Member
         {
             // Without the rate option checked, 100 is applied as the discount rate.
             double rate = 100;
-            bool bSetProdSort = ve.Checked;
-            if (WkKbPrq0so.Checked)
+            bool bSetProdSort = chkSetProdSort.Checked;
+            if (chkRate.Checked)
             {
-                rate = Convert.ToDouble(Convert.ToString(Rrgaddx2n.EditValue));
+                rate = Convert.ToDouble(Convert.ToString(txtRate.EditValue));
                 // A negative rate is reset to 0 in the editor and nothing moves; the user must
                 // press the button again.
-                if (rate < 0) { Rrgaddx2n.EditValue = "0"; return; }
+                if (rate < 0) { txtRate.EditValue = "0"; return; }
             }
             // Clears the focused row before rows are removed, so the grid does not keep pointing
             // at a row that leaves the table.
-            uv.FocusedRowHandle = -1;
+            gvLeft.FocusedRowHandle = -1;
 
-            DataTable dtL = vmeJDI421.DataSource as DataTable;
-            DataTable dtR = lCtEUIUbH.DataSource as DataTable;
+            DataTable dtL = dgvLeftGrid.DataSource as DataTable;
+            DataTable dtR = dgvRightGrid.DataSource as DataTable;
             bool bMoved = false;
 
             DataRow dr;
@@ -265,10 +265,10 @@ namespace obriTro.Member
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            vd.FocusedRowHandle = -1;
+            gvRight.FocusedRowHandle = -1;
 
-            DataTable dtL = vmeJDI421.DataSource as DataTable;
-            DataTable dtR = lCtEUIUbH.DataSource as DataTable;
+            DataTable dtL = dgvLeftGrid.DataSource as DataTable;
+            DataTable dtR = dgvRightGrid.DataSource as DataTable;
             bool bMoved = false;
 
             DataRow dr;
