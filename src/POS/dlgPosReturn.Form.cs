@@ -11,7 +11,7 @@ using obriTro.Data.Model;
 namespace obriTro.POS
 {
     /// <summary>
-    /// Designer part of the return dialog (dlgPosReturn.6.cs): the controls its handlers use, the
+    /// Designer part of the return dialog (dlgPosReturn.Handlers.cs): the controls its handlers use, the
     /// table of returned lines and the entry point Show(bool).
     /// </summary>
     public partial class dlgPosReturn : DevExpress.XtraEditors.XtraForm
