@@ -16,7 +16,7 @@ namespace obriTro.POS
         /// </summary>
         void Checkout()
         {
-            DataTable dt = IcxbkLt80s.DataSource as DataTable;
+            DataTable dt = gridSale.DataSource as DataTable;
             // An empty grid is refused before any ticket is built.
             if (dt.Rows.Count == 0)
             {
@@ -52,19 +52,19 @@ namespace obriTro.POS
         {
             // A null result means no held ticket was chosen, and the current sale is left
             // untouched.
-            PosInfo info = (PosInfo)GetPosInfoRest(bie187GTAF);
+            PosInfo info = (PosInfo)GetPosInfoRest(m_sPendingFlowNo);
             if (info == null)
             {
                 PlayErrorSound();
                 return;
             }
-            bJ7bBiiSvM.Text = info.流水号;
-            bsy = 0;
-            kTJbSpEdOL.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257048);
-            f4ybrfth9S.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257060);
+            lblFlowNoValue.Text = info.流水号;
+            m_dbDiscount = 0;
+            edtReceivedMoney.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257048);
+            edtChange.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257060);
             // The grid's table is emptied and refilled row by row, so the held ticket replaces the
             // current sale rather than adding to it.
-            DataTable dt = IcxbkLt80s.DataSource as DataTable;
+            DataTable dt = gridSale.DataSource as DataTable;
             dt.Rows.Clear();
             foreach (DataRow drInfoDetail in info.DataPosDetail.Rows)
             {
@@ -111,8 +111,8 @@ namespace obriTro.POS
             }
             // The loaded ticket's serial number is kept so a later cancel knows which held ticket
             // to remove, and Reset clears it.
-            bie187GTAF = info.流水号;
-            T6U1VODxGg = info.备注;
+            m_sPendingFlowNo = info.流水号;
+            m_sMemo = info.备注;
             PlayOkSound();
             CalcTotal();
             MemberInfo mi = null;
@@ -126,7 +126,7 @@ namespace obriTro.POS
             // The stored points replace the running total only after SetMemberInfo, so the held
             // ticket's value is the one left in place.
             m_dbTotalPoint = info.积分;
-            TD9vlFIP2V.EditValue = Convert.ToDecimal(info.积分);
+            edtPoint.EditValue = Convert.ToDecimal(info.积分);
         }
 
         /// <summary>
@@ -135,18 +135,18 @@ namespace obriTro.POS
         void CancelPendingOrder()
         {
             // With no loaded ticket serial there is nothing to cancel.
-            if (string.IsNullOrEmpty(bie187GTAF))
+            if (string.IsNullOrEmpty(m_sPendingFlowNo))
             {
                 PlayErrorSound();
                 return;
             }
             // Cancelling waits for the user to confirm the ticket named by its serial.
-            if (!AskQuestion(ConcatStrings(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257532), bie187GTAF)))
+            if (!AskQuestion(ConcatStrings(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257532), m_sPendingFlowNo)))
             {
                 return;
             }
             // The till is cleared only after the held ticket is removed.
-            if (DeletePosInfoReset(bie187GTAF))
+            if (DeletePosInfoReset(m_sPendingFlowNo))
             {
                 PlayOkSound();
                 Reset();
@@ -165,16 +165,16 @@ namespace obriTro.POS
             // Clears the exchange totals as well as the grid and the member card box so the next
             // sale starts with none carried over.
             RefreshTip();
-            bsy = 0;
+            m_dbDiscount = 0;
             m_dbExchangePoint = 0;
             m_dbExchangeMoney = 0;
-            kTJbSpEdOL.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257574);
-            f4ybrfth9S.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257586);
-            (IcxbkLt80s.DataSource as DataTable).Rows.Clear();
+            edtReceivedMoney.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257574);
+            edtChange.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(257586);
+            (gridSale.DataSource as DataTable).Rows.Clear();
             CalcTotal();
-            UybvMvjsUv.Text = "";
-            bie187GTAF = "";
-            T6U1VODxGg = "";
+            tdcinPutMemberNo.Text = "";
+            m_sPendingFlowNo = "";
+            m_sMemo = "";
             // Also blanks the customer-facing display with zero amounts.
             DisplayHandler.SendData(DisplayHandler.DisplayCommand.清屏, new object[] { 0.0, 0.0 });//公屏显示
         }
@@ -226,7 +226,7 @@ namespace obriTro.POS
         /// </summary>
         public void CloseMemberPanel()
         {
-            RYCvRCgt51.Visible = false;
+            panelMember.Visible = false;
         }
 
         /// <summary>
@@ -257,7 +257,7 @@ namespace obriTro.POS
         /// </summary>
         void SearchMember()
         {
-            string cardNo = UybvMvjsUv.Text.Trim();
+            string cardNo = tdcinPutMemberNo.Text.Trim();
             // The text is tried as a card number first; only if that finds nothing is it parsed as
             // a member ID, and an ID of zero or less is skipped.
             MemberInfo mi = (MemberInfo)GetMemberInfo(cardNo);

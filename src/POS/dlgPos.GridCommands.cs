@@ -17,11 +17,11 @@ namespace obriTro.POS
         /// </summary>
         private void GridView_KeyDown(object sender, KeyEventArgs e)
         {
-            DataRow dr = Ud7be8fmDB.GetFocusedDataRow();
+            DataRow dr = gridViewSale.GetFocusedDataRow();
             // Pressing Up when the focus is at or before the first row takes this branch before
             // the null check, so it also works on an empty grid.
-            if (e.KeyCode == Keys.Up && GetFocusedRowHandle(Ud7be8fmDB) <= 0)
-                SelectControl(bso);
+            if (e.KeyCode == Keys.Up && GetFocusedRowHandle(gridViewSale) <= 0)
+                SelectControl(tedtBarcode);
             if (dr == null)
                 return;
 
@@ -72,7 +72,7 @@ namespace obriTro.POS
             if (input.Length > 1)
                 argument = input.Substring(1);
 
-            DataRow dr = Ud7be8fmDB.GetFocusedDataRow();
+            DataRow dr = gridViewSale.GetFocusedDataRow();
             switch (command)
             {
                 case '+':
@@ -186,7 +186,7 @@ namespace obriTro.POS
 
         private void RecalculateAllDiscounts()
         {
-            DataTable table = IcxbkLt80s.DataSource as DataTable;
+            DataTable table = gridSale.DataSource as DataTable;
 
             if (SysCfg.m_bUseDiscountRateInPos)
             {

@@ -12,16 +12,16 @@ namespace obriTro.POS
             Keys key = e.KeyCode;
             if (key == Keys.Enter) //回车确认实收数
             {
-                kTJbSpEdOL.Select();
+                edtReceivedMoney.Select();
                 return;
             }
             if (key != Keys.Subtract && key != Keys.OemMinus)
             {
                 return;
             }
-            // The minus key treats Shw1hyCHru + m_dbMaLing as the unrounded amount, so pressing it
+            // The minus key treats m_dbShouldPay + m_dbMaLing as the unrounded amount, so pressing it
             // again recomputes from that sum instead of stacking on an earlier rounding.
-            double total = Math.Abs(Shw1hyCHru + m_dbMaLing);
+            double total = Math.Abs(m_dbShouldPay + m_dbMaLing);
             double maling = ShowPreferential(total, m_dbMaLing);
             // If ShowPreferential returns the amount already applied, nothing changes and the refresh below is
             // skipped.
@@ -29,9 +29,9 @@ namespace obriTro.POS
             {
                 return;
             }
-            // Shw1hyCHru and m_dbMaLing are written together so their sum stays equal to the total
+            // m_dbShouldPay and m_dbMaLing are written together so their sum stays equal to the total
             // before rounding.
-            Shw1hyCHru = total - maling;
+            m_dbShouldPay = total - maling;
             m_dbMaLing = maling;
             RefreshAmounts(true);
         }
@@ -48,24 +48,24 @@ namespace obriTro.POS
             // one decimal place (times 10, then divided by 10), and the flag flips each time.
             if (m_bFirstMaling)
             {
-                result = TruncateValue(Shw1hyCHru + m_dbMaLing);
+                result = TruncateValue(m_dbShouldPay + m_dbMaLing);
                 m_bFirstMaling = false;
             }
             else
             {
-                result = TruncateValue((Shw1hyCHru + m_dbMaLing) * 10d) / 10d;
+                result = TruncateValue((m_dbShouldPay + m_dbMaLing) * 10d) / 10d;
                 m_bFirstMaling = true;
             }
             // If rounding leaves the amount unchanged, m_dbMaLing and the display are left as they
             // are.
-            if (result == Shw1hyCHru)
+            if (result == m_dbShouldPay)
             {
                 return;
             }
             // The rounded-off part is measured from the unrounded sum, not from the previous
             // result. With a sum of 12.37 and a result of 12.3, m_dbMaLing becomes 0.07.
-            m_dbMaLing = Math.Abs(Shw1hyCHru + m_dbMaLing - result);
-            Shw1hyCHru = result;
+            m_dbMaLing = Math.Abs(m_dbShouldPay + m_dbMaLing - result);
+            m_dbShouldPay = result;
             RefreshAmounts(true);
         }
 
@@ -74,28 +74,28 @@ namespace obriTro.POS
             double result = 0;
             // An empty field is refilled before parsing, so the parse below never sees an empty
             // string.
-            if (kTJbSpEdOL.Text.Trim() == "")
+            if (edtReceivedMoney.Text.Trim() == "")
             {
-                kTJbSpEdOL.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254924);
+                edtReceivedMoney.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254924);
             }
             // When parsing fails, only ErrorText is set. result stays 0, so the field is rewritten
             // as 0 and the change is computed from that.
-            if (double.TryParse(kTJbSpEdOL.Text.Trim(), out result) == false)
+            if (double.TryParse(edtReceivedMoney.Text.Trim(), out result) == false)
             {
-                kTJbSpEdOL.ErrorText = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254930);
+                edtReceivedMoney.ErrorText = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254930);
             }
-            double cost = Shw1hyCHru;
+            double cost = m_dbShouldPay;
             // With a member card whose balance is below the amount due, and cash short of that
             // amount, only the part the balance does not cover counts as due in cash. For example,
             // with 50 due, a balance of 30 and 20 cash, the cost is 20 and the change is 0.
-            if (result < Shw1hyCHru && isU1QKxgyt != null && isU1QKxgyt.账户余额 < Shw1hyCHru)
+            if (result < m_dbShouldPay && m_member != null && m_member.账户余额 < m_dbShouldPay)
             {
-                cost = Shw1hyCHru - isU1QKxgyt.账户余额;
+                cost = m_dbShouldPay - m_member.账户余额;
             }
             // Writing Text from inside its own TextChanged raises the event again, and the handler
             // runs once more with the reformatted value.
-            kTJbSpEdOL.Text = result.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254956));
-            f4ybrfth9S.Text = (result - cost).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254968));
+            edtReceivedMoney.Text = result.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254956));
+            edtChange.Text = (result - cost).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254968));
         }
 
         private void edit_折扣_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
@@ -105,8 +105,8 @@ namespace obriTro.POS
 
         private void SetReceivedMoneyToTotal()
         {
-            kTJbSpEdOL.Text = Shw1hyCHru.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254980));
-            kTJbSpEdOL.Select();
+            edtReceivedMoney.Text = m_dbShouldPay.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254980));
+            edtReceivedMoney.Select();
         }
 
         private void dlgPos_KeyDown(object sender, KeyEventArgs e)
@@ -115,33 +115,33 @@ namespace obriTro.POS
             switch (key)
             {
                 case Keys.Enter:
-                    // Enter in the barcode field or in bsx is left to that control's own handling.
-                    if (bso.Focused || bsx.Focused)
+                    // Enter in the barcode field or in gridGoods is left to that control's own handling.
+                    if (tedtBarcode.Focused || gridGoods.Focused)
                     {
                         return;
                     }
-                    if (IcxbkLt80s.Focused)
+                    if (gridSale.Focused)
                     {
-                        kTJbSpEdOL.Select();
+                        edtReceivedMoney.Select();
                     }
                     break;
                 case Keys.Escape:
-                    // Escape backs out one step at a time: it first closes bsx, then clears the
+                    // Escape backs out one step at a time: it first closes gridGoods, then clears the
                     // barcode, then leaves full screen, and only after all that closes the form.
-                    if (bsx.Focused)
+                    if (gridGoods.Focused)
                     {
-                        bsx.Visible = false;
-                        bso.Text = "";
-                        bso.Select();
+                        gridGoods.Visible = false;
+                        tedtBarcode.Text = "";
+                        tedtBarcode.Select();
                     }
-                    else if (bso.Text.Trim() != "")
+                    else if (tedtBarcode.Text.Trim() != "")
                     {
-                        bso.Text = "";
-                        bso.Select();
+                        tedtBarcode.Text = "";
+                        tedtBarcode.Select();
                     }
                     else if (obriTro.Data.SysCfg.m_bPosFullScreen)
                     {
-                        f0kbJDTHpl.Checked = false;
+                        barFullScreen.Checked = false;
                     }
                     else
                     {
@@ -149,51 +149,51 @@ namespace obriTro.POS
                     }
                     break;
                 case Keys.Up:
-                    if (bsx.Focused || bso.Focused)
+                    if (gridGoods.Focused || tedtBarcode.Focused)
                     {
                         break;
                     }
-                    if (UybvMvjsUv.Focused)
+                    if (tdcinPutMemberNo.Focused)
                     {
-                        bso.Select();
+                        tedtBarcode.Select();
                     }
-                    else if (kTJbSpEdOL.Focused)
+                    else if (edtReceivedMoney.Focused)
                     {
-                        VHNbT4Cxa2.Select();
+                        edtShouldPay.Select();
                     }
-                    else if (!IcxbkLt80s.Focused)
+                    else if (!gridSale.Focused)
                     {
-                        IcxbkLt80s.Select();
+                        gridSale.Select();
                     }
                     break;
                 case Keys.Right:
-                    if (UybvMvjsUv.Focused)
+                    if (tdcinPutMemberNo.Focused)
                     {
-                        kTJbSpEdOL.Focus();
-                        kTJbSpEdOL.SelectAll();
+                        edtReceivedMoney.Focus();
+                        edtReceivedMoney.SelectAll();
                     }
-                    else if (bso.Focused)
+                    else if (tedtBarcode.Focused)
                     {
-                        bsu.Focus();
-                        bsu.SelectAll();
+                        cboSeller.Focus();
+                        cboSeller.SelectAll();
                     }
                     break;
                 case Keys.Down:
-                    if (!bsx.Focused && !IcxbkLt80s.Focused)
+                    if (!gridGoods.Focused && !gridSale.Focused)
                     {
-                        IcxbkLt80s.Select();
+                        gridSale.Select();
                     }
                     break;
                 case Keys.Left:
-                    if (kTJbSpEdOL.Focused || bso.Focused)
+                    if (edtReceivedMoney.Focused || tedtBarcode.Focused)
                     {
-                        UybvMvjsUv.Focus();
-                        UybvMvjsUv.SelectAll();
+                        tdcinPutMemberNo.Focus();
+                        tdcinPutMemberNo.SelectAll();
                     }
-                    else if (bsu.Focused)
+                    else if (cboSeller.Focused)
                     {
-                        bso.Focus();
-                        bso.SelectAll();
+                        tedtBarcode.Focus();
+                        tedtBarcode.SelectAll();
                     }
                     break;
                 case Keys.L:
@@ -204,7 +204,7 @@ namespace obriTro.POS
                     break;
                 case Keys.Add:
                 case Keys.Oemplus:
-                    if (kTJbSpEdOL.Focused || VHNbT4Cxa2.Focused || f4ybrfth9S.Focused)
+                    if (edtReceivedMoney.Focused || edtShouldPay.Focused || edtChange.Focused)
                     {
                         // Handled stops the plus sign from being typed into the money fields.
                         e.Handled = true;
@@ -214,26 +214,26 @@ namespace obriTro.POS
                 case Keys.Divide:
                 case Keys.OemQuestion:
                     // The divide and slash keys are ignored while the barcode field has focus.
-                    if (bso.Focused)
+                    if (tedtBarcode.Focused)
                     {
                         return;
                     }
-                    if (!IcxbkLt80s.Focused)
+                    if (!gridSale.Focused)
                     {
-                        bsq.PerformClick();
+                        btnDiscount.PerformClick();
                     }
                     break;
                 case Keys.F2:
-                    bso.Select();
+                    tedtBarcode.Select();
                     break;
                 case Keys.F3:
                     SetReceivedMoneyToTotal();
                     break;
                 case Keys.F4:
-                    bsp.PerformClick();
+                    btnOK.PerformClick();
                     break;
                 case Keys.F6:
-                    IcxbkLt80s.Select();
+                    gridSale.Select();
                     break;
                 case Keys.F7:
                     ShowPosReturnDialog();
@@ -265,7 +265,7 @@ namespace obriTro.POS
                         CancelPendingOrder();
                         return;
                     case Keys.B:
-                        bsw.PerformClick();
+                        btnMemo.PerformClick();
                         return;
                 }
             }
@@ -276,20 +276,20 @@ namespace obriTro.POS
             Keys key = e.KeyCode;
             if (key == Keys.Enter)
             {
-                string code = bso.Text.Trim();
+                string code = tedtBarcode.Text.Trim();
                 // Enter on an empty barcode moves focus on to the received-money field so payment
                 // can be typed.
                 if (code == "")
                 {
-                    kTJbSpEdOL.Focus();
-                    kTJbSpEdOL.SelectAll();
+                    edtReceivedMoney.Focus();
+                    edtReceivedMoney.SelectAll();
                     return;
                 }
                 // When ExecuteInputCommand returns true, the code counts as handled and the field is
                 // cleared. Otherwise mCheckGoodsContent takes it, and the text is left in place.
                 if (ExecuteInputCommand(code))
                 {
-                    bso.Text = "";
+                    tedtBarcode.Text = "";
                     return;
                 }
                 mCheckGoodsContent(code);
@@ -297,7 +297,7 @@ namespace obriTro.POS
             }
             if (key == Keys.Escape)
             {
-                bso.Text = "";
+                tedtBarcode.Text = "";
                 return;
             }
             if (key == Keys.Delete)

@@ -30,8 +30,8 @@ namespace obriTro.POS
 		public dlgPos()
 		{
 			this.m_bFirstMaling = true;
-			this.T6U1VODxGg = "";
-			this.bie187GTAF = "";
+			this.m_sMemo = "";
+			this.m_sPendingFlowNo = "";
 			this.OUU1fwBrSc = true;
 
 			InitializeComponent();
@@ -45,14 +45,14 @@ namespace obriTro.POS
             if (SysCfg.m_bIsPos)
             {
                 this.Text = (string)FormatText(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254580), GetAppCaptionVersionNo());
-                this.bsv.Visible = true;
-                this.bsv.ShowBalloonTip(100, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254600), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254608), ToolTipIcon.Info);
+                this.trayIcon.Visible = true;
+                this.trayIcon.ShowBalloonTip(100, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254600), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254608), ToolTipIcon.Info);
                 StartAutoBackup(GetAutoBackup());
             }
             else
             {
-                iRUvwxGiTR.Visibility = BarItemVisibility.Never;
-                hQavkIv8sj.Visibility = BarItemVisibility.Never;
+                barChangePassword.Visibility = BarItemVisibility.Never;
+                barReLogin.Visibility = BarItemVisibility.Never;
             }
             if (!SysCfg.m_bUseMemberInPos)
             {
@@ -60,35 +60,35 @@ namespace obriTro.POS
             }
             InitHelp();
             ShowOperator();
-            InitComboPayType(RdQvmkrWjC);
-            InitComboSellers(bsu);
+            InitComboPayType(cboPayType);
+            InitComboSellers(cboSeller);
             // Both grid columns are given the shared goods-count pattern together in one call.
             GridColumn[] countColumns = new GridColumn[2];
-            countColumns[0] = k3xbYgewfr;
-            countColumns[1] = Mcev4ar7Pr;
+            countColumns[0] = colSaleCount;
+            countColumns[1] = colGoodsCount;
             ThisPublic.InitGoodsCountPattern(countColumns);
             // Closing and key handlers are attached here in Load rather than in the designer, so
             // they exist only after Load has run.
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.dlgPos_FormClosing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dlgPos_KeyDown);
-            InitGrid(Ud7be8fmDB);
-            Ud7be8fmDB.DoubleClick += new EventHandler(OnNumberChanged);
-            Ud7be8fmDB.FocusedRowChanged += new FocusedRowChangedEventHandler(this.gridView_FocusedRowChanged);
-            this.Ud7be8fmDB.KeyUp += new System.Windows.Forms.KeyEventHandler(this.GridView_KeyDown);
-            this.kTJbSpEdOL.GotFocus += new EventHandler(this.edtReceivedMoney_GotFocus);
-            kTJbSpEdOL.EditValueChanging += new ChangingEventHandler(edtReceivedMoney_EditValueChanging);
-            // The same handler serves two editors; f4ybrfth9S also has Edit_KeyUp, so Enter there
-            // both runs that handler and clicks bsp.
-            kTJbSpEdOL.KeyUp += RoundMaLing_KeyDown;
-            f4ybrfth9S.KeyUp += RoundMaLing_KeyDown;
-            f4ybrfth9S.KeyUp += Edit_KeyUp;
-            VHNbT4Cxa2.KeyUp += edt_maling_KeyDown;
-            bso.ButtonClick += new ButtonPressedEventHandler(edit_折扣_ButtonClick);
+            InitGrid(gridViewSale);
+            gridViewSale.DoubleClick += new EventHandler(OnNumberChanged);
+            gridViewSale.FocusedRowChanged += new FocusedRowChangedEventHandler(this.gridView_FocusedRowChanged);
+            this.gridViewSale.KeyUp += new System.Windows.Forms.KeyEventHandler(this.GridView_KeyDown);
+            this.edtReceivedMoney.GotFocus += new EventHandler(this.edtReceivedMoney_GotFocus);
+            edtReceivedMoney.EditValueChanging += new ChangingEventHandler(edtReceivedMoney_EditValueChanging);
+            // The same handler serves two editors; edtChange also has Edit_KeyUp, so Enter there
+            // both runs that handler and clicks btnOK.
+            edtReceivedMoney.KeyUp += RoundMaLing_KeyDown;
+            edtChange.KeyUp += RoundMaLing_KeyDown;
+            edtChange.KeyUp += Edit_KeyUp;
+            edtShouldPay.KeyUp += edt_maling_KeyDown;
+            tedtBarcode.ButtonClick += new ButtonPressedEventHandler(edit_折扣_ButtonClick);
             // The tax type is taken from the language settings only when language use is switched
             // on; otherwise the field keeps its earlier value.
             if (((LangManage)GetLangManage()).m_bUseLang)
             {
-                this.t8619D5ees = ((LangManage)GetLangManage()).m_taxType;
+                this.m_posTaxType = ((LangManage)GetLangManage()).m_taxType;
             }
             InitGoodsTable();
             RefreshAmounts(false);
@@ -99,12 +99,12 @@ namespace obriTro.POS
             displayValues[0] = 0d;
             displayValues[1] = 0d;
             obriTro.POS.Print.DisplayHandler.SendData(obriTro.POS.Print.DisplayHandler.DisplayCommand.清屏, displayValues);
-            InitGridColumnConfig(GetColumnConfig(), Ud7be8fmDB, aksbX2qoUo, GetControlName(this));
+            InitGridColumnConfig(GetColumnConfig(), gridViewSale, cmSale, GetControlName(this));
             InitGoodsGrid();
 		}
 
         /// <summary>
-        /// Builds the empty, typed table that backs IcxbkLt80s. The column order and types must
+        /// Builds the empty, typed table that backs gridSale. The column order and types must
         /// match whatever reads the rows by name or position.
         /// </summary>
         private void InitGoodsTable()
@@ -131,7 +131,7 @@ namespace obriTro.POS
             dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254812), typeof(bool));
             dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254824), typeof(long));
             dataTable.Columns.Add(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254834), typeof(string));
-            IcxbkLt80s.DataSource = dataTable;
+            gridSale.DataSource = dataTable;
         }
 
         /// <summary>
@@ -140,11 +140,11 @@ namespace obriTro.POS
         private void InitHelp()
         {
             AddHelp(GetHelpManager(), this, HelpType.收银台);
-            AddHelpClick(GetHelpManager(), this.xkJbnM1Hib, HelpType.收银台);
-            AddHelpClick(GetHelpManager(), this.Mjev1ev5xx, HelpType.收银台);
-            SetTipInfo(this.xkJbnM1Hib);
-            SetTipInfo(this.bso);
-            SetTipInfo(this.bsp);
+            AddHelpClick(GetHelpManager(), this.btnHelp, HelpType.收银台);
+            AddHelpClick(GetHelpManager(), this.miTrayHelp, HelpType.收银台);
+            SetTipInfo(this.btnHelp);
+            SetTipInfo(this.tedtBarcode);
+            SetTipInfo(this.btnOK);
         }
 
         private void dlgPos_FormClosing(object sender, FormClosingEventArgs e)
@@ -160,7 +160,7 @@ namespace obriTro.POS
             }
             // An open sale blocks a user close unless confirmed; closes from Windows shutdown or
             // the task manager skip this prompt and all the backup prompts below.
-            if (Ud7be8fmDB.RowCount > 0 && e.CloseReason == CloseReason.UserClosing)
+            if (gridViewSale.RowCount > 0 && e.CloseReason == CloseReason.UserClosing)
             {
                 PlayOkSound();
                 if (!AskQuestion(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(254842)))
@@ -198,9 +198,9 @@ namespace obriTro.POS
                 // above.
                 StopAutoBackup(GetAutoBackup());
             }
-            // Reached on every close that was not cancelled, so the bsv tray icon is handled even
+            // Reached on every close that was not cancelled, so the trayIcon tray icon is handled even
             // on a system shutdown.
-            DisposeComponent(bsv);
+            DisposeComponent(trayIcon);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -216,13 +216,13 @@ namespace obriTro.POS
         }
 
         /// <summary>
-        /// Enter in the attached editor acts as a click on bsp.
+        /// Enter in the attached editor acts as a click on btnOK.
         /// </summary>
         private void Edit_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Return)
             {
-                bsp.PerformClick();
+                btnOK.PerformClick();
             }
         }
 

@@ -21,16 +21,16 @@ namespace obriTro.POS
 				return;
 			}
 			OUU1fwBrSc = false;
-			isU1QKxgyt = info;
+			m_member = info;
 			if (info != null)
 			{
 				// A member that ShowMemberPwd rejects is dropped, so the card field is cleared below just as
 				// for a null member.
 				if (ShowMemberPwd(info))
 				{
-					UybvMvjsUv.Text = info.卡号;
+					tdcinPutMemberNo.Text = info.卡号;
 
-					System.Data.DataTable dt = this.IcxbkLt80s.DataSource as System.Data.DataTable;
+					System.Data.DataTable dt = this.gridSale.DataSource as System.Data.DataTable;
 					// Every row except types "G" and "M" is passed back through Cul_MemberPrice once a
 					// member is set. dt must be a DataTable here, or the loop throws.
 					foreach (System.Data.DataRow row in dt.Rows)
@@ -47,12 +47,12 @@ namespace obriTro.POS
 				}
 				else
 				{
-					isU1QKxgyt = null;
+					m_member = null;
 				}
 			}
-			if (isU1QKxgyt == null)
+			if (m_member == null)
 			{
-				UybvMvjsUv.Text = "";
+				tdcinPutMemberNo.Text = "";
 			}
 			UpdateMemberInfo();
 			OUU1fwBrSc = true;
@@ -62,32 +62,32 @@ namespace obriTro.POS
 		{
 			string s = "";
 
-			if (isU1QKxgyt != null)
+			if (m_member != null)
 			{
-				s += "客户：" + isU1QKxgyt.姓名;
-				s += "   积分：" + isU1QKxgyt.积分.ToString("0.00");
+				s += "客户：" + m_member.姓名;
+				s += "   积分：" + m_member.积分.ToString("0.00");
 				// Adds the edit value to the current points, e.g. 120.00 points with -20 in the
 				// edit shows 100.00.
-				s += "   本次抵扣：" + (isU1QKxgyt.积分 + (double)TD9vlFIP2V.Value).ToString("0.00");
-				s += "   余额：" + isU1QKxgyt.账户余额.ToString("0.00");
+				s += "   本次抵扣：" + (m_member.积分 + (double)edtPoint.Value).ToString("0.00");
+				s += "   余额：" + m_member.账户余额.ToString("0.00");
 			}
-			cpYvdLCAXW.Text = s;
+			lblMemberInfo.Text = s;
 		}
 
 		private void PointEdit_ValueChanged(object sender, EventArgs e)
 		{
-			if (!RoundCalcEdit(TD9vlFIP2V))
+			if (!RoundCalcEdit(edtPoint))
 			{
 				return;
 			}
-			decimal value = TD9vlFIP2V.Value;
+			decimal value = edtPoint.Value;
 			// The value is passed through GetPosTotalPoint. If that changes it, assigning it
 			// raises this event again, and that second pass stores the total and refreshes the
 			// display.
 			value = (decimal)(double)GetPosTotalPoint((double)value);
-			if (value != TD9vlFIP2V.Value)
+			if (value != edtPoint.Value)
 			{
-				TD9vlFIP2V.Value = value;
+				edtPoint.Value = value;
 				return;
 			}
 			m_dbTotalPoint = (double)value;
@@ -115,7 +115,7 @@ namespace obriTro.POS
 					AddExchangeRow(m_dbExchangeMoney, m_dbExchangePoint);
 				}
 			}
-			SelectControl(TD9vlFIP2V);
+			SelectControl(edtPoint);
 		}
 
 		private void BmCall_ItemClick(object sender, ItemClickEventArgs e)
@@ -125,7 +125,7 @@ namespace obriTro.POS
 
 		private void ShowOperator()
 		{
-			cimvpbpsgK.Caption = "操作员:" + obriTro.Data.DataUser.CurrentUser.姓名;
+			barOperator.Caption = "操作员:" + obriTro.Data.DataUser.CurrentUser.姓名;
 		}
 
 		private void ChangePassword_ItemClick(object sender, ItemClickEventArgs e)
@@ -170,7 +170,7 @@ namespace obriTro.POS
 			}
 			else
 			{
-				bsv.ShowBalloonTip(100, "锁定", "最小化返回", System.Windows.Forms.ToolTipIcon.Info);
+				trayIcon.ShowBalloonTip(100, "锁定", "最小化返回", System.Windows.Forms.ToolTipIcon.Info);
 				SetVisibleCoreOf(this, false);
 			}
 		}
@@ -195,33 +195,33 @@ namespace obriTro.POS
 
 		private void Memo_Click(object sender, EventArgs e)
 		{
-			bool bRet = ShowPosMemo(bJ7bBiiSvM.Text, true, T6U1VODxGg);
+			bool bRet = ShowPosMemo(lblFlowNoValue.Text, true, m_sMemo);
 			if (bRet)
 			{
 				if (dlgPosMemo.m_bSaveSalingMemo)
 				{
-					T6U1VODxGg = dlgPosMemo.m_strInputMemo;
+					m_sMemo = dlgPosMemo.m_strInputMemo;
 				}
 			}
 		}
 
 		private void InitGoodsGrid()
 		{
-			InitGridColumnConfig(GetColumnConfig(), aLDvNQhVuJ, DRAvo5Doad, ConcatStrings(GetControlName(this), "_Goods"));
+			InitGridColumnConfig(GetColumnConfig(), gridViewGoods, cmGoods, ConcatStrings(GetControlName(this), "_Goods"));
 			AddSizeChanged(this, new EventHandler(ResizeGoodsGrid));
-			bsx.Visible = false;
-			// The popup list is sized to half the width returned for IcxbkLt80s. It is resized the
+			gridGoods.Visible = false;
+			// The popup list is sized to half the width returned for gridSale. It is resized the
 			// same way on every form resize.
-			SetControlHeight(bsx, GetControlHeight(IcxbkLt80s) / 2);
-			InitGrid(aLDvNQhVuJ);
-			AddViewDoubleClick(aLDvNQhVuJ, new EventHandler(GoodsGrid_DoubleClick));
-			AddViewKeyDown(aLDvNQhVuJ, new KeyEventHandler(GoodsGrid_KeyDown));
-			Hw3vgHdWIS.Click += new EventHandler(SelectGoodsMenu_Click);
+			SetControlHeight(gridGoods, GetControlHeight(gridSale) / 2);
+			InitGrid(gridViewGoods);
+			AddViewDoubleClick(gridViewGoods, new EventHandler(GoodsGrid_DoubleClick));
+			AddViewKeyDown(gridViewGoods, new KeyEventHandler(GoodsGrid_KeyDown));
+			miSelectGoods.Click += new EventHandler(SelectGoodsMenu_Click);
 		}
 
 		private void ResizeGoodsGrid(object sender, EventArgs e)
 		{
-			SetControlHeight(bsx, GetControlHeight(IcxbkLt80s) / 2);
+			SetControlHeight(gridGoods, GetControlHeight(gridSale) / 2);
 		}
 
 		private void GoodsGrid_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -229,10 +229,10 @@ namespace obriTro.POS
 			System.Windows.Forms.Keys key = e.KeyCode;
 			if (key == System.Windows.Forms.Keys.Back)
 			{
-				bsx.Visible = false;
+				gridGoods.Visible = false;
 				// Backspace hides the popup and puts the caret at the end of the search text, so
 				// typing carries on.
-				bso.Select(bso.Text.Length, 0);
+				tedtBarcode.Select(tedtBarcode.Text.Length, 0);
 			}
 			else if (key == System.Windows.Forms.Keys.Return)
 			{
@@ -242,7 +242,7 @@ namespace obriTro.POS
 
 		private void AddSelectedGoods()
 		{
-			System.Data.DataRow rd = aLDvNQhVuJ.GetFocusedDataRow();
+			System.Data.DataRow rd = gridViewGoods.GetFocusedDataRow();
 			if (rd == null)
 			{
 				return;
@@ -250,10 +250,10 @@ namespace obriTro.POS
 			obriTro.Data.Model.GoodsInfo m = (obriTro.Data.Model.GoodsInfo)GetGoodsInfo(rd);
 
 			mCheckGoodsContent(m.编号, m);
-			bsx.Visible = false;
+			gridGoods.Visible = false;
 			// The search text is cleared and focus returns to it after each goods item is added.
-			bso.Text = "";
-			SelectControl(bso);
+			tedtBarcode.Text = "";
+			SelectControl(tedtBarcode);
 		}
 
 		private void GoodsGrid_DoubleClick(object sender, EventArgs e)

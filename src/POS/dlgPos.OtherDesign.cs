@@ -16,8 +16,8 @@ namespace obriTro.POS
     {
         protected void Print()
         {
-            if (aGJ1KALkRi != "")
-                myDbhelper.ShowMessageBox(aGJ1KALkRi);
+            if (m_sLastFlowNo != "")
+                myDbhelper.ShowMessageBox(m_sLastFlowNo);
             else
             {
                 System.Windows.Forms.MessageBox.Show("请先指定打印格式！");
@@ -126,7 +126,7 @@ namespace obriTro.POS
         /// </summary>
         private DataRow SelectRowByBarcode(string barcode)
         {                    
-            DataTable dt = IcxbkLt80s.DataSource as DataTable;
+            DataTable dt = gridSale.DataSource as DataTable;
 
             int i = 0;
 
@@ -138,15 +138,15 @@ namespace obriTro.POS
                     continue;
                 }
 
-                foreach (int selected in Ud7be8fmDB.GetSelectedRows())
+                foreach (int selected in gridViewSale.GetSelectedRows())
                 {
-                    Ud7be8fmDB.UnselectRow(selected);
+                    gridViewSale.UnselectRow(selected);
                 }
                 // The loop index is a data source position, so it is converted to a grid row
                 // handle, which can differ when the grid is sorted or grouped.
-                int rowHandle = Ud7be8fmDB.GetRowHandle(i);
-                Ud7be8fmDB.SelectRow(rowHandle);
-                Ud7be8fmDB.FocusedRowHandle = rowHandle;
+                int rowHandle = gridViewSale.GetRowHandle(i);
+                gridViewSale.SelectRow(rowHandle);
+                gridViewSale.FocusedRowHandle = rowHandle;
 
                 return row;
             }
@@ -155,17 +155,17 @@ namespace obriTro.POS
 
         private void RefreshTip()
         {
-            bJ7bBiiSvM.Text = GetModeText();
+            lblFlowNoValue.Text = GetModeText();
         }
 
         private void barFullScreen_ItemClick(object sender, ItemClickEventArgs e)
         {
-            SetFullScreen(f0kbJDTHpl.Checked);
+            SetFullScreen(barFullScreen.Checked);
         }
 
         private void SetFullScreen(bool full)
         {
-            f0kbJDTHpl.Caption = full ? "退出全屏" : "全屏模式";
+            barFullScreen.Caption = full ? "退出全屏" : "全屏模式";
             if (full)
             {
                 // Returning to a normal sizable window first lets the switch to borderless
@@ -206,18 +206,18 @@ namespace obriTro.POS
 
         private void FocusSearchEdit(object sender, EventArgs e)
         {
-            bso.Focus();
+            tedtBarcode.Focus();
         }
 
         private void FocusTextEdit(object sender, EventArgs e)
         {
-            kTJbSpEdOL.Focus();
+            edtReceivedMoney.Focus();
         }
 
         private void btnAddQty_Click(object sender, System.EventArgs e)
         {
             DataRow row;                    
-            row = Ud7be8fmDB.GetFocusedDataRow();
+            row = gridViewSale.GetFocusedDataRow();
             if (row == null)
                 return;
             ChangeQty(row, 1);
@@ -225,7 +225,7 @@ namespace obriTro.POS
 
         private void btnSubQty_Click(object sender, System.EventArgs e)
         {
-            DataRow row = Ud7be8fmDB.GetFocusedDataRow();
+            DataRow row = gridViewSale.GetFocusedDataRow();
             if (row == null)
                 return;
             ChangeQty(row, -1);
@@ -251,7 +251,7 @@ namespace obriTro.POS
         private void btnDelete_Click(object sender, System.EventArgs e)
         {
             DataRow dr;
-            dr = Ud7be8fmDB.GetFocusedDataRow();
+            dr = gridViewSale.GetFocusedDataRow();
             if (dr == null)
                 return;
             DeleteRow(dr);                

@@ -26,34 +26,34 @@ namespace obriTro.POS
         /// <param name="recalc">统计与否</param>
         void RefreshAmounts(bool recalc)
         {
-            nwqb7sFflR.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255908), aoFvzlq9EC);
-            NMYbOqNfAq.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255928), IJL1jr75xl);
-            NlBvK2Tqgt.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255946), bsy);
+            lblQuantity.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255908), m_dbQuantity);
+            lblTotal.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255928), m_dbTotalBeforeDiscount);
+            lblDiscount.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255946), m_dbDiscount);
 
             // The tax line is shown for every tax type except 无.
-            if (t8619D5ees != TaxType.无)
+            if (m_posTaxType != TaxType.无)
             {
-                yKSvuHmlqb.Visible = true;
-                yKSvuHmlqb.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255966), Ota1FVIpft);
+                lblTax.Visible = true;
+                lblTax.Text = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255966), m_dbTaxMoney);
             }
             else
             {
-                yKSvuHmlqb.Visible = false;
+                lblTax.Visible = false;
             }
 
-            VHNbT4Cxa2.Text = Shw1hyCHru.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255986));
+            edtShouldPay.Text = m_dbShouldPay.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255986));
 
             // An empty cash box leaves the cash text and the change untouched. Text that does not
             // parse ends the method here, so the customer display is not updated.
-            if (kTJbSpEdOL.Text.Trim() != "")
+            if (edtReceivedMoney.Text.Trim() != "")
             {
                 double cash = 0;
-                if (!double.TryParse(kTJbSpEdOL.Text.Trim(), out cash))
+                if (!double.TryParse(edtReceivedMoney.Text.Trim(), out cash))
                     return;
 
-                kTJbSpEdOL.Text = cash.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255998));
+                edtReceivedMoney.Text = cash.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255998));
                 // Change can come out negative while the cash entered is short of the amount due.
-                f4ybrfth9S.Text = (cash - Shw1hyCHru).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256010));
+                edtChange.Text = (cash - m_dbShouldPay).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256010));
             }
 
             UpdateMemberInfo();
@@ -69,18 +69,18 @@ namespace obriTro.POS
         /// </summary>
         void ShowSelectedItemOnDisplay()
         {
-            int[] rows = Ud7be8fmDB.GetSelectedRows();
+            int[] rows = gridViewSale.GetSelectedRows();
             if (rows.Length == 0)
                 return;
 
             // Only the first selected row is sent to the customer display.
-            System.Data.DataRow row = Ud7be8fmDB.GetDataRow(rows[0]);
+            System.Data.DataRow row = gridViewSale.GetDataRow(rows[0]);
             double price = 0;
             // If the row is missing, a price of 0 is shown next to the amount due.
             if (row != null)
                 price = (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256022)];
 
-            DisplayHandler.SendData(DisplayHandler.DisplayCommand.单价, new object[] { price, Shw1hyCHru });
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.单价, new object[] { price, m_dbShouldPay });
         }
 
         #endregion
@@ -96,7 +96,7 @@ namespace obriTro.POS
         {
             // A zero total would divide by zero in the rate below, so the discount is refused
             // first.
-            if (IJL1jr75xl == 0.0)
+            if (m_dbTotalBeforeDiscount == 0.0)
             {
                 ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256032));
                 return;
@@ -107,13 +107,13 @@ namespace obriTro.POS
 
             // The current discount as a percentage of the total. For example, a total of 200 with
             // 180 due gives 10. The result is passed on as the starting rate.
-            double rate = RoundValue((IJL1jr75xl - bsy) / IJL1jr75xl * 100);
-            if (!ShowDisaccount(IJL1jr75xl, rate, false))
+            double rate = RoundValue((m_dbTotalBeforeDiscount - m_dbDiscount) / m_dbTotalBeforeDiscount * 100);
+            if (!ShowDisaccount(m_dbTotalBeforeDiscount, rate, false))
                 return;
 
             RecalculateAllDiscounts();
-            FocusControl(kTJbSpEdOL);
-            SelectAllText(kTJbSpEdOL);
+            FocusControl(edtReceivedMoney);
+            SelectAllText(edtReceivedMoney);
         }
 
         #endregion
@@ -133,13 +133,13 @@ namespace obriTro.POS
             BeginTransaction(GetDataMgr());
 
             // If either save step fails, the same call to GetDataMgr() is passed to RollbackTransaction.
-            // A message is shown and focus returns to bso. Printing and the display update do not
+            // A message is shown and focus returns to tedtBarcode. Printing and the display update do not
             // run.
-            if (!SavePosInfo(pos) || !SaveSeller(bsu.Text.Trim()))
+            if (!SavePosInfo(pos) || !SaveSeller(cboSeller.Text.Trim()))
             {
                 RollbackTransaction(GetDataMgr());
                 ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256054));
-                SelectControl(bso);
+                SelectControl(tedtBarcode);
                 return;
             }
 
@@ -148,14 +148,14 @@ namespace obriTro.POS
             DisplayHandler.SendData(DisplayHandler.DisplayCommand.找零, new object[] { pos.实收, pos.找零 });
 
             // Keeps the serial number of the saved sale after the dialog state is reset.
-            aGJ1KALkRi = pos.流水号;
+            m_sLastFlowNo = pos.流水号;
 
             // With manual printing on, no receipt is printed here.
             if (!obriTro.Data.SysCfg.m_bManualPrint)
                 this.Print();
 
-            if (!IsNullOrEmpty(bie187GTAF))
-                DeletePosInfoReset(bie187GTAF);
+            if (!IsNullOrEmpty(m_sPendingFlowNo))
+                DeletePosInfoReset(m_sPendingFlowNo);
 
             PlayOkSound();
 
@@ -163,7 +163,7 @@ namespace obriTro.POS
                 ShowPosOK(pos.实收, pos.找零);
 
             Reset();
-            SelectControl(bso);
+            SelectControl(tedtBarcode);
         }
 
         #endregion
@@ -207,10 +207,10 @@ namespace obriTro.POS
                 return;
 
             double balance = 0;
-            if (isU1QKxgyt != null)
-                balance = isU1QKxgyt.账户余额;
+            if (m_member != null)
+                balance = m_member.账户余额;
 
-            if (ShowUnionPay(Shw1hyCHru, balance))
+            if (ShowUnionPay(m_dbShouldPay, balance))
                 SavePos();
         }
 
@@ -225,28 +225,28 @@ namespace obriTro.POS
         bool ResolvePayType()
         {
             double balance = 0;
-            if (isU1QKxgyt != null)
-                balance = isU1QKxgyt.账户余额;
+            if (m_member != null)
+                balance = m_member.账户余额;
 
             // The TryParse on the next line overwrites this result. If the text does not parse,
             // cash ends up 0.
-            double cash = ParseDouble(kTJbSpEdOL.Text.Trim());
-            double.TryParse(kTJbSpEdOL.Text.Trim(), out cash);
+            double cash = ParseDouble(edtReceivedMoney.Text.Trim());
+            double.TryParse(edtReceivedMoney.Text.Trim(), out cash);
 
             // Cash alone covers the amount due, so the extra is change. For example, 100 tendered
             // against 87.5 due gives 12.5 change.
-            if (cash >= Shw1hyCHru)
+            if (cash >= m_dbShouldPay)
             {
                 m_dbCash = cash;
-                m_dbReturn = m_dbCash - Shw1hyCHru;
+                m_dbReturn = m_dbCash - m_dbShouldPay;
                 m_ptType = PayType.现金;
                 return true;
             }
 
-            if (cash + balance >= Shw1hyCHru)
+            if (cash + balance >= m_dbShouldPay)
             {
                 m_dbCash = cash;
-                m_dbStore = Shw1hyCHru - m_dbCash;
+                m_dbStore = m_dbShouldPay - m_dbCash;
 
                 if (m_dbStore > 0 && m_dbCash > 0)
                     m_ptType = PayType.联合结账;
@@ -264,7 +264,7 @@ namespace obriTro.POS
 
             // Neither cash nor cash plus balance covers the amount due. The combined-payment
             // dialog decides. Cancelling it returns false, and nothing is saved.
-            return ShowUnionPay(Shw1hyCHru, balance);
+            return ShowUnionPay(m_dbShouldPay, balance);
         }
 
         #endregion
@@ -312,11 +312,11 @@ namespace obriTro.POS
             double cash = 0;
             if (obriTro.Data.SysCfg.m_bAutoPay)
             {
-                double.TryParse(kTJbSpEdOL.Text.Trim(), out cash);
+                double.TryParse(edtReceivedMoney.Text.Trim(), out cash);
                 // With automatic payment on, an empty or zero cash box is filled with the amount
                 // due, so no change is given.
                 if (cash == 0)
-                    kTJbSpEdOL.Text = Shw1hyCHru.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256078));
+                    edtReceivedMoney.Text = m_dbShouldPay.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256078));
             }
 
             return mCashCheck();
@@ -332,13 +332,13 @@ namespace obriTro.POS
         /// <returns></returns>
         bool ResetPayment()
         {
-            System.Data.DataTable table = IcxbkLt80s.DataSource as System.Data.DataTable;
+            System.Data.DataTable table = gridSale.DataSource as System.Data.DataTable;
 
             // table is used without a null check, so the grid's data source must be a DataTable.
             // An empty sale shows a message and blocks payment.
             if (table.Rows.Count == 0)
             {
-                ShowTextEditError(bso, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256090));
+                ShowTextEditError(tedtBarcode, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256090));
                 return false;
             }
 

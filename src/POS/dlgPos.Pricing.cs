@@ -23,11 +23,11 @@ namespace obriTro.POS
         /// <param name="bCheckNum"></param>
         private void DeleteCurRow(bool bCheckNum)
         {
-            if (Ud7be8fmDB.RowCount == 0)
+            if (gridViewSale.RowCount == 0)
             {
                 return;
             }
-            DataRow row = (DataRow)Ud7be8fmDB.GetRow(Ud7be8fmDB.FocusedRowHandle);
+            DataRow row = (DataRow)gridViewSale.GetRow(gridViewSale.FocusedRowHandle);
             if (row == null)
             {
                 return;
@@ -39,7 +39,7 @@ namespace obriTro.POS
                 if (row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255332)] == DBNull.Value)
                     return;
             }
-            DeleteGridRow(Ud7be8fmDB, Ud7be8fmDB.FocusedRowHandle);
+            DeleteGridRow(gridViewSale, gridViewSale.FocusedRowHandle);
             CalcTotal();
         }
         #endregion
@@ -52,11 +52,11 @@ namespace obriTro.POS
         /// <param name="e"></param>
         private void gridView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            if (Ud7be8fmDB.RowCount == 0)
+            if (gridViewSale.RowCount == 0)
             {
                 return;
             }
-            DataRow row = (DataRow)Ud7be8fmDB.GetRow(Ud7be8fmDB.FocusedRowHandle);
+            DataRow row = (DataRow)gridViewSale.GetRow(gridViewSale.FocusedRowHandle);
             if (row == null)
             {
                 return;
@@ -77,7 +77,7 @@ namespace obriTro.POS
 
         private void UpdateCurRowNumber()
         {
-            DataRow row = (DataRow)Ud7be8fmDB.GetRow(Ud7be8fmDB.FocusedRowHandle);
+            DataRow row = (DataRow)gridViewSale.GetRow(gridViewSale.FocusedRowHandle);
             if (row == null)
             {
                 return;
@@ -160,21 +160,21 @@ namespace obriTro.POS
             // With no member object the method falls back to the by-rate price at a rate of 100.
             // Member discounts are used only when the line's flag is 1. A member price with no
             // discount rate applies to every line.
-            if (isU1QKxgyt != null)
+            if (m_member != null)
             {
                 bool bSpecial = (long)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255680)] == 1L;
                 double dbMemPrice = (double)row[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255692)];
-                double dbRatePrice = RoundValue(dbMemPriceByRate * isU1QKxgyt.会员折扣 / 100.0);
-                if (isU1QKxgyt.使用会员价 == 0 && isU1QKxgyt.使用折扣率 > 0 && bSpecial)
+                double dbRatePrice = RoundValue(dbMemPriceByRate * m_member.会员折扣 / 100.0);
+                if (m_member.使用会员价 == 0 && m_member.使用折扣率 > 0 && bSpecial)
                 {
                     dbMemPrice_Final = dbRatePrice;
-                    dbMemRateFinal = isU1QKxgyt.会员折扣;
+                    dbMemRateFinal = m_member.会员折扣;
                 }
-                else if (isU1QKxgyt.使用会员价 > 0 && isU1QKxgyt.使用折扣率 == 0)
+                else if (m_member.使用会员价 > 0 && m_member.使用折扣率 == 0)
                 {
                     dbMemPrice_Final = dbMemPrice;
                 }
-                else if (isU1QKxgyt.使用会员价 > 0 && isU1QKxgyt.使用折扣率 > 0 && bSpecial)
+                else if (m_member.使用会员价 > 0 && m_member.使用折扣率 > 0 && bSpecial)
                 {
                     bool bUseRate = false;
                     // When both a member price and a discount rate apply, the helper picks between
@@ -183,7 +183,7 @@ namespace obriTro.POS
                     dbMemPrice_Final = ThisPublic.GetGoodsPrice(dbMemPrice, dbRatePrice, ref bUseRate);
                     if (bUseRate)
                     {
-                        dbMemRateFinal = isU1QKxgyt.会员折扣;
+                        dbMemRateFinal = m_member.会员折扣;
                     }
                 }
             }
@@ -239,52 +239,52 @@ namespace obriTro.POS
             m_bFirstMaling = true;
             m_dbMaLing = 0;
             m_dbRound = 0;
-            aoFvzlq9EC = 0;
-            IJL1jr75xl = 0;
-            UyC1vtFsKH = 0;
-            K3y111h1y9 = 0;
-            bsy = 0;
+            m_dbQuantity = 0;
+            m_dbTotalBeforeDiscount = 0;
+            m_dbGoodsMoney = 0;
+            m_dbProfit = 0;
+            m_dbDiscount = 0;
             m_dbTotalPoint = 0;
-            Ota1FVIpft = 0;
+            m_dbTaxMoney = 0;
             // Every field the totals feed is reset to zero before the sum, so a re-run never adds
             // onto the previous sale, and the round-off state starts again.
-            DataTable dt = IcxbkLt80s.DataSource as DataTable;
+            DataTable dt = gridSale.DataSource as DataTable;
             foreach (DataRow rom in dt.Rows)
             { 
-                aoFvzlq9EC += (double)rom[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255866)];
-                UyC1vtFsKH += (double)rom[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255874)];
-                K3y111h1y9 += (double)rom[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255882)];
-                bsy += (double)rom[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255890)];
+                m_dbQuantity += (double)rom[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255866)];
+                m_dbGoodsMoney += (double)rom[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255874)];
+                m_dbProfit += (double)rom[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255882)];
+                m_dbDiscount += (double)rom[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255890)];
                 m_dbTotalPoint += (double)rom[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255900)];
             }
-            UyC1vtFsKH = RoundValue(UyC1vtFsKH);
-            bsy = RoundValue(bsy);
+            m_dbGoodsMoney = RoundValue(m_dbGoodsMoney);
+            m_dbDiscount = RoundValue(m_dbDiscount);
             // This combined figure adds the summed discounts back onto the rounded line amounts,
             // so it is worked out only after both sums have been rounded.
-            IJL1jr75xl = UyC1vtFsKH + bsy;
-            Uyu1GmdQWJ = UyC1vtFsKH;
+            m_dbTotalBeforeDiscount = m_dbGoodsMoney + m_dbDiscount;
+            m_dbAfterTax = m_dbGoodsMoney;
             // Tax is worked out on the summed line amounts. Only tax-exclusive pricing adds it to
             // the amount due. With tax already in the price, the amount due stays equal to the
             // line sum. For example, 100 at a rate of 0.06 gives tax of 6 and, when prices exclude
             // tax, an amount due of 106.
-            if (t8619D5ees != TaxType.无)
+            if (m_posTaxType != TaxType.无)
             {
                 //税额 
-                Ota1FVIpft = RoundValue(UyC1vtFsKH * ((LangManage)GetLangManage()).m_dbTax);
-                if (t8619D5ees == TaxType.价外税)
+                m_dbTaxMoney = RoundValue(m_dbGoodsMoney * ((LangManage)GetLangManage()).m_dbTax);
+                if (m_posTaxType == TaxType.价外税)
                 {
-                    Uyu1GmdQWJ = UyC1vtFsKH + Ota1FVIpft;//税后金额
+                    m_dbAfterTax = m_dbGoodsMoney + m_dbTaxMoney;//税后金额
                 }
             }
-            Shw1hyCHru = GetPosShouldPay(Uyu1GmdQWJ);
+            m_dbShouldPay = GetPosShouldPay(m_dbAfterTax);
 
             // The round-off is the gap between the amount due and its rounded value. If 12.37
             // rounds to 12.30, the round-off is 0.07.
-            m_dbRound = Uyu1GmdQWJ - Shw1hyCHru;
+            m_dbRound = m_dbAfterTax - m_dbShouldPay;
             // The points total goes through the editor and is read back from it, so the stored
             // total matches what the editor holds.
-            TD9vlFIP2V.EditValue = ToDecimal((double)GetPosTotalPoint(m_dbTotalPoint));
-            m_dbTotalPoint = (double)ToDouble((decimal)TD9vlFIP2V.EditValue);
+            edtPoint.EditValue = ToDecimal((double)GetPosTotalPoint(m_dbTotalPoint));
+            m_dbTotalPoint = (double)ToDouble((decimal)edtPoint.EditValue);
             RefreshAmounts(false);
         }
         #endregion

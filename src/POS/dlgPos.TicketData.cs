@@ -26,44 +26,44 @@ namespace obriTro.POS
         {
             // The grid's data source is read before any other step, so the detail rows stored in
             // the record are the ones currently shown.
-            DataTable DataPosDetail = IcxbkLt80s.DataSource as DataTable;
-            ParseDouble(kTJbSpEdOL.Text.Trim());
+            DataTable DataPosDetail = gridSale.DataSource as DataTable;
+            ParseDouble(edtReceivedMoney.Text.Trim());
             PosInfo mPosInfo = new PosInfo();
-            mPosInfo.金额 = IJL1jr75xl;
-            mPosInfo.应收 = Shw1hyCHru;
+            mPosInfo.金额 = m_dbTotalBeforeDiscount;
+            mPosInfo.应收 = m_dbShouldPay;
             // Both rounding adjustments go into one write-off figure.
             mPosInfo.抹零 = m_dbMaLing + m_dbRound;
-            mPosInfo.商品额 = UyC1vtFsKH;
-            mPosInfo.税额 = Ota1FVIpft;
-            mPosInfo.税后额 = Uyu1GmdQWJ;
-            SetTaxType(mPosInfo, t8619D5ees);
+            mPosInfo.商品额 = m_dbGoodsMoney;
+            mPosInfo.税额 = m_dbTaxMoney;
+            mPosInfo.税后额 = m_dbAfterTax;
+            SetTaxType(mPosInfo, m_posTaxType);
             // A tax rate is stored only when the tax type is not the default value.
             if (GetTaxType(mPosInfo) != default(TaxType))
             {
                 mPosInfo.税率 = (GetLangManage() as LangManage).m_dbTax;
             }
             // Member ID and points are filled only when a member is attached to the sale.
-            if (isU1QKxgyt != null)
+            if (m_member != null)
             {
-                mPosInfo.会员ID = isU1QKxgyt.ID;
+                mPosInfo.会员ID = m_member.ID;
                 mPosInfo.积分 = m_dbTotalPoint;
             }
-            mPosInfo.结账方式 = RdQvmkrWjC.Text.Trim();
+            mPosInfo.结账方式 = cboPayType.Text.Trim();
             mPosInfo.现金 = m_dbCash;
             mPosInfo.储值卡 = m_dbStore;
             mPosInfo.银行卡 = m_dbBank;
             mPosInfo.代金券 = m_dbCoupon;
             mPosInfo.付款方式 = m_ptType;
             mPosInfo.找零 = m_dbReturn;
-            mPosInfo.导购员 = bsu.Text.Trim();
+            mPosInfo.导购员 = cboSeller.Text.Trim();
             // Amount received is the sum of all four tenders. Change is stored separately in 找零.
             mPosInfo.实收 = m_dbCash + m_dbStore + m_dbBank + m_dbCoupon;
             mPosInfo.收银员 = DataUser.CurrentUser.姓名;
-            mPosInfo.流水号 = bJ7bBiiSvM.Text;
-            mPosInfo.备注 = T6U1VODxGg;
-            mPosInfo.折扣额 = bsy;
-            mPosInfo.利润 = K3y111h1y9;
-            mPosInfo.数量 = aoFvzlq9EC;
+            mPosInfo.流水号 = lblFlowNoValue.Text;
+            mPosInfo.备注 = m_sMemo;
+            mPosInfo.折扣额 = m_dbDiscount;
+            mPosInfo.利润 = m_dbProfit;
+            mPosInfo.数量 = m_dbQuantity;
             mPosInfo.DataPosDetail = DataPosDetail;
             mPosInfo.类型 = PosType.销售;
             return mPosInfo;
@@ -78,36 +78,36 @@ namespace obriTro.POS
 
             // An empty entry is replaced with a default text so that TryParse below has a value to
             // work on.
-            if (kTJbSpEdOL.Text.Trim() == "")
+            if (edtReceivedMoney.Text.Trim() == "")
             {
-                kTJbSpEdOL.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256116);
+                edtReceivedMoney.Text = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256116);
             }
-            if (double.TryParse(kTJbSpEdOL.Text.Trim(), out payResult) == false)
+            if (double.TryParse(edtReceivedMoney.Text.Trim(), out payResult) == false)
             {
-                ShowTextEditError(kTJbSpEdOL, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256122));
+                ShowTextEditError(edtReceivedMoney, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256122));
                 return false;
             }
-            kTJbSpEdOL.Text = payResult.ToString("f2");
+            edtReceivedMoney.Text = payResult.ToString("f2");
             // This can show a negative difference when cash is short, before any stored-value
             // top-up.
-            f4ybrfth9S.Text = (payResult - Shw1hyCHru).ToString("f2");
+            edtChange.Text = (payResult - m_dbShouldPay).ToString("f2");
             m_dbCash = payResult;
             // Only a member's stored-value card can cover a cash shortfall, and only up to its
             // balance. For example, with 50 due, 30 cash and a balance of 100, the card pays 20
             // and the change is 0. With a balance of 10, the card pays 10, the change is -10, and
             // the check fails.
-            if (payResult < Shw1hyCHru && isU1QKxgyt != null)
+            if (payResult < m_dbShouldPay && m_member != null)
             {
-                m_dbStore = Shw1hyCHru - m_dbCash;
-                if (isU1QKxgyt.账户余额 < m_dbStore)
+                m_dbStore = m_dbShouldPay - m_dbCash;
+                if (m_member.账户余额 < m_dbStore)
                 {
-                    m_dbStore = isU1QKxgyt.账户余额;
+                    m_dbStore = m_member.账户余额;
                 }
             }
-            m_dbReturn = (m_dbCash + m_dbStore - Shw1hyCHru);
+            m_dbReturn = (m_dbCash + m_dbStore - m_dbShouldPay);
             if (m_dbReturn < 0)
             {
-                ShowTextEditError(kTJbSpEdOL, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256172));
+                ShowTextEditError(edtReceivedMoney, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256172));
                 return false;
             }
             // The pay type follows the tenders used: card 0 means cash only, cash 0 means card
@@ -141,18 +141,18 @@ namespace obriTro.POS
             if (dt == null)
             {
                 erroinfo = string.Format(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256186), goodsID);
-                ShowTextEditError(bso, erroinfo);
-                bso.Text = "";
+                ShowTextEditError(tedtBarcode, erroinfo);
+                tedtBarcode.Text = "";
                 return null;
             }
             // When several goods match, a picker is shown with the first row focused. It returns
             // null, so nothing is added until the user chooses.
             if (dt.Rows.Count > 1)
             {
-                SetControlVisible(bsx, true);
-                bsx.DataSource = dt;
-                SelectControl(bsx);
-                aLDvNQhVuJ.FocusedRowHandle = 0;
+                SetControlVisible(gridGoods, true);
+                gridGoods.DataSource = dt;
+                SelectControl(gridGoods);
+                gridViewGoods.FocusedRowHandle = 0;
                 return null;
             }
             GoodsInfo goodsInfo = (GoodsInfo)GetGoodsInfo(dt.Rows[0]);
@@ -194,7 +194,7 @@ namespace obriTro.POS
                 }
             }
 
-            DataTable DataPosDetail = IcxbkLt80s.DataSource as DataTable;
+            DataTable DataPosDetail = gridSale.DataSource as DataTable;
             // Goods already in the basket are merged into their existing row instead of getting a
             // new one. For weighed goods, the weights add up, for example 0.5 + 0.25 gives 0.75.
             foreach (DataRow dr in DataPosDetail.Rows)
@@ -203,7 +203,7 @@ namespace obriTro.POS
                 {
                     dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256224)] = (double)dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256232)] + dbGoodsCount;
                     ShowLibNegMsg(gi.编号, (double)dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(256240)]);
-                    bso.Text = "";
+                    tedtBarcode.Text = "";
                     if (SysCfg.m_bUseScannerSound)
                     {
                         PlayOkSound();
@@ -240,7 +240,7 @@ namespace obriTro.POS
             DataPosDetail.Rows.Add(gdr);
 
             ShowLibNegMsg(gi.编号, dbGoodsCount);
-            bso.Text = "";
+            tedtBarcode.Text = "";
             if (SysCfg.m_bUseScannerSound)
             {
                 PlayOkSound();

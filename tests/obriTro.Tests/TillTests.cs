@@ -184,11 +184,11 @@ namespace obriTro.Tests
             var till = new dlgPos();
             // Its Load stops at the seller list (hidden SQL cup 213874), so the sale table is made here.
             Ui.Call(till, "InitGoodsTable");
-            Ui.Field<ButtonEdit>(till, "bso").Text = "NO-SUCH-" + Guid.NewGuid().ToString("N");
+            Ui.Field<ButtonEdit>(till, "tedtBarcode").Text = "NO-SUCH-" + Guid.NewGuid().ToString("N");
             var seen = Ui.Answering(DialogResult.OK, () => Ui.Call(till, "tedtBarcode_KeyDown", till, new KeyEventArgs(Keys.Enter)));
             Assert.Single(seen);
-            Assert.Equal("", Ui.Field<ButtonEdit>(till, "bso").Text);
-            Assert.Equal(0, ((DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(till, "IcxbkLt80s").DataSource).Rows.Count);
+            Assert.Equal("", Ui.Field<ButtonEdit>(till, "tedtBarcode").Text);
+            Assert.Equal(0, ((DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(till, "gridSale").DataSource).Rows.Count);
         }
 
         [Fact]
@@ -197,7 +197,7 @@ namespace obriTro.Tests
             var till = new dlgPos();
             RunPicker(() => { Ui.Call(till, "Memo_Click", till, EventArgs.Empty); return 0; },
                 f => Ui.Field<MemoEdit>(f, "memoContent").Text = "gift wrap", "btnOK");
-            Assert.Equal("gift wrap", Ui.Field<string>(till, "T6U1VODxGg"));
+            Assert.Equal("gift wrap", Ui.Field<string>(till, "m_sMemo"));
         }
 
         // Shows a picker modally, lets set change it once open, then presses its OK.
