@@ -32,7 +32,7 @@ namespace obriTro.POS
             if (strCmd.Length > 1)
                 strVal = strCmd.Substring(1);
 
-            DataRow row = qoCbQk8ZWh.GetFocusedDataRow();
+            DataRow row = gvDetail.GetFocusedDataRow();
             switch (flag)
             {
                 case '+':
@@ -169,7 +169,7 @@ namespace obriTro.POS
             DataBase.BeginTransaction(DataBase.Default);
             // Because of the short-circuit, the guide entry is never added when the POS record
             // fails.
-            if (DataPos.AddPosInfo(info) && DataGuider.Add(taqbCJ135v.Text.Trim()))
+            if (DataPos.AddPosInfo(info) && DataGuider.Add(txtSeller.Text.Trim()))
             {
                 DataBase.CommitTransaction(DataBase.Default);
                 // The serial number is kept only after commit, so Print has a receipt to print
@@ -185,7 +185,7 @@ namespace obriTro.POS
             DataBase.RollbackTransaction(DataBase.Default);
             // The rows were negated for saving, so they go back to their entered signs before
             // another attempt.
-            DataTable dt = rYUbqwh2ss.DataSource as DataTable;
+            DataTable dt = gridDetail.DataSource as DataTable;
             foreach (DataRow row in dt.Rows)
             {
                 row["qty"] = -(double)row["qty"];
@@ -195,54 +195,54 @@ namespace obriTro.POS
                 row["point"] = -(double)row["point"];
             }
             XtraMessageBox.Show("退货保存失败！");
-            T66bKAQ2iN.Focus();
+            txtCode.Focus();
         }
 
         private bool CheckHasGoods()
         {
-            DataTable dt = rYUbqwh2ss.DataSource as DataTable;
+            DataTable dt = gridDetail.DataSource as DataTable;
             if (dt.Rows.Count != 0)
                 return true;
 
-            T66bKAQ2iN.ErrorText = "请先输入退货商品！";
+            txtCode.ErrorText = "请先输入退货商品！";
             return false;
         }
 
         private PosInfo BuildPosInfo()
         {
-            DataTable dt = rYUbqwh2ss.DataSource as DataTable;
+            DataTable dt = gridDetail.DataSource as DataTable;
             PosInfo info = new PosInfo();
             info.流水号 = DataPos.NewSerialNo();
             info.收银员 = DataUser.CurrentUser.姓名;
             // A return is stored as a sale with negated totals. Example: returning 2 items worth
             // 30.00 saves quantity -2 and amount -30.00.
             info.数量 = -OwYiibtwQ;
-            info.金额 = -yjSXqF5IK;
-            info.折扣额 = -dnGrqgV7T;
-            info.商品额 = -rFIc3dIKM;
+            info.金额 = -m_dbTotalBeforeDiscount;
+            info.折扣额 = -m_dbDiscount;
+            info.商品额 = -m_dbGoodsMoney;
             info.计税方式 = aef;
             info.税额 = -aIJVrbySW;
             // The tax rate is recorded only when the tax mode includes tax.
             if (info.计税方式 != TaxType.不含税)
                 info.税率 = LangManage.Instance.m_dbTax;
-            info.税后额 = -NUca34y7a;
+            info.税后额 = -m_dbAfterTax;
             info.应收 = -VRxMiaUKj;
             // Nothing is keyed in for the amount received on a return, so the amount due and the
             // amount received are the same negated total.
             info.实收 = -VRxMiaUKj;
             info.利润 = -aee;
-            info.导购员 = taqbCJ135v.Text.Trim();
-            info.备注 = rU4z7prrK;
+            info.导购员 = txtSeller.Text.Trim();
+            info.备注 = m_strMemo;
             info.类型 = PosType.退货;
             // Member ID and points are set only when a member id above zero is present. Otherwise
             // the return carries no points.
-            if (SqRbjs5f5G > 0)
+            if (m_nMemberID > 0)
             {
-                info.会员ID = SqRbjs5f5G;
+                info.会员ID = m_nMemberID;
                 info.积分 = -m_dbTotalPoint;
             }
 
-            info.付款方式 = adMbi2WP4C.Checked ? PayType.储值卡 : PayType.现金;
+            info.付款方式 = chkStoreCard.Checked ? PayType.储值卡 : PayType.现金;
             // The whole negated total goes to a single tender chosen by the check box. There is no
             // split payment.
             if (info.付款方式 == PayType.储值卡)
@@ -292,19 +292,19 @@ namespace obriTro.POS
 
         private void FocusBarcodeInput(object sender, EventArgs e)
         {
-            T66bKAQ2iN.Focus();
+            txtCode.Focus();
         }
 
         private void btnQtyAdd_Click(object sender, EventArgs e)
         {
-            DataRow row = qoCbQk8ZWh.GetFocusedDataRow();
+            DataRow row = gvDetail.GetFocusedDataRow();
             if (row != null)
                 ChangeQty(row, 1d);
         }
 
         private void btnQtySub_Click(object sender, EventArgs e)
         {
-            DataRow row = qoCbQk8ZWh.GetFocusedDataRow();
+            DataRow row = gvDetail.GetFocusedDataRow();
             if (row != null)
                 ChangeQty(row, -1d);
         }
@@ -316,14 +316,14 @@ namespace obriTro.POS
 
         private void btnDiscount_Click(object sender, EventArgs e)
         {
-            DataRow row = qoCbQk8ZWh.GetFocusedDataRow();
+            DataRow row = gvDetail.GetFocusedDataRow();
             if (row != null)
                 DiscountRow(row);
         }
 
         private void FocusMemberInput(object sender, EventArgs e)
         {
-            HCtbnA8VtI.Focus();
+            txtBillNo.Focus();
         }
 
         protected void Print()

@@ -36,7 +36,7 @@ namespace obriTro.POS
 
 		public void CloseMemberPanel()
 		{
-			LcIb9qifQX.Visible = false;
+			panelMember.Visible = false;
 		}
 
 		private void InputMemberCode_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -58,7 +58,7 @@ namespace obriTro.POS
 			obriTro.Data.Model.MemberInfo mi;
 			long l;
 
-			strCardCode = GZXbtZWT5b.Text.Trim();
+			strCardCode = txtCardNo.Text.Trim();
 
 			mi = (obriTro.Data.Model.MemberInfo)obriTro.Data.Lib.GetMemberInfo(strCardCode);
 
@@ -93,10 +93,10 @@ namespace obriTro.POS
 			{
 				if(obriTro.Data.Lib.Member_IsValid(info))
 				{
-					SqRbjs5f5G = info.ID;
-					GZXbtZWT5b.Text = info.卡号;
+					m_nMemberID = info.ID;
+					txtCardNo.Text = info.卡号;
 
-					dt = rYUbqwh2ss.DataSource as System.Data.DataTable;
+					dt = gridDetail.DataSource as System.Data.DataTable;
 
 					System.Collections.IEnumerator ie;
 
@@ -127,15 +127,15 @@ namespace obriTro.POS
 
 			if(aeh == null)
 			{
-				SqRbjs5f5G = 0;
-				GZXbtZWT5b.Text = "";
+				m_nMemberID = 0;
+				txtCardNo.Text = "";
 			}
 
 			UpdateMemberCaption();
 			Pd6bbLMawf = true;
 
-			adMbi2WP4C.Checked = (aeh != null);
-			adMbi2WP4C.Enabled = (aeh != null);
+			chkStoreCard.Checked = (aeh != null);
+			chkStoreCard.Enabled = (aeh != null);
 			OrnbEx3nD5.Enabled = (aeh == null);
 		}
 
@@ -156,7 +156,7 @@ namespace obriTro.POS
 				strCaption += " " + aeh.账户余额.ToString("F2");
 			}
 
-			elUbXPeGB6.Text = strCaption;
+			lblMemberCaption.Text = strCaption;
 		}
 		
 
@@ -189,14 +189,14 @@ namespace obriTro.POS
 
 			f = (string)GetPosMemo();
 
-			bSaveMemo = SetPosMemo(f, true, rU4z7prrK);
+			bSaveMemo = SetPosMemo(f, true, m_strMemo);
 
 			if(bSaveMemo == false)
 				return;
 
 			if(dlgPosMemo.m_bSaveSalingMemo == true)
 			{
-				rU4z7prrK = dlgPosMemo.m_strInputMemo;
+				m_strMemo = dlgPosMemo.m_strInputMemo;
 			}
 		}
 
@@ -205,8 +205,8 @@ namespace obriTro.POS
 			obriTro.Data.Lib.Instance.GridView_InitGridView(aet, xg3vqdv63L, this.Text + "列选择");
 
 			this.Resize += new System.EventHandler(this.dlgPosReturn_Resize);
-			this.xbhbV393cY.Visible = false;
-			this.xbhbV393cY.Width = this.rYUbqwh2ss.Width / 2;
+			this.gridGoodsPicker.Visible = false;
+			this.gridGoodsPicker.Width = this.gridDetail.Width / 2;
 			aet.BestFitColumns();
 
 			aet.DoubleClick += new System.EventHandler(this.gridView2_DoubleClick);
@@ -216,7 +216,7 @@ namespace obriTro.POS
 
 		private void dlgPosReturn_Resize(object sender, System.EventArgs e)
 		{
-			this.xbhbV393cY.Width = this.rYUbqwh2ss.Width / 2;
+			this.gridGoodsPicker.Width = this.gridDetail.Width / 2;
 		}
 
 		private void gridView2_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -226,8 +226,8 @@ namespace obriTro.POS
 			k = e.KeyCode;
 			if(k == Keys.Back)
 			{
-				this.xbhbV393cY.Visible = false;
-				this.T66bKAQ2iN.Focus();
+				this.gridGoodsPicker.Visible = false;
+				this.txtCode.Focus();
 				return;
 			}
 			if(k == Keys.Return)
@@ -251,9 +251,9 @@ namespace obriTro.POS
 			g = (obriTro.Data.Model.GoodsInfo)obriTro.Data.Lib.DataRow2Object(dr);
 			ItemBarGoodsSearch(g.编号, g);
 
-			this.xbhbV393cY.Visible = false;
-			T66bKAQ2iN.Text = "";
-			T66bKAQ2iN.Focus();
+			this.gridGoodsPicker.Visible = false;
+			txtCode.Text = "";
+			txtCode.Focus();
 		}
 
 		private void gridView2_DoubleClick(object sender, System.EventArgs e)

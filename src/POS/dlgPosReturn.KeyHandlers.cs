@@ -36,28 +36,28 @@ namespace obriTro.POS
 			{
 				case Keys.Return:
 					// Return only jumps to the action button when the grid has focus. In the code
-					// box or the xbhbV393cY list it does nothing here, so those controls' own
+					// box or the gridGoodsPicker list it does nothing here, so those controls' own
 					// Return handling runs instead.
-					if (T66bKAQ2iN.Focused || xbhbV393cY.Focused || !rYUbqwh2ss.Focused)
+					if (txtCode.Focused || gridGoodsPicker.Focused || !gridDetail.Focused)
 					{
 						return;
 					}
 					aek.Focus();
 					return;
-				// Escape unwinds one level per press: it closes the xbhbV393cY list, then clears
+				// Escape unwinds one level per press: it closes the gridGoodsPicker list, then clears
 				// the code text, then leaves full-screen mode if that is configured. Only when
 				// none of these apply does it close the dialog.
 				case Keys.Escape:
-					if (xbhbV393cY.Focused)
+					if (gridGoodsPicker.Focused)
 					{
-						xbhbV393cY.Visible = false;
-						T66bKAQ2iN.Text = "";
-						T66bKAQ2iN.Focus();
+						gridGoodsPicker.Visible = false;
+						txtCode.Text = "";
+						txtCode.Focus();
 					}
-					else if (T66bKAQ2iN.Text.Trim() != "")
+					else if (txtCode.Text.Trim() != "")
 					{
-						T66bKAQ2iN.Text = "";
-						T66bKAQ2iN.Focus();
+						txtCode.Text = "";
+						txtCode.Focus();
 					}
 					else if (obriTro.Data.SysCfg.m_bPosFullScreen)
 					{
@@ -69,63 +69,63 @@ namespace obriTro.POS
 					}
 					return;
 				case Keys.Right:
-					if (T66bKAQ2iN.Focused)
+					if (txtCode.Focused)
 					{
-						taqbCJ135v.Focus();
-						taqbCJ135v.SelectAll();
+						txtSeller.Focus();
+						txtSeller.SelectAll();
 					}
-					else if (GZXbtZWT5b.Focused)
+					else if (txtCardNo.Focused)
 					{
 						aek.Focus();
 					}
 					return;
 				case Keys.Left:
-					if (taqbCJ135v.Focused)
+					if (txtSeller.Focused)
 					{
-						T66bKAQ2iN.Focus();
-						T66bKAQ2iN.SelectAll();
+						txtCode.Focus();
+						txtCode.SelectAll();
 					}
 					return;
 				case Keys.Down:
-					if (xbhbV393cY.Focused)
+					if (gridGoodsPicker.Focused)
 					{
 						return;
 					}
-					if (!rYUbqwh2ss.Focused)
+					if (!gridDetail.Focused)
 					{
-						rYUbqwh2ss.Focus();
+						gridDetail.Focus();
 					}
 					return;
 				case Keys.Up:
-					// Up does nothing from the xbhbV393cY list or the code box. This way those
+					// Up does nothing from the gridGoodsPicker list or the code box. This way those
 					// controls keep their own Up handling.
-					if (xbhbV393cY.Focused || T66bKAQ2iN.Focused)
+					if (gridGoodsPicker.Focused || txtCode.Focused)
 					{
 						return;
 					}
-					if (GZXbtZWT5b.Focused)
+					if (txtCardNo.Focused)
 					{
-						T66bKAQ2iN.Focus();
+						txtCode.Focus();
 					}
-					else if (!rYUbqwh2ss.Focused)
+					else if (!gridDetail.Focused)
 					{
-						rYUbqwh2ss.Focus();
+						gridDetail.Focus();
 					}
 					return;
 				case Keys.F2:
-					T66bKAQ2iN.Focus();
+					txtCode.Focus();
 					return;
 				case Keys.F3:
-					HCtbnA8VtI.Focus();
+					txtBillNo.Focus();
 					return;
 				case Keys.F4:
 					aek.PerformClick();
 					return;
 				case Keys.F6:
-					rYUbqwh2ss.Focus();
+					gridDetail.Focus();
 					return;
 				case Keys.F7:
-					rYUbqwh2ss.Focus();
+					gridDetail.Focus();
 					RunAction();
 					return;
 				case Keys.F8:
@@ -142,7 +142,7 @@ namespace obriTro.POS
 		/// row, and slash edits it. Plus and minus change the quantity by one.
 		/// </summary>
 		private void gridDetail_KeyDown( object sender , System.Windows.Forms.KeyEventArgs e ) {
-			DataRow dataRow = qoCbQk8ZWh.GetFocusedDataRow();
+			DataRow dataRow = gvDetail.GetFocusedDataRow();
 			if (dataRow == null)
 			{
 				return;
@@ -198,7 +198,7 @@ namespace obriTro.POS
 			Keys key = e.KeyCode;
 			if (key == Keys.Return)
 			{
-				string text = T66bKAQ2iN.Text.Trim();
+				string text = txtCode.Text.Trim();
 				if (text == "")
 				{
 					clsFrmMsg.ShowMessageBoxInfo(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(87544));
@@ -208,7 +208,7 @@ namespace obriTro.POS
 				// instead. The text box is cleared only after a successful add.
 				if (TryAddGoods(text))
 				{
-					T66bKAQ2iN.Text = "";
+					txtCode.Text = "";
 				}
 				else
 				{
@@ -217,7 +217,7 @@ namespace obriTro.POS
 			}
 			else if (key == Keys.Escape)
 			{
-				T66bKAQ2iN.Text = "";
+				txtCode.Text = "";
 			}
 		}
 
@@ -228,14 +228,14 @@ namespace obriTro.POS
 		private void txtBillNo_KeyDown( object sender , System.Windows.Forms.KeyEventArgs e ) {
 			if (e.KeyCode == Keys.Escape)
 			{
-				HCtbnA8VtI.Text = "";
+				txtBillNo.Text = "";
 				return;
 			}
 			if (e.KeyCode != Keys.Return)
 			{
 				return;
 			}
-			string text = HCtbnA8VtI.Text.Trim();
+			string text = txtBillNo.Text.Trim();
 			if (text == "")
 			{
 				clsFrmMsg.ShowMessageBoxInfo(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(87576));
@@ -246,13 +246,13 @@ namespace obriTro.POS
 			PosInfo aPosInfo = GetPosInfo(text);
 			if (aPosInfo == null)
 			{
-				XtraMessageBox.Show(HCtbnA8VtI, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(87590) + text);
-				HCtbnA8VtI.Text = "";
+				XtraMessageBox.Show(txtBillNo, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(87590) + text);
+				txtBillNo.Text = "";
 				return;
 			}
 			// Each sold line of the receipt becomes a new grid row. One field is reset to zero and
 			// the rest are copied from the sold line.
-			System.Data.DataTable dataTable = rYUbqwh2ss.DataSource as DataTable;
+			System.Data.DataTable dataTable = gridDetail.DataSource as DataTable;
 			foreach (DataRow dataRow in aPosInfo.DataPosDetail.Rows)
 			{
 				DataRow newRow = dataTable.NewRow();
@@ -281,7 +281,7 @@ namespace obriTro.POS
 			}
 			// The summary is refreshed once, after all the receipt's lines are in the grid.
 			UpdateSummary();
-			HCtbnA8VtI.Text = "";
+			txtBillNo.Text = "";
 			AfterLoadBill();
 		}
 	

@@ -36,17 +36,17 @@ namespace obriTro.POS
             if (dtGoods == null)
             {
                 strMsg = string.Format("条码[{0}]没有对应的商品", BarCode);
-                ClearBarCodeAndDisplayMsg(T66bKAQ2iN, strMsg);
-                T66bKAQ2iN.Text = "";
+                ClearBarCodeAndDisplayMsg(txtCode, strMsg);
+                txtCode.Text = "";
                 return null;
             }
 
             //多个商品匹配时列出供选择
             if (dtGoods.Rows.Count > 1)
             {
-                xbhbV393cY.Visible = true;
-                xbhbV393cY.DataSource = dtGoods;
-                xbhbV393cY.Focus();
+                gridGoodsPicker.Visible = true;
+                gridGoodsPicker.DataSource = dtGoods;
+                gridGoodsPicker.Focus();
                 aet.FocusedRowHandle = 0;
                 return null;
             }
@@ -87,7 +87,7 @@ namespace obriTro.POS
                 }
             }
 
-            DataTable dtGoods = rYUbqwh2ss.DataSource as DataTable;
+            DataTable dtGoods = gridDetail.DataSource as DataTable;
             // Rows are matched by goods code, not by the scanned code, so every scale scan of the
             // same goods adds its weight to one row.
             foreach (DataRow dr in dtGoods.Rows)
@@ -95,7 +95,7 @@ namespace obriTro.POS
                 if (dr["编号"].ToString() == goods.编号)
                 {
                     dr["数量"] = (double)dr["数量"] + dQty;
-                    T66bKAQ2iN.Text = "";
+                    txtCode.Text = "";
                     if (SysCfg.m_bUseScannerSound)
                     {
                         PlayScannerSound();
@@ -132,7 +132,7 @@ namespace obriTro.POS
             }
             dtGoods.Rows.Add(drAdd);
 
-            T66bKAQ2iN.Text = "";
+            txtCode.Text = "";
             if (SysCfg.m_bUseScannerSound)
             {
                 PlayScannerSound();
@@ -192,7 +192,7 @@ namespace obriTro.POS
         /// </summary>
         private DataRow LocateGoodsRow(string BarCode)
         {
-            DataTable dtGoods = rYUbqwh2ss.DataSource as DataTable;
+            DataTable dtGoods = gridDetail.DataSource as DataTable;
             int index = 0;
 
             foreach (DataRow dr in dtGoods.Rows)
@@ -200,17 +200,17 @@ namespace obriTro.POS
                 if (dr["编号"].ToString() == BarCode)
                 {
                     // Earlier selections are cleared so only the located row stays selected.
-                    int[] selRows = qoCbQk8ZWh.GetSelectedRows();
+                    int[] selRows = gvDetail.GetSelectedRows();
                     for (int i = 0; i < selRows.Length; i++)
                     {
-                        qoCbQk8ZWh.UnselectRow(selRows[i]);
+                        gvDetail.UnselectRow(selRows[i]);
                     }
 
                     // A data table index is not a grid row handle once the grid is sorted or
                     // filtered, so it is converted first.
-                    int rowHandle = qoCbQk8ZWh.GetRowHandle(index);
-                    qoCbQk8ZWh.FocusedRowHandle = rowHandle;
-                    qoCbQk8ZWh.SelectRow(rowHandle);
+                    int rowHandle = gvDetail.GetRowHandle(index);
+                    gvDetail.FocusedRowHandle = rowHandle;
+                    gvDetail.SelectRow(rowHandle);
                     return dr;
                 }
                 index++;

@@ -116,38 +116,38 @@ namespace obriTro.POS
 		private void CalTotal()
 		{
 			OwYiibtwQ = 0;
-			yjSXqF5IK = 0;
-			rFIc3dIKM = 0;
+			m_dbTotalBeforeDiscount = 0;
+			m_dbGoodsMoney = 0;
 			aee = 0;
-			dnGrqgV7T = 0;
+			m_dbDiscount = 0;
 			m_dbTotalPoint = 0;
 			aIJVrbySW = 0;
-			DataTable dt = rYUbqwh2ss.DataSource as DataTable;
+			DataTable dt = gridDetail.DataSource as DataTable;
 			foreach (DataRow dr in dt.Rows)
 			{
 				OwYiibtwQ += (double)dr["数量"];
-				rFIc3dIKM += (double)dr["零售额"];
+				m_dbGoodsMoney += (double)dr["零售额"];
 				aee += (double)dr["毛利"];
-				dnGrqgV7T += (double)dr["折扣金额"];
+				m_dbDiscount += (double)dr["折扣金额"];
 				m_dbTotalPoint += (double)dr["积分"];
 			}
 			// The pre-discount total is the sold amount plus the discount given.
-			yjSXqF5IK = rFIc3dIKM + dnGrqgV7T;
-			NUca34y7a = rFIc3dIKM;
+			m_dbTotalBeforeDiscount = m_dbGoodsMoney + m_dbDiscount;
+			m_dbAfterTax = m_dbGoodsMoney;
 			if (aef != TaxType.不计税)
 			{
-				aIJVrbySW = DataConvert.ToDouble(rFIc3dIKM * ((Print.LangManage)ThisPublic.Lang()).m_dbTax);
+				aIJVrbySW = DataConvert.ToDouble(m_dbGoodsMoney * ((Print.LangManage)ThisPublic.Lang()).m_dbTax);
 				// Tax is charged on top of the amount only for tax-exclusive pricing. Otherwise it
 				// is shown but already included.
 				if (aef == TaxType.价外税)
 				{
-					NUca34y7a = rFIc3dIKM + aIJVrbySW;
+					m_dbAfterTax = m_dbGoodsMoney + aIJVrbySW;
 				}
 			}
-			VRxMiaUKj = afr(NUca34y7a);
+			VRxMiaUKj = afr(m_dbAfterTax);
 			// The rounding difference is kept so the rounded total plus the rounding equals the
 			// full amount.
-			m_dbRound = NUca34y7a - VRxMiaUKj;
+			m_dbRound = m_dbAfterTax - VRxMiaUKj;
 			AmhbGNfZjP.Value = (decimal)Math.Floor(m_dbTotalPoint);
 			ShowTotalInfo();
 		}
@@ -156,14 +156,14 @@ namespace obriTro.POS
 		/// </summary>
 		private void ShowTotalInfo()
 		{
-			KR5bZrLpeO.Text = string.Format("{0}  {1}", OwYiibtwQ, VRxMiaUKj);
+			lblTotal.Text = string.Format("{0}  {1}", OwYiibtwQ, VRxMiaUKj);
 			grRm3EDgY();
 		}
 		#endregion
 		#region 数量框
 		private void RefreshAmount()
 		{
-			DataRow dr = qoCbQk8ZWh.GetFocusedDataRow();
+			DataRow dr = gvDetail.GetFocusedDataRow();
 			if (dr == null)
 			{
 				return;
@@ -192,7 +192,7 @@ namespace obriTro.POS
 		#region 数据库读写
 		private void DelRecord()
 		{
-			DataRow dr = qoCbQk8ZWh.GetFocusedDataRow();
+			DataRow dr = gvDetail.GetFocusedDataRow();
 			if (dr == null)
 			{
 				return;
@@ -201,7 +201,7 @@ namespace obriTro.POS
 			{
 				return;
 			}
-			qoCbQk8ZWh.DeleteRow(qoCbQk8ZWh.FocusedRowHandle);
+			gvDetail.DeleteRow(gvDetail.FocusedRowHandle);
 			CalTotal();
 		}
 		#endregion
