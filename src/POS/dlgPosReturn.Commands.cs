@@ -216,21 +216,21 @@ namespace obriTro.POS
             info.收银员 = DataUser.CurrentUser.姓名;
             // A return is stored as a sale with negated totals. Example: returning 2 items worth
             // 30.00 saves quantity -2 and amount -30.00.
-            info.数量 = -OwYiibtwQ;
+            info.数量 = -m_dbQuantity;
             info.金额 = -m_dbTotalBeforeDiscount;
             info.折扣额 = -m_dbDiscount;
             info.商品额 = -m_dbGoodsMoney;
-            info.计税方式 = aef;
-            info.税额 = -aIJVrbySW;
+            info.计税方式 = m_posTaxType;
+            info.税额 = -m_dbTaxMoney;
             // The tax rate is recorded only when the tax mode includes tax.
             if (info.计税方式 != TaxType.不含税)
                 info.税率 = LangManage.Instance.m_dbTax;
             info.税后额 = -m_dbAfterTax;
-            info.应收 = -VRxMiaUKj;
+            info.应收 = -m_dbShouldPay;
             // Nothing is keyed in for the amount received on a return, so the amount due and the
             // amount received are the same negated total.
-            info.实收 = -VRxMiaUKj;
-            info.利润 = -aee;
+            info.实收 = -m_dbShouldPay;
+            info.利润 = -m_dbProfit;
             info.导购员 = txtSeller.Text.Trim();
             info.备注 = m_strMemo;
             info.类型 = PosType.退货;
@@ -246,9 +246,9 @@ namespace obriTro.POS
             // The whole negated total goes to a single tender chosen by the check box. There is no
             // split payment.
             if (info.付款方式 == PayType.储值卡)
-                info.储值卡 = -VRxMiaUKj;
+                info.储值卡 = -m_dbShouldPay;
             else
-                info.现金 = -VRxMiaUKj;
+                info.现金 = -m_dbShouldPay;
 
             // Negates the grid rows in place, so after this call the bound table shows the saved
             // signs. On the failure path the settle handler turns the rows back to their entered

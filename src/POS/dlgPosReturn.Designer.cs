@@ -87,7 +87,7 @@ namespace obriTro.POS
 				return;
 
 			Pd6bbLMawf = false;
-			aeh = info;
+			m_member = info;
 
 			if(info != null)
 			{
@@ -121,11 +121,11 @@ namespace obriTro.POS
 				}
 				else
 				{
-					aeh = null;
+					m_member = null;
 				}
 			}
 
-			if(aeh == null)
+			if(m_member == null)
 			{
 				m_nMemberID = 0;
 				txtCardNo.Text = "";
@@ -134,9 +134,9 @@ namespace obriTro.POS
 			UpdateMemberCaption();
 			Pd6bbLMawf = true;
 
-			chkStoreCard.Checked = (aeh != null);
-			chkStoreCard.Enabled = (aeh != null);
-			OrnbEx3nD5.Enabled = (aeh == null);
+			chkStoreCard.Checked = (m_member != null);
+			chkStoreCard.Enabled = (m_member != null);
+			OrnbEx3nD5.Enabled = (m_member == null);
 		}
 
 		private void UpdateMemberCaption()
@@ -145,15 +145,15 @@ namespace obriTro.POS
 
 			strCaption = "";
 
-			if(aeh != null)
+			if(m_member != null)
 			{
-        strCaption = " " + aeh.姓名;
+        strCaption = " " + m_member.姓名;
         strCaption += " " + obriTro.ZalneNex.xyMC.m_strPointRMB;
-				strCaption += " " + aeh.积分.ToString("F2");
+				strCaption += " " + m_member.积分.ToString("F2");
 			strCaption += " " + obriTro.ZalneNex.xyMC.m_strNextPoint;
-			strCaption += " " + (aeh.积分 - (double)AmhbGNfZjP.Value).ToString("F2");
+			strCaption += " " + (m_member.积分 - (double)edtPoint.Value).ToString("F2");
         strCaption += obriTro.ZalneNex.xyMC.m_strMemberAccount;
-				strCaption += " " + aeh.账户余额.ToString("F2");
+				strCaption += " " + m_member.账户余额.ToString("F2");
 			}
 
 			lblMemberCaption.Text = strCaption;
@@ -165,15 +165,15 @@ namespace obriTro.POS
 		{
 			decimal o;
 			
-			if(obriTro.ZalneNex.Lib.IsNullEdit(AmhbGNfZjP) == true)
+			if(obriTro.ZalneNex.Lib.IsNullEdit(edtPoint) == true)
 				return;
 
-			o = AmhbGNfZjP.Value;
+			o = edtPoint.Value;
 			o = (decimal)System.Math.Ceiling((double)o);
 
-			if(o != AmhbGNfZjP.Value)
+			if(o != edtPoint.Value)
 			{
-				AmhbGNfZjP.Value = o;
+				edtPoint.Value = o;
 				return;
 			}
 
@@ -202,15 +202,15 @@ namespace obriTro.POS
 
 		private void fillColumnDisplay()
 		{
-			obriTro.Data.Lib.Instance.GridView_InitGridView(aet, xg3vqdv63L, this.Text + "列选择");
+			obriTro.Data.Lib.Instance.GridView_InitGridView(gvGoodsPicker, xg3vqdv63L, this.Text + "列选择");
 
 			this.Resize += new System.EventHandler(this.dlgPosReturn_Resize);
 			this.gridGoodsPicker.Visible = false;
 			this.gridGoodsPicker.Width = this.gridDetail.Width / 2;
-			aet.BestFitColumns();
+			gvGoodsPicker.BestFitColumns();
 
-			aet.DoubleClick += new System.EventHandler(this.gridView2_DoubleClick);
-			aet.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridView2_KeyDown);
+			gvGoodsPicker.DoubleClick += new System.EventHandler(this.gridView2_DoubleClick);
+			gvGoodsPicker.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridView2_KeyDown);
 			this.OTLvQ7FIy1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
 		}
 
@@ -242,7 +242,7 @@ namespace obriTro.POS
 			
 			DevExpress.XtraGrid.Views.Grid.GridView gv;
 
-			gv = aet;
+			gv = gvGoodsPicker;
 			dr = (System.Data.DataRow)gv.GetDataRow(gv.FocusedRowHandle);
 			if(dr == null)
 				return;

@@ -47,7 +47,7 @@ namespace obriTro.POS
                 gridGoodsPicker.Visible = true;
                 gridGoodsPicker.DataSource = dtGoods;
                 gridGoodsPicker.Focus();
-                aet.FocusedRowHandle = 0;
+                gvGoodsPicker.FocusedRowHandle = 0;
                 return null;
             }
 

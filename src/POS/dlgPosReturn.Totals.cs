@@ -56,23 +56,23 @@ namespace obriTro.POS
 			double dbRetailPrice = (double)dr["零售价"];
 			double dbPrice = dbRetailPrice;
 			double dbDiscount = 100;
-			if (aeh != null)
+			if (m_member != null)
 			{
 				bool blMemberDcount = (long)dr["会员价设置"] == 1;
 				double dbMemberPrice = (double)dr["会员价"];
-				double dbDiscountPrice = DataConvert.ToDouble(dbRetailPrice * aeh.会员折扣 / 100);
+				double dbDiscountPrice = DataConvert.ToDouble(dbRetailPrice * m_member.会员折扣 / 100);
 				// Member discount percent applies only when the member uses a discount rate and
 				// not member prices, and the item allows member pricing.
-				if (aeh.使用会员价 == 0 && aeh.使用折扣率 > 0 && blMemberDcount)
+				if (m_member.使用会员价 == 0 && m_member.使用折扣率 > 0 && blMemberDcount)
 				{
 					dbPrice = dbDiscountPrice;
-					dbDiscount = aeh.会员折扣;
+					dbDiscount = m_member.会员折扣;
 				}
-				else if (aeh.使用会员价 > 0 && aeh.使用折扣率 == 0)
+				else if (m_member.使用会员价 > 0 && m_member.使用折扣率 == 0)
 				{
 					dbPrice = dbMemberPrice;
 				}
-				else if (aeh.使用会员价 > 0 && aeh.使用折扣率 > 0 && blMemberDcount)
+				else if (m_member.使用会员价 > 0 && m_member.使用折扣率 > 0 && blMemberDcount)
 				{
 					bool blUseDiscount = false;
 					// When both member price and discount apply, GetGoodsPrice picks one price.
@@ -81,7 +81,7 @@ namespace obriTro.POS
 					dbPrice = ThisPublic.GetGoodsPrice(dbMemberPrice, dbDiscountPrice, ref blUseDiscount);
 					if (blUseDiscount)
 					{
-						dbDiscount = aeh.会员折扣;
+						dbDiscount = m_member.会员折扣;
 					}
 				}
 			}
@@ -115,40 +115,40 @@ namespace obriTro.POS
 		}
 		private void CalTotal()
 		{
-			OwYiibtwQ = 0;
+			m_dbQuantity = 0;
 			m_dbTotalBeforeDiscount = 0;
 			m_dbGoodsMoney = 0;
-			aee = 0;
+			m_dbProfit = 0;
 			m_dbDiscount = 0;
 			m_dbTotalPoint = 0;
-			aIJVrbySW = 0;
+			m_dbTaxMoney = 0;
 			DataTable dt = gridDetail.DataSource as DataTable;
 			foreach (DataRow dr in dt.Rows)
 			{
-				OwYiibtwQ += (double)dr["数量"];
+				m_dbQuantity += (double)dr["数量"];
 				m_dbGoodsMoney += (double)dr["零售额"];
-				aee += (double)dr["毛利"];
+				m_dbProfit += (double)dr["毛利"];
 				m_dbDiscount += (double)dr["折扣金额"];
 				m_dbTotalPoint += (double)dr["积分"];
 			}
 			// The pre-discount total is the sold amount plus the discount given.
 			m_dbTotalBeforeDiscount = m_dbGoodsMoney + m_dbDiscount;
 			m_dbAfterTax = m_dbGoodsMoney;
-			if (aef != TaxType.不计税)
+			if (m_posTaxType != TaxType.不计税)
 			{
-				aIJVrbySW = DataConvert.ToDouble(m_dbGoodsMoney * ((Print.LangManage)ThisPublic.Lang()).m_dbTax);
+				m_dbTaxMoney = DataConvert.ToDouble(m_dbGoodsMoney * ((Print.LangManage)ThisPublic.Lang()).m_dbTax);
 				// Tax is charged on top of the amount only for tax-exclusive pricing. Otherwise it
 				// is shown but already included.
-				if (aef == TaxType.价外税)
+				if (m_posTaxType == TaxType.价外税)
 				{
-					m_dbAfterTax = m_dbGoodsMoney + aIJVrbySW;
+					m_dbAfterTax = m_dbGoodsMoney + m_dbTaxMoney;
 				}
 			}
-			VRxMiaUKj = afr(m_dbAfterTax);
+			m_dbShouldPay = afr(m_dbAfterTax);
 			// The rounding difference is kept so the rounded total plus the rounding equals the
 			// full amount.
-			m_dbRound = m_dbAfterTax - VRxMiaUKj;
-			AmhbGNfZjP.Value = (decimal)Math.Floor(m_dbTotalPoint);
+			m_dbRound = m_dbAfterTax - m_dbShouldPay;
+			edtPoint.Value = (decimal)Math.Floor(m_dbTotalPoint);
 			ShowTotalInfo();
 		}
 		/// <summary>
@@ -156,7 +156,7 @@ namespace obriTro.POS
 		/// </summary>
 		private void ShowTotalInfo()
 		{
-			lblTotal.Text = string.Format("{0}  {1}", OwYiibtwQ, VRxMiaUKj);
+			lblTotal.Text = string.Format("{0}  {1}", m_dbQuantity, m_dbShouldPay);
 			grRm3EDgY();
 		}
 		#endregion
