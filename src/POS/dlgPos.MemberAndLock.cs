@@ -84,7 +84,7 @@ namespace obriTro.POS
 			// The value is passed through GetPosTotalPoint. If that changes it, assigning it
 			// raises this event again, and that second pass stores the total and refreshes the
 			// display.
-			value = (decimal)(double)GetPosTotalPoint((double)value);
+			value = (decimal)GetPosTotalPoint((double)value);
 			if (value != edtPoint.Value)
 			{
 				edtPoint.Value = value;

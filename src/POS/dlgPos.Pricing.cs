@@ -283,8 +283,8 @@ namespace obriTro.POS
             m_dbRound = m_dbAfterTax - m_dbShouldPay;
             // The points total goes through the editor and is read back from it, so the stored
             // total matches what the editor holds.
-            edtPoint.EditValue = ToDecimal((double)GetPosTotalPoint(m_dbTotalPoint));
-            m_dbTotalPoint = (double)ToDouble((decimal)edtPoint.EditValue);
+            edtPoint.EditValue = ToDecimal(GetPosTotalPoint(m_dbTotalPoint));
+            m_dbTotalPoint = ToDouble((decimal)edtPoint.EditValue);
             RefreshAmounts(false);
         }
         #endregion

@@ -782,7 +782,7 @@ namespace obriTro.POS
                 double dblLastDiscountsMoney = dblDiscountsMoney;
                 //成品计算的
                 dblDiscountsMoney = dblDiscountsMoney * dbNewQuantity / dbQuantity;
-                DiscountTypeMoney = (decimal)(DiscountTypeMoney * (decimal)dbNewQuantity / (decimal)dbQuantity);
+                DiscountTypeMoney = DiscountTypeMoney * (decimal)dbNewQuantity / (decimal)dbQuantity;
 
                 gridView1.SetRowCellValue(e.RowHandle, Quantity.FieldName, dbNewQuantity);
                 gridView1.SetRowCellValue(e.RowHandle, DiscountsAffter.FieldName, DiscountTypeMoney);
