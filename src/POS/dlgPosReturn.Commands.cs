@@ -174,7 +174,7 @@ namespace obriTro.POS
                 DataBase.CommitTransaction(DataBase.Default);
                 // The serial number is kept only after commit, so Print has a receipt to print
                 // here. It is also available later when printing is manual.
-                aeg = info.流水号;
+                m_strLastFlowNo = info.流水号;
                 if (!SysCfg.m_bManualPrint)
                     this.Print();
                 MsgBox.ShowInfo("退货成功！");
@@ -268,8 +268,8 @@ namespace obriTro.POS
 
         private void barFullScreen_ItemClick(object sender, ItemClickEventArgs e)
         {
-            SetFullScreen(aen.Checked);
-            aen.Caption = aen.Checked ? "退出全屏" : "全屏显示";
+            SetFullScreen(barFullScreen.Checked);
+            barFullScreen.Caption = barFullScreen.Checked ? "退出全屏" : "全屏显示";
         }
 
         private void SetFullScreen(bool bFullScreen)
@@ -329,13 +329,13 @@ namespace obriTro.POS
         protected void Print()
         {
             // An empty serial number means no return has been saved yet in this dialog.
-            if (aeg == "")
+            if (m_strLastFlowNo == "")
             {
                 XtraMessageBox.Show("没有可打印的单据！");
                 return;
             }
 
-            PosPrinter.PrintPos(aeg);
+            PosPrinter.PrintPos(m_strLastFlowNo);
         }
     }
 }

@@ -270,9 +270,9 @@ namespace obriTro.POS
 		{
 			if(disposing)
 			{
-				if(aei != null)
+				if(components != null)
 				{
-					aei.Dispose();
+					components.Dispose();
 				}
 			}
 			base.Dispose(disposing);

@@ -42,7 +42,7 @@ namespace obriTro.POS
 					{
 						return;
 					}
-					aek.Focus();
+					btnAction.Focus();
 					return;
 				// Escape unwinds one level per press: it closes the gridGoodsPicker list, then clears
 				// the code text, then leaves full-screen mode if that is configured. Only when
@@ -61,7 +61,7 @@ namespace obriTro.POS
 					}
 					else if (obriTro.Data.SysCfg.m_bPosFullScreen)
 					{
-						aen.Checked = false;
+						barFullScreen.Checked = false;
 					}
 					else
 					{
@@ -76,7 +76,7 @@ namespace obriTro.POS
 					}
 					else if (txtCardNo.Focused)
 					{
-						aek.Focus();
+						btnAction.Focus();
 					}
 					return;
 				case Keys.Left:
@@ -119,7 +119,7 @@ namespace obriTro.POS
 					txtBillNo.Focus();
 					return;
 				case Keys.F4:
-					aek.PerformClick();
+					btnAction.PerformClick();
 					return;
 				case Keys.F6:
 					gridDetail.Focus();
