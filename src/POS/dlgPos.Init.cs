@@ -33,7 +33,7 @@ namespace obriTro.POS
         private string m_sMemo;      // sale memo
         private string m_sLastFlowNo = ""; // serial of the last saved sale
         private bool OUU1fwBrSc;
-        private bool ZlG1A8IkFY;
+        private bool m_bRealClose;
 
         // Controls
         private Bar barTools;
@@ -47,7 +47,7 @@ namespace obriTro.POS
         private BarButtonItem barChangePassword;
         private BarButtonItem barReLogin;
         private BarStaticItem barOperator;
-        private BarStaticItem bsr;
+        private BarStaticItem barPrice;
         private PanelControl panelTop;
         private LabelControl lblBarcode;
         private ButtonEdit tedtBarcode;
@@ -115,7 +115,7 @@ namespace obriTro.POS
             this.barChangePassword = new BarButtonItem();
             this.barReLogin = new BarButtonItem();
             this.barOperator = new BarStaticItem();
-            this.bsr = new BarStaticItem();
+            this.barPrice = new BarStaticItem();
             this.panelTop = new PanelControl();
             this.lblBarcode = new LabelControl();
             this.tedtBarcode = new ButtonEdit();
@@ -190,7 +190,7 @@ namespace obriTro.POS
             this.barManager1.Form = this;
             this.barManager1.Items.AddRange(new BarItem[] {
                 this.barButtonItem9, this.barButtonItem4, this.barButtonItem5, this.barMemberOff, this.barFullScreen,
-                this.barSetup, this.barShortcut, this.barChangePassword, this.barReLogin, this.barOperator, this.bsr });
+                this.barSetup, this.barShortcut, this.barChangePassword, this.barReLogin, this.barOperator, this.barPrice });
             this.barManager1.MainMenu = this.barTools;
             this.barManager1.StatusBar = this.statusBar;
             // 
@@ -216,7 +216,7 @@ namespace obriTro.POS
             this.statusBar.DockRow = 0;
             this.statusBar.DockStyle = BarDockStyle.Bottom;
             this.statusBar.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
-                new LinkPersistInfo(this.barOperator), new LinkPersistInfo(this.bsr, true) });
+                new LinkPersistInfo(this.barOperator), new LinkPersistInfo(this.barPrice, true) });
             this.statusBar.OptionsBar.AllowQuickCustomization = false;
             this.statusBar.OptionsBar.DrawDragBorder = false;
             this.statusBar.OptionsBar.UseWholeRow = true;
@@ -262,8 +262,8 @@ namespace obriTro.POS
             this.barReLogin.ItemClick += new ItemClickEventHandler(this.ReLogin_ItemClick);
             this.barOperator.Id = 9;
             this.barOperator.Name = "cimvpbpsgK";
-            this.bsr.Id = 10;
-            this.bsr.Name = "bsr";
+            this.barPrice.Id = 10;
+            this.barPrice.Name = "bsr";
             this.barManager1.MaxItemId = 11;
             // 
             // panelTop

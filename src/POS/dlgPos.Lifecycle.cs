@@ -151,8 +151,8 @@ namespace obriTro.POS
         {
             // When the cashier runs as the POS window with close-to-hide enabled, closing is
             // cancelled and the form is locked in place instead, so none of the sale or backup
-            // prompts run. The ZlG1A8IkFY flag lets a real close get through.
-            if (SysCfg.m_bIsPos && !this.ZlG1A8IkFY && SysCfg.m_bPosCloseHide)
+            // prompts run. The m_bRealClose flag lets a real close get through.
+            if (SysCfg.m_bIsPos && !this.m_bRealClose && SysCfg.m_bPosCloseHide)
             {
                 e.Cancel = true;
                 Lock(false);

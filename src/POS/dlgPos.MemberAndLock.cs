@@ -182,10 +182,10 @@ namespace obriTro.POS
 
 		private void LockScreen_Click(object sender, EventArgs e)
 		{
-			// ZlG1A8IkFY is held true only for the duration of the lock call.
-			ZlG1A8IkFY = true;
+			// m_bRealClose is held true only for the duration of the lock call.
+			m_bRealClose = true;
 			CloseForm(this);
-			ZlG1A8IkFY = false;
+			m_bRealClose = false;
 		}
 
 		private void NotifyIcon_MouseClick(object sender, MouseEventArgs e)

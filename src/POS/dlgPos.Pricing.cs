@@ -65,7 +65,7 @@ namespace obriTro.POS
             // The price cell must hold text that parses as a number, or this throws. An empty cell
             // fails here.
             double dbPrice = Convert.ToDouble(strPrice);
-            bsr.Caption = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255362) + dbPrice.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255382));
+            barPrice.Caption = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255362) + dbPrice.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(255382));
         }
         #endregion
 
