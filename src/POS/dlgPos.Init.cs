@@ -32,7 +32,7 @@ namespace obriTro.POS
         private string m_sPendingFlowNo;      // serial of the resumed parked sale
         private string m_sMemo;      // sale memo
         private string m_sLastFlowNo = ""; // serial of the last saved sale
-        private bool OUU1fwBrSc;
+        private bool m_bCanSetMember;
         private bool m_bRealClose;
 
         // Controls

@@ -32,7 +32,7 @@ namespace obriTro.POS
 			this.m_bFirstMaling = true;
 			this.m_sMemo = "";
 			this.m_sPendingFlowNo = "";
-			this.OUU1fwBrSc = true;
+			this.m_bCanSetMember = true;
 
 			InitializeComponent();
 		}

@@ -13,14 +13,14 @@ namespace obriTro.POS
 	{
 		public void SetMemberInfo(obriTro.Data.Model.MemberInfo info)
 		{
-			// OUU1fwBrSc acts as a re-entrancy guard: while cleared, nested calls (for example
+			// m_bCanSetMember acts as a re-entrancy guard: while cleared, nested calls (for example
 			// from the card field's text changing below) return at once. It is set back to true
 			// only at the end, so an exception in between would leave it false.
-			if (!OUU1fwBrSc)
+			if (!m_bCanSetMember)
 			{
 				return;
 			}
-			OUU1fwBrSc = false;
+			m_bCanSetMember = false;
 			m_member = info;
 			if (info != null)
 			{
@@ -55,7 +55,7 @@ namespace obriTro.POS
 				tdcinPutMemberNo.Text = "";
 			}
 			UpdateMemberInfo();
-			OUU1fwBrSc = true;
+			m_bCanSetMember = true;
 		}
 
 		private void UpdateMemberInfo()

@@ -83,10 +83,10 @@ namespace obriTro.POS
 		{
 			System.Data.DataTable dt;
 
-			if(false == Pd6bbLMawf)
+			if(false == m_bCanSetMember)
 				return;
 
-			Pd6bbLMawf = false;
+			m_bCanSetMember = false;
 			m_member = info;
 
 			if(info != null)
@@ -132,7 +132,7 @@ namespace obriTro.POS
 			}
 
 			UpdateMemberCaption();
-			Pd6bbLMawf = true;
+			m_bCanSetMember = true;
 
 			chkStoreCard.Checked = (m_member != null);
 			chkStoreCard.Enabled = (m_member != null);
