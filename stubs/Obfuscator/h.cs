@@ -1,5 +1,5 @@
 // Stand-in for the compiler/obfuscator-generated switch-on-string cache (obriTro.Report.h):
-// the lookup dictionaries that Report/dlgGoodsView.2.cs and Report/dlgSettlementList.2.cs build
+// the lookup dictionaries that Report/dlgGoodsView.Events.cs and Report/dlgSettlementList.Events.cs build
 // on first use and keep here.
 using System.Collections.Generic;
 
