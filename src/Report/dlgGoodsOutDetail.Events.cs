@@ -3,13 +3,13 @@ using System.Windows.Forms;
 
 namespace obriTro.Report {
     public partial class dlgGoodsOutDetail : DevExpress.XtraEditors.XtraForm, ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport {
-        private void Mvxwpdn5B(object e, EventArgs f) {
-            // Clear ank while the date editors are set, so handlers gated on it do not refresh
+        private void cboDateRange_SelectedIndexChanged(object e, EventArgs f) {
+            // Clear canRefresh while the date editors are set, so handlers gated on it do not refresh
             // once per date change. It is put back only if it was set on entry, and one refresh
             // runs at the end.
-            bool savedFlag = ank;
+            bool savedFlag = canRefresh;
             if (savedFlag) {
-                ank = false;
+                canRefresh = false;
             }
             string period = cboDateRange.Text;
             switch (period) {
@@ -57,31 +57,31 @@ namespace obriTro.Report {
             dtCheckBegin.Enabled = cboDateRange.Text == "自定义";
             dtCheckEnd.Enabled = cboDateRange.Text == "自定义";
             if (savedFlag) {
-                ank = true;
+                canRefresh = true;
             }
             RefreshTheData(null, EventArgs.Empty);
         }
 
-        private void nVYgTIAFJ(object e, EventArgs f) {
-            // The fields are reset with ank cleared so each edit does not trigger its own refresh.
+        private void btnReset_Click(object e, EventArgs f) {
+            // The fields are reset with canRefresh cleared so each edit does not trigger its own refresh.
             // A single refresh follows.
-            ank = false;
+            canRefresh = false;
             cbxClientName.Text = "";
             cbbGoodsUnit.Text = "";
             cbbGoodsPlace.Text = "";
             cbxGoodsName.Text = "";
-            GBda4Al1q.Text = "";
-            ysw53yAcG.EditValue = null;
+            txtOutNumber.Text = "";
+            txtRemark.EditValue = null;
             cboDateRange.Text = "客户";
-            ank = true;
+            canRefresh = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
-        private void YBpKUi1v9(object e, EventArgs f) {
+        private void btnQuery_Click(object e, EventArgs f) {
             Refresh();
         }
 
-        private void vEqi692qa(object e, EventArgs f) {
+        private void toolStripGoodsOutMenuItem_Click(object e, EventArgs f) {
             string @string = "";
             var dataRow = gridView1.GetFocusedDataRow();
             // With no focused row, an empty ProID string is passed on.
@@ -91,7 +91,7 @@ namespace obriTro.Report {
             Main.Instance.商品出库(@string);
         }
 
-        private void anm(object e, EventArgs f) {
+        private void EditFocusedGoodsOut(object e, EventArgs f) {
             var dataRow = gridView1.GetFocusedDataRow();
             if (dataRow == null) {
                 return;
@@ -104,11 +104,11 @@ namespace obriTro.Report {
             Main.Instance.修改出库(num);
         }
 
-        private void ann(object e, EventArgs f) {
+        private void toolStripAddMenuItem_Click(object e, EventArgs f) {
             Main.Instance.商品出库("");
         }
 
-        private void S7AYxy0P7(object e, EventArgs f) {
+        private void toolStripDeleteMenuItem_Click(object e, EventArgs f) {
             if (!obriTro.Data.DataUser.HasPowerWithMsg(obriTro.Data.PowerType.商品出库_删除)) {
                 return;
             }
@@ -163,29 +163,29 @@ namespace obriTro.Report {
             obriTro.Data.ThisPublic.Export(gridControl1, Text);
         }
 
-        private void hqEfoiDsj(object e, EventArgs f) {
+        private void toolStripPrintMenuItem_Click(object e, EventArgs f) {
             Print(true);
         }
 
-        private void dlLU3Iu0I(object e, EventArgs f) {
+        private void toolStripExportMenuItem_Click(object e, EventArgs f) {
             Export();
         }
 
         public void InitPopMenu() {
-            nElAPx5vY.Click += new EventHandler(ann);
-            anf.Click += new EventHandler(vEqi692qa);
-            ani.Click += new EventHandler(anm);
-            E6dyGuAQh.Click += new EventHandler(S7AYxy0P7);
-            tDXbjRyCkL.Click += new EventHandler(hqEfoiDsj);
-            anh.Click += new EventHandler(dlLU3Iu0I);
-            anj.Click += new EventHandler(OQ3rtwtn6);
+            toolStripAddMenuItem.Click += new EventHandler(toolStripAddMenuItem_Click);
+            toolStripGoodsOutMenuItem.Click += new EventHandler(toolStripGoodsOutMenuItem_Click);
+            toolStripEditMenuItem.Click += new EventHandler(EditFocusedGoodsOut);
+            toolStripDeleteMenuItem.Click += new EventHandler(toolStripDeleteMenuItem_Click);
+            toolStripPrintMenuItem.Click += new EventHandler(toolStripPrintMenuItem_Click);
+            toolStripExportMenuItem.Click += new EventHandler(toolStripExportMenuItem_Click);
+            toolStripCopyMenuItem.Click += new EventHandler(toolStripCopyMenuItem_Click);
         }
 
-        private void OQ3rtwtn6(object e, EventArgs f) {
+        private void toolStripCopyMenuItem_Click(object e, EventArgs f) {
             obriTro.Data.ThisPublic.Copy(gridView1);
         }
 
-        private void VtpJdRNmt(object e, EventArgs f) {
+        private void CopySelectedTitles(object e, EventArgs f) {
             string clipboardText = "";
             // DataSource must be a DataTable with a bool "Selected" column. A DBNull value there
             // makes the cast throw.
@@ -210,7 +210,7 @@ namespace obriTro.Report {
             }
         }
 
-        private void CkYHDvTkE(object e, EventArgs f) {
+        private void btnCbxHelp_Click(object e, EventArgs f) {
             ZalneNex.PublicFunc.MsgInformation((string)this.btnCbxHelp.Tag);
         }
 

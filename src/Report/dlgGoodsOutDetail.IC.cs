@@ -13,24 +13,24 @@ namespace obriTro.Report
     public partial class dlgGoodsOutDetail
     {
         private System.ComponentModel.IContainer components;
-        private bool ank;
+        private bool canRefresh;
         private HelpManager GridHelpManager;
         private readonly System.Text.StringBuilder pageHeader1 = new System.Text.StringBuilder();
         private GridControl gridControl1;
         private GridView gridView1;
         private ContextMenuStrip contextMenuStrip1;
-        private ToolStripMenuItem nElAPx5vY, anf, ani, E6dyGuAQh, tDXbjRyCkL, anh, anj, toolStripExcelMenuItem, toolStripHTMLMenuItem, toolStripRtfMenuItem, toolStripTextMenuItem;
+        private ToolStripMenuItem toolStripAddMenuItem, toolStripGoodsOutMenuItem, toolStripEditMenuItem, toolStripDeleteMenuItem, toolStripPrintMenuItem, toolStripExportMenuItem, toolStripCopyMenuItem, toolStripExcelMenuItem, toolStripHTMLMenuItem, toolStripRtfMenuItem, toolStripTextMenuItem;
         private ComboBoxEdit cboDateRange, cbbGoodsUnit, cbbGoodsPlace, cbxClientName;
         private DateEdit dtCheckBegin, dtCheckEnd;
         private ButtonEdit cbxGoodsName;
-        private TextEdit GBda4Al1q, ysw53yAcG;
+        private TextEdit txtOutNumber, txtRemark;
         private CheckEdit ckeThisEdit;
         private SimpleButton btnCbxHelp;
         private LabelControl labmsg, lblStatus;
 
         public void RefreshTheData(object sender, EventArgs e)
         {
-            if (ank)
+            if (canRefresh)
                 Refresh();
         }
 
@@ -68,35 +68,35 @@ namespace obriTro.Report
             for (int i = 0; i < fields.Length; i++)
                 gridView1.Columns.Add(new GridColumn { FieldName = fields[i], Caption = captions[i], Name = fields[i], Visible = i < 8, VisibleIndex = i < 8 ? i : -1 });
             contextMenuStrip1 = new ContextMenuStrip(components);
-            nElAPx5vY = new ToolStripMenuItem("新增出库"); anf = new ToolStripMenuItem("商品出库"); ani = new ToolStripMenuItem("修改出库");
-            E6dyGuAQh = new ToolStripMenuItem("删除"); tDXbjRyCkL = new ToolStripMenuItem("打印"); anh = new ToolStripMenuItem("导出"); anj = new ToolStripMenuItem("复制");
+            toolStripAddMenuItem = new ToolStripMenuItem("新增出库"); toolStripGoodsOutMenuItem = new ToolStripMenuItem("商品出库"); toolStripEditMenuItem = new ToolStripMenuItem("修改出库");
+            toolStripDeleteMenuItem = new ToolStripMenuItem("删除"); toolStripPrintMenuItem = new ToolStripMenuItem("打印"); toolStripExportMenuItem = new ToolStripMenuItem("导出"); toolStripCopyMenuItem = new ToolStripMenuItem("复制");
             toolStripExcelMenuItem = new ToolStripMenuItem("导出Excel"); toolStripHTMLMenuItem = new ToolStripMenuItem("导出HTML");
             toolStripRtfMenuItem = new ToolStripMenuItem("导出RTF"); toolStripTextMenuItem = new ToolStripMenuItem("导出文本");
-            contextMenuStrip1.Items.AddRange(new ToolStripItem[] { nElAPx5vY, anf, ani, E6dyGuAQh, new ToolStripSeparator(), anj, tDXbjRyCkL, anh,
+            contextMenuStrip1.Items.AddRange(new ToolStripItem[] { toolStripAddMenuItem, toolStripGoodsOutMenuItem, toolStripEditMenuItem, toolStripDeleteMenuItem, new ToolStripSeparator(), toolStripCopyMenuItem, toolStripPrintMenuItem, toolStripExportMenuItem,
                 toolStripExcelMenuItem, toolStripHTMLMenuItem, toolStripRtfMenuItem, toolStripTextMenuItem });
             foreach (ToolStripMenuItem item in new[] { toolStripExcelMenuItem, toolStripHTMLMenuItem, toolStripRtfMenuItem, toolStripTextMenuItem })
-                item.Click += dlLU3Iu0I;
+                item.Click += toolStripExportMenuItem_Click;
             gridControl1.ContextMenuStrip = contextMenuStrip1;
-            gridView1.DoubleClick += anm;
+            gridView1.DoubleClick += EditFocusedGoodsOut;
 
             PanelControl top = new PanelControl { Dock = DockStyle.Top, Height = 64 };
             cboDateRange = new ComboBoxEdit(); dtCheckBegin = new DateEdit(); dtCheckEnd = new DateEdit();
             cbbGoodsUnit = new ComboBoxEdit(); cbbGoodsPlace = new ComboBoxEdit(); cbxClientName = new ComboBoxEdit();
-            cbxGoodsName = new ButtonEdit(); GBda4Al1q = new TextEdit(); ysw53yAcG = new TextEdit();
+            cbxGoodsName = new ButtonEdit(); txtOutNumber = new TextEdit(); txtRemark = new TextEdit();
             ckeThisEdit = new CheckEdit(); ckeThisEdit.Properties.Caption = "按日期";
             btnCbxHelp = new SimpleButton(); labmsg = new LabelControl();
             SimpleButton btnQuery = new SimpleButton { Text = "查询" }, btnReset = new SimpleButton { Text = "重置" }, btnReport = new SimpleButton { Text = "统计" },
                 btnSellReport = new SimpleButton { Text = "销售报表" };
             cboDateRange.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             cboDateRange.Properties.Items.AddRange(new object[] { "今天", "最近30天", "本月", "上月", "本季度", "本年", "自定义" });
-            cboDateRange.SelectedIndexChanged += Mvxwpdn5B;
-            btnQuery.Click += YBpKUi1v9;
-            btnReset.Click += nVYgTIAFJ;
+            cboDateRange.SelectedIndexChanged += cboDateRange_SelectedIndexChanged;
+            btnQuery.Click += btnQuery_Click;
+            btnReset.Click += btnReset_Click;
             btnReport.Click += btnReport_Click;
             btnSellReport.Click += btnSellReport_Click;
-            btnCbxHelp.Click += CkYHDvTkE;
+            btnCbxHelp.Click += btnCbxHelp_Click;
             object[] items = { "日期", cboDateRange, 80, dtCheckBegin, 110, "至", dtCheckEnd, 110, "客户", cbxClientName, 100, "物品", cbxGoodsName, 130, btnCbxHelp, 24, null,
-                "单位", cbbGoodsUnit, 70, "产地", cbbGoodsPlace, 70, "单号", GBda4Al1q, 80, "备注", ysw53yAcG, 80, ckeThisEdit, 70,
+                "单位", cbbGoodsUnit, 70, "产地", cbbGoodsPlace, 70, "单号", txtOutNumber, 80, "备注", txtRemark, 80, ckeThisEdit, 70,
                 btnQuery, 56, btnReset, 56, btnReport, 56, btnSellReport, 70 };
             Data.ThisPublic.LayoutQueryBar(top, items);
             PanelControl bottom = new PanelControl { Dock = DockStyle.Bottom, Height = 24 };
@@ -109,7 +109,7 @@ namespace obriTro.Report
             Controls.Add(top);
             Controls.Add(bottom);
             Name = "dlgGoodsOutDetail";
-            Load += (s, e) => { InitPopMenu(); ank = true; };
+            Load += (s, e) => { InitPopMenu(); canRefresh = true; };
             Load += DgGoodsOutDetail_Load;
         }
     }
