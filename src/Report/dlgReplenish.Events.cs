@@ -7,7 +7,7 @@ namespace obriTro.Report
 {
 	partial class dlgReplenish
 	{
-		private void qOBK8VQ98(object sender, System.EventArgs e)
+		private void simpleButton2_Click(object sender, System.EventArgs e)
 		{
 			// Default quantity for moved rows is 1 unless the entered minimum is enabled, in which
 			// case that value must be positive or the move is refused.
@@ -64,7 +64,7 @@ namespace obriTro.Report
 			}
 		}
 
-		private void PgD6deUg8(object sender, System.EventArgs e)
+		private void simpleButton3_Click(object sender, System.EventArgs e)
 		{
 			SetFocusedRow(this.gridView2, -1);
 			var dtLeft = GetDataSource(gridControl1) as DataTable;
@@ -100,22 +100,22 @@ namespace obriTro.Report
 			}
 		}
 
-		private void FlIoSk4kl(object sender, System.EventArgs e)
+		private void menuItem1_Click(object sender, System.EventArgs e)
 		{
 			SelSupply(true, true);
 		}
 
-		private void VBJPBcSsf(object sender, System.EventArgs e)
+		private void menuItem2_Click(object sender, System.EventArgs e)
 		{
 			SelSupply(false, true);
 		}
 
-		private void cJPXacpMq(object sender, System.EventArgs e)
+		private void menuItem3_Click(object sender, System.EventArgs e)
 		{
 			SelSupply(true, false);
 		}
 
-		private void rJUB27QXF(object sender, System.EventArgs e)
+		private void menuItem4_Click(object sender, System.EventArgs e)
 		{
 			SelSupply(false, false);
 		}
@@ -154,7 +154,7 @@ namespace obriTro.Report
 		}
 
 		//反选左边表格
-		private void XNxWmEiAv(object sender, System.EventArgs e)
+		private void gridView1_DoubleClick(object sender, System.EventArgs e)
 		{
 			var dr = (DataRow)GetFocusedRow(gridView1);
 			if (dr != null)
@@ -165,7 +165,7 @@ namespace obriTro.Report
 		}
 
 		//反选右边边表格
-		private void medk6Ohe4(object sender, System.EventArgs e)
+		private void gridView2_DoubleClick(object sender, System.EventArgs e)
 		{
 			var dr = (DataRow)GetFocusedRow(gridView2);
 			if (dr != null)
@@ -175,12 +175,12 @@ namespace obriTro.Report
 			}
 		}
 
-		private void JEA25q4mO(object sender, System.EventArgs e)
+		private void checkEdit1_CheckedChanged(object sender, System.EventArgs e)
 		{
 			SetEnabled(calcEdit1, !IsChecked(checkEdit1));
 		}
 
-		private void gUchvdKBX(object sender, System.EventArgs e)
+		private void checkEdit2_CheckedChanged(object sender, System.EventArgs e)
 		{
 			var dt = GetDataSource(gridControl1) as DataTable;
 			foreach (DataRowView dr in GetView(dt))
@@ -189,7 +189,7 @@ namespace obriTro.Report
 			}
 		}
 
-		private void tn(object sender, System.EventArgs e)
+		private void checkEdit3_CheckedChanged(object sender, System.EventArgs e)
 		{
 			var dt = GetDataSource(gridControl2) as DataTable;
 			foreach (DataRowView dr in GetView(dt))
@@ -199,7 +199,7 @@ namespace obriTro.Report
 		}
 
 		//修改协议价格
-		private void chEsJ51FN(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+		private void gridView2_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
 		{
 			// Re-entry guard: writing the rounded value back raises this event again, and the flag
 			// stops that second pass.
@@ -251,7 +251,7 @@ namespace obriTro.Report
 			isBusy = false;
 		}
 
-		private void to(object sender, System.EventArgs e)
+		private void btnSave_Click(object sender, System.EventArgs e)
 		{
 			var dt = GetDataSource(this.gridControl2) as DataTable;
 
@@ -280,17 +280,17 @@ namespace obriTro.Report
 			SetEnabled(simpleButton1, !modify);
 		}
 
-		private void vmeJDI421(object sender, System.EventArgs e)
+		private void Filter_EditValueChanged(object sender, System.EventArgs e)
 		{
 			Filter();
 		}
 
-		private void tp(object sender, System.EventArgs e)
+		private void FilterRight_EditValueChanged(object sender, System.EventArgs e)
 		{
 			FilterRight();
 		}
 
-		private void tq(object sender, System.EventArgs e)
+		private void HasNum_EditValueChanged(object sender, System.EventArgs e)
 		{
 			// A zero value is not filtered on; instead the control is reset to 1.
 			if (!decimal.Equals(GetCalcValue(HasNum), new decimal(0)))
@@ -303,12 +303,12 @@ namespace obriTro.Report
 			}
 		}
 
-		private void v2EtScMXE(object sender, System.EventArgs e)
+		private void menuPrint_Click(object sender, System.EventArgs e)
 		{
 			Print(true);
 		}
 
-		private void BR4yVIc8r(object sender, System.EventArgs e)
+		private void menuExport_Click(object sender, System.EventArgs e)
 		{
 			Export();
 		}

@@ -104,19 +104,19 @@ namespace obriTro.Report
             // menus
             this.menuMain.Items.AddRange(new ToolStripItem[] { this.menuItem1, this.menuItem2, new ToolStripSeparator(), this.helpMenuItem1 });
             this.menuBatch.Items.AddRange(new ToolStripItem[] { this.menuItem3, this.menuItem4, new ToolStripSeparator(), menuPrint, menuExport, new ToolStripSeparator(), this.helpMenuItem2 });
-            this.menuItem1.Click += new EventHandler(this.FlIoSk4kl);
-            this.menuItem2.Click += new EventHandler(this.VBJPBcSsf);
-            this.menuItem3.Click += new EventHandler(this.cJPXacpMq);
-            this.menuItem4.Click += new EventHandler(this.rJUB27QXF);
-            menuPrint.Click += new EventHandler(this.v2EtScMXE);
-            menuExport.Click += new EventHandler(this.BR4yVIc8r);
+            this.menuItem1.Click += new EventHandler(this.menuItem1_Click);
+            this.menuItem2.Click += new EventHandler(this.menuItem2_Click);
+            this.menuItem3.Click += new EventHandler(this.menuItem3_Click);
+            this.menuItem4.Click += new EventHandler(this.menuItem4_Click);
+            menuPrint.Click += new EventHandler(this.menuPrint_Click);
+            menuExport.Click += new EventHandler(this.menuExport_Click);
             // left: goods
             Column(this.gridView1, this.gridColumn1 = new GridColumn(), "编号", false);
             Column(this.gridView1, this.gridColumn3 = new GridColumn(), "品名", false);
             Column(this.gridView1, this.gridColumn4 = new GridColumn(), "规格", false);
             Column(this.gridView1, this.gridColumn9 = new GridColumn(), "类别", false);
             Column(this.gridView1, this.gridColumn2 = new GridColumn(), "库存数量", false);
-            this.gridView1.DoubleClick += new EventHandler(this.XNxWmEiAv);
+            this.gridView1.DoubleClick += new EventHandler(this.gridView1_DoubleClick);
             Grid(this.gridControl1, this.gridView1, this.menuMain);
             // right: replenish list
             Column(this.gridView2, this.gridColumn5 = new GridColumn(), "编号", false);
@@ -129,8 +129,8 @@ namespace obriTro.Report
             Column(this.gridView2, this.gridColumn10 = new GridColumn(), "库存报警", false);
             Column(this.gridView2, this.gridColumn8 = new GridColumn(), "补货数量", true);
             Column(this.gridView2, this.gridColumn7 = new GridColumn(), "进价", true);
-            this.gridView2.DoubleClick += new EventHandler(this.medk6Ohe4);
-            this.gridView2.CellValueChanged += new CellValueChangedEventHandler(this.chEsJ51FN);
+            this.gridView2.DoubleClick += new EventHandler(this.gridView2_DoubleClick);
+            this.gridView2.CellValueChanged += new CellValueChangedEventHandler(this.gridView2_CellValueChanged);
             Grid(this.gridControl2, this.gridView2, this.menuBatch);
             // left filters
             this.panelControl1.Dock = DockStyle.Top;
@@ -141,12 +141,12 @@ namespace obriTro.Report
             Place(this.panelControl1, this.HasNum, "可用数≥", 424, 60);
             this.checkEdit2.Text = "全选";
             Place(this.panelControl1, this.checkEdit2, null, 546, 60);
-            this.GoodsType.EditValueChanged += new EventHandler(this.vmeJDI421);
-            this.sgys.EditValueChanged += new EventHandler(this.vmeJDI421);
+            this.GoodsType.EditValueChanged += new EventHandler(this.Filter_EditValueChanged);
+            this.sgys.EditValueChanged += new EventHandler(this.Filter_EditValueChanged);
             this.MinGG.EditValueChanged += new EventHandler(this.MinGG_KeyPress);
-            this.MinGG.EditValueChanged += new EventHandler(this.vmeJDI421);
-            this.HasNum.EditValueChanged += new EventHandler(this.tq);
-            this.checkEdit2.CheckedChanged += new EventHandler(this.gUchvdKBX);
+            this.MinGG.EditValueChanged += new EventHandler(this.Filter_EditValueChanged);
+            this.HasNum.EditValueChanged += new EventHandler(this.HasNum_EditValueChanged);
+            this.checkEdit2.CheckedChanged += new EventHandler(this.checkEdit2_CheckedChanged);
             this.splitContainerControl1.Panel1.Controls.Add(this.gridControl1);
             this.splitContainerControl1.Panel1.Controls.Add(this.panelControl1);
             // right filters
@@ -157,11 +157,11 @@ namespace obriTro.Report
             Place(this.panelControl2, this.YDL, "可用数≥", 312, 50);
             this.checkEdit3.Text = "全选";
             Place(this.panelControl2, this.checkEdit3, null, 424, 60);
-            this.GoodsTypeRight.EditValueChanged += new EventHandler(this.tp);
-            this.SupplierRight.EditValueChanged += new EventHandler(this.tp);
+            this.GoodsTypeRight.EditValueChanged += new EventHandler(this.FilterRight_EditValueChanged);
+            this.SupplierRight.EditValueChanged += new EventHandler(this.FilterRight_EditValueChanged);
             this.YDL.EditValueChanged += new EventHandler(this.YDL_KeyPress);
-            this.YDL.EditValueChanged += new EventHandler(this.tp);
-            this.checkEdit3.CheckedChanged += new EventHandler(this.tn);
+            this.YDL.EditValueChanged += new EventHandler(this.FilterRight_EditValueChanged);
+            this.checkEdit3.CheckedChanged += new EventHandler(this.checkEdit3_CheckedChanged);
             this.splitContainerControl1.Panel2.Controls.Add(this.gridControl2);
             this.splitContainerControl1.Panel2.Controls.Add(this.panelControl2);
             this.splitContainerControl1.Dock = DockStyle.Fill;
@@ -172,16 +172,16 @@ namespace obriTro.Report
             this.checkEdit1.Text = "移入数量";
             Place(this.panelControl6, this.checkEdit1, null, 8, 80);
             Place(this.panelControl6, this.calcEdit1, null, 92, 70);
-            this.checkEdit1.CheckedChanged += new EventHandler(this.JEA25q4mO);
+            this.checkEdit1.CheckedChanged += new EventHandler(this.checkEdit1_CheckedChanged);
             this.simpleButton2.Text = "移入 >>";
             Place(this.panelControl6, this.simpleButton2, null, 180, 80);
-            this.simpleButton2.Click += new EventHandler(this.qOBK8VQ98);
+            this.simpleButton2.Click += new EventHandler(this.simpleButton2_Click);
             this.simpleButton3.Text = "<< 移出";
             Place(this.panelControl6, this.simpleButton3, null, 270, 80);
-            this.simpleButton3.Click += new EventHandler(this.PgD6deUg8);
+            this.simpleButton3.Click += new EventHandler(this.simpleButton3_Click);
             this.btnSave.Text = "保存(&S)";
             Place(this.panelControl6, this.btnSave, null, 380, 80);
-            this.btnSave.Click += new EventHandler(this.to);
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
             this.simpleButton1.Text = "生成入库单(&G)";
             Place(this.panelControl6, this.simpleButton1, null, 470, 110);
             this.simpleButton1.Click += new EventHandler(this.simpleButton1_Click);
