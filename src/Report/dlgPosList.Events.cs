@@ -17,36 +17,36 @@
             // Remember whether the loaded flag was set, then clear it while both date editors are
             // rewritten. It is restored afterwards only if it was set on entry, and the single
             // refresh at the end then covers both new dates.
-            bool wasLoaded = this.c0jbdn67gF;
+            bool wasLoaded = this.isLoaded;
             if (wasLoaded)
             {
-                this.c0jbdn67gF = false;
+                this.isLoaded = false;
             }
-            switch (this.pqLdyupY3.Text)
+            switch (this.cboDateRange.Text)
             {
                 case "毛":
-                    this.lyCEldhTu.EditValue = DateTime.Now.Date;
+                    this.dteBegin.EditValue = DateTime.Now.Date;
                     // End bound is the last second of today: midnight tomorrow minus one second,
                     // so today 00:00:00 to 23:59:59 inclusive.
-                    this.hd9Wk9B3B.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    this.dteEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
 
                 case "蘉":
-                    this.lyCEldhTu.EditValue = DateTime.Now.AddDays(-30).Date;
-                    this.hd9Wk9B3B.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    this.dteBegin.EditValue = DateTime.Now.AddDays(-30).Date;
+                    this.dteEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
 
                 case "䔘":
                     // The value is reduced to its date part, so the range runs one month from
                     // today's midnight. For example, 2024-05-17 00:00 gives an end of 2024-06-16
                     // 23:59:59.
-                    this.lyCEldhTu.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd")).Date;
-                    this.hd9Wk9B3B.EditValue = ((DateTime) this.lyCEldhTu.EditValue).AddMonths(1).AddSeconds(-1);
+                    this.dteBegin.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd")).Date;
+                    this.dteEnd.EditValue = ((DateTime) this.dteBegin.EditValue).AddMonths(1).AddSeconds(-1);
                     break;
 
                 case "㌫":
-                    this.lyCEldhTu.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd"));
-                    this.hd9Wk9B3B.EditValue = ((DateTime) this.lyCEldhTu.EditValue).AddMonths(1).AddSeconds(-1);
+                    this.dteBegin.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd"));
+                    this.dteEnd.EditValue = ((DateTime) this.dteBegin.EditValue).AddMonths(1).AddSeconds(-1);
                     break;
 
                 case "崮":
@@ -56,23 +56,23 @@
                     int firstMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
                     // The start is the first day of that month in the current year.
                     string start = new DateTime(DateTime.Now.Year, firstMonth, 1).ToString("yyyy-MM-dd");
-                    this.lyCEldhTu.EditValue = Convert.ToDateTime(start);
-                    this.hd9Wk9B3B.EditValue = ((DateTime) this.lyCEldhTu.EditValue).AddMonths(3).AddSeconds(-1);
+                    this.dteBegin.EditValue = Convert.ToDateTime(start);
+                    this.dteEnd.EditValue = ((DateTime) this.dteBegin.EditValue).AddMonths(3).AddSeconds(-1);
                     break;
                 }
 
                 case "䄩":
-                    this.lyCEldhTu.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd"));
-                    this.hd9Wk9B3B.EditValue = ((DateTime) this.lyCEldhTu.EditValue).AddYears(1).AddSeconds(-1);
+                    this.dteBegin.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd"));
+                    this.dteEnd.EditValue = ((DateTime) this.dteBegin.EditValue).AddYears(1).AddSeconds(-1);
                     break;
             }
             // The date editors can be edited only when the custom choice is selected. Every preset
             // fills them in and locks them.
-            this.lyCEldhTu.Enabled = this.pqLdyupY3.Text == "丳";
-            this.hd9Wk9B3B.Enabled = this.pqLdyupY3.Text == "丳";
+            this.dteBegin.Enabled = this.cboDateRange.Text == "丳";
+            this.dteEnd.Enabled = this.cboDateRange.Text == "丳";
             if (wasLoaded)
             {
-                this.c0jbdn67gF = true;
+                this.isLoaded = true;
             }
             this.RefreshTheData(null, EventArgs.Empty);
         }
@@ -86,26 +86,26 @@
         {
             // The flag stays cleared while the filters are reset, so that the single refresh at
             // the end reloads with all the defaults at once.
-            this.c0jbdn67gF = false;
-            this.qVwGiF9Zx.Text = "";
-            this.LdpbJNTOpG.Text = "";
-            this.AqZbyh0FFl.Text = "";
-            this.lde4uadEg.Text = "";
-            this.pqLdyupY3.Text = "毛";
+            this.isLoaded = false;
+            this.cboSeller.Text = "";
+            this.cboPayType.Text = "";
+            this.cboOperator.Text = "";
+            this.txtGoodsNo.Text = "";
+            this.cboDateRange.Text = "毛";
             this.hPLbhkvJ3x.Checked = true;
             this.kZMbFucEVF.Checked = true;
-            this.c0jbdn67gF = true;
+            this.isLoaded = true;
             this.RefreshTheData(null, EventArgs.Empty);
         }
 
         private void FindClear_Click(object sender, EventArgs e)
         {
-            this.tcYSg8QJo.ApplyFindFilter("");
+            this.gridView.ApplyFindFilter("");
         }
 
         private void Find_Click(object sender, EventArgs e)
         {
-            this.tcYSg8QJo.ShowFindPanel();
+            this.gridView.ShowFindPanel();
         }
 
         private void Delete_Click(object sender, EventArgs e)
@@ -114,7 +114,7 @@
             {
                 return;
             }
-            if (this.tcYSg8QJo.SelectedRowsCount == 0)
+            if (this.gridView.SelectedRowsCount == 0)
             {
                 MsgError("");
                 return;
@@ -130,14 +130,14 @@
             // Every selected sale is deleted inside one transaction. The first failure stops the
             // loop and rolls back, so either all of them are removed or none are.
             bool succeeded = true;
-            int[] selectedRows = this.tcYSg8QJo.GetSelectedRows();
+            int[] selectedRows = this.gridView.GetSelectedRows();
             // The first selected handle is saved before the reload, so focus can return near the
             // place where the deleted rows were.
             int firstRow = selectedRows[0];
             BeginTrans(GetDataMgr());
             for (int i = 0; i < selectedRows.Length; i++)
             {
-                DataRow row = this.tcYSg8QJo.GetDataRow(selectedRows[i]);
+                DataRow row = this.gridView.GetDataRow(selectedRows[i]);
                 string number = row["交易编号"].ToString();
                 if (!DeletePosInfo(number))
                 {
@@ -155,18 +155,18 @@
             RefreshAllForm(GetMain());
             // After the reload, focus moves to the row just above the first deleted one. If that
             // was row 0, the handle becomes -1.
-            this.tcYSg8QJo.FocusedRowHandle = firstRow - 1;
+            this.gridView.FocusedRowHandle = firstRow - 1;
             MsgSuccess("");
         }
 
         public void Print(bool bPreview)
         {
-            PrintGrid(this.JDFbv7QL9g, this.Text);
+            PrintGrid(this.gridControl, this.Text);
         }
 
         public void Export()
         {
-            ExportGrid(this.JDFbv7QL9g, this.Text);
+            ExportGrid(this.gridControl, this.Text);
         }
 
         private void Print_Click(object sender, EventArgs e)
@@ -186,25 +186,25 @@
 
         public void InitPopMenu()
         {
-            this.Ji4eHwrmV.Click += new EventHandler(this.ViewGoods_Click);
-            this.cob.Click += new EventHandler(this.PrintReceipt_Click);
-            this.AM3AV36mt.Click += new EventHandler(this.Find_Click);
-            this.GtUoR3uLo.Click += new EventHandler(this.FindClear_Click);
-            this.s9WkZSNXq.Click += new EventHandler(this.Delete_Click);
-            this.BaR0l85RF.Click += new EventHandler(this.Help_Click);
-            this.BbR6sxFAO.Click += new EventHandler(this.Print_Click);
-            this.DfCl7TZEo.Click += new EventHandler(this.Export_Click);
-            this.coe.Click += new EventHandler(this.ColumnSetting_Click);
+            this.mnuViewGoods.Click += new EventHandler(this.ViewGoods_Click);
+            this.mnuPrintReceipt.Click += new EventHandler(this.PrintReceipt_Click);
+            this.mnuFind.Click += new EventHandler(this.Find_Click);
+            this.mnuFindClear.Click += new EventHandler(this.FindClear_Click);
+            this.mnuDelete.Click += new EventHandler(this.Delete_Click);
+            this.mnuHelp.Click += new EventHandler(this.Help_Click);
+            this.mnuPrint.Click += new EventHandler(this.Print_Click);
+            this.mnuExport.Click += new EventHandler(this.Export_Click);
+            this.mnuColumnSetting.Click += new EventHandler(this.ColumnSetting_Click);
         }
 
         private void ColumnSetting_Click(object sender, EventArgs e)
         {
-            this.tcYSg8QJo.ColumnsCustomization();
+            this.gridView.ColumnsCustomization();
         }
 
         private void ViewGoods_Click(object sender, EventArgs e)
         {
-            DataRow row = this.tcYSg8QJo.GetFocusedDataRow();
+            DataRow row = this.gridView.GetFocusedDataRow();
             if (row == null)
             {
                 return;
@@ -219,7 +219,7 @@
             {
                 return;
             }
-            DataRow row = this.tcYSg8QJo.GetFocusedDataRow();
+            DataRow row = this.gridView.GetFocusedDataRow();
             if (row == null)
             {
                 MsgError("");
@@ -231,7 +231,7 @@
 
         private void SwitchState_Click(object sender, EventArgs e)
         {
-            int[] selectedRows = this.tcYSg8QJo.GetSelectedRows();
+            int[] selectedRows = this.gridView.GetSelectedRows();
             bool succeeded = true;
             if (selectedRows.Length == 0)
             {
@@ -240,7 +240,7 @@
             string ids = "";
             for (int i = 0; i < selectedRows.Length; i++)
             {
-                DataRow row = this.tcYSg8QJo.GetDataRow(selectedRows[i]);
+                DataRow row = this.gridView.GetDataRow(selectedRows[i]);
                 if (row == null)
                 {
                     continue;
@@ -264,7 +264,7 @@
             if (!succeeded)
             {
                 Rollback(GetDataMgr());
-                (this.JDFbv7QL9g.DataSource as DataTable).RejectChanges();
+                (this.gridControl.DataSource as DataTable).RejectChanges();
                 return;
             }
             Commit(GetDataMgr());

@@ -11,51 +11,51 @@ namespace obriTro.Report
     public partial class dlgPosList
     {
         private System.ComponentModel.IContainer components;
-        private bool c0jbdn67gF;
-        private GridControl JDFbv7QL9g;
-        private GridView tcYSg8QJo;
-        private GridColumn Fb3mk85Hr, cod, coi, qmgbLK0Yxm, B7DbBkapt1, cog, IFebx66iX0;
-        private ComboBoxEdit pqLdyupY3, qVwGiF9Zx, LdpbJNTOpG, AqZbyh0FFl;
-        private DateEdit lyCEldhTu, hd9Wk9B3B;
-        private TextEdit lde4uadEg, MCebUtFKW5;
+        private bool isLoaded;
+        private GridControl gridControl;
+        private GridView gridView;
+        private GridColumn colQuantity, colProfit, colTax, colAfterTax, B7DbBkapt1, cog, IFebx66iX0;
+        private ComboBoxEdit cboDateRange, cboSeller, cboPayType, cboOperator;
+        private DateEdit dteBegin, dteEnd;
+        private TextEdit txtGoodsNo, MCebUtFKW5;
         private CheckEdit kZMbFucEVF, hPLbhkvJ3x;
-        private ContextMenuStrip MgSOaKWgo;
-        private ToolStripMenuItem Ji4eHwrmV, cob, AM3AV36mt, GtUoR3uLo, s9WkZSNXq, BaR0l85RF, BbR6sxFAO, DfCl7TZEo, coe, mnuTag, mnuMemo;
+        private ContextMenuStrip popupMenu;
+        private ToolStripMenuItem mnuViewGoods, mnuPrintReceipt, mnuFind, mnuFindClear, mnuDelete, mnuHelp, mnuPrint, mnuExport, mnuColumnSetting, mnuTag, mnuMemo;
 
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            JDFbv7QL9g = new GridControl();
-            tcYSg8QJo = new GridView();
-            MgSOaKWgo = new ContextMenuStrip(components);
-            Ji4eHwrmV = new ToolStripMenuItem("查看商品"); cob = new ToolStripMenuItem("打印小票"); mnuMemo = new ToolStripMenuItem("备注");
-            mnuTag = new ToolStripMenuItem("切换标记"); s9WkZSNXq = new ToolStripMenuItem("删除");
-            AM3AV36mt = new ToolStripMenuItem("查找"); GtUoR3uLo = new ToolStripMenuItem("清除查找");
-            BbR6sxFAO = new ToolStripMenuItem("打印"); DfCl7TZEo = new ToolStripMenuItem("导出"); coe = new ToolStripMenuItem("列设置");
-            BaR0l85RF = new ToolStripMenuItem("帮助");
-            MgSOaKWgo.Items.AddRange(new ToolStripItem[] { Ji4eHwrmV, cob, mnuMemo, mnuTag, s9WkZSNXq, new ToolStripSeparator(),
-                AM3AV36mt, GtUoR3uLo, new ToolStripSeparator(), BbR6sxFAO, DfCl7TZEo, coe, BaR0l85RF });
+            gridControl = new GridControl();
+            gridView = new GridView();
+            popupMenu = new ContextMenuStrip(components);
+            mnuViewGoods = new ToolStripMenuItem("查看商品"); mnuPrintReceipt = new ToolStripMenuItem("打印小票"); mnuMemo = new ToolStripMenuItem("备注");
+            mnuTag = new ToolStripMenuItem("切换标记"); mnuDelete = new ToolStripMenuItem("删除");
+            mnuFind = new ToolStripMenuItem("查找"); mnuFindClear = new ToolStripMenuItem("清除查找");
+            mnuPrint = new ToolStripMenuItem("打印"); mnuExport = new ToolStripMenuItem("导出"); mnuColumnSetting = new ToolStripMenuItem("列设置");
+            mnuHelp = new ToolStripMenuItem("帮助");
+            popupMenu.Items.AddRange(new ToolStripItem[] { mnuViewGoods, mnuPrintReceipt, mnuMemo, mnuTag, mnuDelete, new ToolStripSeparator(),
+                mnuFind, mnuFindClear, new ToolStripSeparator(), mnuPrint, mnuExport, mnuColumnSetting, mnuHelp });
             mnuTag.Click += SwitchState_Click;
             mnuMemo.Click += getPosMemoToolStripMenuItem_Click;
 
-            JDFbv7QL9g.Dock = DockStyle.Fill;
-            JDFbv7QL9g.MainView = tcYSg8QJo;
-            JDFbv7QL9g.ContextMenuStrip = MgSOaKWgo;
-            tcYSg8QJo.GridControl = JDFbv7QL9g;
-            tcYSg8QJo.OptionsBehavior.Editable = false;
-            tcYSg8QJo.OptionsSelection.MultiSelect = true;
-            tcYSg8QJo.OptionsView.ShowFooter = true;
-            tcYSg8QJo.DoubleClick += gridView_DoubleClick;
+            gridControl.Dock = DockStyle.Fill;
+            gridControl.MainView = gridView;
+            gridControl.ContextMenuStrip = popupMenu;
+            gridView.GridControl = gridControl;
+            gridView.OptionsBehavior.Editable = false;
+            gridView.OptionsSelection.MultiSelect = true;
+            gridView.OptionsView.ShowFooter = true;
+            gridView.DoubleClick += gridView_DoubleClick;
             Col("交易编号", "流水号"); Col("日期", "日期"); Col("收银员", "收银员"); Col("导购员", "导购员"); Col("会员", "会员");
-            Fb3mk85Hr = Col("数量", "数量"); Col("金额", "金额"); Col("折扣额", "折扣额"); cod = Col("利润", "利润");
-            coi = Col("税额", "税额"); qmgbLK0Yxm = Col("税后额", "税后额"); Col("实收", "实收"); Col("现金", "现金");
+            colQuantity = Col("数量", "数量"); Col("金额", "金额"); Col("折扣额", "折扣额"); colProfit = Col("利润", "利润");
+            colTax = Col("税额", "税额"); colAfterTax = Col("税后额", "税后额"); Col("实收", "实收"); Col("现金", "现金");
             B7DbBkapt1 = Col("银行卡", "银行卡"); cog = Col("代金券", "代金券"); IFebx66iX0 = Col("储值卡", "储值卡");
             Col("积分", "积分"); Col("结账方式", "结账方式"); Col("备注", "备注");
 
             PanelControl top = new PanelControl { Dock = DockStyle.Top, Height = 64 };
-            pqLdyupY3 = new ComboBoxEdit(); lyCEldhTu = new DateEdit(); hd9Wk9B3B = new DateEdit();
-            qVwGiF9Zx = new ComboBoxEdit(); LdpbJNTOpG = new ComboBoxEdit(); AqZbyh0FFl = new ComboBoxEdit();
-            lde4uadEg = new TextEdit(); MCebUtFKW5 = new TextEdit();
+            cboDateRange = new ComboBoxEdit(); dteBegin = new DateEdit(); dteEnd = new DateEdit();
+            cboSeller = new ComboBoxEdit(); cboPayType = new ComboBoxEdit(); cboOperator = new ComboBoxEdit();
+            txtGoodsNo = new TextEdit(); MCebUtFKW5 = new TextEdit();
             kZMbFucEVF = new CheckEdit { Checked = true }; hPLbhkvJ3x = new CheckEdit { Checked = true };
             kZMbFucEVF.Properties.Caption = "销售"; hPLbhkvJ3x.Properties.Caption = "退货";
             kZMbFucEVF.CheckedChanged += LcheckEdit_CheckedChanged;
@@ -66,15 +66,15 @@ namespace obriTro.Report
             btnReset.Click += Reset_Click;
             btnCashier.Click += (s, e) => OpenCashier(GetMain());
             btnStockIn.Click += (s, e) => OpenStockIn(GetMain(), "");
-            qVwGiF9Zx.SelectedIndexChanged += Filter_Click;
-            LdpbJNTOpG.SelectedIndexChanged += Filter_Click;
-            AqZbyh0FFl.SelectedIndexChanged += Filter_Click;
-            object[] items = { "日期", pqLdyupY3, 80, lyCEldhTu, 130, "至", hd9Wk9B3B, 130, "导购员", qVwGiF9Zx, 80, "结账方式", LdpbJNTOpG, 80,
-                "收银员", AqZbyh0FFl, 80, null, "商品编号", lde4uadEg, 100, "条码", MCebUtFKW5, 100, kZMbFucEVF, 60, hPLbhkvJ3x, 60,
+            cboSeller.SelectedIndexChanged += Filter_Click;
+            cboPayType.SelectedIndexChanged += Filter_Click;
+            cboOperator.SelectedIndexChanged += Filter_Click;
+            object[] items = { "日期", cboDateRange, 80, dteBegin, 130, "至", dteEnd, 130, "导购员", cboSeller, 80, "结账方式", cboPayType, 80,
+                "收银员", cboOperator, 80, null, "商品编号", txtGoodsNo, 100, "条码", MCebUtFKW5, 100, kZMbFucEVF, 60, hPLbhkvJ3x, 60,
                 btnFilter, 60, btnReset, 60, btnCashier, 70, btnStockIn, 80 };
             Data.ThisPublic.LayoutQueryBar(top, items);
             ClientSize = new System.Drawing.Size(1000, 560);
-            Controls.Add(JDFbv7QL9g);
+            Controls.Add(gridControl);
             Controls.Add(top);
             Name = "dlgPosList";
             Text = "销售统计";
@@ -82,8 +82,8 @@ namespace obriTro.Report
 
         private GridColumn Col(string strCaption, string strField)
         {
-            GridColumn col = new GridColumn { Caption = strCaption, FieldName = strField, Visible = true, VisibleIndex = tcYSg8QJo.Columns.Count };
-            tcYSg8QJo.Columns.Add(col);
+            GridColumn col = new GridColumn { Caption = strCaption, FieldName = strField, Visible = true, VisibleIndex = gridView.Columns.Count };
+            gridView.Columns.Add(col);
             return col;
         }
 

@@ -14,7 +14,7 @@ namespace obriTro.Report
     {
         private void getPosMemoToolStripMenuItem_Click(object e, EventArgs f)
         {
-            DataRow m = (DataRow)GetFocusedDataRow(this.tcYSg8QJo);
+            DataRow m = (DataRow)GetFocusedDataRow(this.gridView);
             // No selected row means there is no memo to edit.
             if (m == null)
             {
@@ -33,7 +33,7 @@ namespace obriTro.Report
 
         private void gridView_DoubleClick(object e, EventArgs f)
         {
-            PerformClick(this.Ji4eHwrmV);
+            PerformClick(this.mnuViewGoods);
         }
 
         private void LcheckEdit_DealbyMemo_CheckedChanged(object e, EventArgs f)

@@ -39,46 +39,46 @@ namespace obriTro.Report
         /// </summary>
         private void Event_frm_Load(object sender, EventArgs e)
         {
-            InitGrid(tcYSg8QJo);
+            InitGrid(gridView);
             DevExpress.XtraGrid.Columns.GridColumn[] columnCountGoods = new DevExpress.XtraGrid.Columns.GridColumn[1];
-            columnCountGoods[0] = Fb3mk85Hr;
+            columnCountGoods[0] = colQuantity;
             ThisPublic.InitGoodsCountPattern(columnCountGoods);
-            tcYSg8QJo.CustomDrawCell += new RowCellCustomDrawEventHandler(Event_tv_CustomDrawCell);
+            gridView.CustomDrawCell += new RowCellCustomDrawEventHandler(Event_tv_CustomDrawCell);
 
             //销售员工还是经手员工
-            InitSellersCombo(qVwGiF9Zx);
-            InitPayTypeCombo(LdpbJNTOpG);
-            InitOperatorCombo(AqZbyh0FFl);
+            InitSellersCombo(cboSeller);
+            InitPayTypeCombo(cboPayType);
+            InitOperatorCombo(cboOperator);
             InitPopMenu();
 
             // Without the view-profit right the profit column is removed from the view, not just
             // hidden, so the user cannot bring it back.
             if (HasPower(PowerType.其他功能_查看利润) == false)
             {
-                tcYSg8QJo.Columns.Remove(cod);
+                gridView.Columns.Remove(colProfit);
             }
 
             LangManage lang = (LangManage)GetLangManage();
             if (lang.m_bUseLang == false || lang.m_taxType == TaxType.无)
             {
-                tcYSg8QJo.Columns.Remove(coi);
-                tcYSg8QJo.Columns.Remove(qmgbLK0Yxm);
+                gridView.Columns.Remove(colTax);
+                gridView.Columns.Remove(colAfterTax);
             }
 
             // Union-pay columns are removed when that payment type is turned off in the system
             // settings.
             if (obriTro.Data.SysCfg.m_bUseUnionPay == false)
             {
-                tcYSg8QJo.Columns.Remove(B7DbBkapt1);
-                tcYSg8QJo.Columns.Remove(cog);
-                tcYSg8QJo.Columns.Remove(IFebx66iX0);
+                gridView.Columns.Remove(B7DbBkapt1);
+                gridView.Columns.Remove(cog);
+                gridView.Columns.Remove(IFebx66iX0);
             }
-            InitGridColumnConfig(GetColumnConfig(), tcYSg8QJo, MgSOaKWgo, this.Name);
+            InitGridColumnConfig(GetColumnConfig(), gridView, popupMenu, this.Name);
 
             // Set only after every column removal and combo box fill, so the first query and
             // filter run against the finished grid; the call below then loads the data once
             // directly.
-            c0jbdn67gF = true;
+            isLoaded = true;
             //--------模拟触发事件--------
             RefreshTheData(null, EventArgs.Empty);
             LoadHelpAndFocus();
@@ -95,7 +95,7 @@ namespace obriTro.Report
         {
             // GetDataRow returns null for handles that are not data rows, such as group or
             // new-item rows, and these keep the default look.
-            DataRow row = (DataRow)tcYSg8QJo.GetDataRow(e.RowHandle);
+            DataRow row = (DataRow)gridView.GetDataRow(e.RowHandle);
             if (row != null)
             {
                 // Voided receipts are checked first, so a row both voided and flagged as
@@ -122,21 +122,21 @@ namespace obriTro.Report
             // Returns until the load handler sets the flag, so the date-edit and range-combo
             // events raised during construction do not query before the grid, columns and combo
             // boxes are set up.
-            if (c0jbdn67gF == false) return;
+            if (isLoaded == false) return;
 
             DataTable dt;
             string sqlTheSelectText = QuerySql销售毛利统计("");
 
             // The first range entry means no date limit, so no between clause is added and every
             // sale is returned.
-            if (pqLdyupY3.Text != "Range1")
+            if (cboDateRange.Text != "Range1")
             {
-                sqlTheSelectText += ConstTableInfo.POS主.发生时间 + " between " + GetDateBetween(lyCEldhTu, hd9Wk9B3B);
+                sqlTheSelectText += ConstTableInfo.POS主.发生时间 + " between " + GetDateBetween(dteBegin, dteEnd);
             }
             sqlTheSelectText += 付款方式集合(PosType.销售.ToString(), "流水号");
 
             dt = (DataTable)ExecuteForTable(GetDataMgr(), sqlTheSelectText);
-            JDFbv7QL9g.DataSource = dt;
+            gridControl.DataSource = dt;
             // The query replaces the DataSource with a new table, so the row filter must be
             // applied again to keep the current customer, operator, shift and code choices.
             Filter();
@@ -149,25 +149,25 @@ namespace obriTro.Report
         /// </summary>
         protected void Filter()
         {
-            if (c0jbdn67gF == false) return;
+            if (isLoaded == false) return;
 
             string filt = "";
 
-            if (ConvertTextValues(qVwGiF9Zx.Text) != "")
+            if (ConvertTextValues(cboSeller.Text) != "")
             {
-                filt += And + ConstTableInfo.POS主.往来客户 + " = " + ConvertTextValues(qVwGiF9Zx.Text);
+                filt += And + ConstTableInfo.POS主.往来客户 + " = " + ConvertTextValues(cboSeller.Text);
             }
-            if (ConvertTextValues(AqZbyh0FFl.Text) != "")
+            if (ConvertTextValues(cboOperator.Text) != "")
             {
-                filt += And + ConstTableInfo.POS主.操作员名称 + " = " + ConvertTextValues(AqZbyh0FFl.Text);
+                filt += And + ConstTableInfo.POS主.操作员名称 + " = " + ConvertTextValues(cboOperator.Text);
             }
-            if (ConvertTextValues(LdpbJNTOpG.Text) != "")
+            if (ConvertTextValues(cboPayType.Text) != "")
             {
-                filt += And + ConstTableInfo.POS主.考核小组_班次 + " = " + ConvertTextValues(LdpbJNTOpG.Text);
+                filt += And + ConstTableInfo.POS主.考核小组_班次 + " = " + ConvertTextValues(cboPayType.Text);
             }
-            if (ConvertTextValues(lde4uadEg.Text) != "")
+            if (ConvertTextValues(txtGoodsNo.Text) != "")
             {
-                filt += And + "商品编号" + " like " + ConvertLike(lde4uadEg.Text);
+                filt += And + "商品编号" + " like " + ConvertLike(txtGoodsNo.Text);
             }
 
             // Only one of the two boxes checked narrows the rows; both checked or both cleared
@@ -197,7 +197,7 @@ namespace obriTro.Report
             // RowFilter; the message shows the filter text and the grid keeps its previous view.
             try
             {
-                DataTable dt = (JDFbv7QL9g.DataSource as DataTable);
+                DataTable dt = (gridControl.DataSource as DataTable);
                 dt.DefaultView.RowFilter = filt;
             }
             catch (Exception ex)
@@ -215,27 +215,27 @@ namespace obriTro.Report
         /// </summary>
         private void InitQueryControls()
         {
-            InitDateTime(lyCEldhTu);
-            InitDateTime(hd9Wk9B3B);
+            InitDateTime(dteBegin);
+            InitDateTime(dteEnd);
             // Both ends default to today; each assignment raises RefreshTheData, which does
             // nothing before load.
-            lyCEldhTu.EditValue = DateTime.Now;
-            hd9Wk9B3B.EditValue = DateTime.Now;
-            lyCEldhTu.EditValueChanged += new EventHandler(RefreshTheData);
-            hd9Wk9B3B.EditValueChanged += new EventHandler(RefreshTheData);
+            dteBegin.EditValue = DateTime.Now;
+            dteEnd.EditValue = DateTime.Now;
+            dteBegin.EditValueChanged += new EventHandler(RefreshTheData);
+            dteEnd.EditValueChanged += new EventHandler(RefreshTheData);
 
-            pqLdyupY3.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            pqLdyupY3.Properties.Items.Add("Range1");
-            pqLdyupY3.Properties.Items.Add("Range2");
-            pqLdyupY3.Properties.Items.Add("Range3");
-            pqLdyupY3.Properties.Items.Add("Range4");
-            pqLdyupY3.Properties.Items.Add("Range5");
-            pqLdyupY3.Properties.Items.Add("Range6");
-            pqLdyupY3.Properties.Items.Add("Range7");
-            pqLdyupY3.SelectedIndexChanged += new EventHandler(DateRange_SelectedIndexChanged);
+            cboDateRange.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            cboDateRange.Properties.Items.Add("Range1");
+            cboDateRange.Properties.Items.Add("Range2");
+            cboDateRange.Properties.Items.Add("Range3");
+            cboDateRange.Properties.Items.Add("Range4");
+            cboDateRange.Properties.Items.Add("Range5");
+            cboDateRange.Properties.Items.Add("Range6");
+            cboDateRange.Properties.Items.Add("Range7");
+            cboDateRange.SelectedIndexChanged += new EventHandler(DateRange_SelectedIndexChanged);
             // Raises SelectedIndexChanged during construction; the flag check keeps that from
             // running a query before load.
-            pqLdyupY3.SelectedIndex = 1;
+            cboDateRange.SelectedIndex = 1;
         }
         #endregion
 
@@ -250,11 +250,11 @@ namespace obriTro.Report
             // entry instead of filling the date edits.
             if (begin == DateTime.MinValue)
             {
-                pqLdyupY3.SelectedIndex = 6;
+                cboDateRange.SelectedIndex = 6;
                 return;
             }
-            lyCEldhTu.EditValue = begin;
-            hd9Wk9B3B.EditValue = end;
+            dteBegin.EditValue = begin;
+            dteEnd.EditValue = end;
         }
         #endregion
 
@@ -268,7 +268,7 @@ namespace obriTro.Report
             //查看帮助
             AddHelp(GetHelpManager(), this, HelpType.销售统计);
             //焦点
-            pqLdyupY3.Focus();
+            cboDateRange.Focus();
         }
         #endregion
     }
