@@ -9,65 +9,65 @@
         
         private void SetDateRange(DateTime start, DateTime end) {
             if (start == DateTime.MinValue) {
-                i49b2hmnLI.SelectedIndex = 6;
+                cbxDate.SelectedIndex = 6;
                 return;
             }
-            pFGbMDKrK9.EditValue = start;
-            bki.EditValue = end;
+            dteBegin.EditValue = start;
+            dteEnd.EditValue = end;
         }
         
         /// <summary>
-        /// The flag in thOb7Y7R0P is cleared while the editors are reassigned and restored
+        /// The flag in isLoaded is cleared while the editors are reassigned and restored
         /// afterwards, so its prior value survives; one explicit refresh then runs at the end.
         /// </summary>
         private void cbxDate_SelectedIndexChanged(object sender, EventArgs e) {
-            bool wasSet = thOb7Y7R0P;
+            bool wasSet = isLoaded;
             if (wasSet) {
-                thOb7Y7R0P = false;
+                isLoaded = false;
             }
-            switch (i49b2hmnLI.Text) {
+            switch (cbxDate.Text) {
                 case "今日":
-                    pFGbMDKrK9.EditValue = DateTime.Now.Date;
+                    dteBegin.EditValue = DateTime.Now.Date;
                     // Midnight of the next day minus one second gives an inclusive end, e.g.
                     // 23:59:59 today.
-                    bki.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    dteEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
                 case "近7日":
-                    pFGbMDKrK9.EditValue = DateTime.Now.AddDays(-7).Date;
-                    bki.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    dteBegin.EditValue = DateTime.Now.AddDays(-7).Date;
+                    dteEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
                 case "本月":
                     // Formatting as "yyyy-MM" and parsing back drops the day and time, giving
                     // midnight on the 1st of the current month.
-                    pFGbMDKrK9.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-MM")).Date;
+                    dteBegin.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-MM")).Date;
                     // Adding one month and subtracting one second gives the last second of that
                     // month, e.g. 1 Mar 00:00 becomes 31 Mar 23:59:59.
-                    bki.EditValue = ((DateTime)pFGbMDKrK9.EditValue).AddMonths(1).AddSeconds(-1);
+                    dteEnd.EditValue = ((DateTime)dteBegin.EditValue).AddMonths(1).AddSeconds(-1);
                     break;
                 case "上月":
-                    pFGbMDKrK9.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM"));
-                    bki.EditValue = ((DateTime)pFGbMDKrK9.EditValue).AddMonths(1).AddSeconds(-1);
+                    dteBegin.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM"));
+                    dteEnd.EditValue = ((DateTime)dteBegin.EditValue).AddMonths(1).AddSeconds(-1);
                     break;
                 case "当年":
                     // Integer division maps months to the first month of their quarter: 1–3 give
                     // 1, 4–6 give 4, 11 gives 10.
                     int quarterMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
-                    pFGbMDKrK9.EditValue = new DateTime(DateTime.Now.Year, quarterMonth, 1);
-                    bki.EditValue = ((DateTime)pFGbMDKrK9.EditValue).AddMonths(3).AddSeconds(-1);
+                    dteBegin.EditValue = new DateTime(DateTime.Now.Year, quarterMonth, 1);
+                    dteEnd.EditValue = ((DateTime)dteBegin.EditValue).AddMonths(3).AddSeconds(-1);
                     break;
                 case "上年":
                     // The start is 1 January of the previous year at midnight.
-                    pFGbMDKrK9.EditValue = new DateTime(DateTime.Now.Year - 1, 1, 1);
-                    bki.EditValue = ((DateTime)pFGbMDKrK9.EditValue).AddYears(1).AddSeconds(-1);
+                    dteBegin.EditValue = new DateTime(DateTime.Now.Year - 1, 1, 1);
+                    dteEnd.EditValue = ((DateTime)dteBegin.EditValue).AddYears(1).AddSeconds(-1);
                     break;
                 // No dates are assigned here, so the editors keep whatever range they held before.
                 case "全部":
                     break;
             }
-            pFGbMDKrK9.Enabled = i49b2hmnLI.Text == "2000-1-1";
-            bki.Enabled = i49b2hmnLI.Text == "";
+            dteBegin.Enabled = cbxDate.Text == "2000-1-1";
+            dteEnd.Enabled = cbxDate.Text == "";
             if (wasSet) {
-                thOb7Y7R0P = true;
+                isLoaded = true;
             }
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -79,24 +79,24 @@
         private void btnReset_Click(object sender, EventArgs e) {
             // The flag is cleared so that assigning the controls below leaves it off until the
             // single refresh at the end.
-            thOb7Y7R0P = false;
-            ceMh8IDxI.Text = "";
-            vKZb3XMikC.Text = "";
-            oNq0Rx3Vp.Text = "";
-            i49b2hmnLI.Text = "本月";
-            YVqZyFiYW.Text = "";
+            isLoaded = false;
+            cbxPayType.Text = "";
+            cbxOperator.Text = "";
+            txtFlowNo.Text = "";
+            cbxDate.Text = "本月";
+            txtGoodsNo.Text = "";
             IrkY2xMfG.EditValue = null;
-            jQKbv0jMfB.Checked = true;
-            bkd.Checked = true;
-            XwTbg8Yiqq.Text = "";
+            chkUseDate.Checked = true;
+            chkNote.Checked = true;
+            cbxSupplier.Text = "";
             TsObcIN2Do.Text = "";
-            thOb7Y7R0P = true;
+            isLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
         
         private void popCopyGoodsNo_Click(object sender, EventArgs e) {
             string text = "";
-            DataRow row = DHi3i2s88.GetFocusedDataRow();
+            DataRow row = dataView.GetFocusedDataRow();
             if (row != null) {
                 text = row["货号"].ToString();
             }
@@ -109,24 +109,24 @@
         }
         
         public void Print(bool bPreview) {
-            obriTro.Data.ThisPublic.Print(qJ7oRXsLj, Text);
+            obriTro.Data.ThisPublic.Print(dataGrid, Text);
         }
         
         public void Export() {
-            obriTro.Data.ThisPublic.Export(qJ7oRXsLj, Text);
+            obriTro.Data.ThisPublic.Export(dataGrid, Text);
         }
         
         public void InitPopMenu() {
-            QZwWjnx72.Click += new System.EventHandler(popMenuAction_Click);
-            KdSHpcUN4.Click += new System.EventHandler(popCopyGoodsNo_Click);
-            qEZa1hADj.Click += new System.EventHandler(popHelp_Click);
-            bkh.Click += new System.EventHandler(popGridView_Click);
-            vppwfaCuP.Click += new System.EventHandler(popPrint_Click);
-            JKVDnCiUh.Click += new System.EventHandler(popExport_Click);
+            popMenuAction.Click += new System.EventHandler(popMenuAction_Click);
+            popCopyGoodsNo.Click += new System.EventHandler(popCopyGoodsNo_Click);
+            popHelp.Click += new System.EventHandler(popHelp_Click);
+            popGridView.Click += new System.EventHandler(popGridView_Click);
+            popPrint.Click += new System.EventHandler(popPrint_Click);
+            popExport.Click += new System.EventHandler(popExport_Click);
         }
         
         private void popGridView_Click(object sender, EventArgs e) {
-            obriTro.Data.ThisPublic.Copy(DHi3i2s88);
+            obriTro.Data.ThisPublic.Copy(dataView);
         }
         
         private void popPrint_Click(object sender, EventArgs e) {
@@ -142,7 +142,7 @@
         }
         
         private void dataView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) {
-            DataRow row = DHi3i2s88.GetDataRow(e.RowHandle);
+            DataRow row = dataView.GetDataRow(e.RowHandle);
             // A handle with no data row is skipped.
             if (row == null) {
                 return;
@@ -158,20 +158,20 @@
             // If unchecking left both boxes off, this box is checked again, so at least one always
             // stays checked; that re-check raises this handler again, and that pass runs the
             // filter.
-            if (jQKbv0jMfB.Checked || bkd.Checked) {
+            if (chkUseDate.Checked || chkNote.Checked) {
                 Filter();
                 return;
             }
-            jQKbv0jMfB.Checked = true;
+            chkUseDate.Checked = true;
         }
         
         private void chkNote_CheckedChanged(object sender, EventArgs e) {
             // Same rule as the date box, but here the note box is the one checked again.
-            if (jQKbv0jMfB.Checked || bkd.Checked) {
+            if (chkUseDate.Checked || chkNote.Checked) {
                 Filter();
                 return;
             }
-            bkd.Checked = true;
+            chkNote.Checked = true;
         }
         
         private void popSaveFile_Click(object sender, EventArgs e) {
@@ -185,7 +185,7 @@
             }
             path = path + x8TGpvbYif4oB5gbORW3();
             try {
-                g12t3xbYbAbGcgmRwnUX(blg(x5nCLNbHzuJPaT1EBO98(qJ7oRXsLj) as DataTable), path);
+                g12t3xbYbAbGcgmRwnUX(blg(x5nCLNbHzuJPaT1EBO98(dataGrid) as DataTable), path);
             }
             catch (Exception ex) {
                 Dk00iHbY1DpOj6H8xk99(ex, BkNpA9bYvEpH898d2Ag0(), new string[] { path });

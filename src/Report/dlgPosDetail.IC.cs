@@ -12,57 +12,57 @@ namespace obriTro.Report
     public partial class dlgPosDetail
     {
         private System.ComponentModel.IContainer components;
-        private bool thOb7Y7R0P;
-        private GridControl qJ7oRXsLj;
-        private GridView DHi3i2s88;
-        private GridColumn VcyQTEICF, VOCJ6hBN5, bka, bkb, bke;
-        private ComboBoxEdit i49b2hmnLI, ceMh8IDxI, TyhbVPHkq9, XwTbg8Yiqq, vKZb3XMikC;
-        private DateEdit pFGbMDKrK9, bki;
-        private TextEdit oNq0Rx3Vp, YVqZyFiYW, TsObcIN2Do, IrkY2xMfG, bkj;
-        private CheckEdit bkd, jQKbv0jMfB;
-        private ContextMenuStrip iXhfniU76;
-        private ToolStripMenuItem QZwWjnx72, KdSHpcUN4, qEZa1hADj, bkh, vppwfaCuP, JKVDnCiUh;
+        private bool isLoaded;
+        private GridControl dataGrid;
+        private GridView dataView;
+        private GridColumn colQuantity, colSales, colBuyPrice, colCost, colProfitRate;
+        private ComboBoxEdit cbxDate, cbxPayType, cbxCategory, cbxSupplier, cbxOperator;
+        private DateEdit dteBegin, dteEnd;
+        private TextEdit txtFlowNo, txtGoodsNo, TsObcIN2Do, IrkY2xMfG, bkj;
+        private CheckEdit chkNote, chkUseDate;
+        private ContextMenuStrip popMenu;
+        private ToolStripMenuItem popMenuAction, popCopyGoodsNo, popHelp, popGridView, popPrint, popExport;
 
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            qJ7oRXsLj = new GridControl { Dock = DockStyle.Fill };
-            DHi3i2s88 = new GridView();
-            iXhfniU76 = new ContextMenuStrip(components);
-            KdSHpcUN4 = new ToolStripMenuItem("商品入库"); QZwWjnx72 = new ToolStripMenuItem("收银台"); bkh = new ToolStripMenuItem("复制");
-            vppwfaCuP = new ToolStripMenuItem("打印"); JKVDnCiUh = new ToolStripMenuItem("导出"); qEZa1hADj = new ToolStripMenuItem("帮助");
-            iXhfniU76.Items.AddRange(new ToolStripItem[] { KdSHpcUN4, QZwWjnx72, new ToolStripSeparator(), bkh, vppwfaCuP, JKVDnCiUh, qEZa1hADj });
-            qJ7oRXsLj.MainView = DHi3i2s88;
-            qJ7oRXsLj.ContextMenuStrip = iXhfniU76;
-            DHi3i2s88.GridControl = qJ7oRXsLj;
-            DHi3i2s88.OptionsBehavior.Editable = false;
-            DHi3i2s88.OptionsView.ShowFooter = true;
+            dataGrid = new GridControl { Dock = DockStyle.Fill };
+            dataView = new GridView();
+            popMenu = new ContextMenuStrip(components);
+            popCopyGoodsNo = new ToolStripMenuItem("商品入库"); popMenuAction = new ToolStripMenuItem("收银台"); popGridView = new ToolStripMenuItem("复制");
+            popPrint = new ToolStripMenuItem("打印"); popExport = new ToolStripMenuItem("导出"); popHelp = new ToolStripMenuItem("帮助");
+            popMenu.Items.AddRange(new ToolStripItem[] { popCopyGoodsNo, popMenuAction, new ToolStripSeparator(), popGridView, popPrint, popExport, popHelp });
+            dataGrid.MainView = dataView;
+            dataGrid.ContextMenuStrip = popMenu;
+            dataView.GridControl = dataGrid;
+            dataView.OptionsBehavior.Editable = false;
+            dataView.OptionsView.ShowFooter = true;
             Col("流水号", "colf1"); Col("收银方式", "colf2"); Col("商品编号", "colf3"); Col("品名", "colf4"); Col("类别", "colf12");
-            VcyQTEICF = Col("数量", "colf7"); VOCJ6hBN5 = Col("金额", "colf8"); bka = Col("进价", "colf9"); bkb = Col("成本", "colf10");
-            bke = Col("利润率", "colf6"); Col("日期", "colf13"); Col("收银员", "colf20"); Col("供应商", "colf50");
-            foreach (GridColumn c in new[] { VOCJ6hBN5, bkb })
+            colQuantity = Col("数量", "colf7"); colSales = Col("金额", "colf8"); colBuyPrice = Col("进价", "colf9"); colCost = Col("成本", "colf10");
+            colProfitRate = Col("利润率", "colf6"); Col("日期", "colf13"); Col("收银员", "colf20"); Col("供应商", "colf50");
+            foreach (GridColumn c in new[] { colSales, colCost })
                 c.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
-            bke.SummaryItem.FieldName = "colf6";
+            colProfitRate.SummaryItem.FieldName = "colf6";
 
             PanelControl top = new PanelControl { Dock = DockStyle.Top, Height = 64 };
-            i49b2hmnLI = new ComboBoxEdit(); pFGbMDKrK9 = new DateEdit(); bki = new DateEdit();
-            ceMh8IDxI = new ComboBoxEdit(); TyhbVPHkq9 = new ComboBoxEdit(); XwTbg8Yiqq = new ComboBoxEdit(); vKZb3XMikC = new ComboBoxEdit();
-            oNq0Rx3Vp = new TextEdit(); YVqZyFiYW = new TextEdit(); TsObcIN2Do = new TextEdit(); IrkY2xMfG = new TextEdit(); bkj = new TextEdit();
-            bkd = new CheckEdit { Checked = true }; jQKbv0jMfB = new CheckEdit { Checked = true };
-            bkd.Properties.Caption = "销售"; jQKbv0jMfB.Properties.Caption = "退货";
-            bkd.CheckedChanged += chkNote_CheckedChanged;
-            jQKbv0jMfB.CheckedChanged += chkUseDate_CheckedChanged;
+            cbxDate = new ComboBoxEdit(); dteBegin = new DateEdit(); dteEnd = new DateEdit();
+            cbxPayType = new ComboBoxEdit(); cbxCategory = new ComboBoxEdit(); cbxSupplier = new ComboBoxEdit(); cbxOperator = new ComboBoxEdit();
+            txtFlowNo = new TextEdit(); txtGoodsNo = new TextEdit(); TsObcIN2Do = new TextEdit(); IrkY2xMfG = new TextEdit(); bkj = new TextEdit();
+            chkNote = new CheckEdit { Checked = true }; chkUseDate = new CheckEdit { Checked = true };
+            chkNote.Properties.Caption = "销售"; chkUseDate.Properties.Caption = "退货";
+            chkNote.CheckedChanged += chkNote_CheckedChanged;
+            chkUseDate.CheckedChanged += chkUseDate_CheckedChanged;
             SimpleButton btnFilter = new SimpleButton { Text = "查询" }, btnReset = new SimpleButton { Text = "重置" };
             btnFilter.Click += FilterChanged;
             btnReset.Click += btnReset_Click;
-            foreach (ComboBoxEdit c in new[] { ceMh8IDxI, TyhbVPHkq9, XwTbg8Yiqq, vKZb3XMikC })
+            foreach (ComboBoxEdit c in new[] { cbxPayType, cbxCategory, cbxSupplier, cbxOperator })
                 c.SelectedIndexChanged += FilterChanged;
-            object[] items = { "日期", i49b2hmnLI, 70, pFGbMDKrK9, 120, "至", bki, 120, "流水号", oNq0Rx3Vp, 110, "商品编号", YVqZyFiYW, 100,
-                "品名", IrkY2xMfG, 100, null, "收银方式", ceMh8IDxI, 80, "类别", TyhbVPHkq9, 80, "供应商", XwTbg8Yiqq, 80, "收银员", vKZb3XMikC, 80,
-                "会员", TsObcIN2Do, 70, "备注", bkj, 70, bkd, 50, jQKbv0jMfB, 50, btnFilter, 56, btnReset, 56 };
+            object[] items = { "日期", cbxDate, 70, dteBegin, 120, "至", dteEnd, 120, "流水号", txtFlowNo, 110, "商品编号", txtGoodsNo, 100,
+                "品名", IrkY2xMfG, 100, null, "收银方式", cbxPayType, 80, "类别", cbxCategory, 80, "供应商", cbxSupplier, 80, "收银员", cbxOperator, 80,
+                "会员", TsObcIN2Do, 70, "备注", bkj, 70, chkNote, 50, chkUseDate, 50, btnFilter, 56, btnReset, 56 };
             Data.ThisPublic.LayoutQueryBar(top, items);
             ClientSize = new System.Drawing.Size(1000, 560);
-            Controls.Add(qJ7oRXsLj);
+            Controls.Add(dataGrid);
             Controls.Add(top);
             Name = "dlgPosDetail";
             Text = "销售明细";
@@ -71,8 +71,8 @@ namespace obriTro.Report
 
         private GridColumn Col(string strCaption, string strField)
         {
-            GridColumn col = new GridColumn { Caption = strCaption, FieldName = strField, Visible = true, VisibleIndex = DHi3i2s88.Columns.Count };
-            DHi3i2s88.Columns.Add(col);
+            GridColumn col = new GridColumn { Caption = strCaption, FieldName = strField, Visible = true, VisibleIndex = dataView.Columns.Count };
+            dataView.Columns.Add(col);
             return col;
         }
 

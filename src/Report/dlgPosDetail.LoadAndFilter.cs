@@ -31,7 +31,7 @@ namespace obriTro.Report
         public static void ShowDetail(string strFlowNo)
         {
             dlgPosDetail frm = new dlgPosDetail();
-            frm.oNq0Rx3Vp.Text = strFlowNo;
+            frm.txtFlowNo.Text = strFlowNo;
             // MinValue is passed for both dates when showing by flow number. How SetQueryDate
             // treats this case is decided there.
             frm.SetDateRange(DateTime.MinValue, DateTime.MinValue);
@@ -45,7 +45,7 @@ namespace obriTro.Report
         public static void ShowDetail(DateTime dt1, DateTime dt2, string strGoodsNo)
         {
             dlgPosDetail frm = new dlgPosDetail();
-            frm.YVqZyFiYW.Text = strGoodsNo;
+            frm.txtGoodsNo.Text = strGoodsNo;
             frm.SetDateRange(dt1, dt2);
             frm.ShowDialog();
         }
@@ -53,8 +53,8 @@ namespace obriTro.Report
         public static void ShowDetail_Category(DateTime dt1, DateTime dt2, string strType, string strNo)
         {
             dlgPosDetail frm = new dlgPosDetail();
-            frm.TyhbVPHkq9.Text = strType;
-            frm.YVqZyFiYW.Text = strNo;
+            frm.cbxCategory.Text = strType;
+            frm.txtGoodsNo.Text = strNo;
             frm.SetDateRange(dt1, dt2);
             frm.ShowDialog();
         }
@@ -68,17 +68,17 @@ namespace obriTro.Report
 
         private void dlgPosDetail_Load(object sender, EventArgs e)
         {
-            DevFunc.InitGrid(this.DHi3i2s88);
+            DevFunc.InitGrid(this.dataView);
 
-            var fv = new[] { this.VcyQTEICF };
+            var fv = new[] { this.colQuantity };
             ThisPublic.InitGoodsCountPattern(fv);
 
-            this.DHi3i2s88.CustomDrawCell += new RowCellCustomDrawEventHandler(this.dataView_CustomDrawCell);
+            this.dataView.CustomDrawCell += new RowCellCustomDrawEventHandler(this.dataView_CustomDrawCell);
 
-            ThisPublic.InitComboPayType(this.ceMh8IDxI);
-            ThisPublic.InitGoodsPartInfo(this.TyhbVPHkq9, GoodsPartInfo.类别);
-            ThisPublic.InitGoodsPartInfo(this.XwTbg8Yiqq, GoodsPartInfo.供应商);
-            ThisPublic.InitOperatorComboInfo(this.vKZb3XMikC);
+            ThisPublic.InitComboPayType(this.cbxPayType);
+            ThisPublic.InitGoodsPartInfo(this.cbxCategory, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(this.cbxSupplier, GoodsPartInfo.供应商);
+            ThisPublic.InitOperatorComboInfo(this.cbxOperator);
 
             InitPopMenu();
 
@@ -88,30 +88,30 @@ namespace obriTro.Report
             {
                 // The cost column is removed entirely rather than hidden, so the user cannot show
                 // it again from the grid's column menu.
-                this.DHi3i2s88.Columns.Remove(this.bka);
+                this.dataView.Columns.Remove(this.colBuyPrice);
             }
 
             if (DataUser.HasPower(PowerType.其他功能_查看利润))
             {
-                this.bke.SummaryItem.SummaryType = SummaryItemType.Custom;
-                this.DHi3i2s88.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gridView1_CustomSummaryCalculate);
+                this.colProfitRate.SummaryItem.SummaryType = SummaryItemType.Custom;
+                this.dataView.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gridView1_CustomSummaryCalculate);
                 if (SysCfg.m_nProfitRateType == 1)
-                    this.bke.Caption = "毛利率";
+                    this.colProfitRate.Caption = "毛利率";
             }
             else
             {
                 // Without the profit permission, both the cost column and the margin column are
                 // dropped, and no custom summary handler is attached.
-                this.DHi3i2s88.Columns.Remove(this.bkb);
-                this.DHi3i2s88.Columns.Remove(this.bke);
+                this.dataView.Columns.Remove(this.colCost);
+                this.dataView.Columns.Remove(this.colProfitRate);
             }
 
-            DevColumnConfig.Instance.InitGridColumnConfig(this.DHi3i2s88, this.iXhfniU76, this.Name);
+            DevColumnConfig.Instance.InitGridColumnConfig(this.dataView, this.popMenu, this.Name);
 
             // The flag must be set before the first refresh, since RefreshTheData and Filter both
             // return early without it. InitControls sets the date values and SelectedIndex in the
             // constructor, which would otherwise query too early.
-            thOb7Y7R0P = true;
+            isLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -119,7 +119,7 @@ namespace obriTro.Report
         {
             // Summaries can fire while the form is still loading. The flag is only set at the end
             // of Load, after the columns and the summary type are configured.
-            if (thOb7Y7R0P == false)
+            if (isLoaded == false)
                 return;
 
             GridColumnSummaryItem item = e.Item as GridColumnSummaryItem;
@@ -133,8 +133,8 @@ namespace obriTro.Report
             // Both summary values are cast straight to decimal, so the sales column and the cost
             // column must keep decimal summaries. This method is only subscribed when the profit
             // permission is held, and in that case the cost column is not removed.
-            d1 = (decimal)this.VOCJ6hBN5.SummaryItem.SummaryValue;
-            d2 = (decimal)this.bkb.SummaryItem.SummaryValue;
+            d1 = (decimal)this.colSales.SummaryItem.SummaryValue;
+            d2 = (decimal)this.colCost.SummaryItem.SummaryValue;
 
             // Worked example: sales total 200.00 and cost total 150.00 give (200 - 150) / 200 =
             // 0.25, shown as "25.00%". A zero sales total gives 0% rather than a division by zero.
@@ -150,7 +150,7 @@ namespace obriTro.Report
 
         public void RefreshTheData(object sender, EventArgs e)
         {
-            if (!thOb7Y7R0P)
+            if (!isLoaded)
             {
                 return;
             }
@@ -158,9 +158,9 @@ namespace obriTro.Report
             // Lines whose f7 is zero are always excluded. When "全部" is chosen, no date condition
             // is added and the whole view is read.
             string sSql = "select a.* from v_kpxsview1 a where a.f7<>0";
-            if (this.i49b2hmnLI.Text != "全部")
+            if (this.cbxDate.Text != "全部")
             {
-                sSql = sSql + string.Format(" and a.f13 {0}", DevDateEdit.FormatBetweenDateTime(this.pFGbMDKrK9, this.bki));
+                sSql = sSql + string.Format(" and a.f13 {0}", DevDateEdit.FormatBetweenDateTime(this.dteBegin, this.dteEnd));
             }
             sSql = sSql + " order by a.f13";
 
@@ -168,21 +168,21 @@ namespace obriTro.Report
 
             // Filtering happens on the DataTable's DefaultView, client side, so changing a filter
             // field does not need a new query.
-            qJ7oRXsLj.DataSource = dt;
+            dataGrid.DataSource = dt;
 
             Filter();
         }
 
         protected void Filter()
         {
-            if (!thOb7Y7R0P)
+            if (!isLoaded)
             {
                 return;
             }
             string expression = GetFilterExpression();
             try
             {
-                (qJ7oRXsLj.DataSource as DataTable).DefaultView.RowFilter = expression;
+                (dataGrid.DataSource as DataTable).DefaultView.RowFilter = expression;
             }
             catch (Exception ex)
             {
@@ -195,29 +195,29 @@ namespace obriTro.Report
         private string GetFilterExpression()
         {
             string expression = "";
-            if (this.ceMh8IDxI.Text.Trim() != "")
+            if (this.cbxPayType.Text.Trim() != "")
             {
-                expression += string.Format(" and colf2 = '{0}'", EscapeFilterValue(this.ceMh8IDxI.Text.Trim()));
+                expression += string.Format(" and colf2 = '{0}'", EscapeFilterValue(this.cbxPayType.Text.Trim()));
             }
-            if (this.vKZb3XMikC.Text.Trim() != "")
+            if (this.cbxOperator.Text.Trim() != "")
             {
-                expression += string.Format(" and colf20 = '{0}'", EscapeFilterValue(this.vKZb3XMikC.Text.Trim()));
+                expression += string.Format(" and colf20 = '{0}'", EscapeFilterValue(this.cbxOperator.Text.Trim()));
             }
-            if (this.TyhbVPHkq9.Text.Trim() != "")
+            if (this.cbxCategory.Text.Trim() != "")
             {
-                expression += string.Format(" and colf12 = '{0}'", EscapeFilterValue(this.TyhbVPHkq9.Text.Trim()));
+                expression += string.Format(" and colf12 = '{0}'", EscapeFilterValue(this.cbxCategory.Text.Trim()));
             }
-            if (this.XwTbg8Yiqq.Text.Trim() != "")
+            if (this.cbxSupplier.Text.Trim() != "")
             {
-                expression += string.Format(" and colf50 = '{0}'", EscapeFilterValue(this.XwTbg8Yiqq.Text.Trim()));
+                expression += string.Format(" and colf50 = '{0}'", EscapeFilterValue(this.cbxSupplier.Text.Trim()));
             }
-            if (this.oNq0Rx3Vp.Text.Trim() != "")
+            if (this.txtFlowNo.Text.Trim() != "")
             {
-                expression += string.Format(" and colf1 = '{0}'", EscapeFilterValue(this.oNq0Rx3Vp.Text.Trim()));
+                expression += string.Format(" and colf1 = '{0}'", EscapeFilterValue(this.txtFlowNo.Text.Trim()));
             }
-            if (this.YVqZyFiYW.Text.Trim() != "")
+            if (this.txtGoodsNo.Text.Trim() != "")
             {
-                expression += string.Format(" and colf3 = '{0}'", EscapeFilterValue(this.YVqZyFiYW.Text.Trim()));
+                expression += string.Format(" and colf3 = '{0}'", EscapeFilterValue(this.txtGoodsNo.Text.Trim()));
             }
             if (this.TsObcIN2Do.Text.Trim() != "")
             {
@@ -230,11 +230,11 @@ namespace obriTro.Report
                 expression += string.Format(" and colf4 = '{0}'", EscapeFilterValue(this.IrkY2xMfG.Text.Trim()));
             }
             // When both status boxes are checked, or neither is, no status filter is applied.
-            if (this.bkd.Checked && !this.jQKbv0jMfB.Checked)
+            if (this.chkNote.Checked && !this.chkUseDate.Checked)
             {
                 expression += " and colf26 = 0";
             }
-            else if (!this.bkd.Checked && this.jQKbv0jMfB.Checked)
+            else if (!this.chkNote.Checked && this.chkUseDate.Checked)
             {
                 expression += " and colf26 = 1";
             }
@@ -261,26 +261,26 @@ namespace obriTro.Report
 
         private void InitControls()
         {
-            DevDateEdit.InitDateTime(this.pFGbMDKrK9);
-            DevDateEdit.InitDateTime(this.bki);
-            this.pFGbMDKrK9.EditValue = DateTime.Today;
-            this.bki.EditValue = DateTime.Today;
+            DevDateEdit.InitDateTime(this.dteBegin);
+            DevDateEdit.InitDateTime(this.dteEnd);
+            this.dteBegin.EditValue = DateTime.Today;
+            this.dteEnd.EditValue = DateTime.Today;
             // Any change to either date re-runs the query, but only after loading has finished.
-            this.pFGbMDKrK9.EditValueChanged += new EventHandler(this.RefreshTheData);
-            this.bki.EditValueChanged += new EventHandler(this.RefreshTheData);
+            this.dteBegin.EditValueChanged += new EventHandler(this.RefreshTheData);
+            this.dteEnd.EditValueChanged += new EventHandler(this.RefreshTheData);
 
-            this.i49b2hmnLI.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            this.i49b2hmnLI.Properties.Items.Add("今日");
-            this.i49b2hmnLI.Properties.Items.Add("昨日");
-            this.i49b2hmnLI.Properties.Items.Add("本周");
-            this.i49b2hmnLI.Properties.Items.Add("本月");
-            this.i49b2hmnLI.Properties.Items.Add("本季");
-            this.i49b2hmnLI.Properties.Items.Add("本年");
-            this.i49b2hmnLI.Properties.Items.Add("全部");
-            this.i49b2hmnLI.SelectedIndexChanged += new EventHandler(this.cbxDate_SelectedIndexChanged);
+            this.cbxDate.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            this.cbxDate.Properties.Items.Add("今日");
+            this.cbxDate.Properties.Items.Add("昨日");
+            this.cbxDate.Properties.Items.Add("本周");
+            this.cbxDate.Properties.Items.Add("本月");
+            this.cbxDate.Properties.Items.Add("本季");
+            this.cbxDate.Properties.Items.Add("本年");
+            this.cbxDate.Properties.Items.Add("全部");
+            this.cbxDate.SelectedIndexChanged += new EventHandler(this.cbxDate_SelectedIndexChanged);
             // Setting the index fires DateRange_SelectedIndexChanged. Because this runs in the
             // constructor, refreshes are still blocked by the flag that Load sets later.
-            this.i49b2hmnLI.SelectedIndex = 0;
+            this.cbxDate.SelectedIndex = 0;
         }
     }
 }

@@ -83,23 +83,23 @@ namespace obriTro.Tests
             Sale(day.AddHours(2), other, "detail", 4);
             Sale(day.AddDays(-1), id, "detail", 1);
             var form = Open(new dlgPosDetail());
-            Dates(form, "pFGbMDKrK9", "bki", day.Date, day.Date.AddDays(1).AddSeconds(-1));
-            Assert.Equal(new[] { 2.0, 5.0 }, Rows(form, "qJ7oRXsLj").Rows.Cast<DataRow>().Where(r => (string)r["colf3"] == code).Select(r => (double)r["colf7"]));
-            var view = Rows(form, "qJ7oRXsLj").DefaultView;
+            Dates(form, "dteBegin", "dteEnd", day.Date, day.Date.AddDays(1).AddSeconds(-1));
+            Assert.Equal(new[] { 2.0, 5.0 }, Rows(form, "dataGrid").Rows.Cast<DataRow>().Where(r => (string)r["colf3"] == code).Select(r => (double)r["colf7"]));
+            var view = Rows(form, "dataGrid").DefaultView;
             Func<string, string, double[]> filtered = (field, text) =>
             {
-                foreach (string f in new[] { "oNq0Rx3Vp", "vKZb3XMikC", "XwTbg8Yiqq" }) Ui.Field<BaseEdit>(form, f).Text = "";
+                foreach (string f in new[] { "txtFlowNo", "cbxOperator", "cbxSupplier" }) Ui.Field<BaseEdit>(form, f).Text = "";
                 Ui.Field<BaseEdit>(form, field).Text = text;
                 Ui.Answering(DialogResult.OK, () => Ui.Call(form, "Filter"));
                 return view.Cast<DataRowView>().Select(r => (double)r["colf7"]).ToArray();
             };
 
-            var bySale = filtered("oNq0Rx3Vp", a);
+            var bySale = filtered("txtFlowNo", a);
             double amount = (double)view[0]["colf8"], margin = (double)view[0]["colf6"];
-            object footer = Ui.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "bke").SummaryItem.SummaryValue;
-            var byCashier = filtered("vKZb3XMikC", "cashier" + code);
-            bool listed = Ui.Field<ComboBoxEdit>(form, "XwTbg8Yiqq").Properties.Items.Contains(supplier);
-            var bySupplier = filtered("XwTbg8Yiqq", supplier);
+            object footer = Ui.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "colProfitRate").SummaryItem.SummaryValue;
+            var byCashier = filtered("cbxOperator", "cashier" + code);
+            bool listed = Ui.Field<ComboBoxEdit>(form, "cbxSupplier").Properties.Items.Contains(supplier);
+            var bySupplier = filtered("cbxSupplier", supplier);
             form.Close();
             Assert.Equal(20.0, amount);
             Assert.Equal(0.6, margin, 6);
