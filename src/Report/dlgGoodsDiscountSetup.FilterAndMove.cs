@@ -16,48 +16,48 @@ namespace obriTro.Report
 
         private void dlgGoodsDiscountSetup_VisibleChanged(object sender, EventArgs e)
         {
-            InitializeComboItem(isDbCd9xZs, obriTro.Data.GoodsPartInfo.类别);//分类
-            InitializeComboItem(NqDbToQuoB, obriTro.Data.GoodsPartInfo.类别);//分类
-            SetDataGridViewAbility(hBA6QLKxt);
-            SetInputControlListener(hBA6QLKxt.GridControl, true); //设置事件
-            SetDataGridViewAbility(bip);
-            SetInputControlListener(bip.GridControl, true); //设置事件
+            InitializeComboItem(cboLeftCategory, obriTro.Data.GoodsPartInfo.类别);//分类
+            InitializeComboItem(cboRightCategory, obriTro.Data.GoodsPartInfo.类别);//分类
+            SetDataGridViewAbility(viewLeft);
+            SetInputControlListener(viewLeft.GridControl, true); //设置事件
+            SetDataGridViewAbility(viewRight);
+            SetInputControlListener(viewRight.GridControl, true); //设置事件
             SetControlContext();
-            RgMbom9Afx = true;
+            isLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 		private void SetControlContext()
 		{
             RegistHelpTopicID(BasicHelper, this, ZalneNex.Utility.HelpType.商品折扣设置);
-            RegistHelpTopicID(BasicHelper, qEZa1hADj, ZalneNex.Utility.HelpType.商品折扣设置);
+            RegistHelpTopicID(BasicHelper, btnHelp, ZalneNex.Utility.HelpType.商品折扣设置);
             RegistHelpTopicID(BasicHelper, STunq3ddx, ZalneNex.Utility.HelpType.商品折扣设置);
 		}
         public void RefreshTheData(object sender, EventArgs e)
         {
             // Skips refresh until the form has finished wiring its controls and lookups.
-            if (!RgMbom9Afx) return;
+            if (!isLoaded) return;
 
             string sDbCd = string.Concat("", "", "");
 			DataTable 表格数据=obriTro.Data.DataMgr.Instance.ExecuteForTable(sDbCd);
-			ShowDataInUI(e8R4ZiY9l, 表格数据);
+			ShowDataInUI(gridLeft, 表格数据);
             // The preview side gets an empty table with the same columns, so it starts with no
             // rows.
-            ShowDataInUI(U7MzEuoaf, 表格数据.Clone());
+            ShowDataInUI(gridRight, 表格数据.Clone());
             Filter(); //查询
 		}
 
         //查询左侧
         protected void Filter()
         {
-            if (!RgMbom9Afx) return;
+            if (!isLoaded) return;
             string sql = "";
-            if (SqlString(isDbCd9xZs.Text) != "")
+            if (SqlString(cboLeftCategory.Text) != "")
             {
-                sql = sql + 形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.类别, SqlString(isDbCd9xZs.Text));
+                sql = sql + 形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.类别, SqlString(cboLeftCategory.Text));
             }
-            if (KdSHpcUN4.EditValue != null && SqlString(KdSHpcUN4.Text) != "")
+            if (txtLeftName.EditValue != null && SqlString(txtLeftName.Text) != "")
             {
-                sql = sql + 形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.名称, SqlString(KdSHpcUN4.Text));
+                sql = sql + 形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.名称, SqlString(txtLeftName.Text));
             }
             // The first condition's leading " and " is cut off to leave a valid expression.
             if (sql.Length > 0)
@@ -66,7 +66,7 @@ namespace obriTro.Report
             }
             try
             {
-                (e8R4ZiY9l.DataSource as DataTable).DefaultView.RowFilter = sql;
+                (gridLeft.DataSource as DataTable).DefaultView.RowFilter = sql;
             }
             catch (Exception ex)
             {
@@ -76,15 +76,15 @@ namespace obriTro.Report
         //查询右侧
         protected void FilterRight()
         {
-            if (!RgMbom9Afx) return;
+            if (!isLoaded) return;
             string sql = "";
-            if (SqlString(NqDbToQuoB.Text) != "")
+            if (SqlString(cboRightCategory.Text) != "")
             {
-                sql = sql + 形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.类别, SqlString(NqDbToQuoB.Text));
+                sql = sql + 形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.类别, SqlString(cboRightCategory.Text));
             }
-            if (lKMkRvY6e.EditValue != null && SqlString(lKMkRvY6e.Text) != "")
+            if (txtRightName.EditValue != null && SqlString(txtRightName.Text) != "")
             {
-                sql = sql + 形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.名称, SqlString(lKMkRvY6e.Text));
+                sql = sql + 形成对数据库字段判断sql查询字符串(obriTro.Data.GoodsPartInfo.名称, SqlString(txtRightName.Text));
             }
             if (sql.Length > 0)
             {
@@ -92,7 +92,7 @@ namespace obriTro.Report
             }
             try
             {
-                (U7MzEuoaf.DataSource as DataTable).DefaultView.RowFilter = sql;
+                (gridRight.DataSource as DataTable).DefaultView.RowFilter = sql;
             }
             catch (Exception ex)
             {
@@ -111,12 +111,12 @@ namespace obriTro.Report
 
         private void btnClearLeftName_Click(object sender, EventArgs e)
         {
-            KdSHpcUN4.EditValue = null;
+            txtLeftName.EditValue = null;
         }
 
         private void btnClearRightName_Click(object sender, EventArgs e)
         {
-            lKMkRvY6e.EditValue = null;
+            txtRightName.EditValue = null;
         }
 
 		private void btnMoveRight_Click(object sender, System.EventArgs e)
@@ -127,35 +127,35 @@ namespace obriTro.Report
             double 减价 = 0;
             bool 设置状态 = false;
             bool 状态 = true;
-            if (this.biv.Checked)
+            if (this.chkCalcPrice.Checked)
             {
                 计算售价 = true;
-                if (XwTbg8Yiqq.Checked)
+                if (chkByRate.Checked)
                 {
                     按折扣 = true;
-                    折扣 = (double)ZalneNex.Utility.DlMath.TryParse<double>(this.iXhfniU76.Text); //折扣
+                    折扣 = (double)ZalneNex.Utility.DlMath.TryParse<double>(this.txtRate.Text); //折扣
                     // A negative entry clears the box and aborts before any row is touched; zero
                     // is accepted and gives a price of 0.
                     if (折扣 < 0)
                     {
-                        this.iXhfniU76.Text = "";
+                        this.txtRate.Text = "";
                         return;
                     }
                 }
                 else
                 {
-                    减价 = (double)ZalneNex.Utility.DlMath.TryParse<double>(this.bit.Text);
+                    减价 = (double)ZalneNex.Utility.DlMath.TryParse<double>(this.txtReduce.Text);
                     if (减价 < 0)
                     {
-                        this.bit.Text = "";
+                        this.txtReduce.Text = "";
                         return;
                     }
                 }
             }
-            if (bis.Checked)
+            if (chkSetStatus.Checked)
             {
                 设置状态 = true;
-                状态 = QZwWjnx72.Checked;
+                状态 = chkStatus.Checked;
             }
             if (计算售价 == false && 设置状态 == false)
             {
@@ -163,9 +163,9 @@ namespace obriTro.Report
                 return;
             }
             // Clears the grid focus before rows are removed from the bound table.
-            hBA6QLKxt.FocusedRowHandle = -1;
-			DataTable dataTable = e8R4ZiY9l.DataSource as DataTable;
-            DataTable 目标表 = U7MzEuoaf.DataSource as DataTable;
+            viewLeft.FocusedRowHandle = -1;
+			DataTable dataTable = gridLeft.DataSource as DataTable;
+            DataTable 目标表 = gridRight.DataSource as DataTable;
             bool 已移动 = false;
 		    int num=dataTable.Rows.Count-1;
 		    DataRow dataRow;
@@ -234,9 +234,9 @@ namespace obriTro.Report
 
 		private void btnMoveLeft_Click(object sender, EventArgs e)
 		{
-            bip.FocusedRowHandle = -1;
-			DataTable dataTable = e8R4ZiY9l.DataSource as DataTable;
-            DataTable 来源表 = U7MzEuoaf.DataSource as DataTable;
+            viewRight.FocusedRowHandle = -1;
+			DataTable dataTable = gridLeft.DataSource as DataTable;
+            DataTable 来源表 = gridRight.DataSource as DataTable;
 			int num=来源表.Rows.Count - 1;
             bool flag = false;
 			while(true)
@@ -267,13 +267,13 @@ namespace obriTro.Report
         {
             // The context menu's Tag holds the grid it was opened on; a reference check tells left
             // from right.
-            bool checkedData = Qv8lhqoHQ.Tag == (object)e8R4ZiY9l;
+            bool checkedData = menuCheck.Tag == (object)gridLeft;
             ResetCheckState(true, checkedData);
         }
 
         private void menuUncheckAll_Click(object sender, EventArgs e)
         {
-            bool checkedData = Qv8lhqoHQ.Tag == (object)e8R4ZiY9l;
+            bool checkedData = menuCheck.Tag == (object)gridLeft;
             ResetCheckState(false, checkedData);
         }
 	}

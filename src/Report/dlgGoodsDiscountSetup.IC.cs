@@ -21,15 +21,15 @@ namespace obriTro.Report
         private const string sViewPriceColName = "ChangeRate";
         private const string sViewCheckStatusColName = "IsSale";
 
-        private bool RgMbom9Afx, vKZb3XMikC;
-        private GridControl e8R4ZiY9l, U7MzEuoaf;
-        private GridView hBA6QLKxt, bip;
-        private ComboBoxEdit isDbCd9xZs, NqDbToQuoB;
-        private TextEdit KdSHpcUN4, lKMkRvY6e, iXhfniU76, bit;
-        private CheckEdit biv, XwTbg8Yiqq, biu, bis, QZwWjnx72, TX0UwbQZK, vppwfaCuP;
-        private SimpleButton btnMoveRight, btnMoveLeft, btnSave, qEZa1hADj;
+        private bool isLoaded, isBusy;
+        private GridControl gridLeft, gridRight;
+        private GridView viewLeft, viewRight;
+        private ComboBoxEdit cboLeftCategory, cboRightCategory;
+        private TextEdit txtLeftName, txtRightName, txtRate, txtReduce;
+        private CheckEdit chkCalcPrice, chkByRate, chkByReduce, chkSetStatus, chkStatus, TX0UwbQZK, vppwfaCuP;
+        private SimpleButton btnMoveRight, btnMoveLeft, btnSave, btnHelp;
         private LabelControl STunq3ddx;
-        private ContextMenuStrip Qv8lhqoHQ;
+        private ContextMenuStrip menuCheck;
 
         private static T Put<T>(Control parent, T c, int x, int y, int w, string text = null) where T : Control
         {
@@ -42,7 +42,7 @@ namespace obriTro.Report
 
         private GridView NewGrid(Control parent, out GridControl grid)
         {
-            grid = new GridControl { Dock = DockStyle.Fill, ContextMenuStrip = Qv8lhqoHQ };
+            grid = new GridControl { Dock = DockStyle.Fill, ContextMenuStrip = menuCheck };
             GridView view = new GridView(grid);
             grid.MainView = view;
             view.OptionsSelection.MultiSelect = true;
@@ -52,62 +52,62 @@ namespace obriTro.Report
 
         private void InitializeComponent()
         {
-            Qv8lhqoHQ = new ContextMenuStrip();
-            Qv8lhqoHQ.Items.Add("全部勾选", null, menuCheckAll_Click);
-            Qv8lhqoHQ.Items.Add("全部取消", null, menuUncheckAll_Click);
-            Qv8lhqoHQ.Opening += (s, e) => Qv8lhqoHQ.Tag = Qv8lhqoHQ.SourceControl;
+            menuCheck = new ContextMenuStrip();
+            menuCheck.Items.Add("全部勾选", null, menuCheckAll_Click);
+            menuCheck.Items.Add("全部取消", null, menuUncheckAll_Click);
+            menuCheck.Opening += (s, e) => menuCheck.Tag = menuCheck.SourceControl;
 
             PanelControl left = new PanelControl { Dock = DockStyle.Left, Width = 380 };
             PanelControl right = new PanelControl { Dock = DockStyle.Fill };
             PanelControl middle = new PanelControl { Dock = DockStyle.Left, Width = 170 };
             PanelControl leftTop = new PanelControl { Dock = DockStyle.Top, Height = 60 };
             PanelControl rightTop = new PanelControl { Dock = DockStyle.Top, Height = 60 };
-            hBA6QLKxt = NewGrid(left, out e8R4ZiY9l);
-            bip = NewGrid(right, out U7MzEuoaf);
+            viewLeft = NewGrid(left, out gridLeft);
+            viewRight = NewGrid(right, out gridRight);
             left.Controls.Add(leftTop);
             right.Controls.Add(rightTop);
 
-            isDbCd9xZs = Put(leftTop, new ComboBoxEdit(), 8, 6, 110, "");
-            KdSHpcUN4 = Put(leftTop, new TextEdit(), 124, 6, 140);
+            cboLeftCategory = Put(leftTop, new ComboBoxEdit(), 8, 6, 110, "");
+            txtLeftName = Put(leftTop, new TextEdit(), 124, 6, 140);
             Put(leftTop, new SimpleButton(), 270, 5, 50, "清除").Click += btnClearLeftName_Click;
             vppwfaCuP = Put(leftTop, new CheckEdit(), 8, 34, 120, "全选");
-            NqDbToQuoB = Put(rightTop, new ComboBoxEdit(), 8, 6, 110, "");
-            lKMkRvY6e = Put(rightTop, new TextEdit(), 124, 6, 140);
+            cboRightCategory = Put(rightTop, new ComboBoxEdit(), 8, 6, 110, "");
+            txtRightName = Put(rightTop, new TextEdit(), 124, 6, 140);
             Put(rightTop, new SimpleButton(), 270, 5, 50, "清除").Click += btnClearRightName_Click;
             TX0UwbQZK = Put(rightTop, new CheckEdit(), 8, 34, 120, "全选");
 
-            biv = Put(middle, new CheckEdit(), 8, 10, 150, "计算会员价");
-            XwTbg8Yiqq = Put(middle, new CheckEdit(), 20, 36, 80, "按折扣%");
-            iXhfniU76 = Put(middle, new TextEdit(), 100, 36, 60);
-            biu = Put(middle, new CheckEdit(), 20, 62, 80, "按减价");
-            bit = Put(middle, new TextEdit(), 100, 62, 60);
-            bis = Put(middle, new CheckEdit(), 8, 94, 150, "设置折扣状态");
-            QZwWjnx72 = Put(middle, new CheckEdit(), 20, 120, 140, "使用会员折扣");
+            chkCalcPrice = Put(middle, new CheckEdit(), 8, 10, 150, "计算会员价");
+            chkByRate = Put(middle, new CheckEdit(), 20, 36, 80, "按折扣%");
+            txtRate = Put(middle, new TextEdit(), 100, 36, 60);
+            chkByReduce = Put(middle, new CheckEdit(), 20, 62, 80, "按减价");
+            txtReduce = Put(middle, new TextEdit(), 100, 62, 60);
+            chkSetStatus = Put(middle, new CheckEdit(), 8, 94, 150, "设置折扣状态");
+            chkStatus = Put(middle, new CheckEdit(), 20, 120, 140, "使用会员折扣");
             btnMoveRight = Put(middle, new SimpleButton(), 20, 160, 130, ">>");
             btnMoveLeft = Put(middle, new SimpleButton(), 20, 192, 130, "<<");
             btnSave = Put(middle, new SimpleButton(), 20, 240, 130, "保存");
-            qEZa1hADj = Put(middle, new SimpleButton(), 20, 272, 130, "帮助");
+            btnHelp = Put(middle, new SimpleButton(), 20, 272, 130, "帮助");
             STunq3ddx = Put(middle, new LabelControl(), 8, 310, 150, "右侧为待保存的商品");
-            XwTbg8Yiqq.Checked = true;
-            QZwWjnx72.Checked = true;
+            chkByRate.Checked = true;
+            chkStatus.Checked = true;
 
-            isDbCd9xZs.SelectedIndexChanged += FilterClick;
-            KdSHpcUN4.TextChanged += textBox1_TextChanged;
-            NqDbToQuoB.SelectedIndexChanged += FilterRightClick;
-            lKMkRvY6e.TextChanged += textBox2_TextChanged;
+            cboLeftCategory.SelectedIndexChanged += FilterClick;
+            txtLeftName.TextChanged += textBox1_TextChanged;
+            cboRightCategory.SelectedIndexChanged += FilterRightClick;
+            txtRightName.TextChanged += textBox2_TextChanged;
             vppwfaCuP.CheckedChanged += SelectAllCategories;
             TX0UwbQZK.CheckedChanged += SelectAllGoods;
-            biv.CheckedChanged += EnableCheckedChanged;
-            XwTbg8Yiqq.CheckedChanged += RateEditCheckedChanged;
-            biu.CheckedChanged += GoodsRateCheckedChanged;
-            bis.CheckedChanged += CategoryCheckReadOnlyChanged;
-            QZwWjnx72.CheckedChanged += CategoryRateCheckedChanged;
+            chkCalcPrice.CheckedChanged += EnableCheckedChanged;
+            chkByRate.CheckedChanged += RateEditCheckedChanged;
+            chkByReduce.CheckedChanged += GoodsRateCheckedChanged;
+            chkSetStatus.CheckedChanged += CategoryCheckReadOnlyChanged;
+            chkStatus.CheckedChanged += CategoryRateCheckedChanged;
             btnMoveRight.Click += btnMoveRight_Click;
             btnMoveLeft.Click += btnMoveLeft_Click;
             btnSave.Click += SaveDiscount;
-            hBA6QLKxt.DoubleClick += ToggleCategorySale;
-            bip.DoubleClick += ToggleGoodsSale;
-            bip.CellValueChanged += GoodsCellValueChanged;
+            viewLeft.DoubleClick += ToggleCategorySale;
+            viewRight.DoubleClick += ToggleGoodsSale;
+            viewRight.CellValueChanged += GoodsCellValueChanged;
 
             Controls.Add(right);
             Controls.Add(middle);
@@ -123,7 +123,7 @@ namespace obriTro.Report
         private void RegistHelpTopicID(object helper, object obj, HelpType htType) { ((HelpManager)helper).SetHelp(obj, htType); }
         private void InitializeComboItem(ComboBoxEdit combo, GoodsPartInfo infoType) { ThisPublic.InitGoodsPartInfo(combo, infoType); }
         private void SetDataGridViewAbility(GridView view) { ThisPublic.InitGridView(view); }
-        private void SetInputControlListener(GridControl grid, bool listen) { grid.ContextMenuStrip = listen ? Qv8lhqoHQ : null; }
+        private void SetInputControlListener(GridControl grid, bool listen) { grid.ContextMenuStrip = listen ? menuCheck : null; }
 
         // 表格显示数据；勾选列由界面添加
         private void ShowDataInUI(GridControl grid, DataTable dt)
@@ -138,7 +138,7 @@ namespace obriTro.Report
         // 全部勾选或取消：checkedData 为 true 时是左侧表格
         private void ResetCheckState(bool bCheck, bool checkedData)
         {
-            DataTable dt = (checkedData ? e8R4ZiY9l : U7MzEuoaf).DataSource as DataTable;
+            DataTable dt = (checkedData ? gridLeft : gridRight).DataSource as DataTable;
             if (dt == null) return;
             foreach (DataRowView drv in dt.DefaultView)
                 drv[CheckStatusColName] = bCheck;

@@ -20,7 +20,7 @@ namespace obriTro.Report
         /// <param name="check">true:类别表格 false:商品表格</param>
         void CanEdit(bool canEdit, bool check)
         {
-            ColumnView view = check ? hBA6QLKxt : bip;
+            ColumnView view = check ? viewLeft : viewRight;
             int[] rows = view.GetSelectedRows();
             // With nothing selected, the user is told and no row is changed.
             if (rows.Length == 0)
@@ -42,7 +42,7 @@ namespace obriTro.Report
         /// <param name="e">参数</param>
         private void ToggleCategorySale(object sender, EventArgs e)
         {
-            DataRow dr = hBA6QLKxt.GetFocusedDataRow();
+            DataRow dr = viewLeft.GetFocusedDataRow();
             if (dr == null) return;
             // Assumes IsSale always holds a bool; a DBNull value would make this cast throw.
             bool isSale = (bool)dr["IsSale"];
@@ -56,7 +56,7 @@ namespace obriTro.Report
         /// <param name="e">参数</param>
         private void ToggleGoodsSale(object sender, EventArgs e)
         {
-            DataRow dr = bip.GetFocusedDataRow();
+            DataRow dr = viewRight.GetFocusedDataRow();
             if (dr == null) return;
             bool isSale = (bool)dr["IsSale"];
             dr["IsSale"] = !isSale;
@@ -69,7 +69,7 @@ namespace obriTro.Report
         /// <param name="e">参数</param>
         private void SaveDiscount(object sender, EventArgs e)
         {
-            DataTable sourceTable = U7MzEuoaf.DataSource as DataTable;
+            DataTable sourceTable = gridRight.DataSource as DataTable;
             // The source is cast with "as" and used without a null check, so the grid must already
             // be bound to a DataTable here.
             if (sourceTable.Rows.Count == 0)
@@ -122,7 +122,7 @@ namespace obriTro.Report
         private void SelectAllGoods(object sender, EventArgs e)
         {
             DataTable sourceTable;
-            sourceTable = U7MzEuoaf.DataSource as DataTable;
+            sourceTable = gridRight.DataSource as DataTable;
             // Walks the DefaultView, so only rows shown under the current filter are changed;
             // hidden rows keep their state.
             foreach (DataRowView dr in sourceTable.DefaultView)
@@ -159,7 +159,7 @@ namespace obriTro.Report
         /// <param name="e">参数</param>
         private void CategoryCheckReadOnlyChanged(object sender, EventArgs e)
         {
-            QZwWjnx72.Properties.ReadOnly = !bis.Checked;
+            chkStatus.Properties.ReadOnly = !chkSetStatus.Checked;
         }
         /// <summary>
         /// 启用或禁用会员价格编辑
@@ -168,7 +168,7 @@ namespace obriTro.Report
         /// <param name="e">参数</param>
         private void GoodsRateCheckedChanged(object sender, EventArgs e)
         {
-            bit.Properties.ReadOnly = !biu.Checked;
+            txtReduce.Properties.ReadOnly = !chkByReduce.Checked;
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace obriTro.Report
         /// <param name="e">参数</param>
         private void RateEditCheckedChanged(object sender, EventArgs e)
         {
-            iXhfniU76.Properties.ReadOnly = !XwTbg8Yiqq.Checked;
+            txtRate.Properties.ReadOnly = !chkByRate.Checked;
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace obriTro.Report
         {
             // The rate editor stays disabled while this box is checked, whatever the read-only
             // state set elsewhere.
-            iXhfniU76.Enabled = !QZwWjnx72.Checked;
+            txtRate.Enabled = !chkStatus.Checked;
         }
 
         /// <summary>
@@ -200,10 +200,10 @@ namespace obriTro.Report
         /// <param name="e">参数</param>
         private void EnableCheckedChanged(object sender, EventArgs e)
         {
-            XwTbg8Yiqq.Enabled = biv.Checked;
-            iXhfniU76.Enabled = biv.Checked;
-            biu.Enabled = biv.Checked;
-            bit.Enabled = biv.Checked;
+            chkByRate.Enabled = chkCalcPrice.Checked;
+            txtRate.Enabled = chkCalcPrice.Checked;
+            chkByReduce.Enabled = chkCalcPrice.Checked;
+            txtReduce.Enabled = chkCalcPrice.Checked;
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace obriTro.Report
         private void SelectAllCategories(object sender, EventArgs e)
         {
             DataTable sourceTable;
-            sourceTable = this.e8R4ZiY9l.DataSource as DataTable;
+            sourceTable = this.gridLeft.DataSource as DataTable;
             // As with the goods, only categories visible under the current filter are set.
             foreach (DataRowView view in sourceTable.DefaultView)
             {
@@ -231,9 +231,9 @@ namespace obriTro.Report
         {
             // Guards against re-entry, since writing ChangeRate and refreshing the grid can raise
             // this event again for the same row.
-            if (vKZb3XMikC) return;
-            vKZb3XMikC = true;
-            DataRow dataRow = bip.GetDataRow(e.RowHandle);
+            if (isBusy) return;
+            isBusy = true;
+            DataRow dataRow = viewRight.GetDataRow(e.RowHandle);
             double val = 0 ;
             // Only a Score edit of type double changes the rate; any other column or value type
             // just refreshes the grid.
@@ -253,8 +253,8 @@ namespace obriTro.Report
                     dataRow["ChangeRate"] = 1 / val;
                 }
             }
-            bip.RefreshData();
-            vKZb3XMikC = false;
+            viewRight.RefreshData();
+            isBusy = false;
         }
     }
 
