@@ -15,21 +15,21 @@ namespace obriTro.Report
     public partial class dlgStocktaking
     {
         private System.ComponentModel.IContainer components;
-        private GridControl aqJi3yKql;
-        private GridView LWf6Q8aiL;
+        private GridControl gridControl;
+        private GridView gridView;
         private GridColumn lb, lc, RA6bvVShLF, cesfQdP55;
-        private ComboBoxEdit wV5b1W37cZ;
-        private ButtonEdit QPjJ35TQC;
-        private CheckEdit VljnXYs0Z;
-        private LabelControl rG9HXCNCj;
-        private SimpleButton MJrtxarY7, EU9NQceVm, k3xAHVWt0, ld, Z9SbjtahrK, hjAbqMvVXe, JmK4m6fr3, GM6Ze3dmM;
-        private ContextMenuStrip TDksNkInQ;
-        private ToolStripMenuItem oN7bKTQ6K9, Lt0TU28cD, la, fH7bgenlpq, miEditGoods;
-        private long ox7bmAOKCQ;
-        private string PikbP4O5W7;
-        private DateTime crUbQfG8a7, nYbbpXgeta;
-        private Font xERbLm3oVs;
-        private bool YsEbcc5c2r;
+        private ComboBoxEdit cboCategory;
+        private ButtonEdit txtSearch;
+        private CheckEdit chkBarcodeOnly;
+        private LabelControl lblInfo;
+        private SimpleButton btnStockStart, btnStockPause, btnStockFinish, btnImport, btnLoadStock, btnSave, btnHelp, btnClose;
+        private ContextMenuStrip popMenu;
+        private ToolStripMenuItem miClear, miPrint, miExport, miReject, miEditGoods;
+        private long m_nID;
+        private string m_strNo;
+        private DateTime m_dtBegin, m_dtEnd;
+        private Font m_boldFont;
+        private bool m_bLoaded;
         private StocktakingStatus m_status;
 
         private SimpleButton AddButton(Control parent, string text, int n, EventHandler click)
@@ -43,45 +43,45 @@ namespace obriTro.Report
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            TDksNkInQ = new ContextMenuStrip(components);
-            oN7bKTQ6K9 = new ToolStripMenuItem("清除盘点数");
-            Lt0TU28cD = new ToolStripMenuItem("打印");
-            la = new ToolStripMenuItem("导出");
-            fH7bgenlpq = new ToolStripMenuItem("撤销修改");
+            popMenu = new ContextMenuStrip(components);
+            miClear = new ToolStripMenuItem("清除盘点数");
+            miPrint = new ToolStripMenuItem("打印");
+            miExport = new ToolStripMenuItem("导出");
+            miReject = new ToolStripMenuItem("撤销修改");
             miEditGoods = new ToolStripMenuItem("修改商品", null, btnEditGoods_Click);
-            TDksNkInQ.Items.AddRange(new ToolStripItem[] { oN7bKTQ6K9, fH7bgenlpq, miEditGoods, new ToolStripSeparator(), Lt0TU28cD, la });
+            popMenu.Items.AddRange(new ToolStripItem[] { miClear, miReject, miEditGoods, new ToolStripSeparator(), miPrint, miExport });
 
             GroupControl top = new GroupControl { Text = "盘点", Dock = DockStyle.Top, Height = 100 };
-            rG9HXCNCj = new LabelControl { Location = new Point(8, 24), AutoSizeMode = LabelAutoSizeMode.None, Size = new Size(700, 14) };
-            top.Controls.Add(rG9HXCNCj);
-            MJrtxarY7 = AddButton(top, "开始盘点", 0, btnStockStart_Click);
-            EU9NQceVm = AddButton(top, "暂停盘点", 1, btnStockPause_Click);
-            k3xAHVWt0 = AddButton(top, "结束盘点", 2, btnStockFinish_Click);
-            Z9SbjtahrK = AddButton(top, "载入数据", 3, btnLoadStock_Click);
-            ld = AddButton(top, "导入", 4, btnImport_Click);
-            hjAbqMvVXe = AddButton(top, "调整库存", 5, OnSave);
-            JmK4m6fr3 = AddButton(top, "帮助", 6, null);
-            GM6Ze3dmM = AddButton(top, "关闭", 7, (s, e) => Close());
+            lblInfo = new LabelControl { Location = new Point(8, 24), AutoSizeMode = LabelAutoSizeMode.None, Size = new Size(700, 14) };
+            top.Controls.Add(lblInfo);
+            btnStockStart = AddButton(top, "开始盘点", 0, btnStockStart_Click);
+            btnStockPause = AddButton(top, "暂停盘点", 1, btnStockPause_Click);
+            btnStockFinish = AddButton(top, "结束盘点", 2, btnStockFinish_Click);
+            btnLoadStock = AddButton(top, "载入数据", 3, btnLoadStock_Click);
+            btnImport = AddButton(top, "导入", 4, btnImport_Click);
+            btnSave = AddButton(top, "调整库存", 5, OnSave);
+            btnHelp = AddButton(top, "帮助", 6, null);
+            btnClose = AddButton(top, "关闭", 7, (s, e) => Close());
             top.Controls.Add(new LabelControl { Text = "查找", Location = new Point(8, 72) });
-            QPjJ35TQC = new ButtonEdit { Location = new Point(40, 69), Size = new Size(180, 21) };
-            QPjJ35TQC.EditValueChanged += (s, e) => Filter();
-            QPjJ35TQC.ButtonClick += txtSearch_ButtonPressed;
+            txtSearch = new ButtonEdit { Location = new Point(40, 69), Size = new Size(180, 21) };
+            txtSearch.EditValueChanged += (s, e) => Filter();
+            txtSearch.ButtonClick += txtSearch_ButtonPressed;
             top.Controls.Add(new LabelControl { Text = "类别", Location = new Point(232, 72) });
-            wV5b1W37cZ = new ComboBoxEdit { Location = new Point(264, 69), Size = new Size(120, 21) };
-            wV5b1W37cZ.EditValueChanged += (s, e) => Filter();
-            VljnXYs0Z = new CheckEdit { Text = "只显示有条码的商品", Location = new Point(396, 70), Width = 160 };
-            VljnXYs0Z.CheckedChanged += (s, e) => Filter();
-            top.Controls.AddRange(new Control[] { QPjJ35TQC, wV5b1W37cZ, VljnXYs0Z });
+            cboCategory = new ComboBoxEdit { Location = new Point(264, 69), Size = new Size(120, 21) };
+            cboCategory.EditValueChanged += (s, e) => Filter();
+            chkBarcodeOnly = new CheckEdit { Text = "只显示有条码的商品", Location = new Point(396, 70), Width = 160 };
+            chkBarcodeOnly.CheckedChanged += (s, e) => Filter();
+            top.Controls.AddRange(new Control[] { txtSearch, cboCategory, chkBarcodeOnly });
 
-            aqJi3yKql = new GridControl { Dock = DockStyle.Fill, ContextMenuStrip = TDksNkInQ };
-            LWf6Q8aiL = new GridView(aqJi3yKql);
-            aqJi3yKql.MainView = LWf6Q8aiL;
+            gridControl = new GridControl { Dock = DockStyle.Fill, ContextMenuStrip = popMenu };
+            gridView = new GridView(gridControl);
+            gridControl.MainView = gridView;
             lb = new GridColumn { Caption = "库存数量" };
             lc = new GridColumn { Caption = "盘点数量" };
             RA6bvVShLF = new GridColumn { Caption = "盘点增量" };
             cesfQdP55 = new GridColumn { Caption = "盈亏数量", FieldName = "DiffField" };
 
-            Controls.Add(aqJi3yKql);
+            Controls.Add(gridControl);
             Controls.Add(top);
             ClientSize = new Size(900, 560);
             Text = "库存盘点";
@@ -98,18 +98,18 @@ namespace obriTro.Report
         private StocktakingInfo GetInfo()
         {
             StocktakingInfo info = new StocktakingInfo();
-            info.ID = ox7bmAOKCQ;
-            info.编号 = PikbP4O5W7;
+            info.ID = m_nID;
+            info.编号 = m_strNo;
             info.收银员 = DataUser.CurrentUser.姓名;
-            info.开始时间 = crUbQfG8a7;
-            info.结束时间 = nYbbpXgeta;
+            info.开始时间 = m_dtBegin;
+            info.结束时间 = m_dtEnd;
             info.类型 = (long)StocktakingStatus.查看盘点;
-            info.data = aqJi3yKql.DataSource as DataTable;
+            info.data = gridControl.DataSource as DataTable;
             return info;
         }
 
         private void U4Tmkmo8H() { UpdateUIFromStatus(); }
-        private void mm() { (aqJi3yKql.DataSource as DataTable)?.AcceptChanges(); }
+        private void mm() { (gridControl.DataSource as DataTable)?.AcceptChanges(); }
         private static DateTime md() { return DateTime.Now; }
         private static object mj(DataRow row, string column) { return row[column]; }
         private static object ke0eyfu9BDYhSykR6Ar() { return DataMgr.Instance; }

@@ -23,7 +23,7 @@ namespace obriTro.Report
 		public static void Show(long nID)
 		{
 			dlgStocktaking dlg = new dlgStocktaking();
-			dlg.ox7bmAOKCQ = nID;
+			dlg.m_nID = nID;
 			ShowMdiChild(GetMainInstance(), dlg);
 		}
 
@@ -31,57 +31,57 @@ namespace obriTro.Report
 
 		public dlgStocktaking()
 		{
-			PikbP4O5W7 = "";
-			crUbQfG8a7 = DateTime.Now;
-			nYbbpXgeta = DateTime.Now;
-			xERbLm3oVs = new Font("Tahoma", 9f, FontStyle.Bold);
+			m_strNo = "";
+			m_dtBegin = DateTime.Now;
+			m_dtEnd = DateTime.Now;
+			m_boldFont = new Font("Tahoma", 9f, FontStyle.Bold);
 			InitializeComponent();
 		}
 
 		private void dlgStocktaking_Load(object sender, EventArgs e)
 		{
-			ThisPublic.InitGridView(LWf6Q8aiL);
+			ThisPublic.InitGridView(gridView);
 			// These four columns are set up to show goods quantities.
 			ThisPublic.InitGoodsCountPattern(new GridColumn[] { lb,
 			                                                    lc, RA6bvVShLF, cesfQdP55 });
-			LWf6Q8aiL.OptionsBehavior.Editable = true;
-			LWf6Q8aiL.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView_CustomDrawCell);
+			gridView.OptionsBehavior.Editable = true;
+			gridView.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView_CustomDrawCell);
 			// Whether this column can be edited comes from the system setting, not from the count
 			// status.
 			lc.OptionsColumn.AllowEdit = SysCfg.m_bEditWhenStocktaking;
-			ThisPublic.InitGoodsPartCombobox(wV5b1W37cZ, GoodsPartInfo.类别);
+			ThisPublic.InitGoodsPartCombobox(cboCategory, GoodsPartInfo.类别);
 			InitPopMenu();
 			InitHelp();
 
 			// 初始化查询条件
-			if (ox7bmAOKCQ == 0)
+			if (m_nID == 0)
 			{
-				ox7bmAOKCQ = GetTempStocktaking();
+				m_nID = GetTempStocktaking();
 			}
 			// Set before any loading so RefreshTheData and Filter are allowed to run.
-			YsEbcc5c2r = true;
-			if (ox7bmAOKCQ > 0)
+			m_bLoaded = true;
+			if (m_nID > 0)
 			{
-				StocktakingInfo sinfo = (StocktakingInfo)StocktakingInfo.Load(ox7bmAOKCQ);
-				PikbP4O5W7 = sinfo.编号;
-				crUbQfG8a7 = sinfo.开始时间;
-				rG9HXCNCj.Text = string.Format("盘点编号：{0}　盘点开始收银员：{1}",
+				StocktakingInfo sinfo = (StocktakingInfo)StocktakingInfo.Load(m_nID);
+				m_strNo = sinfo.编号;
+				m_dtBegin = sinfo.开始时间;
+				lblInfo.Text = string.Format("盘点编号：{0}　盘点开始收银员：{1}",
 				                               sinfo.编号, sinfo.收银员);
-				aqJi3yKql.DataSource = sinfo.data;
+				gridControl.DataSource = sinfo.data;
 				// A stored type of 1 resumes as paused; anything else waits to start. The editable
 				// flag set next is replaced by UpdateUIFromStatus at the end of Load.
 				m_status = sinfo.类型 == 1 ? StocktakingStatus.暂停盘点 : StocktakingStatus.待盘;
-				LWf6Q8aiL.OptionsBehavior.Editable = m_status !=
+				gridView.OptionsBehavior.Editable = m_status !=
 				                                     StocktakingStatus.查看盘点;
 			}
 			else
 			{
-				rG9HXCNCj.Text = string.Format("盘点开始日期：{0:yyyy-MM-dd}　盘点开始收银员：{1}",
+				lblInfo.Text = string.Format("盘点开始日期：{0:yyyy-MM-dd}　盘点开始收银员：{1}",
 				                               DateTime.Now, DataUser.CurrentUser.姓名);
 				RefreshTheData(null, EventArgs.Empty);
 			}
 
-			ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(LWf6Q8aiL, TDksNkInQ, Name);
+			ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView, popMenu, Name);
 			// Must run after the status is set above, since it decides which buttons are enabled
 			// and whether the grid can be edited.
 			UpdateUIFromStatus();
@@ -90,8 +90,8 @@ namespace obriTro.Report
 		private void InitHelp()
 		{
 			HelpManager.Instance.SetFormHelp(this, HelpType.库存盘点);
-			HelpManager.Instance.BindHelp(JmK4m6fr3, HelpType.库存盘点);
-			HelpManager.Instance.BindHelp(GM6Ze3dmM, HelpType.库存盘点);
+			HelpManager.Instance.BindHelp(btnHelp, HelpType.库存盘点);
+			HelpManager.Instance.BindHelp(btnClose, HelpType.库存盘点);
 		}
 
 		private void gridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
@@ -108,12 +108,12 @@ namespace obriTro.Report
 			// A gain is shown bold and a loss bold red; exactly zero keeps the default appearance.
 			if (d > 0)
 			{
-				e.Appearance.Font = xERbLm3oVs;
+				e.Appearance.Font = m_boldFont;
 			}
 			else if (d < 0)
 			{
 				e.Appearance.ForeColor = Color.Red;
-				e.Appearance.Font = xERbLm3oVs;
+				e.Appearance.Font = m_boldFont;
 			}
 		}
 
@@ -123,7 +123,7 @@ namespace obriTro.Report
 		public void RefreshTheData(object sender, EventArgs e)
 		{
 			// 没有通过查询按钮，程序不能查询。
-			if (!YsEbcc5c2r)
+			if (!m_bLoaded)
 			{
 				return;
 			}
@@ -136,7 +136,7 @@ namespace obriTro.Report
 			// The current user's ID is formatted straight into the procedure call text.
 			string sql = string.Format("GetStocktakingData {0}", DataUser.CurrentUserID);
 			DataTable dt = obriTro.Data.DataMgr.Instance.ExecuteForTable(sql);
-			aqJi3yKql.DataSource = dt;
+			gridControl.DataSource = dt;
 			Filter();
 		}
 
@@ -144,34 +144,34 @@ namespace obriTro.Report
 
 		protected void Filter()
 		{
-			if (!YsEbcc5c2r)
+			if (!m_bLoaded)
 			{
 				return;
 			}
 			string filter = "";
 
 			// 基本查询过滤
-			if (QPjJ35TQC.EditValue != null && QPjJ35TQC.Text.Trim() != "")
+			if (txtSearch.EditValue != null && txtSearch.Text.Trim() != "")
 			{
 				// Single quotes are doubled so the search text stays inside the quoted literal of
 				// the filter expression.
-				string val = QPjJ35TQC.Text.Trim().Replace("'", "''");
+				string val = txtSearch.Text.Trim().Replace("'", "''");
 				filter = string.Format(" and (" + GoodsPartInfo.条码 + " like '%{0}%' or " + GoodsPartInfo.货号
 				                       + " like '%{0}%' or " + GoodsPartInfo.全名 + " like '%{0}%' or " + GoodsPartInfo.拼音简码
 				                       + " like '%{0}%')", val);
 			}
 
 			// 过滤掉条形码为""的记录
-			if (VljnXYs0Z.Checked)
+			if (chkBarcodeOnly.Checked)
 			{
 				filter += string.Format(" and " + GoodsPartInfo.条码 + "<>''", new object[0]);
 			}
 
 			// 类别过滤
-			if (wV5b1W37cZ.Text.Trim() != "")
+			if (cboCategory.Text.Trim() != "")
 			{
 				filter += string.Format(" and " + GoodsPartInfo.类别 + " = '{0}'",
-				                        wV5b1W37cZ.Text.Trim().Replace("'", "''"));
+				                        cboCategory.Text.Trim().Replace("'", "''"));
 			}
 
 			if (filter.Length > 0)
@@ -185,7 +185,7 @@ namespace obriTro.Report
 			// filter text and the previous filter stays in effect.
 			try
 			{
-				(aqJi3yKql.DataSource as DataTable).DefaultView.RowFilter = filter;
+				(gridControl.DataSource as DataTable).DefaultView.RowFilter = filter;
 			}
 			catch (Exception ex)
 			{
@@ -199,7 +199,7 @@ namespace obriTro.Report
 
 		public void Print(bool bPreview)
 		{
-			ThisPublic.Print(aqJi3yKql, Text);
+			ThisPublic.Print(gridControl, Text);
 		}
 
 		#endregion
@@ -208,7 +208,7 @@ namespace obriTro.Report
 
 		public void Export()
 		{
-			ThisPublic.Export(aqJi3yKql, Text);
+			ThisPublic.Export(gridControl, Text);
 		}
 
 		#endregion
@@ -227,15 +227,15 @@ namespace obriTro.Report
 
 		public void InitPopMenu()
 		{
-			oN7bKTQ6K9.Click += new EventHandler(miClear_Click);
-			Lt0TU28cD.Click += new EventHandler(miPrint_Click);
-			la.Click += new EventHandler(miExport_Click);
-			fH7bgenlpq.Click += new EventHandler(miReject_Click);
+			miClear.Click += new EventHandler(miClear_Click);
+			miPrint.Click += new EventHandler(miPrint_Click);
+			miExport.Click += new EventHandler(miExport_Click);
+			miReject.Click += new EventHandler(miReject_Click);
 		}
 
 		private void miClear_Click(object sender, EventArgs e)
 		{
-			DataRow dr = LWf6Q8aiL.GetFocusedDataRow();
+			DataRow dr = gridView.GetFocusedDataRow();
 			if (dr == null)
 			{
 				return;
@@ -251,7 +251,7 @@ namespace obriTro.Report
 		private void miReject_Click(object sender, EventArgs e)
 		{
 			// Undoes the grid's pending edits.
-			(aqJi3yKql.DataSource as DataTable)?.RejectChanges();
+			(gridControl.DataSource as DataTable)?.RejectChanges();
 		}
 
 		#endregion
@@ -260,7 +260,7 @@ namespace obriTro.Report
 
 		private void btnEditGoods_Click(object sender, EventArgs e)
 		{
-			DataRow dr = LWf6Q8aiL.GetFocusedDataRow();
+			DataRow dr = gridView.GetFocusedDataRow();
 			if (dr == null)
 			{
 				ZalneNex.Dev.PublicFunc.MsgWarning("请选择一条记录。");
@@ -276,42 +276,42 @@ namespace obriTro.Report
 			switch (m_status)
 			{
 			case StocktakingStatus.开始盘点:
-				MJrtxarY7.Enabled = false;
-				k3xAHVWt0.Enabled = true;
-				ld.Enabled = true;
-				Z9SbjtahrK.Enabled = true;
-				EU9NQceVm.Enabled = true;
-				EU9NQceVm.Text = "暂停盘点";
-				hjAbqMvVXe.Enabled = false;
-				LWf6Q8aiL.OptionsBehavior.Editable = true;
+				btnStockStart.Enabled = false;
+				btnStockFinish.Enabled = true;
+				btnImport.Enabled = true;
+				btnLoadStock.Enabled = true;
+				btnStockPause.Enabled = true;
+				btnStockPause.Text = "暂停盘点";
+				btnSave.Enabled = false;
+				gridView.OptionsBehavior.Editable = true;
 				break;
 			case StocktakingStatus.查看盘点:
-				MJrtxarY7.Enabled = false;
-				k3xAHVWt0.Enabled = false;
-				ld.Enabled = false;
-				Z9SbjtahrK.Enabled = false;
-				EU9NQceVm.Enabled = false;
-				hjAbqMvVXe.Enabled = true;
-				LWf6Q8aiL.OptionsBehavior.Editable = false;
+				btnStockStart.Enabled = false;
+				btnStockFinish.Enabled = false;
+				btnImport.Enabled = false;
+				btnLoadStock.Enabled = false;
+				btnStockPause.Enabled = false;
+				btnSave.Enabled = true;
+				gridView.OptionsBehavior.Editable = false;
 				break;
 			case StocktakingStatus.暂停盘点:
-				MJrtxarY7.Enabled = false;
-				k3xAHVWt0.Enabled = false;
-				ld.Enabled = false;
-				Z9SbjtahrK.Enabled = true;
-				EU9NQceVm.Enabled = true;
-				EU9NQceVm.Text = "继续盘点";
-				LWf6Q8aiL.OptionsBehavior.Editable = false;
-				hjAbqMvVXe.Enabled = false;
+				btnStockStart.Enabled = false;
+				btnStockFinish.Enabled = false;
+				btnImport.Enabled = false;
+				btnLoadStock.Enabled = true;
+				btnStockPause.Enabled = true;
+				btnStockPause.Text = "继续盘点";
+				gridView.OptionsBehavior.Editable = false;
+				btnSave.Enabled = false;
 				break;
 			case StocktakingStatus.待盘:
-				MJrtxarY7.Enabled = true;
-				k3xAHVWt0.Enabled = false;
-				ld.Enabled = false;
-				Z9SbjtahrK.Enabled = true;
-				EU9NQceVm.Enabled = false;
-				hjAbqMvVXe.Enabled = false;
-				LWf6Q8aiL.OptionsBehavior.Editable = false;
+				btnStockStart.Enabled = true;
+				btnStockFinish.Enabled = false;
+				btnImport.Enabled = false;
+				btnLoadStock.Enabled = true;
+				btnStockPause.Enabled = false;
+				btnSave.Enabled = false;
+				gridView.OptionsBehavior.Editable = false;
 				break;
 			}
 		}

@@ -20,7 +20,7 @@ namespace obriTro.Report
 
             // DefaultView.ToTable copies only the rows and order the grid view currently shows, so
             // filtered-out rows are never posted.
-            DataTable table = (this.aqJi3yKql.DataSource as DataTable).DefaultView.ToTable();
+            DataTable table = (this.gridControl.DataSource as DataTable).DefaultView.ToTable();
             int lineNum = 0;
             bool flag = true;
 
@@ -41,11 +41,11 @@ namespace obriTro.Report
                 }
                 if (quantity > 0)
                 {
-                    flag = DataCRUD.AddLibIn(goodsCode, quantity, price, middlePrice, string.Format("盘点人:{0}", PikbP4O5W7));
+                    flag = DataCRUD.AddLibIn(goodsCode, quantity, price, middlePrice, string.Format("盘点人:{0}", m_strNo));
                 }
                 else
                 {
-                    flag = DataCRUD.AddLibOut(goodsCode, -quantity, price, string.Format("盘点人:{0}", PikbP4O5W7));
+                    flag = DataCRUD.AddLibOut(goodsCode, -quantity, price, string.Format("盘点人:{0}", m_strNo));
                 }
                 // One failed posting stops the loop; flag false leads to rollback.
                 if (flag == false) break;

@@ -26,7 +26,7 @@ namespace obriTro.Report
                 return;
             }
             if (!vFXglspN6cSw1C3i8NL(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39142))) return;
-            DataTable dt = aqJi3yKql.DataSource as DataTable;                                  //数据表
+            DataTable dt = gridControl.DataSource as DataTable;                                  //数据表
             // This checks for saved rows before writing edits, so an empty result exits before
             // SaveChanges runs and the database stays unchanged.
             if (!HasSavedData())
@@ -72,7 +72,7 @@ namespace obriTro.Report
         //盘点起始时间后是否有已保存的数据
         bool HasSavedData()
         {
-            string sql = (string)TlIRlBuPHmwpxAiZVMp(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39568), crUbQfG8a7.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40010)));
+            string sql = (string)TlIRlBuPHmwpxAiZVMp(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39568), m_dtBegin.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40010)));
             long count = (long)Y00KnvpLi2Q9joYmbp6(ke0eyfu9BDYhSykR6Ar(), sql, new object[0]);
             return count > 0L;
         }
@@ -110,13 +110,13 @@ namespace obriTro.Report
         }
         DataTable GetSavedRecords()
         {
-            string sql = (string)TlIRlBuPHmwpxAiZVMp(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40272), crUbQfG8a7.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(41202)));
+            string sql = (string)TlIRlBuPHmwpxAiZVMp(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40272), m_dtBegin.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(41202)));
             DataTable dt = (DataTable)vnr6BVu0Cma7lonlYRB(ke0eyfu9BDYhSykR6Ar(), sql);
             return dt;
         }
         DataTable GetSavedIncrements()
         {
-            string sql = (string)TlIRlBuPHmwpxAiZVMp(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(41244), crUbQfG8a7.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42246)));
+            string sql = (string)TlIRlBuPHmwpxAiZVMp(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(41244), m_dtBegin.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42246)));
             DataTable dt = (DataTable)vnr6BVu0Cma7lonlYRB(ke0eyfu9BDYhSykR6Ar(), sql);
             return dt;
         }
@@ -126,14 +126,14 @@ namespace obriTro.Report
             // The status is set before the empty-grid check, so an empty grid still leaves the
             // dialog in the started state.
             m_status = StocktakingStatus.开始盘点;
-            PikbP4O5W7 = (string)IGiDRZugCPSrUug6S8e();
-            DataTable dt = aqJi3yKql.DataSource as DataTable;
+            m_strNo = (string)IGiDRZugCPSrUug6S8e();
+            DataTable dt = gridControl.DataSource as DataTable;
             if (EQVjHKpzrvJbIpexGSD(BjSG0hp1iCPTcyxyIPT(dt)) == 0)
             {
                 N4mnPiplU0ha2jm9h1B(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42288));
                 return;
             }
-            avSDBdui1C6yYkXKR9s(aqJi3yKql, vSV1FUpc6X2dNgZSLcA(BjSG0hp1iCPTcyxyIPT(dt)));
+            avSDBdui1C6yYkXKR9s(gridControl, vSV1FUpc6X2dNgZSLcA(BjSG0hp1iCPTcyxyIPT(dt)));
             foreach (DataRow dr in dt.Rows)
             {
                 dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42314)] = 0d;
@@ -168,7 +168,7 @@ namespace obriTro.Report
             mm();
             m_status = StocktakingStatus.暂停盘点;
             // The saved ID is kept so a later save can refer to the same record.
-            ox7bmAOKCQ = info.ID;
+            m_nID = info.ID;
             U4Tmkmo8H();
         }
         ///结束盘点
@@ -184,7 +184,7 @@ namespace obriTro.Report
                 if (vFXglspN6cSw1C3i8NL(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42444))) break;
                 return;
             }
-            nYbbpXgeta = md();                                                              //盘点结束时间
+            m_dtEnd = md();                                                              //盘点结束时间
             QfARMcMjKMTYcoC2uSr(ke0eyfu9BDYhSykR6Ar());
             if (!Uo2RAcMbpH3M2ETCbfL(info))
             {
@@ -196,7 +196,7 @@ namespace obriTro.Report
             mm();
             m_status = StocktakingStatus.查看盘点;
             // The ID is reset to 0 once the count is finished.
-            ox7bmAOKCQ = 0L;
+            m_nID = 0L;
             U4Tmkmo8H();
         }
     }
