@@ -30,15 +30,15 @@ namespace obriTro.Report
             {
                 return;
             }
-            dr = (DataRow)this.F2SxiR2T2.GetFocusedDataRow();
+            dr = (DataRow)this.gridView1.GetFocusedDataRow();
             if (dr == null)
             {
                 return;
             }
             item = dr["GOODS_No"].ToString();
-            from = (DateTime)this.l4OZ7o0Ml.EditValue;
-            to = (DateTime)this.aov.EditValue;
-            if (this.kThbvIZVJ9.Text == "")
+            from = (DateTime)this.dteFrom.EditValue;
+            to = (DateTime)this.dteTo.EditValue;
+            if (this.cboPeriod.Text == "")
             {
                 from = DateTime.MinValue;
             }
@@ -51,7 +51,7 @@ namespace obriTro.Report
             string No;
             if (DataUser.HasPowerWithMsg(PowerType.商品管理_调整库存))
             {
-                dr = (DataRow)this.F2SxiR2T2.GetFocusedDataRow();
+                dr = (DataRow)this.gridView1.GetFocusedDataRow();
                 if (dr == null)
                 {
                     return;
@@ -60,7 +60,7 @@ namespace obriTro.Report
                 if (No.Trim() != "")
                 {
                     ShowAdjustInventory(No);
-                    this.F2SxiR2T2.SetRowCellValue(this.F2SxiR2T2.FocusedRowHandle, "GOODS_COUNT_STOXK", GetStockCount(No));
+                    this.gridView1.SetRowCellValue(this.gridView1.FocusedRowHandle, "GOODS_COUNT_STOXK", GetStockCount(No));
                 }
             }
         }
@@ -77,7 +77,7 @@ namespace obriTro.Report
         private void GoodsFlow_Click(object sender, EventArgs e)
         {
             DataRow dr;
-            dr = (DataRow)this.F2SxiR2T2.GetFocusedDataRow();
+            dr = (DataRow)this.gridView1.GetFocusedDataRow();
             if (dr != null)
             {
                 if (Main.Instance != null)
@@ -90,7 +90,7 @@ namespace obriTro.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HighLight_CheckedChanged(object sender, EventArgs e)
         {
-            this.OnOff(this.i1PbLMypEC.Checked);
+            this.OnOff(this.chkHighLight.Checked);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnOff(bool flag)
@@ -127,9 +127,9 @@ namespace obriTro.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UseLibAlarm_CheckedChanged(object sender, EventArgs e)
         {
-            SysCfg.m_bUseLibAlarm = this.yJab5JfrsM.Checked;
+            SysCfg.m_bUseLibAlarm = this.chkUseLibAlarm.Checked;
             SaveDbConfig();
-            this.F2SxiR2T2.RefreshData();
+            this.gridView1.RefreshData();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Export_Click(object sender, EventArgs e)
@@ -147,7 +147,7 @@ namespace obriTro.Report
             fileName = fileName + ExportNameSuffix();
             try
             {
-                ExportGrid(this.bTOLM6SkH, fileName);
+                ExportGrid(this.gridControl1, fileName);
             }
             catch (Exception ex)
             {

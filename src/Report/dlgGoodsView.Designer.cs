@@ -17,34 +17,34 @@ namespace obriTro.Report
 
         private void dlgGoodsView_Load(object sender, System.EventArgs e)
         {
-            F2SxiR2T2.OptionsBehavior.Editable = false;
-            F2SxiR2T2.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(GridView1_CustomDrawCell);
+            gridView1.OptionsBehavior.Editable = false;
+            gridView1.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(GridView1_CustomDrawCell);
 
-            ThisPublic.InitGoodsPartInfo(aou, GoodsPartInfo.供应商);
-            ThisPublic.InitGoodsPartInfo(Qxy07FXhw, GoodsPartInfo.规格);
-            ThisPublic.InitGoodsPartInfo(VniTlwMqp, GoodsPartInfo.类别);
-            ThisPublic.InitGoodsPartInfo(ohiCwZ5ye, GoodsPartInfo.单位);
+            ThisPublic.InitGoodsPartInfo(cboSupplier, GoodsPartInfo.供应商);
+            ThisPublic.InitGoodsPartInfo(cboSpec, GoodsPartInfo.规格);
+            ThisPublic.InitGoodsPartInfo(cboCategory, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(cboUnit, GoodsPartInfo.单位);
 
             ThisPublic.InitGoodsCountPattern(new GridColumn[] {
                 T8L6L1aB4, owQSkpqg4, wJt9jpmCg, ZU8bniK4Uo, NNbbBJwbmI });
 
             if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
-                F2SxiR2T2.Columns.Remove(glPNa0ISp);
-                F2SxiR2T2.Columns.Remove(ysw53yAcG);
-                F2SxiR2T2.Columns.Remove(HeHbm0Qe8L);
-                F2SxiR2T2.Columns.Remove(HTquED3Fl);
+                gridView1.Columns.Remove(glPNa0ISp);
+                gridView1.Columns.Remove(ysw53yAcG);
+                gridView1.Columns.Remove(HeHbm0Qe8L);
+                gridView1.Columns.Remove(HTquED3Fl);
             }
 
             if (!DataUser.HasPower(PowerType.其他功能_查看利润))
-                F2SxiR2T2.Columns.Remove(W5PE86iJ7);
+                gridView1.Columns.Remove(W5PE86iJ7);
 
             InitPopMenu();
             InitAllControl();
 
-            GlobalDefine.GridViewSaver.Init(F2SxiR2T2, d9FbPJAiu2, this.Name);
+            GlobalDefine.GridViewSaver.Init(gridView1, popMenu, this.Name);
 
-            TTGbsaMSb8 = true;
+            isLoaded = true;
             RefreshTheData(null, System.EventArgs.Empty);
         }
 
@@ -53,7 +53,7 @@ namespace obriTro.Report
             if (!SysCfg.m_bUseLibAlarm)
                 return;
 
-            DataRow dw = (DataRow)F2SxiR2T2.GetDataRow(e.RowHandle);
+            DataRow dw = (DataRow)gridView1.GetDataRow(e.RowHandle);
             if (dw == null)
                 return;
 
@@ -72,22 +72,22 @@ namespace obriTro.Report
         /// <param name="e"></param>
         public void RefreshTheData(object sender, System.EventArgs e)
         {
-            if (!TTGbsaMSb8)
+            if (!isLoaded)
                 return;
 
-            int rowHandle = F2SxiR2T2.FocusedRowHandle;
-            int topRowIndex = F2SxiR2T2.TopRowIndex;
+            int rowHandle = gridView1.FocusedRowHandle;
+            int topRowIndex = gridView1.TopRowIndex;
 
             string ls_goodId = string.Format(" GOODS_No NOT IN ({0}) ", GlobalDefine.g_stringBadCode);
 
             // Goods with their stock, and the quantities taken in and sold within the period.
             DataTable dt = DataMgr.Instance.ExecuteForTable(GoodsListSql + (SysCfg.m_bShowSpecialGoods ? "" : " AND" + ls_goodId),
-                ((DateTime)l4OZ7o0Ml.EditValue).ToString("yyyy-MM-dd"), ((DateTime)aov.EditValue).ToString("yyyy-MM-dd"));
-            bTOLM6SkH.DataSource = dt;
+                ((DateTime)dteFrom.EditValue).ToString("yyyy-MM-dd"), ((DateTime)dteTo.EditValue).ToString("yyyy-MM-dd"));
+            gridControl1.DataSource = dt;
 
             Filter();
 
-            RestoreFocusedRow(F2SxiR2T2, rowHandle, topRowIndex);
+            RestoreFocusedRow(gridView1, rowHandle, topRowIndex);
         }
 
         #endregion
@@ -103,7 +103,7 @@ namespace obriTro.Report
 
             try
             {
-                (bTOLM6SkH.DataSource as DataTable).DefaultView.RowFilter = szFilter;
+                (gridControl1.DataSource as DataTable).DefaultView.RowFilter = szFilter;
             }
             catch (Exception ex)
             {
@@ -114,42 +114,42 @@ namespace obriTro.Report
         private string GetFilterString()
         {
             string szFilter = "";
-            if (VniTlwMqp.Text.Trim() != "")
+            if (cboCategory.Text.Trim() != "")
             {
-                szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.类别] + " = '" + VniTlwMqp.Text.Trim().Replace("'", "''") + "'";
+                szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.类别] + " = '" + cboCategory.Text.Trim().Replace("'", "''") + "'";
             }
-            if (ohiCwZ5ye.Text.Trim() != "")
+            if (cboUnit.Text.Trim() != "")
             {
-                szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.单位] + " = '" + ohiCwZ5ye.Text.Trim().Replace("'", "''") + "'";
+                szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.单位] + " = '" + cboUnit.Text.Trim().Replace("'", "''") + "'";
             }
-            if (Qxy07FXhw.Text.Trim() != "")
+            if (cboSpec.Text.Trim() != "")
             {
-                szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.规格] + " = '" + Qxy07FXhw.Text.Trim().Replace("'", "''") + "'";
+                szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.规格] + " = '" + cboSpec.Text.Trim().Replace("'", "''") + "'";
             }
-            if (h1MGEWt7d.EditValue != null && h1MGEWt7d.Text.Trim() != "")
+            if (txtCode.EditValue != null && txtCode.Text.Trim() != "")
             {
-                szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.代码] + " = '" + h1MGEWt7d.Text.Trim().Replace("'", "''") + "'";
+                szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.代码] + " = '" + txtCode.Text.Trim().Replace("'", "''") + "'";
             }
-            if (RZXX5uBcU.Text.Trim() != "")
+            if (txtName.Text.Trim() != "")
             {
-                szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.品名] + " = '" + RZXX5uBcU.Text.Trim().Replace("'", "''") + "'";
+                szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.品名] + " = '" + txtName.Text.Trim().Replace("'", "''") + "'";
             }
-            if (aou.Text.Trim() != "")
+            if (cboSupplier.Text.Trim() != "")
             {
-                szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.供应商] + " = '" + aou.Text.Trim().Replace("'", "''") + "'";
+                szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.供应商] + " = '" + cboSupplier.Text.Trim().Replace("'", "''") + "'";
             }
-            if (apb.Text.Trim() != "")
+            if (txtRemark.Text.Trim() != "")
             {
-                szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.备注] + " = '" + apb.Text.Trim().Replace("'", "''") + "'";
+                szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.备注] + " = '" + txtRemark.Text.Trim().Replace("'", "''") + "'";
             }
 
-            if (aow.Checked)
+            if (chkBelowAlarm.Checked)
             {
                 szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.库存] + " < " + GlobalDefine.GoodPart[GoodsPartInfo.告警];
             }
-            if (ERNbNxUPqb.Checked ^ Z7MbSB4xqN.Checked)
+            if (chkInStock.Checked ^ chkZeroStock.Checked)
             {
-                if (ERNbNxUPqb.Checked)
+                if (chkInStock.Checked)
                 {
                     szFilter += " AND " + GlobalDefine.GoodPart[GoodsPartInfo.库存] + " <> 0";
                 }
@@ -170,38 +170,38 @@ namespace obriTro.Report
         private void InitAllControl()
         {
             ZalneNex.Utility.HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.商品浏览);
-            ThisPublic.InitComboBoxStyle(kThbvIZVJ9);
+            ThisPublic.InitComboBoxStyle(cboPeriod);
         }
 
         private void InitPeriodControls()
         {
-            l4OZ7o0Ml.EditValue = DateTime.Now;
-            aov.EditValue = DateTime.Now;
-            l4OZ7o0Ml.EditValueChanged += new EventHandler(RefreshTheData);
-            aov.EditValueChanged += new EventHandler(RefreshTheData);
+            dteFrom.EditValue = DateTime.Now;
+            dteTo.EditValue = DateTime.Now;
+            dteFrom.EditValueChanged += new EventHandler(RefreshTheData);
+            dteTo.EditValueChanged += new EventHandler(RefreshTheData);
 
-            kThbvIZVJ9.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            kThbvIZVJ9.Properties.Items.Add("期间1");
-            kThbvIZVJ9.Properties.Items.Add("期间2");
-            kThbvIZVJ9.Properties.Items.Add("期间3");
-            kThbvIZVJ9.Properties.Items.Add("期间4");
-            kThbvIZVJ9.Properties.Items.Add("期间5");
-            kThbvIZVJ9.Properties.Items.Add("期间6");
-            kThbvIZVJ9.Properties.Items.Add("期间7");
-            kThbvIZVJ9.SelectedIndexChanged += new EventHandler(Init);
-            kThbvIZVJ9.SelectedIndex = 6;
+            cboPeriod.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            cboPeriod.Properties.Items.Add("期间1");
+            cboPeriod.Properties.Items.Add("期间2");
+            cboPeriod.Properties.Items.Add("期间3");
+            cboPeriod.Properties.Items.Add("期间4");
+            cboPeriod.Properties.Items.Add("期间5");
+            cboPeriod.Properties.Items.Add("期间6");
+            cboPeriod.Properties.Items.Add("期间7");
+            cboPeriod.SelectedIndexChanged += new EventHandler(Init);
+            cboPeriod.SelectedIndex = 6;
         }
 
         private void SetDateRange(DateTime start, DateTime end)
         {
             if (start == DateTime.MinValue)
             {
-                kThbvIZVJ9.SelectedIndex = 6;
+                cboPeriod.SelectedIndex = 6;
                 return;
             }
 
-            l4OZ7o0Ml.EditValue = start;
-            aov.EditValue = end;
+            dteFrom.EditValue = start;
+            dteTo.EditValue = end;
         }
     }
 }

@@ -33,12 +33,12 @@ namespace obriTro.Report
         {
             // Clears the flag while the date editors are set, so that each change does not trigger
             // its own reload, then restores its previous value and refreshes once at the end.
-            bool suspended = TTGbsaMSb8;
+            bool suspended = isLoaded;
             if (suspended)
             {
-                TTGbsaMSb8 = false;
+                isLoaded = false;
             }
-            string period = (string)GetText(kThbvIZVJ9);
+            string period = (string)GetText(cboPeriod);
             if (period != null)
             {
                 // The text to index lookup is built on first use and then reused on later calls.
@@ -63,26 +63,26 @@ namespace obriTro.Report
                     {
                         case 0:
                             object today = Today();
-                            SetEditValue(aov, today);
-                            SetEditValue(l4OZ7o0Ml, today);
+                            SetEditValue(dteTo, today);
+                            SetEditValue(dteFrom, today);
                             break;
                         case 1:
                             DateTime now = Today();
-                            SetEditValue(l4OZ7o0Ml, (object)now.AddDays(-30d));
-                            SetEditValue(aov, (object)Today());
+                            SetEditValue(dteFrom, (object)now.AddDays(-30d));
+                            SetEditValue(dteTo, (object)Today());
                             break;
                         case 2:
                             DateTime thisMonth = Today();
-                            SetEditValue(l4OZ7o0Ml, (object)ParseDate(thisMonth.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130846))));
+                            SetEditValue(dteFrom, (object)ParseDate(thisMonth.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130846))));
                             // The month end is derived from the start date that was just written
                             // back, so the start must be set first; a start of February 1 gives
                             // February 28 or 29.
-                            SetEditValue(aov, (object)((DateTime)GetEditValue(l4OZ7o0Ml)).AddMonths(1).AddDays(-1d));
+                            SetEditValue(dteTo, (object)((DateTime)GetEditValue(dteFrom)).AddMonths(1).AddDays(-1d));
                             break;
                         case 3:
                             DateTime lastMonth = Today().AddMonths(-1);
-                            SetEditValue(l4OZ7o0Ml, (object)ParseDate(lastMonth.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130870))));
-                            SetEditValue(aov, (object)((DateTime)GetEditValue(l4OZ7o0Ml)).AddMonths(1).AddDays(-1d));
+                            SetEditValue(dteFrom, (object)ParseDate(lastMonth.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130870))));
+                            SetEditValue(dteTo, (object)((DateTime)GetEditValue(dteFrom)).AddMonths(1).AddDays(-1d));
                             break;
                         case 4:
                             DateTime current = Today();
@@ -91,25 +91,25 @@ namespace obriTro.Report
                             int quarterMonth = (current.Month - 1) / 3 * 3 + 1;
                             DateTime quarterDate = Today();
                             string quarterStart = (string)ReplaceText(quarterDate.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130894)), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130918), quarterMonth.ToString());
-                            SetEditValue(l4OZ7o0Ml, (object)ParseDate(quarterStart));
+                            SetEditValue(dteFrom, (object)ParseDate(quarterStart));
                             // The quarter ends one day before the start of the next quarter: a
                             // start of July 1 plus three months minus one day gives September 30.
-                            SetEditValue(aov, (object)((DateTime)GetEditValue(l4OZ7o0Ml)).AddMonths(3).AddDays(-1d));
+                            SetEditValue(dteTo, (object)((DateTime)GetEditValue(dteFrom)).AddMonths(3).AddDays(-1d));
                             break;
                         case 5:
-                            SetEditValue(l4OZ7o0Ml, (object)ParseDate(Today().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130926))));
-                            SetEditValue(aov, (object)((DateTime)GetEditValue(l4OZ7o0Ml)).AddYears(1).AddDays(-1d));
+                            SetEditValue(dteFrom, (object)ParseDate(Today().ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130926))));
+                            SetEditValue(dteTo, (object)((DateTime)GetEditValue(dteFrom)).AddYears(1).AddDays(-1d));
                             break;
                     }
                 }
             }
             // Each date editor's state depends on the selected period text, and this runs even
             // when no period is selected.
-            SetEnabled(l4OZ7o0Ml, TextEquals(GetText(kThbvIZVJ9), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130950)));
-            SetEnabled(aov, TextEquals(GetText(kThbvIZVJ9), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130958)));
+            SetEnabled(dteFrom, TextEquals(GetText(cboPeriod), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130950)));
+            SetEnabled(dteTo, TextEquals(GetText(cboPeriod), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130958)));
             if (suspended)
             {
-                TTGbsaMSb8 = true;
+                isLoaded = true;
             }
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -118,19 +118,19 @@ namespace obriTro.Report
         {
             // Clears the flag during the reset, so that clearing each filter control does not
             // start a reload of its own; a single refresh follows at the end.
-            TTGbsaMSb8 = false;
-            SetText(VniTlwMqp, "");
-            SetText(Qxy07FXhw, "");
-            SetText(aou, "");
-            SetText(ohiCwZ5ye, "");
-            SetText(RZXX5uBcU, "");
-            SetEditValue(h1MGEWt7d, null);
-            SetText(kThbvIZVJ9, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130966));
-            SetChecked(aow, false);
-            SetText(apb, "");
-            SetChecked(ERNbNxUPqb, true);
-            SetChecked(Z7MbSB4xqN, true);
-            TTGbsaMSb8 = true;
+            isLoaded = false;
+            SetText(cboCategory, "");
+            SetText(cboSpec, "");
+            SetText(cboSupplier, "");
+            SetText(cboUnit, "");
+            SetText(txtName, "");
+            SetEditValue(txtCode, null);
+            SetText(cboPeriod, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130966));
+            SetChecked(chkBelowAlarm, false);
+            SetText(txtRemark, "");
+            SetChecked(chkInStock, true);
+            SetChecked(chkZeroStock, true);
+            isLoaded = true;
             RefreshTheData(null, System.EventArgs.Empty);
         }
 
@@ -144,7 +144,7 @@ namespace obriTro.Report
             string code = "";
             // With no focused row the code stays empty, and the code is still passed on to open
             // the record.
-            System.Data.DataRow row = (System.Data.DataRow)GetFocusedRow(F2SxiR2T2);
+            System.Data.DataRow row = (System.Data.DataRow)GetFocusedRow(gridView1);
             if (row != null)
             {
                 code = GetRowValue(row, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130974)).ToString();
@@ -155,7 +155,7 @@ namespace obriTro.Report
         private void OpenFocusedGoodsByCode(object e, EventArgs f)
         {
             string code = "";
-            System.Data.DataRow row = (System.Data.DataRow)GetFocusedRow(F2SxiR2T2);
+            System.Data.DataRow row = (System.Data.DataRow)GetFocusedRow(gridView1);
             if (row != null)
             {
                 code = GetRowValue(row, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130982)).ToString();
@@ -177,7 +177,7 @@ namespace obriTro.Report
             }
             // Stops with a message when no row is selected, which also keeps the first selected
             // handle read below from going out of range.
-            if (GetSelectedCount(F2SxiR2T2) == 0)
+            if (GetSelectedCount(gridView1) == 0)
             {
                 ZalneNex.Dev.PublicFunc.MsgError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(130990));
                 return;
@@ -191,19 +191,19 @@ namespace obriTro.Report
                 return;
             }
             bool succeeded = true;
-            int[] selectedRows = (int[])GetSelectedRows(F2SxiR2T2);
+            int[] selectedRows = (int[])GetSelectedRows(gridView1);
             // Takes the first selected handle minus one, so that after the delete and refresh the
             // row above the removed block receives the focus again.
             int focusRow = selectedRows[0] - 1;
             // Captures the top visible row before the delete, so the scroll position can be
             // restored after the refresh.
-            int topRow = GetTopRow(F2SxiR2T2);
+            int topRow = GetTopRow(gridView1);
             // Every row delete below runs inside one transaction, so a single failure rolls back
             // all deletes in the batch.
             BeginTrans(GetDb());
             for (int i = 0; i < selectedRows.Length; i++)
             {
-                System.Data.DataRow row = (System.Data.DataRow)GetRow(F2SxiR2T2, selectedRows[i]);
+                System.Data.DataRow row = (System.Data.DataRow)GetRow(gridView1, selectedRows[i]);
                 string code = GetRowValue(row, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(131198)).ToString();
                 // A row that fails this check only raises a message and is skipped, and the
                 // remaining rows are still deleted.
@@ -232,7 +232,7 @@ namespace obriTro.Report
             RefreshAllForm(GetMain());
             // Restores the focus and top row captured before the delete, after the grid has been
             // reloaded.
-            RestoreFocusedRow(F2SxiR2T2, focusRow, topRow);
+            RestoreFocusedRow(gridView1, focusRow, topRow);
             MsgSuccess(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(131248));
         }
 
@@ -240,12 +240,12 @@ namespace obriTro.Report
         {
             // The preview flag is not passed on, so printing behaves the same no matter which
             // value the caller gives.
-            PrintGrid(bTOLM6SkH, GetText(this));
+            PrintGrid(gridControl1, GetText(this));
         }
 
         public void Export()
         {
-            ExportGrid(bTOLM6SkH, GetText(this));
+            ExportGrid(gridControl1, GetText(this));
         }
 
         private void Print_Click(object e, EventArgs f)
@@ -259,38 +259,38 @@ namespace obriTro.Report
         {
             // Attaches every menu and toolbar handler, so it must run only once per form, or each
             // click would fire its handler several times.
-            vtGbYlepBk.Click += new System.EventHandler(Query_Click);
-            aoz.Click += new System.EventHandler(ShowSalesDetail);
+            mnuQuery.Click += new System.EventHandler(Query_Click);
+            mnuSalesDetail.Click += new System.EventHandler(ShowSalesDetail);
             S4tbr781MO.Click += new System.EventHandler(MainAction_Click);
-            GJ0bJLVoPL.Click += new System.EventHandler(OpenFocusedGoods);
+            mnuEditGoods.Click += new System.EventHandler(OpenFocusedGoods);
             gOHbxPKh8X.Click += new System.EventHandler(OpenFocusedGoodsByCode);
-            ebBbMY5ScW.Click += new System.EventHandler(StatInStock_Click);
-            hX9bH81cAG.Click += new System.EventHandler(DeleteGoods);
-            PhebVDpXoi.Click += new System.EventHandler(AdjustStock_Click);
-            DklbWmQxvh.Click += new System.EventHandler(Print_Click);
-            WCVbeEUPGS.Click += new System.EventHandler(Export_Click);
+            mnuStatInStock.Click += new System.EventHandler(StatInStock_Click);
+            mnuDelete.Click += new System.EventHandler(DeleteGoods);
+            mnuAdjustStock.Click += new System.EventHandler(AdjustStock_Click);
+            mnuPrint.Click += new System.EventHandler(Print_Click);
+            mnuExport.Click += new System.EventHandler(Export_Click);
             smyb63HDPJ.Click += new System.EventHandler(GridSetting_Click);
         }
 
         private void GridSetting_Click(object e, EventArgs f)
         {
-            CopyGrid(F2SxiR2T2);
+            CopyGrid(gridView1);
         }
 
         private void ShowSalesDetail(object e, EventArgs f)
         {
             // Requires the sales detail permission, and does nothing when no row has the focus.
             if (!obriTro.Data.DataUser.HasPowerWithMsg(obriTro.Data.PowerType.商品销售_明细)) return;
-            System.Data.DataRow drFocuse = (System.Data.DataRow)GetFocusedRow(F2SxiR2T2);
+            System.Data.DataRow drFocuse = (System.Data.DataRow)GetFocusedRow(gridView1);
             if (drFocuse == null) return;
             string strTabTitle = GetRowValue(drFocuse, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(131286)).ToString();
             // Both editors are expected to hold a DateTime at this point, because the casts throw
             // on a null value.
-            DateTime time1 = (DateTime)l4OZ7o0Ml.EditValue;
-            DateTime time2 = (DateTime)aov.EditValue;
+            DateTime time1 = (DateTime)dteFrom.EditValue;
+            DateTime time2 = (DateTime)dteTo.EditValue;
             // For this period selection the start date becomes DateTime.MinValue, which takes away
             // the lower bound of the detail range.
-            if (TextEquals(GetText(kThbvIZVJ9), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(131294)))
+            if (TextEquals(GetText(cboPeriod), PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(131294)))
             {
                 time1 = DateTime.MinValue;
             }

@@ -16,20 +16,20 @@ namespace obriTro.Report
     public partial class dlgGoodsView
     {
         private System.ComponentModel.IContainer components;
-        private bool TTGbsaMSb8;
-        private GridControl bTOLM6SkH;
-        private BandedGridView F2SxiR2T2;
+        private bool isLoaded;
+        private GridControl gridControl1;
+        private BandedGridView gridView1;
         private BandedGridColumn T8L6L1aB4, owQSkpqg4, wJt9jpmCg, ZU8bniK4Uo, NNbbBJwbmI;
         private BandedGridColumn glPNa0ISp, ysw53yAcG, HeHbm0Qe8L, HTquED3Fl, W5PE86iJ7, GBda4Al1q, aor;
         private PanelControl pnlFilter;
-        private ComboBoxEdit kThbvIZVJ9, VniTlwMqp, ohiCwZ5ye, Qxy07FXhw, aou;
-        private DateEdit l4OZ7o0Ml, aov;
-        private TextEdit h1MGEWt7d, RZXX5uBcU, apb;
-        private CheckEdit aow, ERNbNxUPqb, Z7MbSB4xqN, i1PbLMypEC, yJab5JfrsM;
+        private ComboBoxEdit cboPeriod, cboCategory, cboUnit, cboSpec, cboSupplier;
+        private DateEdit dteFrom, dteTo;
+        private TextEdit txtCode, txtName, txtRemark;
+        private CheckEdit chkBelowAlarm, chkInStock, chkZeroStock, chkHighLight, chkUseLibAlarm;
         private SimpleButton btnReset, btnQuery;
-        private ContextMenuStrip d9FbPJAiu2;
-        private ToolStripMenuItem vtGbYlepBk, aoz, S4tbr781MO, GJ0bJLVoPL, gOHbxPKh8X, ebBbMY5ScW, hX9bH81cAG,
-            PhebVDpXoi, DklbWmQxvh, WCVbeEUPGS, smyb63HDPJ;
+        private ContextMenuStrip popMenu;
+        private ToolStripMenuItem mnuQuery, mnuSalesDetail, S4tbr781MO, mnuEditGoods, gOHbxPKh8X, mnuStatInStock, mnuDelete,
+            mnuAdjustStock, mnuPrint, mnuExport, smyb63HDPJ;
 
         /// <summary>
         /// Goods with their stock, and what was taken in and sold between @from and @to.
@@ -51,7 +51,7 @@ namespace obriTro.Report
             col.FieldName = strField;
             col.Caption = strCaption;
             col.Visible = true;
-            F2SxiR2T2.Columns.Add(col);
+            gridView1.Columns.Add(col);
             band.Columns.Add(col);
             return col;
         }
@@ -59,9 +59,9 @@ namespace obriTro.Report
         private ToolStripMenuItem AddMenu(string strText, bool bSeparatorBefore)
         {
             if (bSeparatorBefore)
-                d9FbPJAiu2.Items.Add(new ToolStripSeparator());
+                popMenu.Items.Add(new ToolStripSeparator());
             ToolStripMenuItem item = new ToolStripMenuItem(strText);
-            d9FbPJAiu2.Items.Add(item);
+            popMenu.Items.Add(item);
             return item;
         }
 
@@ -74,7 +74,7 @@ namespace obriTro.Report
             edit.Width = nWidth;
             pnlFilter.Controls.Add(lbl);
             pnlFilter.Controls.Add(edit);
-            if (edit is BaseEdit && edit != kThbvIZVJ9 && edit != l4OZ7o0Ml && edit != aov)
+            if (edit is BaseEdit && edit != cboPeriod && edit != dteFrom && edit != dteTo)
                 ((BaseEdit)edit).EditValueChanged += new EventHandler(Condition_Changed);
             return edit;
         }
@@ -92,20 +92,20 @@ namespace obriTro.Report
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.bTOLM6SkH = new GridControl();
-            this.F2SxiR2T2 = new BandedGridView();
-            this.d9FbPJAiu2 = new ContextMenuStrip(this.components);
+            this.gridControl1 = new GridControl();
+            this.gridView1 = new BandedGridView();
+            this.popMenu = new ContextMenuStrip(this.components);
             this.pnlFilter = new PanelControl();
-            this.kThbvIZVJ9 = new ComboBoxEdit();
-            this.l4OZ7o0Ml = new DateEdit();
-            this.aov = new DateEdit();
-            this.VniTlwMqp = new ComboBoxEdit();
-            this.ohiCwZ5ye = new ComboBoxEdit();
-            this.Qxy07FXhw = new ComboBoxEdit();
-            this.aou = new ComboBoxEdit();
-            this.h1MGEWt7d = new TextEdit();
-            this.RZXX5uBcU = new TextEdit();
-            this.apb = new TextEdit();
+            this.cboPeriod = new ComboBoxEdit();
+            this.dteFrom = new DateEdit();
+            this.dteTo = new DateEdit();
+            this.cboCategory = new ComboBoxEdit();
+            this.cboUnit = new ComboBoxEdit();
+            this.cboSpec = new ComboBoxEdit();
+            this.cboSupplier = new ComboBoxEdit();
+            this.txtCode = new TextEdit();
+            this.txtName = new TextEdit();
+            this.txtRemark = new TextEdit();
             this.btnReset = new SimpleButton();
             this.btnQuery = new SimpleButton();
             this.SuspendLayout();
@@ -116,7 +116,7 @@ namespace obriTro.Report
             bandStock.Caption = "库存";
             GridBand bandPeriod = new GridBand();
             bandPeriod.Caption = "期间";
-            this.F2SxiR2T2.Bands.AddRange(new GridBand[] { bandGoods, bandStock, bandPeriod });
+            this.gridView1.Bands.AddRange(new GridBand[] { bandGoods, bandStock, bandPeriod });
             AddColumn(bandGoods, "GOODS_No", "编号");
             AddColumn(bandGoods, "品名", "品名");
             AddColumn(bandGoods, "货号", "货号");
@@ -139,57 +139,57 @@ namespace obriTro.Report
             this.HTquED3Fl = AddColumn(bandPeriod, "销售成本", "销售成本");
             this.W5PE86iJ7 = AddColumn(bandPeriod, "销售利润", "销售利润");
             AddColumn(bandGoods, "备注", "备注");
-            this.F2SxiR2T2.GridControl = this.bTOLM6SkH;
-            this.F2SxiR2T2.OptionsSelection.MultiSelect = true;
-            this.F2SxiR2T2.OptionsView.ShowGroupPanel = false;
-            this.F2SxiR2T2.OptionsView.ShowFooter = true;
-            this.F2SxiR2T2.DoubleClick += new EventHandler(this.OpenFocusedGoods);
-            this.bTOLM6SkH.MainView = this.F2SxiR2T2;
-            this.bTOLM6SkH.ViewCollection.Add(this.F2SxiR2T2);
-            this.bTOLM6SkH.ContextMenuStrip = this.d9FbPJAiu2;
-            this.bTOLM6SkH.Dock = DockStyle.Fill;
+            this.gridView1.GridControl = this.gridControl1;
+            this.gridView1.OptionsSelection.MultiSelect = true;
+            this.gridView1.OptionsView.ShowGroupPanel = false;
+            this.gridView1.OptionsView.ShowFooter = true;
+            this.gridView1.DoubleClick += new EventHandler(this.OpenFocusedGoods);
+            this.gridControl1.MainView = this.gridView1;
+            this.gridControl1.ViewCollection.Add(this.gridView1);
+            this.gridControl1.ContextMenuStrip = this.popMenu;
+            this.gridControl1.Dock = DockStyle.Fill;
             // menu
-            this.vtGbYlepBk = AddMenu("查询(&Q)", false);
-            this.aoz = AddMenu("销售明细(&S)", true);
-            this.ebBbMY5ScW = AddMenu("入库统计(&I)", false);
+            this.mnuQuery = AddMenu("查询(&Q)", false);
+            this.mnuSalesDetail = AddMenu("销售明细(&S)", true);
+            this.mnuStatInStock = AddMenu("入库统计(&I)", false);
             this.S4tbr781MO = AddMenu("新增商品(&A)", true);
-            this.GJ0bJLVoPL = AddMenu("修改商品(&E)", false);
+            this.mnuEditGoods = AddMenu("修改商品(&E)", false);
             this.gOHbxPKh8X = AddMenu("商品入库(&G)", false);
-            this.PhebVDpXoi = AddMenu("调整库存(&J)", false);
-            this.hX9bH81cAG = AddMenu("删除(&D)", false);
+            this.mnuAdjustStock = AddMenu("调整库存(&J)", false);
+            this.mnuDelete = AddMenu("删除(&D)", false);
             this.smyb63HDPJ = AddMenu("复制(&C)", true);
-            this.DklbWmQxvh = AddMenu("打印(&P)", false);
-            this.WCVbeEUPGS = AddMenu("导出(&X)", false);
+            this.mnuPrint = AddMenu("打印(&P)", false);
+            this.mnuExport = AddMenu("导出(&X)", false);
             AddMenu("商品流水(&L)", true).Click += new EventHandler(this.GoodsFlow_Click);
             AddMenu("帮助(&H)", false).Click += new EventHandler(this.Help_Click);
             // filter panel
             this.pnlFilter.Dock = DockStyle.Bottom;
             this.pnlFilter.Height = 96;
-            this.kThbvIZVJ9.Width = 100;
-            AddFilter("期间", this.kThbvIZVJ9, 8, 8, 100);
-            AddFilter("从", this.l4OZ7o0Ml, 168, 8, 100);
-            AddFilter("到", this.aov, 328, 8, 100);
-            AddFilter("编号", this.h1MGEWt7d, 488, 8, 120);
-            AddFilter("品名", this.RZXX5uBcU, 668, 8, 120);
-            AddFilter("类别", this.VniTlwMqp, 8, 36, 100);
-            AddFilter("单位", this.ohiCwZ5ye, 168, 36, 100);
-            AddFilter("规格", this.Qxy07FXhw, 328, 36, 100);
-            AddFilter("供应商", this.aou, 488, 36, 120);
-            AddFilter("备注", this.apb, 668, 36, 120);
-            this.aow = AddCheck("低于库存报警", 8, 66);
-            this.ERNbNxUPqb = AddCheck("有库存", 118, 66);
-            this.Z7MbSB4xqN = AddCheck("零库存", 228, 66);
-            this.i1PbLMypEC = AddCheck("突出显示", 338, 66);
-            this.yJab5JfrsM = AddCheck("售价低于进价时告警", 448, 66);
-            this.yJab5JfrsM.Width = 150;
-            this.ERNbNxUPqb.Checked = true;
-            this.Z7MbSB4xqN.Checked = true;
-            this.yJab5JfrsM.Checked = SysCfg.m_bUseLibAlarm;
-            this.aow.CheckedChanged += new EventHandler(this.Condition_Changed);
-            this.ERNbNxUPqb.CheckedChanged += new EventHandler(this.Condition_Changed);
-            this.Z7MbSB4xqN.CheckedChanged += new EventHandler(this.Condition_Changed);
-            this.i1PbLMypEC.CheckedChanged += new EventHandler(this.HighLight_CheckedChanged);
-            this.yJab5JfrsM.CheckedChanged += new EventHandler(this.UseLibAlarm_CheckedChanged);
+            this.cboPeriod.Width = 100;
+            AddFilter("期间", this.cboPeriod, 8, 8, 100);
+            AddFilter("从", this.dteFrom, 168, 8, 100);
+            AddFilter("到", this.dteTo, 328, 8, 100);
+            AddFilter("编号", this.txtCode, 488, 8, 120);
+            AddFilter("品名", this.txtName, 668, 8, 120);
+            AddFilter("类别", this.cboCategory, 8, 36, 100);
+            AddFilter("单位", this.cboUnit, 168, 36, 100);
+            AddFilter("规格", this.cboSpec, 328, 36, 100);
+            AddFilter("供应商", this.cboSupplier, 488, 36, 120);
+            AddFilter("备注", this.txtRemark, 668, 36, 120);
+            this.chkBelowAlarm = AddCheck("低于库存报警", 8, 66);
+            this.chkInStock = AddCheck("有库存", 118, 66);
+            this.chkZeroStock = AddCheck("零库存", 228, 66);
+            this.chkHighLight = AddCheck("突出显示", 338, 66);
+            this.chkUseLibAlarm = AddCheck("售价低于进价时告警", 448, 66);
+            this.chkUseLibAlarm.Width = 150;
+            this.chkInStock.Checked = true;
+            this.chkZeroStock.Checked = true;
+            this.chkUseLibAlarm.Checked = SysCfg.m_bUseLibAlarm;
+            this.chkBelowAlarm.CheckedChanged += new EventHandler(this.Condition_Changed);
+            this.chkInStock.CheckedChanged += new EventHandler(this.Condition_Changed);
+            this.chkZeroStock.CheckedChanged += new EventHandler(this.Condition_Changed);
+            this.chkHighLight.CheckedChanged += new EventHandler(this.HighLight_CheckedChanged);
+            this.chkUseLibAlarm.CheckedChanged += new EventHandler(this.UseLibAlarm_CheckedChanged);
             this.btnQuery.Text = "查询";
             this.btnQuery.Location = new System.Drawing.Point(668, 63);
             this.btnQuery.Size = new System.Drawing.Size(80, 25);
@@ -201,7 +201,7 @@ namespace obriTro.Report
             this.pnlFilter.Controls.Add(this.btnQuery);
             this.pnlFilter.Controls.Add(this.btnReset);
             // form
-            this.Controls.Add(this.bTOLM6SkH);
+            this.Controls.Add(this.gridControl1);
             this.Controls.Add(this.pnlFilter);
             this.ClientSize = new System.Drawing.Size(900, 560);
             this.Name = "dlgGoodsView";
@@ -230,7 +230,7 @@ namespace obriTro.Report
                 strFilter = strFilter == "" ? strQuery : "(" + strFilter + ") AND (" + strQuery + ")";
             try
             {
-                (bTOLM6SkH.DataSource as DataTable).DefaultView.RowFilter = strFilter;
+                (gridControl1.DataSource as DataTable).DefaultView.RowFilter = strFilter;
             }
             catch (Exception ex)
             {
@@ -272,7 +272,7 @@ namespace obriTro.Report
             return info == null ? 0d : info.库存数量;
         }
 
-        private bool CanExport() { return bTOLM6SkH.DataSource is DataTable; }
+        private bool CanExport() { return gridControl1.DataSource is DataTable; }
         private string DefaultExportName() { return Text; }
         private string ExportNameSuffix() { return DateTime.Now.ToString("yyyyMMdd"); }
     }

@@ -156,11 +156,11 @@ namespace obriTro.Tests
             var frm = new Report.dlgGoodsView();
             Ui.Call(frm, "dlgGoodsView_Load", frm, EventArgs.Empty);
 
-            var dt = (DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(frm, "bTOLM6SkH").DataSource;
+            var dt = (DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(frm, "gridControl1").DataSource;
             var row = dt.Rows.Cast<DataRow>().Single(r => r["GOODS_No"].ToString() == no);
             Assert.Equal(4.0, row["GOODS_COUNT_STOXK"]);
 
-            Ui.Field<Control>(frm, "RZXX5uBcU").Text = "goods " + no;
+            Ui.Field<Control>(frm, "txtName").Text = "goods " + no;
             Ui.Call(frm, "Condition_Changed", frm, EventArgs.Empty);
             Assert.Equal(no, dt.DefaultView.Cast<DataRowView>().Single()["GOODS_No"]);
         }
