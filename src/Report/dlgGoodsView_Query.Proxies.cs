@@ -16,7 +16,7 @@ namespace obriTro.Report
         static dlgGoodsView_Query()
         {
             InitRuntime();
-            RecddnB43 = "";
+            s_strFilter = "";
         }
 
         /// <summary>

@@ -181,16 +181,16 @@ namespace obriTro.Report
 		{
 			
 			// Only managed resources are released on an explicit Dispose; during finalization
-			// DgbfQfDPd may already be collected, so it is skipped then, and the null check covers
+			// components may already be collected, so it is skipped then, and the null check covers
 			// a form disposed before it was created.
-			if (disposing && DgbfQfDPd != null)
+			if (disposing && components != null)
 			{
 				
-				DgbfQfDPd.Dispose();
+				components.Dispose();
 			}
 			
 			// The base call must still run in every case so the form's own handle and controls are
-			// released even when DgbfQfDPd is null.
+			// released even when components is null.
 			base.Dispose(disposing);
 		}
 	}
