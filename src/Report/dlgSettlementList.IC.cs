@@ -85,42 +85,42 @@ namespace obriTro.Report
         }
 
         private bool ne() { return DataUser.IsAdmin(); }
-        private void nj(long nID) { obriTro.Basic.dlgSettlement.Show(nID); }
-        private void nm(object form, bool disposing) { base.Dispose(disposing); }
-        private static void nl(ToolStripMenuItem item, EventHandler handler) { item.Click += handler; }
-        private static object nk(GridView view, int handle) { return view.GetDataRow(handle); }
-        private static object cIs3uLM6iAQFQLLKoFv(Control c) { return c.Text; }
-        private static DateTime tq7xAoMnuTU4WdxncZI() { return DateTime.Now; }
-        private static void k1T5ZdM3LVge1KCVY1Z(DateEdit edit, object value) { edit.EditValue = value; }
-        private static DateTime NcGpkqMPVuSC0lVmcww(string s) { return DateTime.Parse(s); }
-        private static object vc77BaM96GmVSlX7vWU(DateEdit edit) { return edit.EditValue; }
-        private static object ti5PFmM0tvmnlQM6xKm(string s, string oldValue, string newValue) { return s.Replace(oldValue, newValue); }
-        private static void yBidAKMSNyc6vRaZr8i(Control c, bool enabled) { c.Enabled = enabled; }
-        private static bool pP8AK9M4wTd5HgQ6ps7(object a, string b) { return (string)a == b; }
-        private static void UkjL7BMDHmSm6N7r2sb(Control c, string text) { c.Text = text; }
-        private static void OKh3DBMHKxCD5dVorHZ(ComboBoxEdit combo, string text) { combo.Text = text; }
-        private static object vIDb3eMYNfOr48OXNnW() { return Main.Instance; }
-        private static void A8WTgqMyYTJPtpC9Wju(object main) { obriTro.Basic.dlgSettlement.Show(0L); }
-        private static void NKSrOmojaVEYKDkgsHx(object main) { ((Main)main).交班结算(); }
-        private static bool bDHl1Yo1wfarwD0EZaT(object main) { return ((Main)main).CanUse(); }
-        private static void wxZo3CoOBBGHejVac1i(object main) { ((Main)main).RefreshAllForm(); }
-        private static bool UtJrZFM8hkw9rCjnEvR(PowerType pt) { return DataUser.HasPowerWithMsg(pt); }
-        private static object uwBn9RMmQvJWty094FY(GridView view) { return view.GetFocusedDataRow(); }
-        private static object A15yrvMaschyiyro1pX(DataRow row, string column) { return row[column]; }
-        private static int pwUaweobQjGQBokAEoB(GridView view) { return view.SelectedRowsCount; }
-        private static object mNREjEoGPVmptUSTFBB(GridView view) { return view.GetSelectedRows(); }
-        private static void XiaJ98oRjDmnQ0JlJyy(GridView view, int handle) { view.FocusedRowHandle = handle; }
-        private static void XATOawoveVbXy4uZt1d(string msg) { PublicFunc.MsgError(msg); }
-        private static bool I50jNpodsUbrNZFrZFb(string msg) { return PublicFunc.MsgQuestion(msg); }
-        private static void rcr2kQoW6Pjv8ehWivb(string msg) { PublicFunc.MsgSuccess(msg); }
-        private static object iUroe4MemOiyGiW0qem() { return DataMgr.Instance; }
-        private static void tMHSFroJxQ7VBbq2AAo(object db) { ((DataMgr)db).BeginTrans(); }
-        private static void MEiVh7oVH0yHyscH6Wd(object db) { ((DataMgr)db).Commit(); }
-        private static void NL3h55olarxBu8fxrKO(object db) { ((DataMgr)db).Rollback(); }
-        private static bool dYuvLOoDOEN43LffJxP(long nID) { return DataCRUD.DeleteSettlementInfo(nID); }
-        private static void b4NNaYoZRyrOkSjnNRV(DevExpress.XtraGrid.GridControl grid, object title) { ThisPublic.Print(grid, (string)title); }
-        private static void GqRWDaoA5sGvnZxhy1q(DevExpress.XtraGrid.GridControl grid, object title) { ThisPublic.Export(grid, (string)title); }
-        private static void AK5ZtjoSx9O7UfwkGY0(GridView view) { view.OptionsView.ShowAutoFilterRow = !view.OptionsView.ShowAutoFilterRow; }
-        private static void WlGyAooucHKsoY1tADP(System.ComponentModel.IContainer c) { c.Dispose(); }
+        private void ShowSettlement(long nID) { obriTro.Basic.dlgSettlement.Show(nID); }
+        private void BaseDispose(object form, bool disposing) { base.Dispose(disposing); }
+        private static void AddClick(ToolStripMenuItem item, EventHandler handler) { item.Click += handler; }
+        private static object GetDataRow(GridView view, int handle) { return view.GetDataRow(handle); }
+        private static object GetText(Control c) { return c.Text; }
+        private static DateTime GetNow() { return DateTime.Now; }
+        private static void SetEditValue(DateEdit edit, object value) { edit.EditValue = value; }
+        private static DateTime ParseDate(string s) { return DateTime.Parse(s); }
+        private static object GetEditValue(DateEdit edit) { return edit.EditValue; }
+        private static object ReplaceText(string s, string oldValue, string newValue) { return s.Replace(oldValue, newValue); }
+        private static void SetEnabled(Control c, bool enabled) { c.Enabled = enabled; }
+        private static bool TextEquals(object a, string b) { return (string)a == b; }
+        private static void SetText(Control c, string text) { c.Text = text; }
+        private static void SetComboText(ComboBoxEdit combo, string text) { combo.Text = text; }
+        private static object GetMain() { return Main.Instance; }
+        private static void ShowNewSettlement(object main) { obriTro.Basic.dlgSettlement.Show(0L); }
+        private static void OpenShiftSettlement(object main) { ((Main)main).交班结算(); }
+        private static bool CanUse(object main) { return ((Main)main).CanUse(); }
+        private static void RefreshAllForm(object main) { ((Main)main).RefreshAllForm(); }
+        private static bool HasPowerWithMsg(PowerType pt) { return DataUser.HasPowerWithMsg(pt); }
+        private static object GetFocusedDataRow(GridView view) { return view.GetFocusedDataRow(); }
+        private static object GetRowValue(DataRow row, string column) { return row[column]; }
+        private static int GetSelectedRowsCount(GridView view) { return view.SelectedRowsCount; }
+        private static object GetSelectedRows(GridView view) { return view.GetSelectedRows(); }
+        private static void SetFocusedRowHandle(GridView view, int handle) { view.FocusedRowHandle = handle; }
+        private static void MsgError(string msg) { PublicFunc.MsgError(msg); }
+        private static bool MsgQuestion(string msg) { return PublicFunc.MsgQuestion(msg); }
+        private static void MsgSuccess(string msg) { PublicFunc.MsgSuccess(msg); }
+        private static object GetDataMgr() { return DataMgr.Instance; }
+        private static void BeginTrans(object db) { ((DataMgr)db).BeginTrans(); }
+        private static void Commit(object db) { ((DataMgr)db).Commit(); }
+        private static void Rollback(object db) { ((DataMgr)db).Rollback(); }
+        private static bool DeleteSettlementInfo(long nID) { return DataCRUD.DeleteSettlementInfo(nID); }
+        private static void PrintGrid(DevExpress.XtraGrid.GridControl grid, object title) { ThisPublic.Print(grid, (string)title); }
+        private static void ExportGrid(DevExpress.XtraGrid.GridControl grid, object title) { ThisPublic.Export(grid, (string)title); }
+        private static void ToggleAutoFilterRow(GridView view) { view.OptionsView.ShowAutoFilterRow = !view.OptionsView.ShowAutoFilterRow; }
+        private static void DisposeContainer(System.ComponentModel.IContainer c) { c.Dispose(); }
     }
 }
