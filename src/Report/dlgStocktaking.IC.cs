@@ -108,32 +108,32 @@ namespace obriTro.Report
             return info;
         }
 
-        private void U4Tmkmo8H() { UpdateUIFromStatus(); }
-        private void mm() { (gridControl.DataSource as DataTable)?.AcceptChanges(); }
-        private static DateTime md() { return DateTime.Now; }
-        private static object mj(DataRow row, string column) { return row[column]; }
-        private static object ke0eyfu9BDYhSykR6Ar() { return DataMgr.Instance; }
-        private static void N4mnPiplU0ha2jm9h1B(string msg) { ZalneNex.Dev.PublicFunc.MsgError(msg); }
-        private static bool vFXglspN6cSw1C3i8NL(string msg) { return ZalneNex.Dev.PublicFunc.MsgQuestion(msg); }
-        private static void IVZllKpTFD2sasywKCx(string msg) { ZalneNex.Dev.PublicFunc.MsgSuccess(msg); }
-        private static object XAP3FKua1Lh3qfNlw3n(string format, object[] args) { return string.Format(format, args); }
-        private static object TlIRlBuPHmwpxAiZVMp(string format, object arg) { return string.Format(format, arg); }
-        private static object vnr6BVu0Cma7lonlYRB(object db, string sql) { return ((DataMgr)db).ExecuteForTable(sql); }
-        private static object Y00KnvpLi2Q9joYmbp6(object db, string sql, object[] args) { return ((DataMgr)db).ExecuteScale(sql, args); }
-        private static int NCIqa9pPksYRvvr65OB(object db, string sql, object[] args) { return ((DataMgr)db).ExecuteNonQuery(sql, args); }
-        private static object FlaaM7p9nWW7pxAqYX9(object connection) { return CreateCommand(connection); }
-        private static void rIJbKhpHApwpU5NVwVa(System.Data.SQLite.SQLiteCommand cmd, object text) { cmd.CommandText = (string)text; }
-        private static object WDyBK0p8iBhkAdRrsnv(DataTable table) { return table.GetChanges(); }
-        private static object jTU87gp5tyBbUZ01C0T(object value, object defaultValue) { return ZalneNex.Dev.PublicFunc.IsNull(value, defaultValue); }
-        private static bool TA6fiDpxRaCPMmoy76D(object value) { return ZalneNex.Dev.PublicFunc.IsNull(value); }
-        private static object IGiDRZugCPSrUug6S8e() { return DataCRUD.GetNewStocktakingNo(); }
-        private static object BjSG0hp1iCPTcyxyIPT(DataTable dt) { return dt == null ? null : dt.Rows; }
-        private static int EQVjHKpzrvJbIpexGSD(object rows) { return rows == null ? 0 : ((DataRowCollection)rows).Count; }
-        private static object vSV1FUpc6X2dNgZSLcA(object rows) { return ((DataRowCollection)rows).Count; }
-        private static void avSDBdui1C6yYkXKR9s(GridControl grid, object count) { grid.MainView.RefreshData(); }
-        private static void QfARMcMjKMTYcoC2uSr(object db) { ((DataMgr)db).BeginTrans(); }
-        private static void BwsHslM1ZSKJENsksj5(object db) { ((DataMgr)db).Commit(); }
-        private static void wxb7oqMvajYgwxdOpIk(object db) { ((DataMgr)db).Rollback(); }
-        private static bool Uo2RAcMbpH3M2ETCbfL(StocktakingInfo info) { return DataCRUD.SaveStocktaking(info); }
+        private void UpdateUI() { UpdateUIFromStatus(); }
+        private void AcceptGridChanges() { (gridControl.DataSource as DataTable)?.AcceptChanges(); }
+        private static DateTime GetNowTime() { return DateTime.Now; }
+        private static object RowValue(DataRow row, string column) { return row[column]; }
+        private static object DataMgrInstance() { return DataMgr.Instance; }
+        private static void ShowError(string msg) { ZalneNex.Dev.PublicFunc.MsgError(msg); }
+        private static bool AskQuestion(string msg) { return ZalneNex.Dev.PublicFunc.MsgQuestion(msg); }
+        private static void ShowSuccess(string msg) { ZalneNex.Dev.PublicFunc.MsgSuccess(msg); }
+        private static object FormatArgs(string format, object[] args) { return string.Format(format, args); }
+        private static object FormatText(string format, object arg) { return string.Format(format, arg); }
+        private static object QueryTable(object db, string sql) { return ((DataMgr)db).ExecuteForTable(sql); }
+        private static object QueryScalar(object db, string sql, object[] args) { return ((DataMgr)db).ExecuteScale(sql, args); }
+        private static int RunNonQuery(object db, string sql, object[] args) { return ((DataMgr)db).ExecuteNonQuery(sql, args); }
+        private static object NewCommand(object connection) { return CreateCommand(connection); }
+        private static void SetCommandText(System.Data.SQLite.SQLiteCommand cmd, object text) { cmd.CommandText = (string)text; }
+        private static object TableChanges(DataTable table) { return table.GetChanges(); }
+        private static object IfNull(object value, object defaultValue) { return ZalneNex.Dev.PublicFunc.IsNull(value, defaultValue); }
+        private static bool IsNullValue(object value) { return ZalneNex.Dev.PublicFunc.IsNull(value); }
+        private static object NewStocktakingNo() { return DataCRUD.GetNewStocktakingNo(); }
+        private static object RowsOf(DataTable dt) { return dt == null ? null : dt.Rows; }
+        private static int GetRowCount(object rows) { return rows == null ? 0 : ((DataRowCollection)rows).Count; }
+        private static object GetRowCountObject(object rows) { return ((DataRowCollection)rows).Count; }
+        private static void RefreshGrid(GridControl grid, object count) { grid.MainView.RefreshData(); }
+        private static void BeginTransOn(object db) { ((DataMgr)db).BeginTrans(); }
+        private static void CommitOn(object db) { ((DataMgr)db).Commit(); }
+        private static void RollbackOn(object db) { ((DataMgr)db).Rollback(); }
+        private static bool SaveStocktakingInfo(StocktakingInfo info) { return DataCRUD.SaveStocktaking(info); }
     }
 }

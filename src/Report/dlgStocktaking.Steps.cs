@@ -22,27 +22,27 @@ namespace obriTro.Report
             // A finished count is view-only, so it is never merged into again.
             if (m_status == StocktakingStatus.查看盘点)
             {
-                N4mnPiplU0ha2jm9h1B(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39114));
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39114));
                 return;
             }
-            if (!vFXglspN6cSw1C3i8NL(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39142))) return;
+            if (!AskQuestion(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39142))) return;
             DataTable dt = gridControl.DataSource as DataTable;                                  //数据表
             // This checks for saved rows before writing edits, so an empty result exits before
             // SaveChanges runs and the database stays unchanged.
             if (!HasSavedData())
             {
-                N4mnPiplU0ha2jm9h1B(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39212));
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39212));
                 return;
             }
             // SaveChanges returns false when the table has no changed rows, so the merge only runs
             // after at least one row has been written.
             if (!SaveChanges(dt))
             {
-                N4mnPiplU0ha2jm9h1B(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39240));
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39240));
                 return;
             }
-            string sql = (string)XAP3FKua1Lh3qfNlw3n(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39274), new object[0]);
-            DataTable stock = (DataTable)vnr6BVu0Cma7lonlYRB(ke0eyfu9BDYhSykR6Ar(), sql);
+            string sql = (string)FormatArgs(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39274), new object[0]);
+            DataTable stock = (DataTable)QueryTable(DataMgrInstance(), sql);
             // Primary keys are needed for Rows.Find. A duplicate key value in either result throws
             // here.
             stock.PrimaryKey = new DataColumn[] { stock.Columns[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39434)] };
@@ -50,57 +50,57 @@ namespace obriTro.Report
             buy.PrimaryKey = new DataColumn[] { buy.Columns[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39442)] };
             foreach (DataRow dr in dt.Rows)
             {
-                string key = mj(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39450)).ToString();
+                string key = RowValue(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39450)).ToString();
                 DataRow found = stock.Rows.Find(key);
                 // Grid rows with no saved stock row keep their current values, and the increment
                 // lookup is skipped for them too.
                 if (found == null) continue;
-                dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39458)] = mj(found, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39470));
+                dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39458)] = RowValue(found, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39470));
                 found = buy.Rows.Find(key);
                 if (found != null)
                 {
                     // The saved increment is added on top of the grid value. Both are cast
                     // straight to double, so a DBNull in either throws.
-                    dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39482)] = (double)mj(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39494)) + (double)mj(found, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39506));
+                    dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39482)] = (double)RowValue(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39494)) + (double)RowValue(found, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39506));
                 }
                 // The difference is recomputed for every matched row. Nulls count as 0, so a count
                 // of 5 against 8 gives -3.
-                dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39518)] = (double)jTU87gp5tyBbUZ01C0T(mj(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39530)), 0d) - (double)jTU87gp5tyBbUZ01C0T(mj(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39542)), 0d);
+                dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39518)] = (double)IfNull(RowValue(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39530)), 0d) - (double)IfNull(RowValue(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39542)), 0d);
             }
-            IVZllKpTFD2sasywKCx(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39554));
+            ShowSuccess(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39554));
         }
         //盘点起始时间后是否有已保存的数据
         bool HasSavedData()
         {
-            string sql = (string)TlIRlBuPHmwpxAiZVMp(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39568), m_dtBegin.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40010)));
-            long count = (long)Y00KnvpLi2Q9joYmbp6(ke0eyfu9BDYhSykR6Ar(), sql, new object[0]);
+            string sql = (string)FormatText(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(39568), m_dtBegin.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40010)));
+            long count = (long)QueryScalar(DataMgrInstance(), sql, new object[0]);
             return count > 0L;
         }
         //保存已修改的盘点数据
         bool SaveChanges(DataTable table)
         {
             string sql = PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40052);
-            NCIqa9pPksYRvvr65OB(ke0eyfu9BDYhSykR6Ar(), sql, new object[0]);
-            SQLiteCommand cmd = (SQLiteCommand)FlaaM7p9nWW7pxAqYX9(ZalneNex.Db.Sqlite.Connection);
+            RunNonQuery(DataMgrInstance(), sql, new object[0]);
+            SQLiteCommand cmd = (SQLiteCommand)NewCommand(ZalneNex.Db.Sqlite.Connection);
             cmd.Transaction = ZalneNex.Db.Sqlite.Trans;
-            rIJbKhpHApwpU5NVwVa(cmd, XAP3FKua1Lh3qfNlw3n(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40112), new object[0]));
+            SetCommandText(cmd, FormatArgs(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40112), new object[0]));
             SQLiteParameter[] prams = new SQLiteParameter[2];
             for (int i = 0; i < prams.Length; i++)
                 prams[i] = new SQLiteParameter();
             cmd.Parameters.AddRange(prams);
             int count = 0;
-            DataTable changes = (DataTable)WDyBK0p8iBhkAdRrsnv(table);
+            DataTable changes = (DataTable)TableChanges(table);
             if (changes == null) return false;
             foreach (DataRow dr in changes.Rows)
             {
-                // Rows with no time yet are stamped with md() before their values are bound.
-                if (TA6fiDpxRaCPMmoy76D(mj(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40228))))
-                    dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40240)] = md();
+                // Rows with no time yet are stamped with GetNowTime() before their values are bound.
+                if (IsNullValue(RowValue(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40228))))
+                    dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40240)] = GetNowTime();
                 // The parameters are used by position, so the order here must match the
                 // placeholders in the command text.
                 int index = 0;
-                prams[index++].Value = mj(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40252));
-                prams[index++].Value = mj(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40260));
+                prams[index++].Value = RowValue(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40252));
+                prams[index++].Value = RowValue(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40260));
                 cmd.ExecuteNonQuery();
                 count++;
             }
@@ -110,14 +110,14 @@ namespace obriTro.Report
         }
         DataTable GetSavedRecords()
         {
-            string sql = (string)TlIRlBuPHmwpxAiZVMp(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40272), m_dtBegin.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(41202)));
-            DataTable dt = (DataTable)vnr6BVu0Cma7lonlYRB(ke0eyfu9BDYhSykR6Ar(), sql);
+            string sql = (string)FormatText(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(40272), m_dtBegin.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(41202)));
+            DataTable dt = (DataTable)QueryTable(DataMgrInstance(), sql);
             return dt;
         }
         DataTable GetSavedIncrements()
         {
-            string sql = (string)TlIRlBuPHmwpxAiZVMp(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(41244), m_dtBegin.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42246)));
-            DataTable dt = (DataTable)vnr6BVu0Cma7lonlYRB(ke0eyfu9BDYhSykR6Ar(), sql);
+            string sql = (string)FormatText(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(41244), m_dtBegin.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42246)));
+            DataTable dt = (DataTable)QueryTable(DataMgrInstance(), sql);
             return dt;
         }
         ///开始盘点
@@ -126,23 +126,23 @@ namespace obriTro.Report
             // The status is set before the empty-grid check, so an empty grid still leaves the
             // dialog in the started state.
             m_status = StocktakingStatus.开始盘点;
-            m_strNo = (string)IGiDRZugCPSrUug6S8e();
+            m_strNo = (string)NewStocktakingNo();
             DataTable dt = gridControl.DataSource as DataTable;
-            if (EQVjHKpzrvJbIpexGSD(BjSG0hp1iCPTcyxyIPT(dt)) == 0)
+            if (GetRowCount(RowsOf(dt)) == 0)
             {
-                N4mnPiplU0ha2jm9h1B(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42288));
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42288));
                 return;
             }
-            avSDBdui1C6yYkXKR9s(gridControl, vSV1FUpc6X2dNgZSLcA(BjSG0hp1iCPTcyxyIPT(dt)));
+            RefreshGrid(gridControl, GetRowCountObject(RowsOf(dt)));
             foreach (DataRow dr in dt.Rows)
             {
                 dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42314)] = 0d;
                 dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42326)] = 0d;
                 // Each row starts with both counted columns at zero, and the difference is set to
                 // the negated value of the other column, so a book quantity of 8 starts at -8.
-                dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42338)] = -(double)mj(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42350));
+                dr[PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42338)] = -(double)RowValue(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42350));
             }
-            U4Tmkmo8H();
+            UpdateUI();
         }
         ///暂停|继续盘点
         private void btnStockPause_Click(object sender, EventArgs e)
@@ -150,54 +150,54 @@ namespace obriTro.Report
             if (m_status == StocktakingStatus.暂停盘点)
             {
                 m_status = StocktakingStatus.开始盘点;
-                U4Tmkmo8H();
+                UpdateUI();
                 return;
             }
             // Pausing saves the count with type 1 inside a transaction and rolls the transaction
             // back if that save fails.
             StocktakingInfo info = GetInfo();
             info.类型 = 1L;
-            QfARMcMjKMTYcoC2uSr(ke0eyfu9BDYhSykR6Ar());
-            if (!Uo2RAcMbpH3M2ETCbfL(info))
+            BeginTransOn(DataMgrInstance());
+            if (!SaveStocktakingInfo(info))
             {
-                wxb7oqMvajYgwxdOpIk(ke0eyfu9BDYhSykR6Ar());
-                N4mnPiplU0ha2jm9h1B(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42362));
+                RollbackOn(DataMgrInstance());
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42362));
                 return;
             }
-            BwsHslM1ZSKJENsksj5(ke0eyfu9BDYhSykR6Ar());
-            mm();
+            CommitOn(DataMgrInstance());
+            AcceptGridChanges();
             m_status = StocktakingStatus.暂停盘点;
             // The saved ID is kept so a later save can refer to the same record.
             m_nID = info.ID;
-            U4Tmkmo8H();
+            UpdateUI();
         }
         ///结束盘点
         private void btnStockFinish_Click(object sender, EventArgs e)
         {
-            if (!vFXglspN6cSw1C3i8NL(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42384))) return;
+            if (!AskQuestion(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42384))) return;
             StocktakingInfo info = GetInfo();
             foreach (DataRow dr in info.data.Rows)
             {
                 // The loop stops at the first row that passes the check and asks once. Declining
                 // returns without saving anything.
-                if (!TA6fiDpxRaCPMmoy76D(mj(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42432)))) continue;
-                if (vFXglspN6cSw1C3i8NL(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42444))) break;
+                if (!IsNullValue(RowValue(dr, PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42432)))) continue;
+                if (AskQuestion(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42444))) break;
                 return;
             }
-            m_dtEnd = md();                                                              //盘点结束时间
-            QfARMcMjKMTYcoC2uSr(ke0eyfu9BDYhSykR6Ar());
-            if (!Uo2RAcMbpH3M2ETCbfL(info))
+            m_dtEnd = GetNowTime();                                                              //盘点结束时间
+            BeginTransOn(DataMgrInstance());
+            if (!SaveStocktakingInfo(info))
             {
-                wxb7oqMvajYgwxdOpIk(ke0eyfu9BDYhSykR6Ar());
-                N4mnPiplU0ha2jm9h1B(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42474));
+                RollbackOn(DataMgrInstance());
+                ShowError(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(42474));
                 return;
             }
-            BwsHslM1ZSKJENsksj5(ke0eyfu9BDYhSykR6Ar());
-            mm();
+            CommitOn(DataMgrInstance());
+            AcceptGridChanges();
             m_status = StocktakingStatus.查看盘点;
             // The ID is reset to 0 once the count is finished.
             m_nID = 0L;
-            U4Tmkmo8H();
+            UpdateUI();
         }
     }
 }
