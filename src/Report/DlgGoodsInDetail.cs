@@ -104,7 +104,7 @@ namespace obriTro.Report
         {
             ThisPublic.InitFormStyle(this);
             InitializeComponent();
-            ojD9sFCfu();
+            InitDateRange();
         }
 
         private void dlgGoodsInDetai_Load(object sender, EventArgs e)

@@ -29,7 +29,7 @@ namespace obriTro.Report
             miStockIn.Click += PopMenuCommand_Click;
             //过滤栏
             miFilterRow.Click += ToggleFilterRow;
-            miGoodsIn.Click += bqf;
+            miGoodsIn.Click += miGoodsIn_Click;
             miPrint.Click += PubDevExpressSortGridColumn;
             miGotoDetail.Click += FocusedRecord_Click;
             miExportExcel.Click += PubDevExpressSaveExcelGridColumn;
@@ -55,7 +55,7 @@ namespace obriTro.Report
         /// <summary>
         /// 初始化日期
         /// </summary>
-        private void ojD9sFCfu()
+        private void InitDateRange()
         {
             SetEditValue(dateEditBegin, DateTime.Now);
             SetEditValue(dateTimeEnd, DateTime.Now);
@@ -148,7 +148,7 @@ namespace obriTro.Report
         /// <summary>
         /// 清空查询条件并刷新
         /// </summary>
-        private void bqe(object sender, EventArgs e)
+        private void btnReset_Click(object sender, EventArgs e)
         {  
             m_bInited = false;
             txtGoodsNo.Text="";
@@ -239,7 +239,7 @@ namespace obriTro.Report
         /// <summary>
         /// 查询单个商品入库记录
         /// </summary>  
-        private void olPKn1vZ4(object e, EventArgs f)
+        private void GoodsPartInfo_SelectedIndexChanged(object e, EventArgs f)
         {
             Filter();
         }
@@ -247,7 +247,7 @@ namespace obriTro.Report
         /// <summary>
         /// 编辑单个商品入库记录
         /// </summary>       
-        private void bqf(object e, EventArgs f)
+        private void miGoodsIn_Click(object e, EventArgs f)
         {
             string id = "";
             System.Data.DataRow dr = gridView.GetFocusedDataRow();
@@ -256,7 +256,7 @@ namespace obriTro.Report
             Main.Instance.商品入库(id);
         }
 
-        private void bqg(object e, EventArgs f)
+        private void FocusGoodsNo(object e, EventArgs f)
         {
             txtGoodsNo.Focus();
         }

@@ -60,14 +60,14 @@ namespace obriTro.Report
             Place(row1, 28);
             Place(row2, 60);
             btnQuery.Click += RefreshTheData;
-            btnReset.Click += bqe;
+            btnReset.Click += btnReset_Click;
             btnPrint.Click += PubDevExpressSortGridColumn;
             btnPreview.Click += PubDevExpressSortGridColumn;
             btnExport.Click += PubDevExpressSaveExcelGridColumn;
             btnSetting.Click += ToggleFilterRow;
             btnClose.Click += (s, e) => Close();
             foreach (ComboBoxEdit c in new[] { cboGoodsPartInfoType, cboGoodsPartInfoModel, cboGoodsPartInfoCustomer })
-                c.SelectedIndexChanged += olPKn1vZ4;
+                c.SelectedIndexChanged += GoodsPartInfo_SelectedIndexChanged;
 
             ClientSize = new System.Drawing.Size(1000, 560);
             Controls.Add(gridControl);
