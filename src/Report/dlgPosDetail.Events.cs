@@ -176,19 +176,19 @@
         
         private void popSaveFile_Click(object sender, EventArgs e) {
             // Nothing is written unless the preceding check returns true.
-            if (!ijjUNTbYFT7sN0s9g1gv()) {
+            if (!CanUse()) {
                 return;
             }
-            string path = uuEF549km();
-            if (blh(path) == "") {
+            string path = GetStartupPath();
+            if (GetPathSeparator(path) == "") {
                 path = path + "";
             }
-            path = path + x8TGpvbYif4oB5gbORW3();
+            path = path + GetSaveFileName();
             try {
-                g12t3xbYbAbGcgmRwnUX(blg(x5nCLNbHzuJPaT1EBO98(dataGrid) as DataTable), path);
+                WriteXmlWithSchema(AsTable(GetDataSource(dataGrid) as DataTable), path);
             }
             catch (Exception ex) {
-                Dk00iHbY1DpOj6H8xk99(ex, BkNpA9bYvEpH898d2Ag0(), new string[] { path });
+                ShowExceptionErr(ex, GetCurrentMethod(), new string[] { path });
             }
         }
     }

@@ -77,14 +77,14 @@ namespace obriTro.Report
         }
 
         // Helpers of the (unwired) save-to-file handler.
-        private static bool ijjUNTbYFT7sN0s9g1gv() => Main.Instance.CanUse();
-        private static string uuEF549km() => Application.StartupPath;
-        private static string blh(string s) => s.EndsWith("\\") || s.EndsWith("/") ? "\\" : "";
-        private string x8TGpvbYif4oB5gbORW3() => "\\" + Name + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xml";
-        private static DataTable blg(DataTable t) => t;
-        private static object x5nCLNbHzuJPaT1EBO98(GridControl g) => g.DataSource;
-        private static void g12t3xbYbAbGcgmRwnUX(DataTable t, string strPath) => t.WriteXml(strPath, XmlWriteMode.WriteSchema);
-        private static void Dk00iHbY1DpOj6H8xk99(Exception ex, System.Reflection.MethodBase m, string[] args) => ZalneNex.PublicFunc.ShowExceptionErr(ex, m, args);
-        private static System.Reflection.MethodBase BkNpA9bYvEpH898d2Ag0() => System.Reflection.MethodBase.GetCurrentMethod();
+        private static bool CanUse() => Main.Instance.CanUse();
+        private static string GetStartupPath() => Application.StartupPath;
+        private static string GetPathSeparator(string s) => s.EndsWith("\\") || s.EndsWith("/") ? "\\" : "";
+        private string GetSaveFileName() => "\\" + Name + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xml";
+        private static DataTable AsTable(DataTable t) => t;
+        private static object GetDataSource(GridControl g) => g.DataSource;
+        private static void WriteXmlWithSchema(DataTable t, string strPath) => t.WriteXml(strPath, XmlWriteMode.WriteSchema);
+        private static void ShowExceptionErr(Exception ex, System.Reflection.MethodBase m, string[] args) => ZalneNex.PublicFunc.ShowExceptionErr(ex, m, args);
+        private static System.Reflection.MethodBase GetCurrentMethod() => System.Reflection.MethodBase.GetCurrentMethod();
     }
 }
