@@ -133,7 +133,7 @@ namespace obriTro.Report
                 if (chkByRate.Checked)
                 {
                     按折扣 = true;
-                    折扣 = (double)ZalneNex.Utility.DlMath.TryParse<double>(this.txtRate.Text); //折扣
+                    折扣 = ZalneNex.Utility.DlMath.TryParse<double>(this.txtRate.Text); //折扣
                     // A negative entry clears the box and aborts before any row is touched; zero
                     // is accepted and gives a price of 0.
                     if (折扣 < 0)
@@ -144,7 +144,7 @@ namespace obriTro.Report
                 }
                 else
                 {
-                    减价 = (double)ZalneNex.Utility.DlMath.TryParse<double>(this.txtReduce.Text);
+                    减价 = ZalneNex.Utility.DlMath.TryParse<double>(this.txtReduce.Text);
                     if (减价 < 0)
                     {
                         this.txtReduce.Text = "";

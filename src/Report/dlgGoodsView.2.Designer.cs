@@ -30,7 +30,7 @@ namespace obriTro.Report
             {
                 return;
             }
-            dr = (DataRow)this.gridView1.GetFocusedDataRow();
+            dr = this.gridView1.GetFocusedDataRow();
             if (dr == null)
             {
                 return;
@@ -51,7 +51,7 @@ namespace obriTro.Report
             string No;
             if (DataUser.HasPowerWithMsg(PowerType.商品管理_调整库存))
             {
-                dr = (DataRow)this.gridView1.GetFocusedDataRow();
+                dr = this.gridView1.GetFocusedDataRow();
                 if (dr == null)
                 {
                     return;
@@ -77,7 +77,7 @@ namespace obriTro.Report
         private void GoodsFlow_Click(object sender, EventArgs e)
         {
             DataRow dr;
-            dr = (DataRow)this.gridView1.GetFocusedDataRow();
+            dr = this.gridView1.GetFocusedDataRow();
             if (dr != null)
             {
                 if (Main.Instance != null)

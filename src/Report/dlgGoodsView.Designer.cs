@@ -53,7 +53,7 @@ namespace obriTro.Report
             if (!SysCfg.m_bUseLibAlarm)
                 return;
 
-            DataRow dw = (DataRow)gridView1.GetDataRow(e.RowHandle);
+            DataRow dw = gridView1.GetDataRow(e.RowHandle);
             if (dw == null)
                 return;
 

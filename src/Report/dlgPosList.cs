@@ -95,7 +95,7 @@ namespace obriTro.Report
         {
             // GetDataRow returns null for handles that are not data rows, such as group or
             // new-item rows, and these keep the default look.
-            DataRow row = (DataRow)gridView.GetDataRow(e.RowHandle);
+            DataRow row = gridView.GetDataRow(e.RowHandle);
             if (row != null)
             {
                 // Voided receipts are checked first, so a row both voided and flagged as
