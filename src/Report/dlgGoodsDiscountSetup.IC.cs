@@ -150,10 +150,10 @@ namespace obriTro.Report
             return string.Format(" and ([{0}] like '%{1}%')", field, value);
         }
 
-        private static object UXTJK3bP96Zhoivo8auH() { return DataMgr.Instance; }
-        private static void NhUTKub9iDTkNArIRuwr(object db) { BeginTrans(db); }
-        private static void aq1CbTb9nLZSnyB25XUF(object db) { Commit(db); }
-        private static void bjy(object db) { Rollback(db); }
-        private static bool uvG7e1b9C3uDS1dRrd7J(string code, bool isSale, double rate) { return SaveGoodsDiscount(code, isSale, rate); }
+        private static object GetDataMgr() { return DataMgr.Instance; }
+        private static void BeginTransOn(object db) { BeginTrans(db); }
+        private static void CommitOn(object db) { Commit(db); }
+        private static void RollbackOn(object db) { Rollback(db); }
+        private static bool SaveGoodsDiscountRow(string code, bool isSale, double rate) { return SaveGoodsDiscount(code, isSale, rate); }
     }
 }

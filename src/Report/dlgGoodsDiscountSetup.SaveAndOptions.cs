@@ -79,7 +79,7 @@ namespace obriTro.Report
             }
             // Opens the transaction before any row is written, so the commit or rollback below
             // covers every row saved in this loop.
-            NhUTKub9iDTkNArIRuwr(UXTJK3bP96Zhoivo8auH());
+            BeginTransOn(GetDataMgr());
             bool success = true;
             // Every row of the goods table is written, whether or not it takes part, so a row set
             // to not take part is saved with IsSale false.
@@ -89,7 +89,7 @@ namespace obriTro.Report
             {
                 bool isSale = (bool)dr["IsSale"];
                 double rate = (double)dr["ChangeRate"];
-                if (!uvG7e1b9C3uDS1dRrd7J(dr["Code"].ToString(), isSale, rate))
+                if (!SaveGoodsDiscountRow(dr["Code"].ToString(), isSale, rate))
                 {
                     success = false;
                     // Stops at the first row that fails; rows written before it are undone by the
@@ -104,12 +104,12 @@ namespace obriTro.Report
             }
             if (success)
             {
-                aq1CbTb9nLZSnyB25XUF(UXTJK3bP96Zhoivo8auH());
+                CommitOn(GetDataMgr());
                 MessageBox.Show("保存成功");
             }
             else
             {
-                bjy(UXTJK3bP96Zhoivo8auH());
+                RollbackOn(GetDataMgr());
                 XtraMessageBox.Show("保存失败");
             }
         }
