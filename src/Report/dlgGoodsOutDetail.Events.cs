@@ -215,48 +215,48 @@ namespace obriTro.Report {
         }
 
 
-        internal static void ano(object e) {
+        internal static void DisposeObject(object e) {
             ((System.IDisposable)e).Dispose();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void anp(object e, bool f) {
+        internal static void DisposeForm(object e, bool f) {
             ((dlgGoodsOutDetail)e).Dispose(f);
         }
 
-        internal static bool mdTRX2bh58LivVs3b3IG() {
+        internal static bool ReturnTrue() {
             return true;
         }
 
-        internal static bool LXCLp1bhxDOrTdNeZ8x6() {
+        internal static bool ReturnFalse() {
             return false;
         }
 
-        internal static void YaLf6cbhr3ItApYPViD3(System.Object e) {
+        internal static void BeginInitOf(System.Object e) {
             ((System.ComponentModel.ISupportInitialize)e).BeginInit();
         }
 
-        internal static void Ydr6xybhk1FtHfEKYuOU(System.Object e) {
+        internal static void SuspendControlLayout(System.Object e) {
             ((System.Windows.Forms.Control)e).SuspendLayout();
         }
 
-        internal static System.Object YSAHk7bhsy9ACOJyUuXW(System.Object e) {
+        internal static System.Object GetTextEditProperties(System.Object e) {
             return ((DevExpress.XtraEditors.TextEdit)e).Properties;
         }
 
-        internal static System.Object anq(System.Object e) {
+        internal static System.Object GetComboProperties(System.Object e) {
             return ((DevExpress.XtraEditors.ComboBoxEdit)e).Properties;
         }
 
-        internal static System.Object rtem6CbhtuWXuhcHqEYa(System.Object e) {
+        internal static System.Object GetDateEditProperties(System.Object e) {
             return ((DevExpress.XtraEditors.DateEdit)e).Properties;
         }
 
-        internal static System.Object M9pst8bhB7Qiwej6ux7u(System.Object e) {
+        internal static System.Object GetVistaTimeProperties(System.Object e) {
             return ((DevExpress.XtraEditors.Repository.RepositoryItemDateEdit)e).VistaTimeProperties;
         }
 
-        internal static void E2tar1bhKwXnuM8IoFhu(System.Object e) {
+        internal static void SuspendFormLayout(System.Object e) {
             ((DevExpress.XtraEditors.XtraForm)e).SuspendLayout();
         }
     }
