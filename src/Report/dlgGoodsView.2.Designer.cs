@@ -100,13 +100,13 @@ namespace obriTro.Report
             int index;
             cols = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[]
             {
-                this.T8L6L1aB4,
-                this.HTquED3Fl,
-                this.HeHbm0Qe8L,
-                this.wJt9jpmCg,
-                this.GBda4Al1q,
-                this.aor,
-                this.W5PE86iJ7
+                this.colStockCount,
+                this.colSaleCost,
+                this.colStockMoney,
+                this.colSaleCount,
+                this.colSaleMoney,
+                this.colRetailPrice,
+                this.colSaleProfit
             };
             for (index = 0; index < cols.Length; index++)
             {

@@ -26,18 +26,18 @@ namespace obriTro.Report
             ThisPublic.InitGoodsPartInfo(cboUnit, GoodsPartInfo.单位);
 
             ThisPublic.InitGoodsCountPattern(new GridColumn[] {
-                T8L6L1aB4, owQSkpqg4, wJt9jpmCg, ZU8bniK4Uo, NNbbBJwbmI });
+                colStockCount, colInCount, colSaleCount, colStockAlarm, colReplenishCount });
 
             if (!DataUser.HasPower(PowerType.其他功能_查看成本))
             {
-                gridView1.Columns.Remove(glPNa0ISp);
-                gridView1.Columns.Remove(ysw53yAcG);
-                gridView1.Columns.Remove(HeHbm0Qe8L);
-                gridView1.Columns.Remove(HTquED3Fl);
+                gridView1.Columns.Remove(colBuyPrice);
+                gridView1.Columns.Remove(colStockAvgPrice);
+                gridView1.Columns.Remove(colStockMoney);
+                gridView1.Columns.Remove(colSaleCost);
             }
 
             if (!DataUser.HasPower(PowerType.其他功能_查看利润))
-                gridView1.Columns.Remove(W5PE86iJ7);
+                gridView1.Columns.Remove(colSaleProfit);
 
             InitPopMenu();
             InitAllControl();

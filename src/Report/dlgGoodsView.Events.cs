@@ -261,15 +261,15 @@ namespace obriTro.Report
             // click would fire its handler several times.
             mnuQuery.Click += new System.EventHandler(Query_Click);
             mnuSalesDetail.Click += new System.EventHandler(ShowSalesDetail);
-            S4tbr781MO.Click += new System.EventHandler(MainAction_Click);
+            mnuAddGoods.Click += new System.EventHandler(MainAction_Click);
             mnuEditGoods.Click += new System.EventHandler(OpenFocusedGoods);
-            gOHbxPKh8X.Click += new System.EventHandler(OpenFocusedGoodsByCode);
+            mnuGoodsIn.Click += new System.EventHandler(OpenFocusedGoodsByCode);
             mnuStatInStock.Click += new System.EventHandler(StatInStock_Click);
             mnuDelete.Click += new System.EventHandler(DeleteGoods);
             mnuAdjustStock.Click += new System.EventHandler(AdjustStock_Click);
             mnuPrint.Click += new System.EventHandler(Print_Click);
             mnuExport.Click += new System.EventHandler(Export_Click);
-            smyb63HDPJ.Click += new System.EventHandler(GridSetting_Click);
+            mnuCopy.Click += new System.EventHandler(GridSetting_Click);
         }
 
         private void GridSetting_Click(object e, EventArgs f)

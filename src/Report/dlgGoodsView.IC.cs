@@ -19,8 +19,8 @@ namespace obriTro.Report
         private bool isLoaded;
         private GridControl gridControl1;
         private BandedGridView gridView1;
-        private BandedGridColumn T8L6L1aB4, owQSkpqg4, wJt9jpmCg, ZU8bniK4Uo, NNbbBJwbmI;
-        private BandedGridColumn glPNa0ISp, ysw53yAcG, HeHbm0Qe8L, HTquED3Fl, W5PE86iJ7, GBda4Al1q, aor;
+        private BandedGridColumn colStockCount, colInCount, colSaleCount, colStockAlarm, colReplenishCount;
+        private BandedGridColumn colBuyPrice, colStockAvgPrice, colStockMoney, colSaleCost, colSaleProfit, colSaleMoney, colRetailPrice;
         private PanelControl pnlFilter;
         private ComboBoxEdit cboPeriod, cboCategory, cboUnit, cboSpec, cboSupplier;
         private DateEdit dteFrom, dteTo;
@@ -28,8 +28,8 @@ namespace obriTro.Report
         private CheckEdit chkBelowAlarm, chkInStock, chkZeroStock, chkHighLight, chkUseLibAlarm;
         private SimpleButton btnReset, btnQuery;
         private ContextMenuStrip popMenu;
-        private ToolStripMenuItem mnuQuery, mnuSalesDetail, S4tbr781MO, mnuEditGoods, gOHbxPKh8X, mnuStatInStock, mnuDelete,
-            mnuAdjustStock, mnuPrint, mnuExport, smyb63HDPJ;
+        private ToolStripMenuItem mnuQuery, mnuSalesDetail, mnuAddGoods, mnuEditGoods, mnuGoodsIn, mnuStatInStock, mnuDelete,
+            mnuAdjustStock, mnuPrint, mnuExport, mnuCopy;
 
         /// <summary>
         /// Goods with their stock, and what was taken in and sold between @from and @to.
@@ -125,19 +125,19 @@ namespace obriTro.Report
             AddColumn(bandGoods, "类别", "类别");
             AddColumn(bandGoods, "供应商", "供应商");
             AddColumn(bandGoods, "品牌", "品牌");
-            this.glPNa0ISp = AddColumn(bandGoods, "进价", "进价");
-            this.aor = AddColumn(bandGoods, "零售价", "零售价");
+            this.colBuyPrice = AddColumn(bandGoods, "进价", "进价");
+            this.colRetailPrice = AddColumn(bandGoods, "零售价", "零售价");
             AddColumn(bandGoods, "会员价", "会员价");
-            this.T8L6L1aB4 = AddColumn(bandStock, "GOODS_COUNT_STOXK", "库存数量");
-            this.ysw53yAcG = AddColumn(bandStock, "库存均价", "库存均价");
-            this.HeHbm0Qe8L = AddColumn(bandStock, "库存金额", "库存金额");
-            this.ZU8bniK4Uo = AddColumn(bandStock, "库存报警", "库存报警");
-            this.NNbbBJwbmI = AddColumn(bandStock, "补货数量", "补货数量");
-            this.owQSkpqg4 = AddColumn(bandPeriod, "入库数量", "入库数量");
-            this.wJt9jpmCg = AddColumn(bandPeriod, "销售数量", "销售数量");
-            this.GBda4Al1q = AddColumn(bandPeriod, "销售金额", "销售金额");
-            this.HTquED3Fl = AddColumn(bandPeriod, "销售成本", "销售成本");
-            this.W5PE86iJ7 = AddColumn(bandPeriod, "销售利润", "销售利润");
+            this.colStockCount = AddColumn(bandStock, "GOODS_COUNT_STOXK", "库存数量");
+            this.colStockAvgPrice = AddColumn(bandStock, "库存均价", "库存均价");
+            this.colStockMoney = AddColumn(bandStock, "库存金额", "库存金额");
+            this.colStockAlarm = AddColumn(bandStock, "库存报警", "库存报警");
+            this.colReplenishCount = AddColumn(bandStock, "补货数量", "补货数量");
+            this.colInCount = AddColumn(bandPeriod, "入库数量", "入库数量");
+            this.colSaleCount = AddColumn(bandPeriod, "销售数量", "销售数量");
+            this.colSaleMoney = AddColumn(bandPeriod, "销售金额", "销售金额");
+            this.colSaleCost = AddColumn(bandPeriod, "销售成本", "销售成本");
+            this.colSaleProfit = AddColumn(bandPeriod, "销售利润", "销售利润");
             AddColumn(bandGoods, "备注", "备注");
             this.gridView1.GridControl = this.gridControl1;
             this.gridView1.OptionsSelection.MultiSelect = true;
@@ -152,12 +152,12 @@ namespace obriTro.Report
             this.mnuQuery = AddMenu("查询(&Q)", false);
             this.mnuSalesDetail = AddMenu("销售明细(&S)", true);
             this.mnuStatInStock = AddMenu("入库统计(&I)", false);
-            this.S4tbr781MO = AddMenu("新增商品(&A)", true);
+            this.mnuAddGoods = AddMenu("新增商品(&A)", true);
             this.mnuEditGoods = AddMenu("修改商品(&E)", false);
-            this.gOHbxPKh8X = AddMenu("商品入库(&G)", false);
+            this.mnuGoodsIn = AddMenu("商品入库(&G)", false);
             this.mnuAdjustStock = AddMenu("调整库存(&J)", false);
             this.mnuDelete = AddMenu("删除(&D)", false);
-            this.smyb63HDPJ = AddMenu("复制(&C)", true);
+            this.mnuCopy = AddMenu("复制(&C)", true);
             this.mnuPrint = AddMenu("打印(&P)", false);
             this.mnuExport = AddMenu("导出(&X)", false);
             AddMenu("商品流水(&L)", true).Click += new EventHandler(this.GoodsFlow_Click);
