@@ -26,7 +26,7 @@ namespace obriTro.Report
         private GridView viewLeft, viewRight;
         private ComboBoxEdit cboLeftCategory, cboRightCategory;
         private TextEdit txtLeftName, txtRightName, txtRate, txtReduce;
-        private CheckEdit chkCalcPrice, chkByRate, chkByReduce, chkSetStatus, chkStatus, TX0UwbQZK, vppwfaCuP;
+        private CheckEdit chkCalcPrice, chkByRate, chkByReduce, chkSetStatus, chkStatus, chkSelectAllGoods, chkSelectAllCategories;
         private SimpleButton btnMoveRight, btnMoveLeft, btnSave, btnHelp;
         private LabelControl STunq3ddx;
         private ContextMenuStrip menuCheck;
@@ -70,11 +70,11 @@ namespace obriTro.Report
             cboLeftCategory = Put(leftTop, new ComboBoxEdit(), 8, 6, 110, "");
             txtLeftName = Put(leftTop, new TextEdit(), 124, 6, 140);
             Put(leftTop, new SimpleButton(), 270, 5, 50, "清除").Click += btnClearLeftName_Click;
-            vppwfaCuP = Put(leftTop, new CheckEdit(), 8, 34, 120, "全选");
+            chkSelectAllCategories = Put(leftTop, new CheckEdit(), 8, 34, 120, "全选");
             cboRightCategory = Put(rightTop, new ComboBoxEdit(), 8, 6, 110, "");
             txtRightName = Put(rightTop, new TextEdit(), 124, 6, 140);
             Put(rightTop, new SimpleButton(), 270, 5, 50, "清除").Click += btnClearRightName_Click;
-            TX0UwbQZK = Put(rightTop, new CheckEdit(), 8, 34, 120, "全选");
+            chkSelectAllGoods = Put(rightTop, new CheckEdit(), 8, 34, 120, "全选");
 
             chkCalcPrice = Put(middle, new CheckEdit(), 8, 10, 150, "计算会员价");
             chkByRate = Put(middle, new CheckEdit(), 20, 36, 80, "按折扣%");
@@ -95,8 +95,8 @@ namespace obriTro.Report
             txtLeftName.TextChanged += textBox1_TextChanged;
             cboRightCategory.SelectedIndexChanged += FilterRightClick;
             txtRightName.TextChanged += textBox2_TextChanged;
-            vppwfaCuP.CheckedChanged += SelectAllCategories;
-            TX0UwbQZK.CheckedChanged += SelectAllGoods;
+            chkSelectAllCategories.CheckedChanged += SelectAllCategories;
+            chkSelectAllGoods.CheckedChanged += SelectAllGoods;
             chkCalcPrice.CheckedChanged += EnableCheckedChanged;
             chkByRate.CheckedChanged += RateEditCheckedChanged;
             chkByReduce.CheckedChanged += GoodsRateCheckedChanged;

@@ -127,7 +127,7 @@ namespace obriTro.Report
             // hidden rows keep their state.
             foreach (DataRowView dr in sourceTable.DefaultView)
             {
-                dr["IsSale"] = TX0UwbQZK.Checked;
+                dr["IsSale"] = chkSelectAllGoods.Checked;
             }
         }
 
@@ -218,7 +218,7 @@ namespace obriTro.Report
             // As with the goods, only categories visible under the current filter are set.
             foreach (DataRowView view in sourceTable.DefaultView)
             {
-                view["IsSale"] = vppwfaCuP.Checked;
+                view["IsSale"] = chkSelectAllCategories.Checked;
             }
         }
 
