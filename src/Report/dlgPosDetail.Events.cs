@@ -85,7 +85,7 @@
             txtFlowNo.Text = "";
             cbxDate.Text = "本月";
             txtGoodsNo.Text = "";
-            IrkY2xMfG.EditValue = null;
+            txtGoodsName.EditValue = null;
             chkUseDate.Checked = true;
             chkNote.Checked = true;
             cbxSupplier.Text = "";

@@ -225,9 +225,9 @@ namespace obriTro.Report
             }
             // EditValue is checked as well as Text, so a value that only shows as text without a
             // selection does not filter.
-            if (this.IrkY2xMfG.EditValue != null && this.IrkY2xMfG.Text.Trim() != "")
+            if (this.txtGoodsName.EditValue != null && this.txtGoodsName.Text.Trim() != "")
             {
-                expression += string.Format(" and colf4 = '{0}'", EscapeFilterValue(this.IrkY2xMfG.Text.Trim()));
+                expression += string.Format(" and colf4 = '{0}'", EscapeFilterValue(this.txtGoodsName.Text.Trim()));
             }
             // When both status boxes are checked, or neither is, no status filter is applied.
             if (this.chkNote.Checked && !this.chkUseDate.Checked)

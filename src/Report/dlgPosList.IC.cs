@@ -14,7 +14,7 @@ namespace obriTro.Report
         private bool isLoaded;
         private GridControl gridControl;
         private GridView gridView;
-        private GridColumn colQuantity, colProfit, colTax, colAfterTax, B7DbBkapt1, cog, IFebx66iX0;
+        private GridColumn colQuantity, colProfit, colTax, colAfterTax, colBankCard, colVoucher, colStoredCard;
         private ComboBoxEdit cboDateRange, cboSeller, cboPayType, cboOperator;
         private DateEdit dteBegin, dteEnd;
         private TextEdit txtGoodsNo, MCebUtFKW5;
@@ -49,7 +49,7 @@ namespace obriTro.Report
             Col("交易编号", "流水号"); Col("日期", "日期"); Col("收银员", "收银员"); Col("导购员", "导购员"); Col("会员", "会员");
             colQuantity = Col("数量", "数量"); Col("金额", "金额"); Col("折扣额", "折扣额"); colProfit = Col("利润", "利润");
             colTax = Col("税额", "税额"); colAfterTax = Col("税后额", "税后额"); Col("实收", "实收"); Col("现金", "现金");
-            B7DbBkapt1 = Col("银行卡", "银行卡"); cog = Col("代金券", "代金券"); IFebx66iX0 = Col("储值卡", "储值卡");
+            colBankCard = Col("银行卡", "银行卡"); colVoucher = Col("代金券", "代金券"); colStoredCard = Col("储值卡", "储值卡");
             Col("积分", "积分"); Col("结账方式", "结账方式"); Col("备注", "备注");
 
             PanelControl top = new PanelControl { Dock = DockStyle.Top, Height = 64 };

@@ -69,9 +69,9 @@ namespace obriTro.Report
             // settings.
             if (obriTro.Data.SysCfg.m_bUseUnionPay == false)
             {
-                gridView.Columns.Remove(B7DbBkapt1);
-                gridView.Columns.Remove(cog);
-                gridView.Columns.Remove(IFebx66iX0);
+                gridView.Columns.Remove(colBankCard);
+                gridView.Columns.Remove(colVoucher);
+                gridView.Columns.Remove(colStoredCard);
             }
             InitGridColumnConfig(GetColumnConfig(), gridView, popupMenu, this.Name);
 
