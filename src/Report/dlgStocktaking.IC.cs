@@ -17,7 +17,7 @@ namespace obriTro.Report
         private System.ComponentModel.IContainer components;
         private GridControl gridControl;
         private GridView gridView;
-        private GridColumn lb, lc, RA6bvVShLF, cesfQdP55;
+        private GridColumn colStockCount, colCheckCount, colCheckIncrement, colDiffCount;
         private ComboBoxEdit cboCategory;
         private ButtonEdit txtSearch;
         private CheckEdit chkBarcodeOnly;
@@ -76,10 +76,10 @@ namespace obriTro.Report
             gridControl = new GridControl { Dock = DockStyle.Fill, ContextMenuStrip = popMenu };
             gridView = new GridView(gridControl);
             gridControl.MainView = gridView;
-            lb = new GridColumn { Caption = "库存数量" };
-            lc = new GridColumn { Caption = "盘点数量" };
-            RA6bvVShLF = new GridColumn { Caption = "盘点增量" };
-            cesfQdP55 = new GridColumn { Caption = "盈亏数量", FieldName = "DiffField" };
+            colStockCount = new GridColumn { Caption = "库存数量" };
+            colCheckCount = new GridColumn { Caption = "盘点数量" };
+            colCheckIncrement = new GridColumn { Caption = "盘点增量" };
+            colDiffCount = new GridColumn { Caption = "盈亏数量", FieldName = "DiffField" };
 
             Controls.Add(gridControl);
             Controls.Add(top);

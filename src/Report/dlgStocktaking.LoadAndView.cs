@@ -42,13 +42,13 @@ namespace obriTro.Report
 		{
 			ThisPublic.InitGridView(gridView);
 			// These four columns are set up to show goods quantities.
-			ThisPublic.InitGoodsCountPattern(new GridColumn[] { lb,
-			                                                    lc, RA6bvVShLF, cesfQdP55 });
+			ThisPublic.InitGoodsCountPattern(new GridColumn[] { colStockCount,
+			                                                    colCheckCount, colCheckIncrement, colDiffCount });
 			gridView.OptionsBehavior.Editable = true;
 			gridView.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView_CustomDrawCell);
 			// Whether this column can be edited comes from the system setting, not from the count
 			// status.
-			lc.OptionsColumn.AllowEdit = SysCfg.m_bEditWhenStocktaking;
+			colCheckCount.OptionsColumn.AllowEdit = SysCfg.m_bEditWhenStocktaking;
 			ThisPublic.InitGoodsPartCombobox(cboCategory, GoodsPartInfo.类别);
 			InitPopMenu();
 			InitHelp();
