@@ -92,8 +92,8 @@
             this.cboOperator.Text = "";
             this.txtGoodsNo.Text = "";
             this.cboDateRange.Text = "毛";
-            this.hPLbhkvJ3x.Checked = true;
-            this.kZMbFucEVF.Checked = true;
+            this.LcheckEdit_DealbyMemo.Checked = true;
+            this.LcheckEdit.Checked = true;
             this.isLoaded = true;
             this.RefreshTheData(null, EventArgs.Empty);
         }

@@ -18,7 +18,7 @@ namespace obriTro.Report
         private ComboBoxEdit cboDateRange, cboSeller, cboPayType, cboOperator;
         private DateEdit dteBegin, dteEnd;
         private TextEdit txtGoodsNo, MCebUtFKW5;
-        private CheckEdit kZMbFucEVF, hPLbhkvJ3x;
+        private CheckEdit LcheckEdit, LcheckEdit_DealbyMemo;
         private ContextMenuStrip popupMenu;
         private ToolStripMenuItem mnuViewGoods, mnuPrintReceipt, mnuFind, mnuFindClear, mnuDelete, mnuHelp, mnuPrint, mnuExport, mnuColumnSetting, mnuTag, mnuMemo;
 
@@ -56,10 +56,10 @@ namespace obriTro.Report
             cboDateRange = new ComboBoxEdit(); dteBegin = new DateEdit(); dteEnd = new DateEdit();
             cboSeller = new ComboBoxEdit(); cboPayType = new ComboBoxEdit(); cboOperator = new ComboBoxEdit();
             txtGoodsNo = new TextEdit(); MCebUtFKW5 = new TextEdit();
-            kZMbFucEVF = new CheckEdit { Checked = true }; hPLbhkvJ3x = new CheckEdit { Checked = true };
-            kZMbFucEVF.Properties.Caption = "销售"; hPLbhkvJ3x.Properties.Caption = "退货";
-            kZMbFucEVF.CheckedChanged += LcheckEdit_CheckedChanged;
-            hPLbhkvJ3x.CheckedChanged += LcheckEdit_DealbyMemo_CheckedChanged;
+            LcheckEdit = new CheckEdit { Checked = true }; LcheckEdit_DealbyMemo = new CheckEdit { Checked = true };
+            LcheckEdit.Properties.Caption = "销售"; LcheckEdit_DealbyMemo.Properties.Caption = "退货";
+            LcheckEdit.CheckedChanged += LcheckEdit_CheckedChanged;
+            LcheckEdit_DealbyMemo.CheckedChanged += LcheckEdit_DealbyMemo_CheckedChanged;
             SimpleButton btnFilter = new SimpleButton { Text = "查询" }, btnReset = new SimpleButton { Text = "重置" };
             SimpleButton btnCashier = new SimpleButton { Text = "收银台" }, btnStockIn = new SimpleButton { Text = "商品入库" };
             btnFilter.Click += Filter_Click;
@@ -70,7 +70,7 @@ namespace obriTro.Report
             cboPayType.SelectedIndexChanged += Filter_Click;
             cboOperator.SelectedIndexChanged += Filter_Click;
             object[] items = { "日期", cboDateRange, 80, dteBegin, 130, "至", dteEnd, 130, "导购员", cboSeller, 80, "结账方式", cboPayType, 80,
-                "收银员", cboOperator, 80, null, "商品编号", txtGoodsNo, 100, "条码", MCebUtFKW5, 100, kZMbFucEVF, 60, hPLbhkvJ3x, 60,
+                "收银员", cboOperator, 80, null, "商品编号", txtGoodsNo, 100, "条码", MCebUtFKW5, 100, LcheckEdit, 60, LcheckEdit_DealbyMemo, 60,
                 btnFilter, 60, btnReset, 60, btnCashier, 70, btnStockIn, 80 };
             Data.ThisPublic.LayoutQueryBar(top, items);
             ClientSize = new System.Drawing.Size(1000, 560);

@@ -38,7 +38,7 @@ namespace obriTro.Report
 
         private void LcheckEdit_DealbyMemo_CheckedChanged(object e, EventArgs f)
         {
-            if (IsChecked(this.hPLbhkvJ3x) || IsChecked(this.kZMbFucEVF))
+            if (IsChecked(this.LcheckEdit_DealbyMemo) || IsChecked(this.LcheckEdit))
             {
                 this.Filter();
                 return;
@@ -46,12 +46,12 @@ namespace obriTro.Report
 
             // Both boxes are now unchecked, so this one is set checked again to keep at least one
             // filter on; this pass does not run Filter.
-            SetChecked(this.hPLbhkvJ3x, true);
+            SetChecked(this.LcheckEdit_DealbyMemo, true);
         }
 
         void LcheckEdit_CheckedChanged(object sender, EventArgs e)
         {
-            if (IsChecked(this.hPLbhkvJ3x) || IsChecked(this.kZMbFucEVF))
+            if (IsChecked(this.LcheckEdit_DealbyMemo) || IsChecked(this.LcheckEdit))
             {
                 Filter();
                 return;
@@ -59,7 +59,7 @@ namespace obriTro.Report
 
             // Both boxes are now unchecked, so the other box is checked again to keep at least one
             // filter on; this pass does not run Filter.
-            SetChecked(this.kZMbFucEVF, true);
+            SetChecked(this.LcheckEdit, true);
         }
 
         private void LtoolStripButton_help_Click(object sender, EventArgs e)

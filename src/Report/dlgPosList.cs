@@ -172,11 +172,11 @@ namespace obriTro.Report
 
             // Only one of the two boxes checked narrows the rows; both checked or both cleared
             // adds no condition.
-            if (kZMbFucEVF.Checked == true && hPLbhkvJ3x.Checked == false)
+            if (LcheckEdit.Checked == true && LcheckEdit_DealbyMemo.Checked == false)
             {
                 filt += And + ConstTableInfo.POS主.付款成功 + " = " + 0L;
             }
-            else if (kZMbFucEVF.Checked == false && hPLbhkvJ3x.Checked == true)
+            else if (LcheckEdit.Checked == false && LcheckEdit_DealbyMemo.Checked == true)
             {
                 filt += And + ConstTableInfo.POS主.付款成功 + " = " + 1L;
             }
