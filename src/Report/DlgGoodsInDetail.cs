@@ -84,7 +84,7 @@ namespace obriTro.Report
             // The goods number is set before Init so it is already in place when Load runs the
             // first query and Filter.
             dlg.txtGoodsNo.Text = strGoodsNo;
-            dlg.KbLFfNPok(dt1, dt2);
+            dlg.SetQueryRange(dt1, dt2);
             dlg.ShowDialog();
         }
         public static void ShowDetail(string strCustomerName)
@@ -93,7 +93,7 @@ namespace obriTro.Report
             dlg.cboGoodsPartInfoCustomer.Text = strCustomerName;
             // MinValue and MaxValue are passed so the dialog is not limited to a particular date
             // range when opened by supplier.
-            dlg.KbLFfNPok(DateTime.MinValue, DateTime.MaxValue);
+            dlg.SetQueryRange(DateTime.MinValue, DateTime.MaxValue);
             dlg.ShowDialog();
         }
         #endregion

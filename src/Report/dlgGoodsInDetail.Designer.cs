@@ -77,7 +77,7 @@ namespace obriTro.Report
         /// <summary>
         /// 设置查询的时间段
         /// </summary>
-        private void KbLFfNPok(DateTime e, DateTime f)
+        private void SetQueryRange(DateTime e, DateTime f)
         {
             if (e == DateTime.MinValue)
             {
