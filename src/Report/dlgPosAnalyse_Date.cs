@@ -607,7 +607,7 @@ namespace obriTro.Report
 			obriTro.Data.ThisPublic.InitGoodsPartInfo(cmbGoodsClass, obriTro.Data.GoodsPartInfo.类别);
 			
 			InitPopMenu();
-			clg();
+			InitHelp();
 			
 			// The profit column is removed before InitGridColumnConfig, so the column
 			// configuration is built only from columns this user may see.
@@ -622,7 +622,7 @@ namespace obriTro.Report
 			RefreshTheData(null, System.EventArgs.Empty);
 		}
 		
-		private void clg()
+		private void InitHelp()
 		{
 			((ZalneNex.Utility.HelpManager)ZalneNex.Utility.HelpManager.Instance).Add(this, ZalneNex.Utility.HelpType.销售日月统计);
 			((ZalneNex.Utility.HelpManager)ZalneNex.Utility.HelpManager.Instance).AddClick(btnHelp, ZalneNex.Utility.HelpType.销售日月统计);
