@@ -107,8 +107,8 @@ namespace obriTro.Report
             // Refreshes are suppressed while the filters are cleared and the preset reset, then
             // one refresh runs at the end.
             _loaded = false;
-            // This field is only cleared when ne() holds; the other one is always cleared.
-            if (ne())
+            // This field is only cleared when IsAdmin() holds; the other one is always cleared.
+            if (IsAdmin())
             {
                 SetText(comboBoxHandler, "");
             }

@@ -84,7 +84,7 @@ namespace obriTro.Report
             return names;
         }
 
-        private bool ne() { return DataUser.IsAdmin(); }
+        private bool IsAdmin() { return DataUser.IsAdmin(); }
         private void ShowSettlement(long nID) { obriTro.Basic.dlgSettlement.Show(nID); }
         private void BaseDispose(object form, bool disposing) { base.Dispose(disposing); }
         private static void AddClick(ToolStripMenuItem item, EventHandler handler) { item.Click += handler; }
