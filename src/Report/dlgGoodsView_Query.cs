@@ -17,7 +17,7 @@ namespace obriTro.Report
 		/// read-only, so a field can only take input while its filter is switched on.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void aCeHdk2EU(object HD8tv9xFLb, EventArgs l)
+		private void aCeHdk2EU(object sender, EventArgs e)
 		{
 			
 			// Negation is required because ReadOnly is the inverse of Checked; dropping the "!"
@@ -26,77 +26,77 @@ namespace obriTro.Report
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void yXxhrZlo2(object NvKVjKrkxP, EventArgs KlTTDUU2xa)
+		private void yXxhrZlo2(object sender, EventArgs e)
 		{
 			
 			sFKeSh4v4.Properties.ReadOnly = !rxGqp7lvw.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void NNuKbLKrg(object ndUJWKbWaR, EventArgs lrW6S3x3am)
+		private void NNuKbLKrg(object sender, EventArgs e)
 		{
 			
 			dxY6C9e4w.Properties.ReadOnly = !NenmUpyjY.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void cdl(object HT2gpCcF4c, EventArgs e1pOrhby69)
+		private void cdl(object sender, EventArgs e)
 		{
 			
 			w3fOmFPX9.Properties.ReadOnly = !VsgYO6eKX.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void NZRC6r5uc(object Sk6oBAv04E, EventArgs t4pdrm1RHc)
+		private void NZRC6r5uc(object sender, EventArgs e)
 		{
 			
 			bl6zwy770.Properties.ReadOnly = !mxcb1YdA4k.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void CvdRkVKuR(object qD0xAnvWBe, EventArgs Hndfa94Zbo)
+		private void CvdRkVKuR(object sender, EventArgs e)
 		{
 			
 			Ijplq1qcN.Properties.ReadOnly = !L9Bbb4fe7K.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void tXJaang9b(object Q5gb2QRpMe, EventArgs riQj7I1hcN)
+		private void tXJaang9b(object sender, EventArgs e)
 		{
 			
 			I3TsFvDwM.Properties.ReadOnly = !XxrbjY6xDx.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void TBQDQcKLA(object Cnw2jbJfTd, EventArgs sUhVGSVtUe)
+		private void TBQDQcKLA(object sender, EventArgs e)
 		{
 			
 			kRkGAOgYh.Properties.ReadOnly = !WONVY2SkY.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void cdm(object jvYjuVUwNe, EventArgs bjFmso1Kyb)
+		private void cdm(object sender, EventArgs e)
 		{
 			
 			hmF4m817r.Properties.ReadOnly = !IlQx4vrCq.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void gslkM9w2q(object cWl70RBeTt, EventArgs AmPUrklqtl)
+		private void gslkM9w2q(object sender, EventArgs e)
 		{
 			
 			JwwWdKVso.Properties.ReadOnly = !lcYoQUI0K.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void PXJ3xXa92(object WVdLVdgGic, EventArgs y53R0xmuAn)
+		private void PXJ3xXa92(object sender, EventArgs e)
 		{
 			
 			I1dbckOGKq.Properties.ReadOnly = !J6lbrgMtLG.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void uEmJKCj3j(object JaAUSOsjbY, EventArgs hEas2rsO5T)
+		private void uEmJKCj3j(object sender, EventArgs e)
 		{
 			
 			// This handler pairs TalbtaOTnI with cdg; the pairing is by field, not by handler
@@ -105,63 +105,63 @@ namespace obriTro.Report
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void VEUwVRWQY(object g2yUO2EAHL, EventArgs dO1wUfcmie)
+		private void VEUwVRWQY(object sender, EventArgs e)
 		{
 			
 			QQcbJMCHSu.Properties.ReadOnly = !peebQgcQvT.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void Md6gvOncs(object OjrtQPZKiJ, EventArgs phSuSrraww)
+		private void Md6gvOncs(object sender, EventArgs e)
 		{
 			
 			NNtbR18hK2.Properties.ReadOnly = !suabwE2XnN.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ZYfEyILBX(object W8rGgjlGWF, EventArgs JpfDWSHtVW)
+		private void ZYfEyILBX(object sender, EventArgs e)
 		{
 			
 			uw1bu2pT8c.Properties.ReadOnly = !WnObEda4iM.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void cdn(object S8ZKEenwbw, EventArgs YyPbrHtb6N)
+		private void cdn(object sender, EventArgs e)
 		{
 			
 			tUibCIu2qK.Properties.ReadOnly = !r7Kb3h0eOV.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OoYQl1vm9(object VCxeYtxKEJ, EventArgs eC5EOJw1rF)
+		private void OoYQl1vm9(object sender, EventArgs e)
 		{
 			
 			sKUbDmbbbn.Properties.ReadOnly = !rI0bgb9lZj.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void n6ZtHA8dp(object GceaSNajjh, EventArgs iZvaodrZFm)
+		private void n6ZtHA8dp(object sender, EventArgs e)
 		{
 			
 			eGjbTn0fYK.Properties.ReadOnly = !BAybkRBv2n.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void N4XMyjqe4(object li56RbFyxF, EventArgs RjQSPp6u5R)
+		private void N4XMyjqe4(object sender, EventArgs e)
 		{
 			
 			MBVbZjITux.Properties.ReadOnly = !NoEbSQpVqU.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void vpDpNViJl(object AnVoTYD2My, EventArgs qtjKqXUIle)
+		private void vpDpNViJl(object sender, EventArgs e)
 		{
 			
 			YFybiXKZRX.Properties.ReadOnly = !y3Eb5FqgkS.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void auerQWY0e(object Ac8RaMY9Mm, EventArgs mNgkhCUh1L)
+		private void auerQWY0e(object sender, EventArgs e)
 		{
 			
 			// Here the checkbox is cdj and the field YKrb2sFigv; any event wired to this method
@@ -170,7 +170,7 @@ namespace obriTro.Report
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ombIfhXLH(object D0jTZ0MugL, EventArgs D4rl4rUqrt)
+		private void ombIfhXLH(object sender, EventArgs e)
 		{
 			
 			rRDbBOvIHs.Properties.ReadOnly = !wZjb03pfvv.Checked;
