@@ -17,163 +17,163 @@ namespace obriTro.Report
 		/// read-only, so a field can only take input while its filter is switched on.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void aCeHdk2EU(object sender, EventArgs e)
+		private void chkStockMin_CheckedChanged(object sender, EventArgs e)
 		{
 			
 			// Negation is required because ReadOnly is the inverse of Checked; dropping the "!"
 			// would lock the field exactly when the user enables its filter.
-			TApUQOc3A.Properties.ReadOnly = !AsT9gPqlq.Checked;
+			calcStockMin.Properties.ReadOnly = !chkStockMin.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void yXxhrZlo2(object sender, EventArgs e)
+		private void chkStockMax_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			sFKeSh4v4.Properties.ReadOnly = !rxGqp7lvw.Checked;
+			calcStockMax.Properties.ReadOnly = !chkStockMax.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void NNuKbLKrg(object sender, EventArgs e)
+		private void chkStockAlarmMin_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			dxY6C9e4w.Properties.ReadOnly = !NenmUpyjY.Checked;
+			calcStockAlarmMin.Properties.ReadOnly = !chkStockAlarmMin.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void cdl(object sender, EventArgs e)
+		private void chkStockAlarmMax_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			w3fOmFPX9.Properties.ReadOnly = !VsgYO6eKX.Checked;
+			calcStockAlarmMax.Properties.ReadOnly = !chkStockAlarmMax.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void NZRC6r5uc(object sender, EventArgs e)
+		private void chkReplenishMin_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			bl6zwy770.Properties.ReadOnly = !mxcb1YdA4k.Checked;
+			calcReplenishMin.Properties.ReadOnly = !chkReplenishMin.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void CvdRkVKuR(object sender, EventArgs e)
+		private void chkReplenishMax_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			Ijplq1qcN.Properties.ReadOnly = !L9Bbb4fe7K.Checked;
+			calcReplenishMax.Properties.ReadOnly = !chkReplenishMax.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void tXJaang9b(object sender, EventArgs e)
+		private void chkBuyPriceMin_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			I3TsFvDwM.Properties.ReadOnly = !XxrbjY6xDx.Checked;
+			calcBuyPriceMin.Properties.ReadOnly = !chkBuyPriceMin.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void TBQDQcKLA(object sender, EventArgs e)
+		private void chkBuyPriceMax_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			kRkGAOgYh.Properties.ReadOnly = !WONVY2SkY.Checked;
+			calcBuyPriceMax.Properties.ReadOnly = !chkBuyPriceMax.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void cdm(object sender, EventArgs e)
+		private void chkRetailPriceMin_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			hmF4m817r.Properties.ReadOnly = !IlQx4vrCq.Checked;
+			calcRetailPriceMin.Properties.ReadOnly = !chkRetailPriceMin.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void gslkM9w2q(object sender, EventArgs e)
+		private void chkRetailPriceMax_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			JwwWdKVso.Properties.ReadOnly = !lcYoQUI0K.Checked;
+			calcRetailPriceMax.Properties.ReadOnly = !chkRetailPriceMax.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void PXJ3xXa92(object sender, EventArgs e)
+		private void chkMemberPriceMin_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			I1dbckOGKq.Properties.ReadOnly = !J6lbrgMtLG.Checked;
+			calcMemberPriceMin.Properties.ReadOnly = !chkMemberPriceMin.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void uEmJKCj3j(object sender, EventArgs e)
+		private void chkMemberPriceMax_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			// This handler pairs TalbtaOTnI with cdg; the pairing is by field, not by handler
+			// This handler pairs chkMemberPriceMax with calcMemberPriceMax; the pairing is by field, not by handler
 			// name, so renaming or reordering handlers does not change which field unlocks.
-			cdg.Properties.ReadOnly = !TalbtaOTnI.Checked;
+			calcMemberPriceMax.Properties.ReadOnly = !chkMemberPriceMax.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void VEUwVRWQY(object sender, EventArgs e)
+		private void chkInCountMin_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			QQcbJMCHSu.Properties.ReadOnly = !peebQgcQvT.Checked;
+			calcInCountMin.Properties.ReadOnly = !chkInCountMin.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void Md6gvOncs(object sender, EventArgs e)
+		private void chkInCountMax_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			NNtbR18hK2.Properties.ReadOnly = !suabwE2XnN.Checked;
+			calcInCountMax.Properties.ReadOnly = !chkInCountMax.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ZYfEyILBX(object sender, EventArgs e)
+		private void chkSaleCountMin_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			uw1bu2pT8c.Properties.ReadOnly = !WnObEda4iM.Checked;
+			calcSaleCountMin.Properties.ReadOnly = !chkSaleCountMin.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void cdn(object sender, EventArgs e)
+		private void chkSaleCountMax_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			tUibCIu2qK.Properties.ReadOnly = !r7Kb3h0eOV.Checked;
+			calcSaleCountMax.Properties.ReadOnly = !chkSaleCountMax.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OoYQl1vm9(object sender, EventArgs e)
+		private void chkSaleMoneyMin_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			sKUbDmbbbn.Properties.ReadOnly = !rI0bgb9lZj.Checked;
+			calcSaleMoneyMin.Properties.ReadOnly = !chkSaleMoneyMin.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void n6ZtHA8dp(object sender, EventArgs e)
+		private void chkSaleMoneyMax_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			eGjbTn0fYK.Properties.ReadOnly = !BAybkRBv2n.Checked;
+			calcSaleMoneyMax.Properties.ReadOnly = !chkSaleMoneyMax.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void N4XMyjqe4(object sender, EventArgs e)
+		private void chkSaleCostMin_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			MBVbZjITux.Properties.ReadOnly = !NoEbSQpVqU.Checked;
+			calcSaleCostMin.Properties.ReadOnly = !chkSaleCostMin.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void vpDpNViJl(object sender, EventArgs e)
+		private void chkSaleCostMax_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			YFybiXKZRX.Properties.ReadOnly = !y3Eb5FqgkS.Checked;
+			calcSaleCostMax.Properties.ReadOnly = !chkSaleCostMax.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void auerQWY0e(object sender, EventArgs e)
+		private void chkSaleProfitMin_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			// Here the checkbox is cdj and the field YKrb2sFigv; any event wired to this method
+			// Here the checkbox is chkSaleProfitMin and the field calcSaleProfitMin; any event wired to this method
 			// toggles only that one field.
-			YKrb2sFigv.Properties.ReadOnly = !cdj.Checked;
+			calcSaleProfitMin.Properties.ReadOnly = !chkSaleProfitMin.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ombIfhXLH(object sender, EventArgs e)
+		private void chkSaleProfitMax_CheckedChanged(object sender, EventArgs e)
 		{
 			
-			rRDbBOvIHs.Properties.ReadOnly = !wZjb03pfvv.Checked;
+			calcSaleProfitMax.Properties.ReadOnly = !chkSaleProfitMax.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
