@@ -89,7 +89,7 @@
             chkUseDate.Checked = true;
             chkNote.Checked = true;
             cbxSupplier.Text = "";
-            TsObcIN2Do.Text = "";
+            txtMember.Text = "";
             isLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }

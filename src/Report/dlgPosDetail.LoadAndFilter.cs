@@ -219,9 +219,9 @@ namespace obriTro.Report
             {
                 expression += string.Format(" and colf3 = '{0}'", EscapeFilterValue(this.txtGoodsNo.Text.Trim()));
             }
-            if (this.TsObcIN2Do.Text.Trim() != "")
+            if (this.txtMember.Text.Trim() != "")
             {
-                expression += string.Format(" and colf29 = '{0}'", EscapeFilterValue(this.TsObcIN2Do.Text.Trim()));
+                expression += string.Format(" and colf29 = '{0}'", EscapeFilterValue(this.txtMember.Text.Trim()));
             }
             // EditValue is checked as well as Text, so a value that only shows as text without a
             // selection does not filter.
@@ -238,9 +238,9 @@ namespace obriTro.Report
             {
                 expression += " and colf26 = 1";
             }
-            if (this.bkj.Text.Trim() != "")
+            if (this.txtRemark.Text.Trim() != "")
             {
-                expression += string.Format(" and colf17 = '{0}'", EscapeFilterValue(this.bkj.Text.Trim()));
+                expression += string.Format(" and colf17 = '{0}'", EscapeFilterValue(this.txtRemark.Text.Trim()));
             }
 
             if (expression.Length > 0)
