@@ -17,7 +17,7 @@ namespace obriTro.Report
         private GridColumn colQuantity, colProfit, colTax, colAfterTax, colBankCard, colVoucher, colStoredCard;
         private ComboBoxEdit cboDateRange, cboSeller, cboPayType, cboOperator;
         private DateEdit dteBegin, dteEnd;
-        private TextEdit txtGoodsNo, MCebUtFKW5;
+        private TextEdit txtGoodsNo, txtBarcode;
         private CheckEdit LcheckEdit, LcheckEdit_DealbyMemo;
         private ContextMenuStrip popupMenu;
         private ToolStripMenuItem mnuViewGoods, mnuPrintReceipt, mnuFind, mnuFindClear, mnuDelete, mnuHelp, mnuPrint, mnuExport, mnuColumnSetting, mnuTag, mnuMemo;
@@ -55,7 +55,7 @@ namespace obriTro.Report
             PanelControl top = new PanelControl { Dock = DockStyle.Top, Height = 64 };
             cboDateRange = new ComboBoxEdit(); dteBegin = new DateEdit(); dteEnd = new DateEdit();
             cboSeller = new ComboBoxEdit(); cboPayType = new ComboBoxEdit(); cboOperator = new ComboBoxEdit();
-            txtGoodsNo = new TextEdit(); MCebUtFKW5 = new TextEdit();
+            txtGoodsNo = new TextEdit(); txtBarcode = new TextEdit();
             LcheckEdit = new CheckEdit { Checked = true }; LcheckEdit_DealbyMemo = new CheckEdit { Checked = true };
             LcheckEdit.Properties.Caption = "销售"; LcheckEdit_DealbyMemo.Properties.Caption = "退货";
             LcheckEdit.CheckedChanged += LcheckEdit_CheckedChanged;
@@ -70,7 +70,7 @@ namespace obriTro.Report
             cboPayType.SelectedIndexChanged += Filter_Click;
             cboOperator.SelectedIndexChanged += Filter_Click;
             object[] items = { "日期", cboDateRange, 80, dteBegin, 130, "至", dteEnd, 130, "导购员", cboSeller, 80, "结账方式", cboPayType, 80,
-                "收银员", cboOperator, 80, null, "商品编号", txtGoodsNo, 100, "条码", MCebUtFKW5, 100, LcheckEdit, 60, LcheckEdit_DealbyMemo, 60,
+                "收银员", cboOperator, 80, null, "商品编号", txtGoodsNo, 100, "条码", txtBarcode, 100, LcheckEdit, 60, LcheckEdit_DealbyMemo, 60,
                 btnFilter, 60, btnReset, 60, btnCashier, 70, btnStockIn, 80 };
             Data.ThisPublic.LayoutQueryBar(top, items);
             ClientSize = new System.Drawing.Size(1000, 560);

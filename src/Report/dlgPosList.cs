@@ -181,9 +181,9 @@ namespace obriTro.Report
                 filt += And + ConstTableInfo.POS主.付款成功 + " = " + 1L;
             }
 
-            if (ConvertTextValues(MCebUtFKW5.Text) != "")
+            if (ConvertTextValues(txtBarcode.Text) != "")
             {
-                filt += And + "商品编号" + " like " + ConvertLike(MCebUtFKW5.Text);
+                filt += And + "商品编号" + " like " + ConvertLike(txtBarcode.Text);
             }
 
             // Each condition starts with And, so the first one is stripped here; an empty
