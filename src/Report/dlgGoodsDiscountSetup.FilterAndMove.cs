@@ -30,7 +30,7 @@ namespace obriTro.Report
 		{
             RegistHelpTopicID(BasicHelper, this, ZalneNex.Utility.HelpType.商品折扣设置);
             RegistHelpTopicID(BasicHelper, btnHelp, ZalneNex.Utility.HelpType.商品折扣设置);
-            RegistHelpTopicID(BasicHelper, STunq3ddx, ZalneNex.Utility.HelpType.商品折扣设置);
+            RegistHelpTopicID(BasicHelper, lblHint, ZalneNex.Utility.HelpType.商品折扣设置);
 		}
         public void RefreshTheData(object sender, EventArgs e)
         {

@@ -28,7 +28,7 @@ namespace obriTro.Report
         private TextEdit txtLeftName, txtRightName, txtRate, txtReduce;
         private CheckEdit chkCalcPrice, chkByRate, chkByReduce, chkSetStatus, chkStatus, chkSelectAllGoods, chkSelectAllCategories;
         private SimpleButton btnMoveRight, btnMoveLeft, btnSave, btnHelp;
-        private LabelControl STunq3ddx;
+        private LabelControl lblHint;
         private ContextMenuStrip menuCheck;
 
         private static T Put<T>(Control parent, T c, int x, int y, int w, string text = null) where T : Control
@@ -87,7 +87,7 @@ namespace obriTro.Report
             btnMoveLeft = Put(middle, new SimpleButton(), 20, 192, 130, "<<");
             btnSave = Put(middle, new SimpleButton(), 20, 240, 130, "保存");
             btnHelp = Put(middle, new SimpleButton(), 20, 272, 130, "帮助");
-            STunq3ddx = Put(middle, new LabelControl(), 8, 310, 150, "右侧为待保存的商品");
+            lblHint = Put(middle, new LabelControl(), 8, 310, 150, "右侧为待保存的商品");
             chkByRate.Checked = true;
             chkStatus.Checked = true;
 
