@@ -86,8 +86,8 @@
             cbxDate.Text = "本月";
             txtGoodsNo.Text = "";
             txtGoodsName.EditValue = null;
-            chkUseDate.Checked = true;
-            chkNote.Checked = true;
+            chkReturn.Checked = true;
+            chkSale.Checked = true;
             cbxSupplier.Text = "";
             txtMember.Text = "";
             isLoaded = true;
@@ -154,24 +154,24 @@
             }
         }
         
-        private void chkUseDate_CheckedChanged(object sender, EventArgs e) {
+        private void chkReturn_CheckedChanged(object sender, EventArgs e) {
             // If unchecking left both boxes off, this box is checked again, so at least one always
             // stays checked; that re-check raises this handler again, and that pass runs the
             // filter.
-            if (chkUseDate.Checked || chkNote.Checked) {
+            if (chkReturn.Checked || chkSale.Checked) {
                 Filter();
                 return;
             }
-            chkUseDate.Checked = true;
+            chkReturn.Checked = true;
         }
         
-        private void chkNote_CheckedChanged(object sender, EventArgs e) {
+        private void chkSale_CheckedChanged(object sender, EventArgs e) {
             // Same rule as the date box, but here the note box is the one checked again.
-            if (chkUseDate.Checked || chkNote.Checked) {
+            if (chkReturn.Checked || chkSale.Checked) {
                 Filter();
                 return;
             }
-            chkNote.Checked = true;
+            chkSale.Checked = true;
         }
         
         private void popSaveFile_Click(object sender, EventArgs e) {

@@ -19,7 +19,7 @@ namespace obriTro.Report
         private ComboBoxEdit cbxDate, cbxPayType, cbxCategory, cbxSupplier, cbxOperator;
         private DateEdit dteBegin, dteEnd;
         private TextEdit txtFlowNo, txtGoodsNo, txtMember, txtGoodsName, txtRemark;
-        private CheckEdit chkNote, chkUseDate;
+        private CheckEdit chkSale, chkReturn;
         private ContextMenuStrip popMenu;
         private ToolStripMenuItem popMenuAction, popCopyGoodsNo, popHelp, popGridView, popPrint, popExport;
 
@@ -48,10 +48,10 @@ namespace obriTro.Report
             cbxDate = new ComboBoxEdit(); dteBegin = new DateEdit(); dteEnd = new DateEdit();
             cbxPayType = new ComboBoxEdit(); cbxCategory = new ComboBoxEdit(); cbxSupplier = new ComboBoxEdit(); cbxOperator = new ComboBoxEdit();
             txtFlowNo = new TextEdit(); txtGoodsNo = new TextEdit(); txtMember = new TextEdit(); txtGoodsName = new TextEdit(); txtRemark = new TextEdit();
-            chkNote = new CheckEdit { Checked = true }; chkUseDate = new CheckEdit { Checked = true };
-            chkNote.Properties.Caption = "销售"; chkUseDate.Properties.Caption = "退货";
-            chkNote.CheckedChanged += chkNote_CheckedChanged;
-            chkUseDate.CheckedChanged += chkUseDate_CheckedChanged;
+            chkSale = new CheckEdit { Checked = true }; chkReturn = new CheckEdit { Checked = true };
+            chkSale.Properties.Caption = "销售"; chkReturn.Properties.Caption = "退货";
+            chkSale.CheckedChanged += chkSale_CheckedChanged;
+            chkReturn.CheckedChanged += chkReturn_CheckedChanged;
             SimpleButton btnFilter = new SimpleButton { Text = "查询" }, btnReset = new SimpleButton { Text = "重置" };
             btnFilter.Click += FilterChanged;
             btnReset.Click += btnReset_Click;
@@ -59,7 +59,7 @@ namespace obriTro.Report
                 c.SelectedIndexChanged += FilterChanged;
             object[] items = { "日期", cbxDate, 70, dteBegin, 120, "至", dteEnd, 120, "流水号", txtFlowNo, 110, "商品编号", txtGoodsNo, 100,
                 "品名", txtGoodsName, 100, null, "收银方式", cbxPayType, 80, "类别", cbxCategory, 80, "供应商", cbxSupplier, 80, "收银员", cbxOperator, 80,
-                "会员", txtMember, 70, "备注", txtRemark, 70, chkNote, 50, chkUseDate, 50, btnFilter, 56, btnReset, 56 };
+                "会员", txtMember, 70, "备注", txtRemark, 70, chkSale, 50, chkReturn, 50, btnFilter, 56, btnReset, 56 };
             Data.ThisPublic.LayoutQueryBar(top, items);
             ClientSize = new System.Drawing.Size(1000, 560);
             Controls.Add(dataGrid);

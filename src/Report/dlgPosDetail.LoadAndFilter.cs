@@ -230,11 +230,11 @@ namespace obriTro.Report
                 expression += string.Format(" and colf4 = '{0}'", EscapeFilterValue(this.txtGoodsName.Text.Trim()));
             }
             // When both status boxes are checked, or neither is, no status filter is applied.
-            if (this.chkNote.Checked && !this.chkUseDate.Checked)
+            if (this.chkSale.Checked && !this.chkReturn.Checked)
             {
                 expression += " and colf26 = 0";
             }
-            else if (!this.chkNote.Checked && this.chkUseDate.Checked)
+            else if (!this.chkSale.Checked && this.chkReturn.Checked)
             {
                 expression += " and colf26 = 1";
             }
