@@ -63,20 +63,21 @@ namespace obriTro.POS
         }
         /// <summary>
         /// KeyPreview routes arrows here first: Up shows the previous note, Down returns to the
-        /// current one.
+        /// current one. While a multi-line note is being edited, the arrows move the caret instead.
         /// </summary>
         void dlgPosMemo_KeyDown(object sender, KeyEventArgs e)
         {
+            bool bEditingLines = memoContent.ContainsFocus && memoContent.Text.Contains("\n");
             switch (e.KeyCode)
             {
                 case Keys.Up:
-                    if (chkPrevMemo.Enabled && !(memoContent.ContainsFocus && memoContent.Text.Contains("\n")))
+                    if (chkPrevMemo.Enabled && !bEditingLines)
                     {
                         chkPrevMemo.Checked = true;
                     }
                     break;
                 case Keys.Down:
-                    if (!(memoContent.ContainsFocus && memoContent.Text.Contains("\n")))
+                    if (!bEditingLines)
                     {
                         chkAutoChange.Checked = true;
                     }
