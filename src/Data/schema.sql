@@ -96,10 +96,10 @@ CREATE TABLE GoodsRegister (CodeID TEXT PRIMARY KEY, GoodsCode TEXT, ColorCode T
   PurchaseMemo TEXT, SecondHand INTEGER, RetailPrice REAL);
 -- stock-in statistics (dlgGoodsInDetail): the stock-ins recorded in devgoods and goodsin, and their goods
 CREATE VIEW Sys_GoodsInList AS SELECT ID AS 入库表_ID, 编号 AS GOODSNO, 进货数量 AS IMCOUNT, 零售价 * 进货数量 AS IMMONEY,
-  金额 AS IMCASE, 日期 AS ddate FROM devgoods
-  UNION ALL SELECT rowid, 编号, 数量, 零售价 * 数量, 金额, 日期 FROM goodsin;
+  金额 AS IMCASE, 日期 AS ddate, 备注 AS IMMEMO FROM devgoods
+  UNION ALL SELECT rowid, 编号, 数量, 零售价 * 数量, 金额, 日期, 备注 FROM goodsin;
 CREATE VIEW Sys_GoodsSorce AS SELECT 编号 AS GOODSNO, 规格 AS GOODSPATTERN FROM GoodsInfo;
-CREATE VIEW Sys_GoodsPara AS SELECT 编号 AS GOODSNO, 品名 AS GOODSNAME, 类别 AS GOODSPART1 FROM GoodsInfo;
+CREATE VIEW Sys_GoodsPara AS SELECT 编号 AS GOODSNO, 品名 AS GOODSNAME, 类别 AS GOODSPART1, 供应商 AS GOODSSUPPLIER FROM GoodsInfo;
 CREATE TABLE tGoodsIn (ID INTEGER PRIMARY KEY, nGoodsID INTEGER, dtDate DATETIME, strBillNo TEXT, strUnitName TEXT,
   iNum REAL, strDescribe TEXT, dcCost REAL, dcPrice REAL, dcPrice45 REAL, dcPrice1 REAL, dcPrice2 REAL, dcPrice3 REAL,
   iPackingNum REAL, tempstore INTEGER);

@@ -166,11 +166,12 @@ namespace obriTro.Report
             else
             {
                 // Rows are grouped per goods number, so the filter fields later applied to this
-                // table must exist as result columns. The per-unit average divides by sum(IMCOUNT)
+                // table must exist as result columns: the goods' supplier, and the stock-in remarks
+                // of the group joined by commas. The per-unit average divides by sum(IMCOUNT)
                 // with no zero guard, while the cost part of 单均利 is guarded by IIF. Example: count
                 // 4, money 100, cost 60 gives 单均价 25 and 单均利 25-15 = 10.
                 strSql = string.Format(@" SELECT s.goodsno AS 编码,sc.GOODSPATTERN AS 规格
-                           ,g.GOODSNAME AS 名称, g.GOODSPART1 AS 类别"
+                           ,g.GOODSNAME AS 名称, g.GOODSPART1 AS 类别, g.GOODSSUPPLIER AS 供应商名, group_concat(s.IMMEMO) AS 入库备注"
                            + @",  sum(s.IMCOUNT) AS 数量,  sum(s.IMMONEY) AS 金额, 
                              (sum(s.IMMONEY)/sum(s.IMCOUNT)) AS 单均价,(sum(s.IMMONEY)/sum(s.IMCOUNT))-IIF(SUM(s.IMCOUNT)=0,0,(SUM(s.IMCASE)/SUM(s.IMCOUNT))) as 单均利,
                               SUM( s.IMCASE)AS 成本合计  FROM Sys_GoodsInList s 
@@ -181,7 +182,7 @@ namespace obriTro.Report
                     strSql += string.Format(" and s.ddate {0}"
                         , DevDateEdit.FormatBetweenDate(dateEditBegin, dateTimeEnd));
                 // The GROUP BY must list every non-aggregated column in the SELECT list.
-                strSql += " GROUP BY s.goodsno,sc.GOODSPATTERN,g.GOODSNAME, g.GOODSPART1";
+                strSql += " GROUP BY s.goodsno,sc.GOODSPATTERN,g.GOODSNAME, g.GOODSPART1, g.GOODSSUPPLIER";
 
                 dt = DataMgr.Instance.ExecuteForTable(strSql);
 

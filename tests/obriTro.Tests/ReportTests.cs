@@ -160,7 +160,8 @@ namespace obriTro.Tests
             string code = "RI" + Rnd.Next(1000000);
             long id = Goods(code, "in");
             Goods("RJ" + code, "in2");
-            Assert.True(DataCRUD.AddLibIn(id, code, 5, 4, 10, ""));
+            Assert.True(DataCRUD.AddLibIn(id, code, 5, 4, 10, "note" + code));
+            DataMgr.Instance.ExecuteNonQuery("update GoodsInfo set 供应商=? where 编号=?", "S" + code, code);
             var form = Open(new dlgGoodsInDetail());
             Dates(form, "dateEditBegin", "dateTimeEnd", DateTime.Today, DateTime.Today);
             Ui.Call(form, "RefreshTheData", null, EventArgs.Empty);
@@ -168,6 +169,10 @@ namespace obriTro.Tests
             Assert.Empty(Ui.Answering(DialogResult.OK, () => Ui.Field<ComboBoxEdit>(form, "cboGoodsPartInfoType").Text = "in"));
             Assert.Equal(new[] { "in" }, Rows(form, "gridControl").DefaultView.Cast<DataRowView>().Select(v => (string)v["类别"]).Distinct());
             Ui.Field<ComboBoxEdit>(form, "cboGoodsPartInfoType").Text = "";
+            // The supplier (as the supplier list opens it) and a stock-in remark filter the goods.
+            Assert.Empty(Ui.Answering(DialogResult.OK, () => { Ui.Field<ComboBoxEdit>(form, "cboGoodsPartInfoCustomer").Text = "S" + code;
+                Ui.Field<TextEdit>(form, "txtImExportNote").Text = "note" + code; Ui.Call(form, "Filter"); }));
+            Assert.Equal(new[] { code }, Rows(form, "gridControl").DefaultView.Cast<DataRowView>().Select(v => (string)v["编码"]));
             Dates(form, "dateEditBegin", "dateTimeEnd", new DateTime(1990, 1, 1), new DateTime(1990, 1, 1));
             Ui.Call(form, "RefreshTheData", null, EventArgs.Empty);
             var seen = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "DeleteSelectedRecords", form, EventArgs.Empty));
