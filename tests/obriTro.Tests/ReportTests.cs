@@ -178,6 +178,7 @@ namespace obriTro.Tests
             var seen = Ui.Answering(DialogResult.OK, () => Ui.Call(form, "DeleteSelectedRecords", form, EventArgs.Empty));
             form.Close();
             Assert.Contains(seen, m => m.Contains("请先选择要删除的入库记录"));
+            Ui.Answering(DialogResult.OK, () => Assert.False(DataCRUD.DeleteGoodsIn(-1)));
             Assert.Equal(15.0, (double)r["数量"]);
             Assert.Equal(60.0, (double)r["成本合计"]);
             Assert.Equal(6.0, (double)r["单均利"], 6);
