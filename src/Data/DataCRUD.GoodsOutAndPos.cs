@@ -19,8 +19,9 @@ namespace obriTro.Data
             DataTable dt;
 
             // The left joins leave 类别 and 供应商 null when no category or supplier matches, and
-            // ifnull turns a missing 出库价 into 0.
-            sql = "select g.*,c.类别,s.供应商,ifnull(d.出库价,0) 出库价 from GOODSOUT as d left join GOODS as g on g.ID=d.GoodsID left join GOODSTYPE as c on c.ID = g.类别 left join GOODSSUPPLIER as s";
+            // ifnull turns a missing 出库价 into 0. The stock-out's own columns come before g.*,
+            // so that they keep their names and the goods' columns of the same name do not.
+            sql = "select d.ID,d.GoodsID,d.数量,d.金额,d.日期,d.备注,c.类别,s.供应商,ifnull(d.出库价,0) 出库价,g.* from GOODSOUT as d left join GOODS as g on g.ID=d.GoodsID left join GOODSTYPE as c on c.ID = g.类别 left join GOODSSUPPLIER as s";
             sql += " on d.供应商ID = s.ID where d.ID=" + nID;
             dt = DataMgr.Instance.ExecuteForTable(sql);
             if (dt.Rows.Count > 0)

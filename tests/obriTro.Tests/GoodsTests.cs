@@ -244,6 +244,18 @@ namespace obriTro.Tests
         }
 
         [Fact]
+        public void AStoredGoodsOutOpensWithItsOwnCountAndRemark()
+        {
+            DataMgr.Instance.ExecuteNonQuery("insert into Goods (品名, 编号, 进货价, 库存量) values ('out goods', ?, 2, 10)", NewNo());
+            DataMgr.Instance.ExecuteNonQuery("insert into GOODSOUT (GoodsID, 出库价, 数量, 金额, 日期, 备注) values ((select max(ID) from Goods), 4, 3, 12, ?, 'out note')", DateTime.Today);
+            var dlg = new dlgGoodsOut { EditID = (long)DataMgr.Instance.ExecuteScale("select max(ID) from GOODSOUT") };
+            Ui.Call(dlg, "dlgGoodsOut_Load", dlg, EventArgs.Empty);
+
+            Assert.Equal(3m, Ui.Field<CalcEdit>(dlg, "calcCount").Value);
+            Assert.Equal("out note", Ui.Field<MemoEdit>(dlg, "memoRemark").Text);
+        }
+
+        [Fact]
         public void UnpackPairsAreSavedAndTheSameGoodsTwiceIsRefused()
         {
             string box = NewNo(), part = NewNo(), other = NewNo();
