@@ -174,14 +174,15 @@ namespace obriTro.Basic
             // event this raises returns at once instead of recalculating back and forth.
             m_bLoaded = false;
 
-            if (sender == dtProduceDate || sender == txtShelfLife)
+            // An emptied date leaves the other field as it is.
+            if ((sender == dtProduceDate || sender == txtShelfLife) && dtProduceDate.EditValue is DateTime)
             {
                 // Expiry is production date plus shelf-life days, with the time of day dropped,
                 // e.g. production 2 Mar plus 10 days gives 12 Mar.
                 dtExpiryDate.EditValue = ((DateTime)dtProduceDate.EditValue).Date.AddDays((double)txtShelfLife.Value);
             }
             //根据到期日期计算保质期
-            else if (sender == dtExpiryDate)
+            else if (sender == dtExpiryDate && dtExpiryDate.EditValue is DateTime && dtProduceDate.EditValue is DateTime)
             {
                 // Shelf life is the whole-day gap from production date to expiry date, cut to a
                 // whole number; an expiry date before the production date gives a negative value,

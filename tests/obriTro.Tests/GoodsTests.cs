@@ -256,6 +256,18 @@ namespace obriTro.Tests
         }
 
         [Fact]
+        public void AStockInDateClearedAndSetAgainKeepsTheExpiryInStep()
+        {
+            var dlg = new dlgGoodsIn();
+            Ui.Call(dlg, "dlgGoodsIn_Load", dlg, EventArgs.Empty);
+            Ui.Field<DateEdit>(dlg, "dtProduceDate").EditValue = null;
+            Ui.Field<DateEdit>(dlg, "dtProduceDate").EditValue = new DateTime(2026, 3, 2);
+            Ui.Field<CalcEdit>(dlg, "txtShelfLife").Value = 10;
+
+            Assert.Equal(new DateTime(2026, 3, 12), Ui.Field<DateEdit>(dlg, "dtExpiryDate").EditValue);
+        }
+
+        [Fact]
         public void UnpackPairsAreSavedAndTheSameGoodsTwiceIsRefused()
         {
             string box = NewNo(), part = NewNo(), other = NewNo();
