@@ -136,13 +136,13 @@ where ID = {0}
 select 账户余额 from 会员管理 where ID = {0}
 ", nMemberID);
 
-            // With no cut-off time, the stored total on the member row is returned. With one,
-            // payments are summed up to that time. bEqualLastTime decides whether a top-up made
-            // exactly at that time is counted.
+            // With no cut-off time, the stored total on the member row is returned. With one, the
+            // credited top-up amounts are summed up to that time. bEqualLastTime decides whether a
+            // top-up made exactly at that time is counted.
             if (dtLastTime != DateTime.MinValue)
             {
                 strSql = string.Format(@"
-select  sum(付款金额) as 充值总额
+select  sum(充值金额) as 充值总额
 from    充值记录
 where   会员ID = {0} and 充值日期 {2} '{1}'
 ", 

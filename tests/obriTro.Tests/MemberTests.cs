@@ -105,6 +105,11 @@ namespace obriTro.Tests
             long id = Member(card).ID;
             TopUp(id, 100, 120);
             Assert.Equal(120.0, Member(card).账户余额);
+            // The next top-up's previous balance is the credited 120, not the paid 100.
+            var next = new dlgMemberRecharge();
+            typeof(dlgMemberRecharge).GetField("m_nMemberID", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(next, id);
+            Ui.Call(next, "dlgMemberRecharge_Load", next, EventArgs.Empty);
+            Assert.Equal(120m, Ui.Field<CalcEdit>(next, "calcLastBalance").Value);
             Assert.Contains("赠送金额：20.00", new POS.Print.TicketBuilderRecharge((long)TopUps(id).Rows[0]["ID"]).BilderTickt());
 
             DataMgr.Instance.ExecuteNonQuery("insert into POSINFO (流水号, 会员ID, 储值卡) values (?, ?, ?)", card + "-SALE", id, 45.0);
