@@ -160,8 +160,9 @@ namespace obriTro.POS
             this.m_bNeedCalc = false;
 
             this.edtDiscountMoney.Value = DlMath.Round(this.edtDiscountMoney.Value);
-            // With a total of 0, this decimal division throws DivideByZeroException.
-            this.txtDiscount.Value = DlMath.Round(((decimal)m_dcTotalMoney - this.edtDiscountMoney.Value) / (decimal)m_dcTotalMoney * 100.0m);
+            // With a total of 0 there is no rate to derive, so the rate is left as it is.
+            if (m_dcTotalMoney != 0)
+                this.txtDiscount.Value = DlMath.Round(((decimal)m_dcTotalMoney - this.edtDiscountMoney.Value) / (decimal)m_dcTotalMoney * 100.0m);
             this.edtCost.Value = (decimal)m_dcTotalMoney - this.edtDiscountMoney.Value;
             m_dcDiscount = (double)this.txtDiscount.Value;
 
@@ -190,9 +191,9 @@ namespace obriTro.POS
 
             this.edtCost.Value = DlMath.Round(this.edtCost.Value);
             // Rate is the amount due as a percent of the total. Example: 180 of 200 gives 90. With
-            // a total of 0 the quotient is not finite, and the decimal cast throws
-            // OverflowException.
-            this.txtDiscount.Value = (decimal)DlMath.Round((double)this.edtCost.Value / m_dcTotalMoney * 100);
+            // a total of 0 there is no rate to derive, so the rate is left as it is.
+            if (m_dcTotalMoney != 0)
+                this.txtDiscount.Value = (decimal)DlMath.Round((double)this.edtCost.Value / m_dcTotalMoney * 100);
             this.edtDiscountMoney.Value = (decimal)m_dcTotalMoney - this.edtCost.Value;
             m_dcDiscount = (double)this.txtDiscount.Value;
 

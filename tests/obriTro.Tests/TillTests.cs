@@ -130,6 +130,14 @@ namespace obriTro.Tests
             Ui.Answering(DialogResult.OK, () => Ui.Call(dlg, "btnOk_Click", dlg, EventArgs.Empty));
             Assert.Equal(85, dlgDisaccount.m_dcDiscount);
             Assert.Equal(170, dlgDisaccount.m_dcRealMoney);
+
+            // A sale of nothing has no rate to derive: editing the amounts keeps the rate.
+            dlgDisaccount.m_dcTotalMoney = 0;
+            dlg = new dlgDisaccount();
+            Ui.Answering(DialogResult.OK, () => Ui.Call(dlg, "dlgDisaccount_Load", dlg, EventArgs.Empty));
+            Ui.Field<CalcEdit>(dlg, "edtDiscountMoney").Value = 5;
+            Ui.Field<CalcEdit>(dlg, "edtCost").Value = 5;
+            Assert.Equal(85, dlgDisaccount.m_dcDiscount);
         }
 
         [Fact]
