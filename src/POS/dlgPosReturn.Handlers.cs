@@ -405,10 +405,12 @@ namespace obriTro.POS
                 decimal dbDiff = Math.Round(total - Math.Round((price * discounts / 10) * quantitys, 2), 2);
                 if (dbDiff != 0)
                 {
-                    decimal dbShouldTotal = decimal.Parse(gridView1.GetRowCellValue(i, "ShouldReceiveAmount").ToString());
+                    decimal dbShouldTotal;
                     // The unit discount is price scaled by total / expected amount. For example,
-                    // total 90, expected 100 and price 50 give 45.00.
-                    gridView1.SetRowCellValue(gridView1.GetRowHandle(i), Discounts.FieldName, Math.Round((total / dbShouldTotal) * price, 2));
+                    // total 90, expected 100 and price 50 give 45.00. An empty or zero expected
+                    // amount leaves the unit discount as it is.
+                    if (DlMath.TryParse(gridView1.GetRowCellValue(i, "ShouldReceiveAmount"), decimal.Zero, out dbShouldTotal) && dbShouldTotal != 0)
+                        gridView1.SetRowCellValue(gridView1.GetRowHandle(i), Discounts.FieldName, Math.Round((total / dbShouldTotal) * price, 2));
 
                     total = Math.Round(total, 2);
                 }

@@ -94,6 +94,20 @@ namespace obriTro.Tests
         }
 
         [Fact]
+        public void AReturnLineOfFreeGoodsTakesAnAmountTypedByHand()
+        {
+            var dlg = new dlgPosReturn();
+            Ui.Call(dlg, "LoadData");
+            Ui.Field<ButtonEdit>(dlg, "textPosCode").Text = NewGoods(0, 10);
+            Ui.Call(dlg, "buttonPosCode_Click", dlg, EventArgs.Empty);
+            DataTable lines = (DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(dlg, "gridControl1").DataSource;
+            lines.Rows[0]["小计"] = 5m;
+            typeof(dlgPosReturn).GetMethod("GetTotalMoney", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(dlg, null);
+
+            Assert.Equal(5m, lines.Rows[0]["Amount"]);
+        }
+
+        [Fact]
         public void AHungUpSaleIsResumedAndCancelled()
         {
             var dt = new DataTable();
