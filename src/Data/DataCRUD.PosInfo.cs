@@ -75,10 +75,10 @@ namespace obriTro.Data
             + " Memo AS '备注'"
             + " FROM Pos单子表 AS A"
             + " INNER JOIN Goods AS B ON A.Goodsid=B.ID"
-            + " WHERE PID={0}", info.ID);
+            + " WHERE PID={0} GROUP BY A.ID", info.ID);
             DataTable dt = DataMgr.Instance.ExecuteForTable(strFind);
             // Line rows are keyed by PID equal to the receipt ID and joined to Goods, so lines
-            // whose goods no longer exist are dropped.
+            // whose goods no longer exist are dropped; each line is a group of its own.
             info.DataPosDetail = dt;
             return info;
         }

@@ -108,6 +108,25 @@ namespace obriTro.Tests
         }
 
         [Fact]
+        public void AStoredReceiptIsReadWithEachOfItsLinesAndPrintsItsMembersCard()
+        {
+            DataMgr.Instance.ExecuteNonQuery("insert into Goods (Name) values ('line goods')");
+            DataMgr.Instance.ExecuteNonQuery("insert into Pos单主表 (Flow, Date, Times, Money) values ('P-LINES', ?, 2, 9)", DateTime.Now);
+            long id = (long)DataMgr.Instance.ExecuteScale("select max(ID) from Pos单主表");
+            for (int i = 0; i < 2; i++)
+                DataMgr.Instance.ExecuteNonQuery("insert into Pos单子表 (PID, Flow, Goodsid, Times) values (?, 'P-LINES', (select max(ID) from Goods), 1)", id);
+            Assert.Equal(2, DataCRUD.GetPosInfo(id).DataPosDetail.Rows.Count);
+
+            string card = NewMember(0), flow = "M" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DataMgr.Instance.ExecuteNonQuery("insert into POSINFO (流水号, 日期, 会员ID, 积分, 金额) values (?, ?, ?, 3, 10)", flow, DateTime.Now, DataCRUD.GetMemberInfo(0, card).ID);
+            Ui.MainWindow();
+            bool printer = SysCfg.m_bUsePrinter, points = SysCfg.m_bPrintMemberPoint;
+            SysCfg.m_bUsePrinter = SysCfg.m_bPrintMemberPoint = true;
+            try { Assert.Contains("会员卡号:" + card, POS.Print.TicketBuilder.GetTicketPOS(flow)); }
+            finally { SysCfg.m_bUsePrinter = printer; SysCfg.m_bPrintMemberPoint = points; }
+        }
+
+        [Fact]
         public void AHungUpSaleIsResumedAndCancelled()
         {
             var dt = new DataTable();

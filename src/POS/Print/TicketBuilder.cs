@@ -456,7 +456,9 @@ namespace obriTro.POS.Print
             // --- 会员积分 ---
             if (Data.SysCfg.m_bPrintMemberPoint)
             {
-                // Only the earlier points value is copied from the sale.
+                // The card number and the member's points come from the member's records, as
+                // TicketBuilderPOS reads them; the earlier points value is copied from the sale.
+                Data.DataCRUD.GetMemberPoint(strFlowNo, ref t.m_strMemberNo, ref t.m_dbTotalPoint, ref posInfo.本次余额);
                 t.m_dbCurrentPoint = posInfo.积分;
             }
             return t.Ticket();
