@@ -28,7 +28,7 @@ namespace obriTro.Member
                     case "自选":
                         dteBegin.EditValue = dteEnd.EditValue = DateTime.Now;
                         break;
-                    case "当天":
+                    case "近一月":
                         dteBegin.EditValue = DateTime.Now.AddDays(-30d);
                         dteEnd.EditValue = DateTime.Now;
                         break;
@@ -38,11 +38,12 @@ namespace obriTro.Member
                         // last day of that month, including 28 or 29 for February.
                         dteEnd.EditValue = ((DateTime)dteBegin.EditValue).AddMonths(1).AddDays(-1d);
                         break;
-                    case "本季":
-                        dteBegin.EditValue = ParseDate(DateTime.Now.AddMonths(-1).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278308)));
-                        dteEnd.EditValue = ((DateTime)dteBegin.EditValue).AddMonths(1).AddDays(-1d);
+                    case "近三月":
+                        // From the first of the month two months back to the end of this month.
+                        dteBegin.EditValue = ParseDate(DateTime.Now.AddMonths(-2).ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278308)));
+                        dteEnd.EditValue = ((DateTime)dteBegin.EditValue).AddMonths(3).AddDays(-1d);
                         break;
-                    case "本年":
+                    case "本季":
                         {
                             // This rounds the current month down to the first month of its
                             // quarter. For example, month 8 gives (7 / 3) * 3 + 1 = 7.
@@ -55,11 +56,12 @@ namespace obriTro.Member
                             dteEnd.EditValue = ((DateTime)dteBegin.EditValue).AddMonths(3).AddDays(-1d);
                         }
                         break;
-                    case "近三月":
+                    case "本年":
                         dteBegin.EditValue = ParseDate(DateTime.Now.ToString(PnA8VSXB33PdQc1VSG.sCJM2APY4OnJbXUZW9.cup(278364)));
                         dteEnd.EditValue = ((DateTime)dteBegin.EditValue).AddYears(1).AddDays(-1d);
                         break;
-                    case "近一月":
+                    case "当天":
+                        dteBegin.EditValue = dteEnd.EditValue = DateTime.Now;
                         break;
                 }
             }
