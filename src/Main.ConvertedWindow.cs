@@ -43,10 +43,9 @@ void showFormAsPage(Form f)
         aForm.Show();
         for(Int32 i1 = 0; i1 <= xtraTabbedMdiManager1.Pages.Count - 1; i1++)
         {
-            // The new form is shown before this check, so a match can be the page of that form
-            // itself; the duplicate message is then shown and the icon and caption of the last
-            // page are left unchanged.
-            if(xtraTabbedMdiManager1.Pages[i1].MdiChild.Text == aForm.Text)
+            // The new form is shown before this check, so its own page is passed over; only
+            // another page with the same caption counts as already open.
+            if(xtraTabbedMdiManager1.Pages[i1].MdiChild != aForm && xtraTabbedMdiManager1.Pages[i1].MdiChild.Text == aForm.Text)
             {
                 MessageBox.Show("该窗口已经打开！", "selberix", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return ;
