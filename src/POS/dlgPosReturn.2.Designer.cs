@@ -459,7 +459,7 @@ namespace obriTro.POS
             this.menuItemSizeAnalysis.Name = "menuItemSizeAnalysis";
             this.menuItemSizeAnalysis.Size = new System.Drawing.Size(154, 22);
             this.menuItemSizeAnalysis.Text = "新款尺码和数量分析";
-            this.menuItemSizeAnalysis.Click += new System.EventHandler(this.btnAction_Click);
+            this.menuItemSizeAnalysis.Click += new System.EventHandler(this.menuItemSizeAnalysis_Click);
             // 
             // menuSeparator2
             // 
