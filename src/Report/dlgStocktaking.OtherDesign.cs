@@ -207,8 +207,9 @@ from LibraryInt";
                     {
                         dbSqliteLocalTemp.Rollback();
                     }
-                    // If the copy fails, it is rolled back and the method returns before the
-                    // backup, header or postings. Nothing else is written.
+                    // If the copy fails, it is rolled back, the error is shown and the method
+                    // returns before the backup, header or postings. Nothing else is written.
+                    XtraMessageBox.Show("备份库存数据时产生异常！", "保存盘点", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 finally
