@@ -65,9 +65,9 @@ namespace obriTro.Data
             string sql;
             long nGoodsID;
             sql = "select GoodsID from GOODSOUT where ID=" + nID;
-            // The scalar is cast straight to long, so an ID with no stock-out row throws here
-            // rather than returning false.
-            nGoodsID = (long)DataMgr.Instance.ExecuteScale(sql);
+            // An ID with no stock-out row gives 0, and so false.
+            object oGoodsID = DataMgr.Instance.ExecuteScale(sql);
+            nGoodsID = oGoodsID is long ? (long)oGoodsID : 0;
             if (nGoodsID > 0)
             {
                 sql = "delete from GOODSOUT where ID=" + nID;

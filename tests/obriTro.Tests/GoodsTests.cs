@@ -253,6 +253,7 @@ namespace obriTro.Tests
 
             Assert.Equal(3m, Ui.Field<CalcEdit>(dlg, "calcCount").Value);
             Assert.Equal("out note", Ui.Field<MemoEdit>(dlg, "memoRemark").Text);
+            Assert.False(DataCRUD.DeleteGoodsOut(-1));
         }
 
         [Fact]
