@@ -114,8 +114,7 @@ namespace obriTro.Data
             string strSQL = string.Format(StrTable.Get(190380), nID);
             // The first query's result is used as the GoodsID whose average cost is recomputed
             // after the delete. No row (an ID already deleted) gives 0, and so false.
-            object oTmp = DataMgr.Instance.ExecuteScale(strSQL);
-            long nTmp = oTmp is long ? (long)oTmp : 0;
+            long nTmp = (long)IsDBNull0(DataMgr.Instance.ExecuteScale(strSQL), 0L);
             if (nTmp > 0)
             {
                 strSQL = string.Format(StrTable.Get(190464), nID);

@@ -66,8 +66,7 @@ namespace obriTro.Data
             long nGoodsID;
             sql = "select GoodsID from GOODSOUT where ID=" + nID;
             // An ID with no stock-out row gives 0, and so false.
-            object oGoodsID = DataMgr.Instance.ExecuteScale(sql);
-            nGoodsID = oGoodsID is long ? (long)oGoodsID : 0;
+            nGoodsID = (long)IsDBNull0(DataMgr.Instance.ExecuteScale(sql), 0L);
             if (nGoodsID > 0)
             {
                 sql = "delete from GOODSOUT where ID=" + nID;
