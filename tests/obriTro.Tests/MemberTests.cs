@@ -35,14 +35,21 @@ namespace obriTro.Tests
         // A top-up as Main.会员充值 opens it for the selected member: paid amount, optionally another credited amount.
         static void TopUp(long memberId, decimal pay, decimal? credit = null)
         {
-            var dlg = new dlgMemberRecharge();
-            typeof(dlgMemberRecharge).GetField("m_nMemberID", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(dlg, memberId);
-            Ui.Call(dlg, "dlgMemberRecharge_Load", dlg, EventArgs.Empty);
+            var dlg = OpenTopUp(memberId);
             Ui.Field<CalcEdit>(dlg, "calcPayMoney").Value = pay;
             if (credit != null)
                 Ui.Field<CalcEdit>(dlg, "calcRechargeMoney").Value = credit.Value;
             var seen = Ui.Answering(DialogResult.OK, () => Ui.Call(dlg, "btnSave_Click", dlg, EventArgs.Empty));
             Assert.Contains(seen, m => m.Contains("充值成功"));
+        }
+
+        // The top-up dialog loaded for the member, as Main.会员充值 opens it.
+        static dlgMemberRecharge OpenTopUp(long memberId)
+        {
+            var dlg = new dlgMemberRecharge();
+            typeof(dlgMemberRecharge).GetField("m_nMemberID", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(dlg, memberId);
+            Ui.Call(dlg, "dlgMemberRecharge_Load", dlg, EventArgs.Empty);
+            return dlg;
         }
 
         static DataTable TopUps(long memberId) =>
@@ -106,10 +113,7 @@ namespace obriTro.Tests
             TopUp(id, 100, 120);
             Assert.Equal(120.0, Member(card).账户余额);
             // The next top-up's previous balance is the credited 120, not the paid 100.
-            var next = new dlgMemberRecharge();
-            typeof(dlgMemberRecharge).GetField("m_nMemberID", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(next, id);
-            Ui.Call(next, "dlgMemberRecharge_Load", next, EventArgs.Empty);
-            Assert.Equal(120m, Ui.Field<CalcEdit>(next, "calcLastBalance").Value);
+            Assert.Equal(120m, Ui.Field<CalcEdit>(OpenTopUp(id), "calcLastBalance").Value);
             Assert.Contains("赠送金额：20.00", new POS.Print.TicketBuilderRecharge((long)TopUps(id).Rows[0]["ID"]).BilderTickt());
 
             DataMgr.Instance.ExecuteNonQuery("insert into POSINFO (流水号, 会员ID, 储值卡) values (?, ?, ?)", card + "-SALE", id, 45.0);
