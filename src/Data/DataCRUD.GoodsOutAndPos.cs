@@ -19,8 +19,9 @@ namespace obriTro.Data
             DataTable dt;
 
             // The left joins leave 类别 and 供应商 null when no category or supplier matches, and
-            // ifnull turns a missing 出库价 into 0. The stock-out's own columns come before g.*,
-            // so that they keep their names and the goods' columns of the same name do not.
+            // ifnull turns a missing 出库价 into 0; any other NULL number reads as 0 below. The
+            // stock-out's own columns come before g.*, so that they keep their names and the
+            // goods' columns of the same name do not.
             sql = "select d.ID,d.GoodsID,d.数量,d.金额,d.日期,d.备注,c.类别,s.供应商,ifnull(d.出库价,0) 出库价,g.* from GOODSOUT as d left join GOODS as g on g.ID=d.GoodsID left join GOODSTYPE as c on c.ID = g.类别 left join GOODSSUPPLIER as s";
             sql += " on d.供应商ID = s.ID where d.ID=" + nID;
             dt = DataMgr.Instance.ExecuteForTable(sql);
@@ -28,24 +29,24 @@ namespace obriTro.Data
             {
                 Model.GoodsOutInfo info;
                 info = new Model.GoodsOutInfo();
-                info.库存金额 = double.Parse(dt.Rows[0]["进货价"] == null ? "0" : dt.Rows[0]["进货价"].ToString());
+                info.库存金额 = double.Parse(dt.Rows[0]["进货价"] is DBNull ? "0" : dt.Rows[0]["进货价"].ToString());
                 info.品名 = dt.Rows[0]["品名"].ToString();
-                info.ID = long.Parse(dt.Rows[0]["ID"] == null ? "0" : dt.Rows[0]["ID"].ToString());
-                info.数量 = double.Parse(dt.Rows[0]["数量"] == null ? "0" : dt.Rows[0]["数量"].ToString());
-                info.GoodsID = long.Parse(dt.Rows[0]["GoodsID"] == null ? "0" : dt.Rows[0]["GoodsID"].ToString());
+                info.ID = long.Parse(dt.Rows[0]["ID"] is DBNull ? "0" : dt.Rows[0]["ID"].ToString());
+                info.数量 = double.Parse(dt.Rows[0]["数量"] is DBNull ? "0" : dt.Rows[0]["数量"].ToString());
+                info.GoodsID = long.Parse(dt.Rows[0]["GoodsID"] is DBNull ? "0" : dt.Rows[0]["GoodsID"].ToString());
                 info.货号 = dt.Rows[0]["货号"].ToString();
                 info.备注 = dt.Rows[0]["备注"].ToString();
                 info.规格 = dt.Rows[0]["规格"].ToString();
-                info.出库价 = double.Parse(dt.Rows[0]["出库价"] == null ? "0" : dt.Rows[0]["出库价"].ToString());
+                info.出库价 = double.Parse(dt.Rows[0]["出库价"] is DBNull ? "0" : dt.Rows[0]["出库价"].ToString());
                 info.类别 = dt.Rows[0]["类别"].ToString();
                 info.简拼 = dt.Rows[0]["简拼"].ToString();
                 info.编号 = dt.Rows[0]["编号"].ToString();
-                info.金额 = double.Parse(dt.Rows[0]["金额"] == null ? "0" : dt.Rows[0]["金额"].ToString());
+                info.金额 = double.Parse(dt.Rows[0]["金额"] is DBNull ? "0" : dt.Rows[0]["金额"].ToString());
                 // This is a direct cast, so a null 日期 throws here instead of falling back to a
                 // default.
                 info.日期 = (DateTime)dt.Rows[0]["日期"];
                 info.供应商 = dt.Rows[0]["供应商"].ToString();
-                info.库存数量 = double.Parse(dt.Rows[0]["库存量"] == null ? "0" : dt.Rows[0]["库存量"].ToString());
+                info.库存数量 = double.Parse(dt.Rows[0]["库存量"] is DBNull ? "0" : dt.Rows[0]["库存量"].ToString());
                 return info;
             }
             else

@@ -254,6 +254,11 @@ namespace obriTro.Tests
             Assert.Equal(3m, Ui.Field<CalcEdit>(dlg, "calcCount").Value);
             Assert.Equal("out note", Ui.Field<MemoEdit>(dlg, "memoRemark").Text);
             Assert.False(DataCRUD.DeleteGoodsOut(-1));
+
+            // Goods with no purchase price or stock yet read as 0.
+            DataMgr.Instance.ExecuteNonQuery("insert into Goods (品名, 编号) values ('bare goods', ?)", NewNo());
+            DataMgr.Instance.ExecuteNonQuery("insert into GOODSOUT (GoodsID, 数量, 日期) values ((select max(ID) from Goods), 1, ?)", DateTime.Today);
+            Assert.Equal(0, DataCRUD.GetGoodsOutInfo((long)DataMgr.Instance.ExecuteScale("select max(ID) from GOODSOUT")).库存数量);
         }
 
         [Fact]
