@@ -214,10 +214,10 @@ namespace obriTro.POS
                 moneyotalAmout = decimal.Parse(strMoneyotalAmout);
             }
             // The overall discount is rate * money total / 10, rounded to 2 places, and is taken
-            // off the current return money. For example, rate 1 on a total of 200 removes 20.00.
-            // Each change subtracts again from the value already shown.
+            // off the money total. For example, rate 1 on a total of 200 removes 20.00, so each
+            // change replaces the last one instead of subtracting again.
             decimal tempAmount = Math.Round((this.AllDiscountTxt.Value * moneyTotal) / 10, 2);
-            this.ReturnMoney.Text = Convert.ToString(moneyotalAmout - tempAmount);
+            this.ReturnMoney.Text = Convert.ToString(moneyTotal - tempAmount);
         }
 
         private void AllDiscountTxt_KeyDown(object sender, KeyEventArgs e)
@@ -408,8 +408,10 @@ namespace obriTro.POS
                     decimal dbShouldTotal;
                     // The unit discount is price scaled by total / expected amount. For example,
                     // total 90, expected 100 and price 50 give 45.00. An empty or zero expected
-                    // amount leaves the unit discount as it is.
-                    if (DlMath.TryParse(gridView1.GetRowCellValue(i, "ShouldReceiveAmount"), decimal.Zero, out dbShouldTotal) && dbShouldTotal != 0)
+                    // amount leaves the unit discount as it is. So does a unit discount that already
+                    // holds the result: setting it raises the cell change that runs this pass again.
+                    if (DlMath.TryParse(gridView1.GetRowCellValue(i, "ShouldReceiveAmount"), decimal.Zero, out dbShouldTotal) && dbShouldTotal != 0
+                        && DlMath.TryParse<decimal>(gridView1.GetRowCellValue(i, Discounts.FieldName), decimal.Zero) != Math.Round((total / dbShouldTotal) * price, 2))
                         gridView1.SetRowCellValue(gridView1.GetRowHandle(i), Discounts.FieldName, Math.Round((total / dbShouldTotal) * price, 2));
 
                     total = Math.Round(total, 2);
@@ -798,16 +800,19 @@ namespace obriTro.POS
 
 
                 // The old and new unit rates are both taken relative to the rounded price. A price
-                // that reads as zero divides by zero here.
-                decimal dbLastDiscount = (decimal)dblLastDiscountsMoney / DlMath.TryParse<decimal>(
-                                        gridView1.GetRowCellValue(e.RowHandle, PriceRound.FieldName), decimal.Zero);
-                decimal dbNewDiscount = (decimal)dblDiscountsMoney / DlMath.TryParse<decimal>(
-                                        gridView1.GetRowCellValue(e.RowHandle, PriceRound.FieldName), decimal.Zero);
+                // that reads as zero has no rate, and the unit price is left as it is.
+                if (DlMath.TryParse<decimal>(gridView1.GetRowCellValue(e.RowHandle, PriceRound.FieldName), decimal.Zero) != 0)
+                {
+                    decimal dbLastDiscount = (decimal)dblLastDiscountsMoney / DlMath.TryParse<decimal>(
+                                            gridView1.GetRowCellValue(e.RowHandle, PriceRound.FieldName), decimal.Zero);
+                    decimal dbNewDiscount = (decimal)dblDiscountsMoney / DlMath.TryParse<decimal>(
+                                            gridView1.GetRowCellValue(e.RowHandle, PriceRound.FieldName), decimal.Zero);
 
-                if (dbNewDiscount != dbLastDiscount)
-                    gridView1.SetRowCellValue(gridView1.GetRowHandle(e.RowHandle), Discounts.FieldName,
-                        DlMath.Round(DlMath.TryParse<decimal>(
-                        gridView1.GetRowCellValue(e.RowHandle, PriceRound.FieldName), decimal.Zero) * dbNewDiscount));
+                    if (dbNewDiscount != dbLastDiscount)
+                        gridView1.SetRowCellValue(gridView1.GetRowHandle(e.RowHandle), Discounts.FieldName,
+                            DlMath.Round(DlMath.TryParse<decimal>(
+                            gridView1.GetRowCellValue(e.RowHandle, PriceRound.FieldName), decimal.Zero) * dbNewDiscount));
+                }
 
                 GetTotalMoney();
             }
@@ -829,9 +834,13 @@ namespace obriTro.POS
             if (e.Column.FieldName == DiscountsAffter.FieldName)
             {
                 // A changed after-discount price sets the amount to price times quantity, rounded
-                // to 2 places, and also copies it into the rate column.
+                // to 2 places, which becomes the line's money, and the rate out of ten to its share
+                // of a non-zero retail price.
                 dr[Amount.FieldName] = Math.Round(decimal.Parse(dr[DiscountsAffter.FieldName].ToString()) * decimal.Parse(dr[Quantity.FieldName].ToString()), 2);
-                dr[DiscountRate.FieldName] = Math.Round(decimal.Parse(dr[DiscountsAffter.FieldName].ToString()), 2);
+                dr[PriceDiscountRound.FieldName] = dr[Amount.FieldName];
+                decimal dcPrice = decimal.Parse(dr[OriSalesPriceRound.FieldName].ToString());
+                if (dcPrice != 0)
+                    dr[DiscountRate.FieldName] = Math.Round(decimal.Parse(dr[DiscountsAffter.FieldName].ToString()) / dcPrice * 10, 2);
             }
             // Every cell edit recalculates all totals.
             GetTotalMoney();

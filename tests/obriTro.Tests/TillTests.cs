@@ -105,6 +105,38 @@ namespace obriTro.Tests
             typeof(dlgPosReturn).GetMethod("GetTotalMoney", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(dlg, null);
 
             Assert.Equal(5m, lines.Rows[0]["Amount"]);
+
+            // A double-click on its quantity, kept as it is, leaves the line as it was.
+            var click = Activator.CreateInstance(typeof(DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
+                new object[] { new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), 0, Ui.Field<DevExpress.XtraGrid.Columns.GridColumn>(dlg, "Quantity") }, null);
+            Ui.Answering(DialogResult.OK, () => Ui.Call(dlg, "gridView1_RowCellClick", dlg, click));
+            Assert.Equal(5m, lines.Rows[0]["Amount"]);
+        }
+
+        [Fact]
+        public void AReturnLinesTypedAmountAfterDiscountPriceAndTheWholeRateSetItsMoney()
+        {
+            var dlg = new dlgPosReturn();
+            Ui.Call(dlg, "LoadData");
+            Ui.Field<ButtonEdit>(dlg, "textPosCode").Text = NewGoods(8, 10);
+            Ui.Call(dlg, "buttonPosCode_Click", dlg, EventArgs.Empty);
+            DataTable lines = (DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(dlg, "gridControl1").DataSource;
+            lines.Rows[0]["小计"] = 5m;
+            typeof(dlgPosReturn).GetMethod("GetTotalMoney", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(dlg, null);
+            Assert.Equal(5m, lines.Rows[0]["Amount"]);
+
+            lines.Rows[0]["折后价"] = 6m;
+            var edited = Activator.CreateInstance(typeof(DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
+                new object[] { 0, Ui.Field<DevExpress.XtraGrid.Columns.GridColumn>(dlg, "DiscountsAffter"), 6m }, null);
+            Ui.Call(dlg, "gridView1_CellValueChanged", dlg, edited);
+            Assert.Equal(7.5m, lines.Rows[0]["折扣"]);
+            Assert.Equal(6m, lines.Rows[0]["Amount"]);
+
+            // Each whole-bill rate is taken off the money total, not off the last result.
+            var rate = Ui.Field<SpinEdit>(dlg, "AllDiscountTxt");
+            rate.Value = 1;
+            rate.Value = 2;
+            Assert.Equal(4.8m, decimal.Parse(Ui.Field<SpinEdit>(dlg, "ReturnMoney").Text));
         }
 
         [Fact]
