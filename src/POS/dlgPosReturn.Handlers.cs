@@ -201,17 +201,11 @@ namespace obriTro.POS
         private void AllDiscountTxt_EditValueChanged(object sender, EventArgs e)
         {
             decimal moneyTotal = 0;
-            decimal moneyotalAmout = 0;
             
             string strMoneyTotal=this.labelControl9.Text.Trim();
             if (strMoneyTotal != "")
             {
                 moneyTotal = decimal.Parse(strMoneyTotal);
-            }
-            string strMoneyotalAmout=this.ReturnMoney.Text.Trim();
-            if (strMoneyotalAmout != "")
-            {
-                moneyotalAmout = decimal.Parse(strMoneyotalAmout);
             }
             // The overall discount is rate * money total / 10, rounded to 2 places, and is taken
             // off the money total. For example, rate 1 on a total of 200 removes 20.00, so each
