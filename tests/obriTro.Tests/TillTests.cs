@@ -93,17 +93,23 @@ namespace obriTro.Tests
             Assert.Contains(seen, m => m.Contains("NO-SUCH-GOODS-"));
         }
 
-        [Fact]
-        public void AReturnLineOfFreeGoodsTakesAnAmountTypedByHand()
+        /// <summary>Puts one line of new goods at the price on the return, types 5 as its amount and totals it.</summary>
+        static DataTable ReturnLineWithAmountTypedByHand(dlgPosReturn dlg, double price)
         {
-            var dlg = new dlgPosReturn();
             Ui.Call(dlg, "LoadData");
-            Ui.Field<ButtonEdit>(dlg, "textPosCode").Text = NewGoods(0, 10);
+            Ui.Field<ButtonEdit>(dlg, "textPosCode").Text = NewGoods(price, 10);
             Ui.Call(dlg, "buttonPosCode_Click", dlg, EventArgs.Empty);
             DataTable lines = (DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(dlg, "gridControl1").DataSource;
             lines.Rows[0]["小计"] = 5m;
             typeof(dlgPosReturn).GetMethod("GetTotalMoney", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(dlg, null);
+            return lines;
+        }
 
+        [Fact]
+        public void AReturnLineOfFreeGoodsTakesAnAmountTypedByHand()
+        {
+            var dlg = new dlgPosReturn();
+            DataTable lines = ReturnLineWithAmountTypedByHand(dlg, 0);
             Assert.Equal(5m, lines.Rows[0]["Amount"]);
 
             // A double-click on its quantity, kept as it is, leaves the line as it was.
@@ -117,12 +123,7 @@ namespace obriTro.Tests
         public void AReturnLinesTypedAmountAfterDiscountPriceAndTheWholeRateSetItsMoney()
         {
             var dlg = new dlgPosReturn();
-            Ui.Call(dlg, "LoadData");
-            Ui.Field<ButtonEdit>(dlg, "textPosCode").Text = NewGoods(8, 10);
-            Ui.Call(dlg, "buttonPosCode_Click", dlg, EventArgs.Empty);
-            DataTable lines = (DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(dlg, "gridControl1").DataSource;
-            lines.Rows[0]["小计"] = 5m;
-            typeof(dlgPosReturn).GetMethod("GetTotalMoney", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(dlg, null);
+            DataTable lines = ReturnLineWithAmountTypedByHand(dlg, 8);
             Assert.Equal(5m, lines.Rows[0]["Amount"]);
 
             lines.Rows[0]["折后价"] = 6m;
